@@ -1,0 +1,37 @@
+using UnityEngine;
+
+namespace GameLogic
+{
+    public class Atlas_Resource_Global_Farm_Lab : MonoBehaviour {
+
+        public GameObject m_Window;
+        
+
+    	// Use this for initialization
+    	void Start () 
+        {
+    	
+    	}
+
+        void OnDisable()
+        {
+            if (null == m_Window)
+                return;
+
+            // Skipped when m_Window is unset.
+            m_Window.GetComponent<Window_Global_Farm_Lab>().Tab_Disable();
+        }
+
+        void OnEnable()
+        {
+            // Tab_Disable runs first, so every enable starts from the disabled state before
+            // Tab_Enable.
+            OnDisable();
+
+            if (null == m_Window)
+                return;
+
+            m_Window.GetComponent<Window_Global_Farm_Lab>().Tab_Enable();
+        }
+    }
+}

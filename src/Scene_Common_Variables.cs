@@ -1,0 +1,8 @@
+using UnityEngine;
+
+// debug
+public static class Scene_Common_Variables
+{
+	// Use Social Feature debugging feature.
+	public static bool	m_bUse_SC_Data_Testing	= false;
+} // class.
