@@ -503,6 +503,72 @@ namespace GameLogic
         public static Color kFENVORIAColor_UI_Slot_02 = new Color( 1f, 1f, 1f, 1f );
         public static Color kFENVORIAColor_UI_Slot_Disabled = new Color( 0.78431374f, 0.78431374f, 0.78431374f, 1f );
         
+        public static Color COLOR_WHITE = Color.white;
+        public static Color COLOR_GREEN = new Color( 0.3647059f, 1f, 0.3647059f, 1f );
+        public static Color COLOR_BLACK05 = new Color( 0.5f, 0.5f, 0.5f, 1f );
+        public static Color COLOR_BLACK2 = new Color( 0.2f, 0.2f, 0.2f, 1f );
+        public static Color COLOR_BLACK_ALPHA_ZERO = new Color( 0f, 0f, 0f, 0f );
+        public static Color COLOR_HIGHLIGHT_BUTTON = new Color( 0.1f, 1f, 0.1f, 0.5f );
+        public static Color COLOR_MAINCONTROL_BTN = Color.white;
+        public static Color COLOR_STATISTICS_NORMAL = Color.white;
+        public static Color COLOR_STATISTICS_SELECTED = new Color( 0.3647059f, 1f, 0.3647059f, 1f );
+        public static Color COLOR_STATISTICS_DISABLED = new Color( 0.5f, 0.5f, 0.5f, 0.5f );
+        public static Color COLOR_TAB_NORMAL = new Color( 0f, 0f, 0f, 0f );
+        public static Color COLOR_TAB_HIGHLIGHT = new Color( 0.1f, 1f, 0.1f, 0.5f );
+        // Lock / unlock tint of an item sprite, shared by every inventory window.
+        public static Color COLOR_LOCK = new Color( 0.3764706f, 0.3764706f, 0.3764706f, 1f );
+        public static Color COLOR_UNLOCK = Color.white;
+        public static Color Color_EnableButton = new Color( 0.1f, 1f, 0.1f, 0.5f );
+        public static Color Color_DisableButton = new Color( 0f, 0f, 0f, 0f );
+        public static Color Color_Item_Normal = new Color( 1f, 1f, 1f, 0.5f );
+        public static Color Color_Item_Focus = Color.white;
+        public static Color Color_Rank_00 = new Color( 0.5882353f, 0.5882353f, 0.5882353f, 1f );
+        public static Color Color_Rank_01 = Color.white;
+        public static Color Color_Rank_02 = new Color( 0.3647059f, 1f, 0.3647059f, 1f );
+        public static Color Color_Rank_03 = new Color( 0.2f, 0.8f, 0.2f, 1f );
+        public static Color Color_Rank_04 = new Color( 0.4862745f, 0.7960784f, 1f, 1f );
+        public static Color Color_Rank_05 = new Color( 0f, 0.54f, 0.8f, 1f );
+        public static Color Color_Rank_06 = new Color( 0.60784316f, 0.42745098f, 0.8745098f, 1f );
+        public static Color Color_Rank_07 = new Color( 1f, 0.84705883f, 0.41568628f, 1f );
+        public static Color Color_Rank_08 = new Color( 1f, 0.5f, 0.15f, 1f );
+        public static Color Color_Rank_09 = new Color( 1f, 0.2f, 0.2f, 1f );
+        public static Color Game_ColorWhite = new Color( 1f, 1f, 1f, 0.5f );
+        public static Color Game_Color_FFFFFF = new Color( 1f, 1f, 1f, 1f );
+        public static Color Game_Color_606060 = new Color( 0.3764706f, 0.3764706f, 0.3764706f, 1f );
+        public static Color Game_Color_7ccbff = new Color( 0.4862745f, 0.7960784f, 1f, 1f );
+        public static Color Game_Color_FFF6DF = new Color( 1f, 0.9647059f, 0.8745098f, 1f );
+        public static Color Game_Color_abc7e9 = new Color( 0.67058825f, 0.78039217f, 0.9137255f, 1f );
+        public static Color SET_WHITE = Color.white;
+        public static Color SET_WHITE_1C = new Color( 0.5f, 0.5f, 0.5f, 1f );
+        public static Color UI_Show_Color = new Color( 0.1f, 1f, 0.1f, 0.5f );
+        public static Color UI_Hide_Color = new Color( 0f, 0f, 0f, 0f );
+        public static Color g_RoomColor_Activated = Color.white;
+        public static Color g_RoomColor_UnActivated = new Color( 0.5f, 0.5f, 0.5f, 1f );
+        public static Color m_LIVEColor = new Color( 0.1f, 1f, 0.1f, 0.5f );
+        public static Color m_Branch_Highlight_Btn_On = new Color( 0.1f, 1f, 1f, 0.5f );
+        public static Color m_Branch_Highlight_SubTab_Off = new Color( 0f, 0f, 0f, 0f );
+        public static Color m_Branch_Simple_Btn_On = Color.white;
+        public static Color m_Branch_Simple_Btn_Off = new Color( 0.5f, 0.5f, 0.5f, 0.5f );
+        public static Color m_NormalColor = Color.white;
+        public static Color m_SeletedColor = new Color( 0.3647059f, 1f, 0.3647059f, 1f );
+        public static Color m_WinnerColor = new Color( 1f, 0.84705883f, 0.41568628f, 1f );
+        
+        public const string SN_BTN_OKBLUE = "Btn_OK_Blue";
+        public const string SN_BTN_LOCK = "Btn_Lock";
+        public const string m_sButton_Enable = "Btn_Enable";
+        public const string m_sButton_Disable = "Btn_Disable";
+        public const string m_sButton_LockMessage = "Btn_Lock";
+        public const string gs_PROPS____________Lock = "Props_Lock";
+        public const string gs_PROPS____________Full = "Props_Full";
+        public const int Const_BigSize_Smoke_0_JOINT = 60;
+        public const int Const_BigSize_Smoke_1_BONG = 80;
+        public const int Const_BigSize_Smoke_2_Vaporizer = 100;
+        
+        /// <summary>
+        /// Region index of each row of the region table, in file order; the table loader fills it.
+        /// </summary>
+        public static byte[] RegionIndex = new byte[256];
+        
         /// <summary>
         /// This shared static buffer is allocated once with a fixed length of 113 bytes.
         /// </summary>
@@ -995,36 +1061,36 @@ namespace GameLogic
                     {
                         // An index at or past the end of the list returns early, leaving
                         // "UNKNOWN_STRING".
-                        if( u64_RelatedKey >= GameConstData.kObj.m_Const_lstProducts.Count )
+                        if( u64_RelatedKey >= GameConstData.dul.m_Const_lstProducts.Count )
                         {
                             return;
                         }
 
-                        tcKey = GameConstData.kObj.m_Const_lstProducts[(int)u64_RelatedKey].GetLocalizationKey_Name( (int)u64_RelatedKey );
+                        tcKey = GameConstData.dul.m_Const_lstProducts[(int)u64_RelatedKey].GetLocalizationKey_Name( (int)u64_RelatedKey );
                     }
                     break;
 
                 case eGamePrizeType.GET_CEOItem:
                 case eGamePrizeType.GET_CEOItem_Fail:
                     {
-                        if( u64_RelatedKey >= GameConstData.kObj.m_Const_lstCEOItems.Count )
+                        if( u64_RelatedKey >= GameConstData.dul.m_Const_lstCEOItems.Count )
                         {
                             return;
                         }
 
-                        tcKey = GameConstData.kObj.m_Const_lstCEOItems[(int)u64_RelatedKey].GetLocalizationKey_Title( (int)u64_RelatedKey );
+                        tcKey = GameConstData.dul.m_Const_lstCEOItems[(int)u64_RelatedKey].GetLocalizationKey_Title( (int)u64_RelatedKey );
                     }
                     break;
                     
                 case eGamePrizeType.GET_Expert:
                 case eGamePrizeType.GET_Expert_Fail:
                     {
-                        if( u64_RelatedKey >= GameConstData.kObj.m_Const_lstExperts.Count )
+                        if( u64_RelatedKey >= GameConstData.dul.m_Const_lstExperts.Count )
                         {
                             return;
                         }
 
-                        tcKey = GameConstData.kObj.m_Const_lstExperts[(int)u64_RelatedKey].GetLocalizationKey_Title( (int)u64_RelatedKey );
+                        tcKey = GameConstData.dul.m_Const_lstExperts[(int)u64_RelatedKey].GetLocalizationKey_Title( (int)u64_RelatedKey );
                     }
                     break;
                     

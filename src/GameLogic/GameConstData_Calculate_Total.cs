@@ -89,6 +89,20 @@ namespace GameLogic
 
         public double								m_fLab_Sumup					= 0;					// 연구소 기여도 합계
 
+        // Read by the game but filled by nothing in this table (no loader column).
+        public float								m_InterestRate					= 0;					// monthly interest on a positive balance
+        public float								Calculate_GlobalUpdate01		= 0;					// global update factor (world point spawn)
+        public float								Const_Calculate_LogisticsCurveRate_By_Special_event	= 0;	// special-event logistics rate (0 = off)
+        public long									m_NumProduce					= 0;					// products made per day, all regions
+        public long									m_nProfit						= 0;					// company information
+        public long									m_nNetProfit					= 0;
+        public long									m_nTotal_Cash					= 0;
+        public long									m_nTotal_Earn					= 0;
+        public long									m_nTotal_expenditure			= 0;
+        public long									m_nReceived_Cash				= 0;
+        public float								m_fCurrency_EARN				= 0;
+        public float								m_fStoreService_Satisfaction	= 0;
+
 			
         private float                               m_fVariationRate_01             = 100;					// 변화율 - 생산성					
 	    private float								m_fVariationRate_02             = 100;					// 변화율 - 인기도					
@@ -135,7 +149,7 @@ namespace GameLogic
                     // Fills all 24 slots with the smoking rate of constant entry 0, not with the
                     // value just calculated on this instance.
                     loadSave.m_vS_Latest_GlobalStatistics_SmokingRate[i] 
-                        = GameConstData.Instance.m_Const_Calculate_Total[0].m_fGlobal_Smoking_Rate;
+                        = GameConstData.dul.m_Const_Calculate_Total[0].m_fGlobal_Smoking_Rate;
                 }
             }
 
@@ -177,10 +191,10 @@ namespace GameLogic
 						a_GameLogicData_LoadSave.m_lstRegions[i].Calculate_RegionStatistics(true);
 
                     // 총 인구수(정수) 
-                    m_ulMyRegion_TotalPopulation      += a_GameLogicData_LoadSave.m_lstRegions[i].m_Cons_Population;
+                    m_ulMyRegion_TotalPopulation      += a_GameLogicData_LoadSave.m_lstRegions[i].Get_Region_TotalPRICE_Per_Day;
 
 					// 총 사용자수(실수)
-					m_ulMyRegion_User_Num				+= (ulong)(a_GameLogicData_LoadSave.m_lstRegions[i].m_Cons_Population * (a_GameLogicData_LoadSave.m_lstRegions[i].m_S_Smoking_Rate / 100.0));
+					m_ulMyRegion_User_Num				+= (ulong)(a_GameLogicData_LoadSave.m_lstRegions[i].Get_Region_TotalPRICE_Per_Day * (a_GameLogicData_LoadSave.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate / 100.0));
 
 					// 총 판매량
 					m_lMyRegion_TotalSales				+= a_GameLogicData_LoadSave.m_lstRegions[i].Get_TotalSales_Per_Day();
@@ -226,15 +240,15 @@ namespace GameLogic
         private void Calculate_Ability_CONST_COEFFICIENT()
         {
             uint l_Rank = 50;
-            GameConstData_Rank l_ConstRank = GameConstData.Instance.m_Const_lstRank[(int)l_Rank - 1];
-            int l_nCONST_Const_Productivity = l_ConstRank.m_nCONST_Const_Productivity;
-            int l_nCONST_Const_Popularity = (int)l_ConstRank.m_nCONST_Const_Popularity;
-            int l_nCONST_Const_Attraction = (int)l_ConstRank.m_nCONST_Const_Attraction;
-            int l_nCONST_Const_workmanship = (int)l_ConstRank.m_nCONST_Const_workmanship;
-            int l_nCONST_Const_Hemp = (int)l_ConstRank.m_nCONST_Const_Hemp;
-            int l_nCONST_Const_Salesmanship = (int)l_ConstRank.m_nCONST_Const_Salesmanship;
+            GameConstData_Rank l_ConstRank = GameConstData.dul.m_Const_lstRank[(int)l_Rank - 1];
+            int l_nCONST_Const_Productivity = l_ConstRank.Type;
+            int l_nCONST_Const_Popularity = (int)l_ConstRank.Reward_BaseUnlock_Room;
+            int l_nCONST_Const_Attraction = (int)l_ConstRank.Reward_Index_Cash;
+            int l_nCONST_Const_workmanship = (int)l_ConstRank.Reward_Index_Diamond;
+            int l_nCONST_Const_Hemp = (int)l_ConstRank.Reward_Index_Weight;
+            int l_nCONST_Const_Salesmanship = (int)l_ConstRank.Reward_Value_Level;
 
-            int l_nCONST_Const_Leadership = (int)l_ConstRank.m_nCONST_Const_Leadership;
+            int l_nCONST_Const_Leadership = (int)l_ConstRank.Reward_Value_Weight;
             // There is no rank or expert part for heart generation, so its maximum comes only from
             // the CEO items.
             int l_nCONST_Const_HeartGeneration = 0;
@@ -249,7 +263,7 @@ namespace GameLogic
 
             for (int i = 0; i < 36; i++)
             {
-                GameConstData_CEOItem l_CEOItem = GameConstData.Instance.m_Const_lstCEOItems[i];
+                GameConstData_CEOItem l_CEOItem = GameConstData.dul.m_Const_lstCEOItems[i];
                 l_nCONST_Const_CEOItem_Productivity += l_CEOItem.m_wCEO_STAT_Productivity;
                 l_nCONST_Const_CEOItem_Popularity += l_CEOItem.m_wCEO_STAT_Popularity;
                 l_nCONST_Const_CEOItem_Attraction += l_CEOItem.m_wCEO_STAT_Attraction;
@@ -270,7 +284,7 @@ namespace GameLogic
             int l_nCONST_Const_Expert_HeartGeneration = 0;
             for (int i = 0; i < 10; i++)
             {
-                GameConstData_Expert l_ExpertItem = GameConstData.Instance.m_Const_lstExperts[i];
+                GameConstData_Expert l_ExpertItem = GameConstData.dul.m_Const_lstExperts[i];
                 l_nCONST_Const_Expert_Productivity += l_ExpertItem.m_wEXPERT_STAT_Productivity;
                 l_nCONST_Const_Expert_Popularity += l_ExpertItem.m_wEXPERT_STAT_Popularity;
                 l_nCONST_Const_Expert_Attraction += l_ExpertItem.m_wEXPERT_STAT_Attraction;
@@ -307,15 +321,15 @@ namespace GameLogic
         public void Calculate_Ability_Value(ref GameLogicData_LoadSave a_loadSave)
         {
             uint l_uiGameRank = a_loadSave.m_S_Rank;
-            GameConstData_Rank l_ConstRank = GameConstData.Instance.m_Const_lstRank[(int)l_uiGameRank - 1];
+            GameConstData_Rank l_ConstRank = GameConstData.dul.m_Const_lstRank[(int)l_uiGameRank - 1];
 
-            m_wProductivity_Leadership = (ushort)l_ConstRank.m_nCONST_Const_Productivity;
-            m_wPopularity_Leadership = (ushort)l_ConstRank.m_nCONST_Const_Popularity;
-            m_wAttraction_Leadership = (ushort)l_ConstRank.m_nCONST_Const_Attraction;
-            m_wWorkmanship_Leadership = (ushort)l_ConstRank.m_nCONST_Const_workmanship;
-            m_wHemp_Leadership = (ushort)l_ConstRank.m_nCONST_Const_Hemp;
-            m_wSalesmanship_Leadership = (ushort)l_ConstRank.m_nCONST_Const_Salesmanship;
-            m_wLeadership_Leadership = (ushort)l_ConstRank.m_nCONST_Const_Leadership;
+            m_wProductivity_Leadership = (ushort)l_ConstRank.Type;
+            m_wPopularity_Leadership = (ushort)l_ConstRank.Reward_BaseUnlock_Room;
+            m_wAttraction_Leadership = (ushort)l_ConstRank.Reward_Index_Cash;
+            m_wWorkmanship_Leadership = (ushort)l_ConstRank.Reward_Index_Diamond;
+            m_wHemp_Leadership = (ushort)l_ConstRank.Reward_Index_Weight;
+            m_wSalesmanship_Leadership = (ushort)l_ConstRank.Reward_Value_Level;
+            m_wLeadership_Leadership = (ushort)l_ConstRank.Reward_Value_Weight;
 
             m_wProductivity_CEOItem = 0;
             m_wPopularity_CEOItem = 0;
@@ -330,9 +344,9 @@ namespace GameLogic
             // Only items owned at least once count, and each counts once however many are held.
             for (int i = 0; i < 36; i++)
             {
-                if (a_loadSave.m_vS_CEOItems_Value[i] >= 1)
+                if (a_loadSave.m_vS_CEOItems_Value[i] >= eHaveStatus.Have)
                 {
-                    GameConstData_CEOItem l_CEOItem = GameConstData.Instance.m_Const_lstCEOItems[i];
+                    GameConstData_CEOItem l_CEOItem = GameConstData.dul.m_Const_lstCEOItems[i];
                     // These are ushort additions that get truncated back to ushort, so a very
                     // large sum wraps.
                     m_wProductivity_CEOItem += l_CEOItem.m_wCEO_STAT_Productivity;
@@ -355,9 +369,9 @@ namespace GameLogic
             m_wLeadership_Expert = 0;
             for (int i = 0; i < 10; i++)
             {
-                if (a_loadSave.m_vS_ExpertItems_Value[i] >= 1)
+                if (a_loadSave.m_vS_ExpertItems_Value[i] >= eHaveStatus.Have)
                 {
-                    GameConstData_Expert l_ExpertItem = GameConstData.Instance.m_Const_lstExperts[i];
+                    GameConstData_Expert l_ExpertItem = GameConstData.dul.m_Const_lstExperts[i];
                     m_wProductivity_Expert += l_ExpertItem.m_wEXPERT_STAT_Productivity;
                     m_wPopularity_Expert += l_ExpertItem.m_wEXPERT_STAT_Popularity;
                     m_wAttraction_Expert += l_ExpertItem.m_wEXPERT_STAT_Attraction;
@@ -419,7 +433,7 @@ namespace GameLogic
                 int l_nLevel = (int)a_loadSave.m_vS_GlobalFarm_Value[i];
                 if (l_nLevel > 0)
                 {
-                    GameConstData_GlobalFarm globalFarm = GameConstData.Instance.m_Const_GlobalFarm[i];
+                    GameConstData_GlobalFarm globalFarm = GameConstData.dul.m_Const_GlobalFarm[i];
 
                     // A farm's level picks its production constant at index level-1, which is then
                     // multiplied by its worker count. Level 0 means the farm is not built.
@@ -458,7 +472,7 @@ namespace GameLogic
 
                 if (l_nLevel > 0)
                 {
-                    GameConstData_GlobalLab globalLab = GameConstData.Instance.m_Const_GlobalLab[i];
+                    GameConstData_GlobalLab globalLab = GameConstData.dul.m_Const_GlobalLab[i];
 
                     m_fLab_Sumup += (double)globalLab.sOutput_FertilityRate[l_nLevel - 1] * (double)a_loadSave.m_vS_GlobalLabWorkerNum[i];
                 }

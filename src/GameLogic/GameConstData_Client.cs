@@ -55,6 +55,7 @@ namespace GameLogic
         public float m_fParam_04;
         public float m_fParam_05;
         public byte m_bParam_03;
+        public eGameClient_Recognition m_Recognition_of_Identity;                      // voice at the door (no loader column)
 
         private byte[] m_vClientQuality_Value = new byte[20];            // 상위 업무 취향에 기여하는 Resource(당사 제품 품질) ref 생산성
 

@@ -33,6 +33,8 @@ namespace GameLogic
 	    public int[] ssecurity_Growth_Rate                              
 								                                        = new int[9];         // 성장률 (AddWorker Only)
 
+        public int            m_FacilityConversation_Max = 1;                          // worker conversation lines (UI_WI_LAB_Item_XX_String_WorkerConversation_00..)
+
 
 
 

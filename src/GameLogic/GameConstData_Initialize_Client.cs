@@ -63,58 +63,58 @@ namespace GameLogic
 						             byte a_LowPackingTolerance
 									 )
 		{
-			m_client.Name = a_name;
+			m_client.m_ConstID = a_name;
 
-			m_client.TargetUnitIndex = a_targetUnitIndex;
+			m_client.m_bActiveClient = a_targetUnitIndex;
 			
-			m_client.BaseJob = a_job;
-			m_client.GenderType = a_genderType;
-			m_client.JobType = a_jobType;
-			m_client.MinAge = a_minAge;
-			m_client.Term = a_term;
-			m_client.AppearProbability = a_appearProb;
-			m_client.UsePurposeType = a_clientResearchCategory;
-			m_client.PreferenceSmoking = a_smokingFlag;
-			m_client.VerySlowSmoking = a_verySlowSmoking;
-			m_client.SlowSmoking = a_slowSmoking;
-			m_client.PreferenceFlavor = a_flavor;
-			m_client.PreferenceEffect = a_weedEffect;
-			m_client.BuyFineBestMaximum = a_buyFineCount;
-			m_client.BuyGoodMaximum = a_buyGoodCount;
-			m_client.Buy_Maximum_CorrectionValueByHappypoint = a_minGram;
-			m_client.Buy_Miximum_MaintainFactor = a_maxGram;
+			m_client.m_bIllustration = a_job;
+			m_client.m_cSex = a_genderType;
+			m_client.m_eWork = a_jobType;
+			m_client.m_bAge = a_minAge;
+			m_client.m_wClientWeeklyPrice = a_term;
+			m_client.m_bClientUsePurpose = a_appearProb;
+			m_client.m_eUsePurposeType = a_clientResearchCategory;
+			m_client.m_eSmokingType = a_smokingFlag;
+			m_client.m_bTasteTobaco = a_verySlowSmoking;
+			m_client.m_bTasteWeed = a_slowSmoking;
+			m_client.m_eTaste = a_flavor;
+			m_client.m_eUseEffect = a_weedEffect;
+			m_client.m_nLevel_Limit = a_buyFineCount;
+			m_client.m_nLevel_Max = a_buyGoodCount;
+			m_client.m_nBuying = a_minGram;
+			m_client.m_nSpeed = a_maxGram;
 
-			m_client.Quality = a_weedtype1;
-			m_client.PreferenceBestRate = a_buyBestRate;
+			m_client.m_eTypeWeed = a_weedtype1;
+			m_client.m_bActionType = a_buyBestRate;
 
-			m_client.FlavorReqFine = a_FineFlavorReq;
-			m_client.FlavorReqGood = a_GoodFlavorReq;
-			m_client.FlavorReqBest = a_BestFlavorReq; 
+			m_client.m_fValueBuying = a_FineFlavorReq;
+			m_client.m_fValueSpeed = a_GoodFlavorReq;
+			m_client.m_fLeadership = a_BestFlavorReq; 
 
-			m_client.EffectReqFine = a_FineEffectReq;
-			m_client.EffectReqGood = a_GoodEffectReq;
-			m_client.EffectReqBest = a_BestEffectReq;
+			m_client.m_bEventGiftRate = a_FineEffectReq;
+			m_client.m_bParam_01 = a_GoodEffectReq;
+			m_client.m_bParam_02 = a_BestEffectReq;
 
-			m_client.BurningValue_Fine = a_Fine_BurningValue;
-			m_client.BurningValue_Good = a_Good_BurningValue;
-			m_client.BurningValue_Best = a_Best_BurningValue;
+			m_client.m_fAdvertisement = a_Fine_BurningValue;
+			m_client.m_fSalesRegions = a_Good_BurningValue;
+			m_client.m_fExpectedCustomers = a_Best_BurningValue;
 
-			m_client.ScoreOfMasterBlack = a_FineComaOkPer;
-			m_client.ScoreOfMasterGray = a_GoodComaOkPer;
+			m_client.m_fParam_01 = a_FineComaOkPer;
+			m_client.m_fParam_02 = a_GoodComaOkPer;
 			
-			m_client.EntryFilterChanceProbabilityClogging = a_CloggingRate;
+			m_client.m_bContactTypoe = a_CloggingRate;
 			
-			m_client.WeedPreferenceIncreaseValue_Level1 = a_WeedPreferenceIncrease_Level1;
-			m_client.WeedPreferenceIncreaseValue_Level2 = a_WeedPreferenceIncrease_Level2;
-			m_client.WeedPreferenceIncreaseValue_Level3 = a_WeedPreferenceIncrease_Level3;
+			m_client.m_fParam_03 = a_WeedPreferenceIncrease_Level1;
+			m_client.m_fParam_04 = a_WeedPreferenceIncrease_Level2;
+			m_client.m_fParam_05 = a_WeedPreferenceIncrease_Level3;
 			
-			m_client.AllowableInferiorVolSackSaleLevel = a_LowPackingTolerance;
+			m_client.m_bParam_03 = a_LowPackingTolerance;
 
 			// EffectReqFine is capped at 19 after assignment, e.g. a file value of 25 is stored as
 			// 19. Good and Best are not capped.
-			if( 19 < m_client.EffectReqFine )
+			if( 19 < m_client.m_bEventGiftRate )
 			{
-				m_client.EffectReqFine = 19;
+				m_client.m_bEventGiftRate = 19;
 			}
 		}
 

@@ -30,19 +30,19 @@ namespace GameLogic
 			// category or resource-cost-max columns here.
 			GameConstData_Expert tmp_Const = a_List[ a_Index ];
 			
-			tmp_Const.Name                       = a_Name;
-			tmp_Const.CostValue                  = a_CostValue;
-			tmp_Const.Build_AccomplishCount      = a_Build_AccomplishCount;
-			tmp_Const.Build_CostType             = a_Build_CostType;
-			tmp_Const.Build_CostValue            = a_Build_CostValue;
-			tmp_Const.Build_CostValue_IncPer_Upgradestep = a_Build_CostValue_Increase_Rate_By_UpgradeStep;
-			tmp_Const.Build_Limit_AccomplishCount = a_MyCategory_Build_Limit_AccomplishCount;
-			tmp_Const.Build_Loan_Pacemaker_Min_CategoryLevel = a_Pacemaker_Build_Min_CategoryLevel;
-			tmp_Const.LaborCost_Ref              = a_LaborCost_Ref;
-			tmp_Const.HappyPoint_Max             = a_HappyPoint_Max;
-			tmp_Const.Resource_Cost_Initial      = a_Resource_Cost_Initial;
-			tmp_Const.Resource_Cost_Increase_By_Time = a_Resource_Cost_Increase_By_Time;
-			tmp_Const.Landmark_ReqLevel          = a_Landmark_ReqLevel;
+			tmp_Const.m_Spritename                       = a_Name;
+			tmp_Const.m_lPrice                  = a_CostValue;
+			tmp_Const.m_bEnabled      = a_Build_AccomplishCount;
+			tmp_Const.m_cCostType             = a_Build_CostType;
+			tmp_Const.m_lUnitType            = a_Build_CostValue;
+			tmp_Const.m_fDrawRate = a_Build_CostValue_Increase_Rate_By_UpgradeStep;
+			tmp_Const.m_wEXPERT_STAT_Productivity = a_MyCategory_Build_Limit_AccomplishCount;
+			tmp_Const.m_wEXPERT_STAT_Popularity = a_Pacemaker_Build_Min_CategoryLevel;
+			tmp_Const.m_wEXPERT_STAT_Attraction              = a_LaborCost_Ref;
+			tmp_Const.m_wEXPERT_STAT_workmanship             = a_HappyPoint_Max;
+			tmp_Const.m_wEXPERT_STAT_Hemp      = a_Resource_Cost_Initial;
+			tmp_Const.m_wEXPERT_STAT_Salesmanship = a_Resource_Cost_Increase_By_Time;
+			tmp_Const.m_wEXPERT_STAT_Leadership          = a_Landmark_ReqLevel;
 		}
 		
 		/// <summary>

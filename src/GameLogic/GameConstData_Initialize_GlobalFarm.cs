@@ -59,89 +59,89 @@ namespace GameLogic
 			GameConstData_GlobalFarm tmp_Const = a_List[ a_Index ];
 
 			// The accomplish-count column is stored into Build_Limit_AccomplishCount.
-			tmp_Const.Build_Limit_AccomplishCount = a_Build_AccomplishCount;
-			tmp_Const.Build_CostValue = a_Build_CostValue;
-			tmp_Const.Build_CostValue_IncPer_Upgradestep = a_Build_CostValue_Increase_Rate_By_UpgradeStep;
+			tmp_Const.m_bLevelUp_Max = a_Build_AccomplishCount;
+			tmp_Const.m_lCost = a_Build_CostValue;
+			tmp_Const.m_nPower = a_Build_CostValue_Increase_Rate_By_UpgradeStep;
 
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmA ] = a_Build_Limit_AccomplishCount_FarmA;
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmB ] = a_Build_Limit_AccomplishCount_FarmB;
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmC ] = a_Build_Limit_AccomplishCount_FarmC;
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmD ] = a_Build_Limit_AccomplishCount_FarmD;
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmE ] = a_Build_Limit_AccomplishCount_FarmE;
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmF ] = a_Build_Limit_AccomplishCount_FarmF;
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmG ] = a_Build_Limit_AccomplishCount_FarmG;
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmH ] = a_Build_Limit_AccomplishCount_FarmH;
-			tmp_Const.Build_LimitLevel[ ( int )eGameFarmType.FarmI ] = a_Build_Limit_AccomplishCount_FarmI;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmA ] = a_Build_Limit_AccomplishCount_FarmA;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmB ] = a_Build_Limit_AccomplishCount_FarmB;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmC ] = a_Build_Limit_AccomplishCount_FarmC;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmD ] = a_Build_Limit_AccomplishCount_FarmD;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmE ] = a_Build_Limit_AccomplishCount_FarmE;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmF ] = a_Build_Limit_AccomplishCount_FarmF;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmG ] = a_Build_Limit_AccomplishCount_FarmG;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmH ] = a_Build_Limit_AccomplishCount_FarmH;
+			tmp_Const.sProduction_LeafDemand[ ( int )eGameFarmType.FarmI ] = a_Build_Limit_AccomplishCount_FarmI;
 
 			// Cost type is always Money here, whatever the file says; the file has no cost-type
 			// column.
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmA ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmB ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmC ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmD ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmE ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmF ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmG ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmH ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameFarmType.FarmI ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmA ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmB ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmC ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmD ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmE ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmF ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmG ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmH ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameFarmType.FarmI ] = eGameCostType.Money;
 
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmA ] = a_Build_CostValue_FarmA;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmB ] = a_Build_CostValue_FarmB;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmC ] = a_Build_CostValue_FarmC;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmD ] = a_Build_CostValue_FarmD;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmE ] = a_Build_CostValue_FarmE;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmF ] = a_Build_CostValue_FarmF;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmG ] = a_Build_CostValue_FarmG;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmH ] = a_Build_CostValue_FarmH;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameFarmType.FarmI ] = a_Build_CostValue_FarmI;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmA ] = a_Build_CostValue_FarmA;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmB ] = a_Build_CostValue_FarmB;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmC ] = a_Build_CostValue_FarmC;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmD ] = a_Build_CostValue_FarmD;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmE ] = a_Build_CostValue_FarmE;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmF ] = a_Build_CostValue_FarmF;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmG ] = a_Build_CostValue_FarmG;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmH ] = a_Build_CostValue_FarmH;
+			tmp_Const.m_lCost_Money[ ( int )eGameFarmType.FarmI ] = a_Build_CostValue_FarmI;
 
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmA ] = a_Continuousfarming_Failure_Decrease_Value_FarmA;
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmB ] = a_Continuousfarming_Failure_Decrease_Value_FarmB;
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmC ] = a_Continuousfarming_Failure_Decrease_Value_FarmC;
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmD ] = a_Continuousfarming_Failure_Decrease_Value_FarmD;
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmE ] = a_Continuousfarming_Failure_Decrease_Value_FarmE;
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmF ] = a_Continuousfarming_Failure_Decrease_Value_FarmF;
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmG ] = a_Continuousfarming_Failure_Decrease_Value_FarmG;
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmH ] = a_Continuousfarming_Failure_Decrease_Value_FarmH;
-			tmp_Const.Continuousfarming_Failure_Decrease_Value[ ( int )eGameFarmType.FarmI ] = a_Continuousfarming_Failure_Decrease_Value_FarmI;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmA ] = a_Continuousfarming_Failure_Decrease_Value_FarmA;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmB ] = a_Continuousfarming_Failure_Decrease_Value_FarmB;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmC ] = a_Continuousfarming_Failure_Decrease_Value_FarmC;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmD ] = a_Continuousfarming_Failure_Decrease_Value_FarmD;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmE ] = a_Continuousfarming_Failure_Decrease_Value_FarmE;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmF ] = a_Continuousfarming_Failure_Decrease_Value_FarmF;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmG ] = a_Continuousfarming_Failure_Decrease_Value_FarmG;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmH ] = a_Continuousfarming_Failure_Decrease_Value_FarmH;
+			tmp_Const.sProduction_ProductionRef[ ( int )eGameFarmType.FarmI ] = a_Continuousfarming_Failure_Decrease_Value_FarmI;
 
-			tmp_Const.LaborCost_Ref_Base = a_LaborCost_Ref_Base;
+			tmp_Const.m_nCost_Addtional = a_LaborCost_Ref_Base;
 
 			// Step 0 is the base stamina cost. Steps 1 to 8 scale it by 1.2 up to 1.9 and are then
 			// floored to a multiple of 5.
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] = a_StaminaCost_Base;
+			tmp_Const.sSecurity_Growth_Rate[ 0 ] = a_StaminaCost_Base;
 			// The float product is truncated toward zero, so a product landing just under a whole
 			// number loses one before the floor to a multiple of 5.
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 1 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.2f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 2 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.3f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 3 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.4f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 4 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.5f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 5 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.6f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 6 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.7f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 7 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.8f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 8 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.9f );
+			tmp_Const.sSecurity_Growth_Rate[ 1 ] = ( int )( tmp_Const.sSecurity_Growth_Rate[ 0 ] * 1.2f );
+			tmp_Const.sSecurity_Growth_Rate[ 2 ] = ( int )( tmp_Const.sSecurity_Growth_Rate[ 0 ] * 1.3f );
+			tmp_Const.sSecurity_Growth_Rate[ 3 ] = ( int )( tmp_Const.sSecurity_Growth_Rate[ 0 ] * 1.4f );
+			tmp_Const.sSecurity_Growth_Rate[ 4 ] = ( int )( tmp_Const.sSecurity_Growth_Rate[ 0 ] * 1.5f );
+			tmp_Const.sSecurity_Growth_Rate[ 5 ] = ( int )( tmp_Const.sSecurity_Growth_Rate[ 0 ] * 1.6f );
+			tmp_Const.sSecurity_Growth_Rate[ 6 ] = ( int )( tmp_Const.sSecurity_Growth_Rate[ 0 ] * 1.7f );
+			tmp_Const.sSecurity_Growth_Rate[ 7 ] = ( int )( tmp_Const.sSecurity_Growth_Rate[ 0 ] * 1.8f );
+			tmp_Const.sSecurity_Growth_Rate[ 8 ] = ( int )( tmp_Const.sSecurity_Growth_Rate[ 0 ] * 1.9f );
 		
 			int whatever = 0;
 
 			// Integer division then multiplication floors to a multiple of 5. For example, with
 			// base 37, step 1 gives 44.4, truncated to 44, floored to 40; step 8 gives 70.3,
 			// truncated to 70. Step 0 is not rounded.
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 1 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 1 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 2 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 2 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 3 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 3 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 4 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 4 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 5 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 5 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 6 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 6 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 7 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 7 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 8 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 8 ] = whatever * 5;
+			whatever = tmp_Const.sSecurity_Growth_Rate[ 1 ] / 5;
+			tmp_Const.sSecurity_Growth_Rate[ 1 ] = whatever * 5;
+			whatever = tmp_Const.sSecurity_Growth_Rate[ 2 ] / 5;
+			tmp_Const.sSecurity_Growth_Rate[ 2 ] = whatever * 5;
+			whatever = tmp_Const.sSecurity_Growth_Rate[ 3 ] / 5;
+			tmp_Const.sSecurity_Growth_Rate[ 3 ] = whatever * 5;
+			whatever = tmp_Const.sSecurity_Growth_Rate[ 4 ] / 5;
+			tmp_Const.sSecurity_Growth_Rate[ 4 ] = whatever * 5;
+			whatever = tmp_Const.sSecurity_Growth_Rate[ 5 ] / 5;
+			tmp_Const.sSecurity_Growth_Rate[ 5 ] = whatever * 5;
+			whatever = tmp_Const.sSecurity_Growth_Rate[ 6 ] / 5;
+			tmp_Const.sSecurity_Growth_Rate[ 6 ] = whatever * 5;
+			whatever = tmp_Const.sSecurity_Growth_Rate[ 7 ] / 5;
+			tmp_Const.sSecurity_Growth_Rate[ 7 ] = whatever * 5;
+			whatever = tmp_Const.sSecurity_Growth_Rate[ 8 ] / 5;
+			tmp_Const.sSecurity_Growth_Rate[ 8 ] = whatever * 5;
 		}
 
 		/// <summary>

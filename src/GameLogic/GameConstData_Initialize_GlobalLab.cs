@@ -59,87 +59,87 @@ namespace GameLogic
 			GameConstData_GlobalLab tmp_Const = a_List[ a_Index ];
 
 			// The accomplish-count column is stored into Build_Limit_AccomplishCount.
-			tmp_Const.Build_Limit_AccomplishCount = a_Build_AccomplishCount;
-			tmp_Const.Build_CostValue = a_Build_CostValue;
-			tmp_Const.Build_CostValue_IncPer_Upgradestep = a_Build_CostValue_IncreaseValue_By_UpgradeStep;
+			tmp_Const.m_bLevelUp_Max = a_Build_AccomplishCount;
+			tmp_Const.m_lCost = a_Build_CostValue;
+			tmp_Const.m_nWisdom = a_Build_CostValue_IncreaseValue_By_UpgradeStep;
 
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabA ] = a_Build_LimitLevel_LabA;
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabB ] = a_Build_LimitLevel_LabB;
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabC ] = a_Build_LimitLevel_LabC;
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabD ] = a_Build_LimitLevel_LabD;
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabE ] = a_Build_LimitLevel_LabE;
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabF ] = a_Build_LimitLevel_LabF;
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabG ] = a_Build_LimitLevel_LabG;
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabH ] = a_Build_LimitLevel_LabH;
-			tmp_Const.Build_LimitLevel[ ( int )eGameLabType.LabI ] = a_Build_LimitLevel_LabI;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabA ] = a_Build_LimitLevel_LabA;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabB ] = a_Build_LimitLevel_LabB;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabC ] = a_Build_LimitLevel_LabC;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabD ] = a_Build_LimitLevel_LabD;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabE ] = a_Build_LimitLevel_LabE;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabF ] = a_Build_LimitLevel_LabF;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabG ] = a_Build_LimitLevel_LabG;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabH ] = a_Build_LimitLevel_LabH;
+			tmp_Const.sPower_Maintenance[ ( int )eGameLabType.LabI ] = a_Build_LimitLevel_LabI;
 
 			// Cost type is always Money, whatever the file says.
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabA ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabB ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabC ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabD ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabE ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabF ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabG ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabH ] = eGameCostType.Money;
-			tmp_Const.Build_CostType[ ( int )eGameLabType.LabI ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabA ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabB ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabC ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabD ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabE ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabF ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabG ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabH ] = eGameCostType.Money;
+			tmp_Const.m_cCost_Type[ ( int )eGameLabType.LabI ] = eGameCostType.Money;
 
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabA ] = a_Build_CostValue_LabA;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabB ] = a_Build_CostValue_LabB;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabC ] = a_Build_CostValue_LabC;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabD ] = a_Build_CostValue_LabD;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabE ] = a_Build_CostValue_LabE;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabF ] = a_Build_CostValue_LabF;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabG ] = a_Build_CostValue_LabG;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabH ] = a_Build_CostValue_LabH;
-			tmp_Const.Build_CostValue_Type[ ( int )eGameLabType.LabI ] = a_Build_CostValue_LabI;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabA ] = a_Build_CostValue_LabA;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabB ] = a_Build_CostValue_LabB;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabC ] = a_Build_CostValue_LabC;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabD ] = a_Build_CostValue_LabD;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabE ] = a_Build_CostValue_LabE;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabF ] = a_Build_CostValue_LabF;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabG ] = a_Build_CostValue_LabG;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabH ] = a_Build_CostValue_LabH;
+			tmp_Const.m_lCost_Money[ ( int )eGameLabType.LabI ] = a_Build_CostValue_LabI;
 			
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabA ] = a_FlavorPointIncreaseValue_LabA;
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabB ] = a_FlavorPointIncreaseValue_LabB;
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabC ] = a_FlavorPointIncreaseValue_LabC;
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabD ] = a_FlavorPointIncreaseValue_LabD;
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabE ] = a_FlavorPointIncreaseValue_LabE;
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabF ] = a_FlavorPointIncreaseValue_LabF;
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabG ] = a_FlavorPointIncreaseValue_LabG;
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabH ] = a_FlavorPointIncreaseValue_LabH;
-			tmp_Const.FlavorPointIncreaseValue[ ( int )eGameLabType.LabI ] = a_FlavorPointIncreaseValue_LabI;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabA ] = a_FlavorPointIncreaseValue_LabA;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabB ] = a_FlavorPointIncreaseValue_LabB;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabC ] = a_FlavorPointIncreaseValue_LabC;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabD ] = a_FlavorPointIncreaseValue_LabD;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabE ] = a_FlavorPointIncreaseValue_LabE;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabF ] = a_FlavorPointIncreaseValue_LabF;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabG ] = a_FlavorPointIncreaseValue_LabG;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabH ] = a_FlavorPointIncreaseValue_LabH;
+			tmp_Const.sOutput_FertilityRate[ ( int )eGameLabType.LabI ] = a_FlavorPointIncreaseValue_LabI;
 
 
-			tmp_Const.LaborCost_Ref_Base = a_LaborCost_Ref_Base;
+			tmp_Const.m_nCost_Addtional = a_LaborCost_Ref_Base;
 
 			// Step 0 is the base stamina cost. Steps 1 to 8 are the base times 1.2 up to 1.9,
 			// truncated and then floored to a multiple of 5.
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] = a_StaminaCost_Base;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 1 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.2f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 2 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.3f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 3 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.4f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 4 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.5f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 5 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.6f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 6 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.7f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 7 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.8f );
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 8 ] = ( int )( tmp_Const.Laborcost_IncPer_Upgradestep[ 0 ] * 1.9f );
+			tmp_Const.ssecurity_Growth_Rate[ 0 ] = a_StaminaCost_Base;
+			tmp_Const.ssecurity_Growth_Rate[ 1 ] = ( int )( tmp_Const.ssecurity_Growth_Rate[ 0 ] * 1.2f );
+			tmp_Const.ssecurity_Growth_Rate[ 2 ] = ( int )( tmp_Const.ssecurity_Growth_Rate[ 0 ] * 1.3f );
+			tmp_Const.ssecurity_Growth_Rate[ 3 ] = ( int )( tmp_Const.ssecurity_Growth_Rate[ 0 ] * 1.4f );
+			tmp_Const.ssecurity_Growth_Rate[ 4 ] = ( int )( tmp_Const.ssecurity_Growth_Rate[ 0 ] * 1.5f );
+			tmp_Const.ssecurity_Growth_Rate[ 5 ] = ( int )( tmp_Const.ssecurity_Growth_Rate[ 0 ] * 1.6f );
+			tmp_Const.ssecurity_Growth_Rate[ 6 ] = ( int )( tmp_Const.ssecurity_Growth_Rate[ 0 ] * 1.7f );
+			tmp_Const.ssecurity_Growth_Rate[ 7 ] = ( int )( tmp_Const.ssecurity_Growth_Rate[ 0 ] * 1.8f );
+			tmp_Const.ssecurity_Growth_Rate[ 8 ] = ( int )( tmp_Const.ssecurity_Growth_Rate[ 0 ] * 1.9f );
 		
 			int whatever = 0;
 
 			// Integer division then multiplication floors to a multiple of 5. For example, with
 			// base 50, step 1 gives 60 and step 3 gives 70; with base 37, step 2 gives 48.1,
 			// truncated to 48, floored to 45.
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 1 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 1 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 2 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 2 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 3 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 3 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 4 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 4 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 5 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 5 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 6 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 6 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 7 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 7 ] = whatever * 5;
-			whatever = tmp_Const.Laborcost_IncPer_Upgradestep[ 8 ] / 5;
-			tmp_Const.Laborcost_IncPer_Upgradestep[ 8 ] = whatever * 5;
+			whatever = tmp_Const.ssecurity_Growth_Rate[ 1 ] / 5;
+			tmp_Const.ssecurity_Growth_Rate[ 1 ] = whatever * 5;
+			whatever = tmp_Const.ssecurity_Growth_Rate[ 2 ] / 5;
+			tmp_Const.ssecurity_Growth_Rate[ 2 ] = whatever * 5;
+			whatever = tmp_Const.ssecurity_Growth_Rate[ 3 ] / 5;
+			tmp_Const.ssecurity_Growth_Rate[ 3 ] = whatever * 5;
+			whatever = tmp_Const.ssecurity_Growth_Rate[ 4 ] / 5;
+			tmp_Const.ssecurity_Growth_Rate[ 4 ] = whatever * 5;
+			whatever = tmp_Const.ssecurity_Growth_Rate[ 5 ] / 5;
+			tmp_Const.ssecurity_Growth_Rate[ 5 ] = whatever * 5;
+			whatever = tmp_Const.ssecurity_Growth_Rate[ 6 ] / 5;
+			tmp_Const.ssecurity_Growth_Rate[ 6 ] = whatever * 5;
+			whatever = tmp_Const.ssecurity_Growth_Rate[ 7 ] / 5;
+			tmp_Const.ssecurity_Growth_Rate[ 7 ] = whatever * 5;
+			whatever = tmp_Const.ssecurity_Growth_Rate[ 8 ] / 5;
+			tmp_Const.ssecurity_Growth_Rate[ 8 ] = whatever * 5;
 		}
 
 		/// <summary>

@@ -31,26 +31,26 @@ namespace GameLogic
             tmp_Const.Name = a_productName;
 
             tmp_Const.Category = a_category;
-			tmp_Const.Class = a_class;
+			tmp_Const.ID = a_class;
 
-			tmp_Const.CostValue = a_CostValue;
+			tmp_Const.LockCost = a_CostValue;
 
-			tmp_Const.CostType = a_costType;
-			tmp_Const.CostValue_Original = a_costValue;
-			tmp_Const.DamageRate = a_DamageRate;
+			tmp_Const.LockCostType = a_costType;
+			tmp_Const.Price = a_costValue;
+			tmp_Const.Grade = a_DamageRate;
 
-            tmp_Const.OriginalIconIndex = a_OriginalIconIndex;
+            tmp_Const.Power = a_OriginalIconIndex;
 
-			tmp_Const.SellPrice_IncreaseRate_By_FlavorEffect = a_Roll_Up_Multiple;
+			tmp_Const.Weight = a_Roll_Up_Multiple;
 
-			tmp_Const.LaborUnit_Ref = a_LaborUnit_Ref;
-			tmp_Const.UseStamina = a_UseStamina;
+			tmp_Const.HP = a_LaborUnit_Ref;
+			tmp_Const.RegHP = a_UseStamina;
 
 			// The sell multiplier is floored at 1.0, so a value of 0.8 becomes 1.0 and a product
 			// never sells below its base price on this factor.
-			if( 1.0f > tmp_Const.SellPrice_IncreaseRate_By_FlavorEffect )
+			if( 1.0f > tmp_Const.Weight )
 			{
-				tmp_Const.SellPrice_IncreaseRate_By_FlavorEffect = 1.0f;
+				tmp_Const.Weight = 1.0f;
 			}
 
 			// Fertilizer grade comes from index bands: 0–49 give 0, 50–96 give 1, 97–143 give 2,
@@ -58,29 +58,29 @@ namespace GameLogic
 			// untouched.
 			if( a_Index <= 49 )
 			{
-				tmp_Const.Grade_Fertilizer = 0;
+				tmp_Const.GradeLimit = 0;
 			}
 			else if( a_Index <= 96 )
 			{
-				tmp_Const.Grade_Fertilizer = 1;
+				tmp_Const.GradeLimit = 1;
 			}
 			else if( a_Index <= 143 )
 			{
-				tmp_Const.Grade_Fertilizer = 2;
+				tmp_Const.GradeLimit = 2;
 			}
 			else if( a_Index <= 192 )
 			{
-				tmp_Const.Grade_Fertilizer = 3;
+				tmp_Const.GradeLimit = 3;
 			}
 			else if( a_Index < 242 )
 			{
-				tmp_Const.Grade_Fertilizer = 4;
+				tmp_Const.GradeLimit = 4;
 			}
 
 			// Every correction slot is reset to 0 on each load.
 			for( int l_AC = 0; l_AC < 256; l_AC++ )
 			{
-				tmp_Const.AbilityCorrection[ l_AC ] = 0;
+				tmp_Const.Region_List[ l_AC ] = 0;
 			}
 			
 		}

@@ -71,6 +71,10 @@ public class GameConstData_Region
     public byte                                         isLocalReduction;
     public long                                        BaseLocalReduction;
     public int                                          Const_Grade3_Raw;
+    public int                                          m_Seed_Index;           // seed hunter: the seed this region gives (loaded from column 2)
+    public int                                          m_Seed_Star;            // seed hunter: its star grade
+    public int                                          m_SeedPrevID = -1;      // seed needed before market advance (-1: none)
+    public int                                          m_PrevClient;           // client shown with that seed
     public GameConstData_Region(){}
 
     // ------------------------------------------------------------------------
@@ -118,7 +122,7 @@ public class GameConstData_Region
     public ushort Get_Product_Power( int nIndex )
     {
         short nID = localSeedStoreList[ nIndex ];
-        return GameConstData.cm_Instance.m_Const_lstProducts[ nID ].Power;
+        return GameConstData.dul.m_Const_lstProducts[ nID ].Power;
     }
 
     // 计算每个人的产能

@@ -83,6 +83,17 @@ public class GameConstData_Seed
     public Color                                TextTemperatureColor_2;
     public Color                                TextTemperatureColor_3;
     public Color                                TextTemperatureColor_4;
+    public int                                  m_Fractal_Bud_Index;          // plant sprite ids (no loader column)
+    public int                                  m_Fractal_Main_Mid_Index;
+    public int                                  m_cSpritePlantSubIDMid;
+    public int                                  m_Fractal_Main_Com_Index;
+    public int                                  m_Fractal_Sub_Com_Index;
+    public int                                  m_Fractal_Acc_Com_Index;
+    public long                                 m_Upgrade_CostDiamond0;       // 0: the upgrade costs HIGH (see the Upgrade_CostHIGH fields)
+    public long                                 m_Upgrade_CostDiamond1;
+    public long                                 m_Upgrade_CostDiamond2;
+    public long                                 m_Upgrade_CostDiamond3;
+    public long                                 m_Upgrade_CostDiamond4;
 
     // ------------------------------------------------------------------------
     public long Get_Price_Per_Gram_With_Grade( eHaveStatus nStatus, long nPrice )
@@ -109,7 +120,7 @@ public class GameConstData_Seed
                 {
                     return Get_Price_Per_Gram_With_Grade( 5, nPrice );
                 }
-            case eHaveStatus.Have_NULL:
+            case eHaveStatus.Have:
             default:
                 {
                     return Get_Price_Per_Gram_With_Grade( 0, nPrice );
@@ -181,7 +192,7 @@ public class GameConstData_Seed
                 {
                     return Get_Weight_With_Grade( 5, nWeight );
                 }
-            case eHaveStatus.Have_NULL:
+            case eHaveStatus.Have:
             default:
                 {
                     return Get_Weight_With_Grade( 0, nWeight );

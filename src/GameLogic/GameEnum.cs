@@ -405,6 +405,59 @@ namespace GameLogic {
 		KeepGoing_Unlocked_HardMode = 4,//!< 계속하기 & 하드 모드 해금                                                                     
 	}
 
+	/// <summary>
+	/// 게임 속도 (m_S_GameSpeed, saved as a byte; a new game starts at Normal_Speed)
+	/// </summary>
+	public enum eGameSpeed
+	{
+		Pause = 0,
+		Normal_Speed = 1,
+		Fast_Speed = 2,
+	}
+
+	/// <summary>
+	/// Window_Company의 탭 (Window_Company.SetTabIndex: 0 Information, 1 ProductAll, 2 Setup)
+	/// </summary>
+	public enum eUIWindow_Company_IndexBtn
+	{
+		Company = 0,
+		ProductAll = 1,
+		ChangeIcon = 2,
+	}
+
+	/// <summary>
+	/// 방 소품 갯수 (the sizes of the room save arrays); MaximumNum is the slot count of the
+	/// room inventory list ("Room Inventory Item 00" .. "57").
+	/// </summary>
+	public enum eGameRoomPropsMaxNum
+	{
+		SafeNum = 3,
+		FanNum = 4,
+		BGMNum = 8,
+		DoorNum = 10,
+		LightNum = 10,
+		PotNum = 10,
+		NutritionNum = 10,
+		ChairNum = 20,
+		SoilNum = 20,
+		GemNum = 35,
+		MaximumNum = 58,
+	}
+
+	/// <summary>
+	/// 손님 인식 (which door knock a visiting client makes)
+	/// </summary>
+	public enum eGameClient_Recognition
+	{
+		Female_1 = 0,
+		Female_2 = 1,
+		Female_3 = 2,
+		Male_1 = 3,
+		Male_2 = 4,
+		Male_Politeness = 5,
+		Male_Urgent = 6,
+	}
+
 	public enum eGameTaskType
 	{
 		/// <summary>
@@ -913,6 +966,19 @@ namespace GameLogic {
           Voice_Pass_Short = 108,
           Voice_Yes_We_Cannabis = 109
        }
+
+	//==========================================================
+	/// Global farms and labs, nine of each (index into their constant tables)
+	//==========================================================
+	public enum eGameFarmType
+	{
+		FarmA = 0, FarmB, FarmC, FarmD, FarmE, FarmF, FarmG, FarmH, FarmI
+	}
+
+	public enum eGameLabType
+	{
+		LabA = 0, LabB, LabC, LabD, LabE, LabF, LabG, LabH, LabI
+	}
 
 
 

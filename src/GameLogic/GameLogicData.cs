@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Linq;
 using System.IO;
-using UnityEngine.UI;
 using System;
 using System.Xml.Serialization;
 
@@ -288,7 +287,7 @@ namespace GameLogic
 
 
             // 初期化が終わっていない状態ならバグが起きるから、クエストチェックをさせない
-            if (GlobalCalculate.IsReady == false)
+            if (GlobalCalculate.m_bIsInitialGoldCalculate == false)
             {
                 // The global totals are not valid before initialization finishes, so every
                 // condition reports unmet until then.
@@ -305,13 +304,13 @@ namespace GameLogic
                 case eGameConditionCheckType.Build_Product:
                     // The check rejects only values above ProductNameMax. A negative param, or
                     // param equal to ProductNameMax, reaches the array index unchecked.
-                    if (param > (long)eProduct.ProductNameMax)
+                    if (param > (long)GameCommonStruct.kConst_Param_056)
                     {
                         return false;   // エラー
                     }
                     else
                     {
-                        long flg = GameDataLogic.m_vS_Product_Value[(int)param];
+                        long flg = (long)GameDataLogic.m_vS_Product_Value[(int)param];
 
                         // A count of 1 or more means the product has been built.
                         if (1 <= flg)
@@ -340,9 +339,9 @@ namespace GameLogic
                 case eGameConditionCheckType.ProductNum:
                     int cnt = 0;
                     // Counts built products over the range 0 to ProductNameMax minus 1.
-                    for (int i = 0; i < (int)eProduct.ProductNameMax; i++)
+                    for (int i = 0; i < GameCommonStruct.kConst_Param_056; i++)
                     {
-                        if (1 <= GameDataLogic.m_vS_Product_Value[i])
+                        if (1 <= (int)GameDataLogic.m_vS_Product_Value[i])
                         {
                             cnt++;
                         }
@@ -357,7 +356,7 @@ namespace GameLogic
 
                 case eGameConditionCheckType.BranchNum:
                     // The count is narrowed to int before the comparison.
-                    int branch_cnt = (int)GlobalCalculate.s_BranchCnt;
+                    int branch_cnt = (int)GlobalCalculate.m_ulMyRegion_StartUp_Num;
                     if (branch_cnt >= (int)param)
                     {
                         return true;
@@ -366,13 +365,13 @@ namespace GameLogic
 
 
                 case eGameConditionCheckType.Local_SmokingRate:
-                    if (param <= GameDataLogic.m_lstRegions[(int)local_index].m_SmokingRate)
+                    if (param <= GameDataLogic.m_lstRegions[(int)local_index].GameLogic_lfRegion_LocalSmokingRate)
                     {
                         return true;
                     }
                     // Float rounding can leave the rate just short of 100. Any value above 99.98
                     // therefore counts as 100, so a target of 100 can still be reached.
-                    if (param == 100 && GameDataLogic.m_lstRegions[(int)local_index].m_SmokingRate > 99.98f)
+                    if (param == 100 && GameDataLogic.m_lstRegions[(int)local_index].GameLogic_lfRegion_LocalSmokingRate > 99.98f)
                     {
                         return true;
                     }
@@ -383,11 +382,11 @@ namespace GameLogic
                     // Both sides are truncated to int and compared with a strict less-than, unlike
                     // the local case. For example, with a target of 50, a rate of 50.9 truncates
                     // to 50 and fails, and it must reach 51 to pass.
-                    if ((int)param < (int)GlobalCalculate.s_Global_SmokingRatePercent)
+                    if ((int)param < (int)GlobalCalculate.m_fGlobal_Smoking_Rate)
                     {
                         return true;
                     }
-                    if (param == 100 && GlobalCalculate.s_Global_SmokingRatePercent > 99.98f)
+                    if (param == 100 && GlobalCalculate.m_fGlobal_Smoking_Rate > 99.98f)
                     {
                         return true;
                     }
@@ -403,7 +402,7 @@ namespace GameLogic
                 case eGameConditionCheckType.Global_MarketShare:
                     // Both sides are truncated to int, and a strict less-than is used. A share of
                     // exactly param does not pass.
-                    if ((int)param < (int)GlobalCalculate.s_Global_MarketShare)
+                    if ((int)param < (int)GlobalCalculate.m_fGlobal_Smoking_Sales_Rate)
                     {
                         return true;
                     }
@@ -418,7 +417,7 @@ namespace GameLogic
 
                 case eGameConditionCheckType.Global_Employee:
                     // A strict less-than, so the total must exceed param by at least one.
-                    if ((int)param < (int)GlobalCalculate.s_Global_TotalPersonNum)
+                    if ((int)param < (int)GlobalCalculate.m_lMyCompany_TotalPersonnel)
                     {
                         return true;
                     }
@@ -432,14 +431,14 @@ namespace GameLogic
                     break;
 
                 case eGameConditionCheckType.Global_DaySales:
-                    if (param <= GlobalCalculate.s_TotalSales)
+                    if (param <= GlobalCalculate.m_lMyCompany_TotalSales)
                     {
                         return true;
                     }
                     break;
 
                 case eGameConditionCheckType.Local_DayProduceProduct:
-                    if (param <= GameDataLogic.m_lstRegions[(int)local_index].m_NumProduce)
+                    if (param <= GameDataLogic.m_lstRegions[(int)local_index].GameLogic_lRegion_UsedSalaryCost_Per_Day)
                     {
                         return true;
                     }
@@ -455,51 +454,51 @@ namespace GameLogic
 
                 case eGameConditionCheckType.ProduceLeaf:
                     // Compares param with s_AVERAGE_ELEVATION_M.
-                    if (param <= GlobalCalculate.s_AVERAGE_ELEVATION_M)
+                    if (param <= GlobalCalculate.m_lLeafProduction)
                     {
                         return true;
                     }
                     break;
 
                 case eGameConditionCheckType.Ability_charisma:
-                    if (param <= GlobalCalculate.s_CharismaPoint)
+                    if (param <= GlobalCalculate.m_wProductivity)
                     {
                         return true;
                     }
                     break;
 
                 case eGameConditionCheckType.Ability_farm_management:
-                    if (param <= GlobalCalculate.m_FarmManagement)
+                    if (param <= GlobalCalculate.m_wPopularity)
                     {
                         return true;
                     }
                     break;
                 case eGameConditionCheckType.Ability_laboratory_management:
-                    if (param <= GlobalCalculate.m_LaboratoryAbility)
+                    if (param <= GlobalCalculate.m_wAttraction)
                     {
                         return true;
                     }
                     break;
                 case eGameConditionCheckType.Ability_asset_management:
-                    if (param <= GlobalCalculate.m_AssetManagement)
+                    if (param <= GlobalCalculate.m_wWorkmanship)
                     {
                         return true;
                     }
                     break;
                 case eGameConditionCheckType.Ability_information_gathering:
-                    if (param <= GlobalCalculate.m_Ability_InformationGathering)
+                    if (param <= GlobalCalculate.m_wHemp)
                     {
                         return true;
                     }
                     break;
                 case eGameConditionCheckType.Ability_lobbying_activity:
-                    if (param <= GlobalCalculate.m_Ability_LobbyingActivity)
+                    if (param <= GlobalCalculate.m_wSalesmanship)
                     {
                         return true;
                     }
                     break;
                 case eGameConditionCheckType.Ability_luck:
-                    if (param <= GlobalCalculate.m_Luck)
+                    if (param <= GlobalCalculate.m_wLeadership)
                     {
                         return true;
                     }
@@ -509,7 +508,7 @@ namespace GameLogic
                 case eGameConditionCheckType.Hire_banker:
                     // Each hire condition is met once at least one expert of that kind is held.
                     // param is ignored.
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.Banker])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.banker])
                     {
                         return true;
                     }
@@ -517,7 +516,7 @@ namespace GameLogic
                     break;
 
                 case eGameConditionCheckType.Hire_fund_manager:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.FundManager])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.fund_manager])
                     {
                         return true;
                     }
@@ -525,7 +524,7 @@ namespace GameLogic
                     break;
 
                 case eGameConditionCheckType.Hire_real_estate_agent:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.RealEstateAgent])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.real_estate_agent])
                     {
                         return true;
                     }
@@ -533,7 +532,7 @@ namespace GameLogic
                     break;
 
                 case eGameConditionCheckType.Hire_tax_accountant:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.TaxAccountant])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.tax_accountant])
                     {
                         return true;
                     }
@@ -541,7 +540,7 @@ namespace GameLogic
                     break;
 
                 case eGameConditionCheckType.Hire_lawyer:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.Lawyer])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.lawyer])
                     {
                         return true;
                     }
@@ -550,7 +549,7 @@ namespace GameLogic
 
 
                 case eGameConditionCheckType.Hire_body_guard:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.BodyGuard])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.body_guard])
                     {
                         return true;
                     }
@@ -558,7 +557,7 @@ namespace GameLogic
                     break;
 
                 case eGameConditionCheckType.Hire_spy:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.Spy])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.spy])
                     {
                         return true;
                     }
@@ -566,7 +565,7 @@ namespace GameLogic
                     break;
 
                 case eGameConditionCheckType.Hire_agriculture_consultant:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.AgricultureConsultant])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.agriculture_consultant])
                     {
                         return true;
                     }
@@ -575,7 +574,7 @@ namespace GameLogic
 
 
                 case eGameConditionCheckType.Hire_fertilizer_scientist:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.FertilizerScientist])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.fertilizer_scientist])
                     {
                         return true;
                     }
@@ -584,7 +583,7 @@ namespace GameLogic
 
 
                 case eGameConditionCheckType.Hire_pesticides_scientist:
-                    if (1 <= GameDataLogic.m_vS_ExpertItems_Value[(int)eExpertName.PesticidesScientist])
+                    if (1 <= (int)GameDataLogic.m_vS_ExpertItems_Value[(int)eGameExpert.pesticides_scientist])
                     {
                         return true;
                     }
@@ -601,7 +600,7 @@ namespace GameLogic
                     break;
 
                 case eGameConditionCheckType.Local_Upgrade:
-                    if (param <= GameDataLogic.m_lstRegions[(int)local_index].m_S_LocalCompLvUp)
+                    if (param <= GameDataLogic.m_lstRegions[(int)local_index].m_LocalBranchLv)
                     {
                         return true;
                     }
@@ -638,7 +637,7 @@ namespace GameLogic
                 case eGameConditionCheckType.GlobalFarm_Build:
                     // Build is met at level 1 or more. Upgrade compares the same value against
                     // param.
-                    if (1 <= GameDataLogic.m_vS_GlobalFarm_Value[(int)local_index])
+                    if (1 <= (int)GameDataLogic.m_vS_GlobalFarm_Value[(int)local_index])
                     {
                         return true;
                     }
@@ -646,7 +645,7 @@ namespace GameLogic
 
 
                 case eGameConditionCheckType.GlobalFarm_Upgrade:
-                    if (param <= GameDataLogic.m_vS_GlobalFarm_Value[(int)local_index])
+                    if (param <= (int)GameDataLogic.m_vS_GlobalFarm_Value[(int)local_index])
                     {
                         return true;
                     }
@@ -662,7 +661,7 @@ namespace GameLogic
 
 
                 case eGameConditionCheckType.GlobalLab_Build:
-                    if (1 <= GameDataLogic.m_vS_GlobalLab_Value[(int)local_index])
+                    if (1 <= (int)GameDataLogic.m_vS_GlobalLab_Value[(int)local_index])
                     {
                         return true;
                     }
@@ -670,7 +669,7 @@ namespace GameLogic
 
 
                 case eGameConditionCheckType.GlobalLab_Upgrade:
-                    if (param <= GameDataLogic.m_vS_GlobalLab_Value[(int)local_index])
+                    if (param <= (int)GameDataLogic.m_vS_GlobalLab_Value[(int)local_index])
                     {
                         return true;
                     }
@@ -695,7 +694,7 @@ namespace GameLogic
 
                 case eGameConditionCheckType.Ending:
                     // 99%以上である
-                    if (99.0f < GlobalCalculate.s_Global_SmokingRatePercent && 99.0f < GlobalCalculate.s_Global_MarketShare)
+                    if (99.0f < GlobalCalculate.m_fGlobal_Smoking_Rate && 99.0f < GlobalCalculate.m_fGlobal_Smoking_Sales_Rate)
                     {
                         return true;
                     }
@@ -715,13 +714,13 @@ namespace GameLogic
 
                 case eGameConditionCheckType.Have_CEOItem:
                     // 0 から始まる
-                    if ((int)param >= (int)eCEOName.Max)
+                    if ((int)param >= GameCommonStruct.kConst_Param_068)
                     {
                         return false;   // エラー
                     }
                     else
                     {
-                        long flg = GameDataLogic.m_vS_CEOItems_Value[(int)param];
+                        long flg = (long)GameDataLogic.m_vS_CEOItems_Value[(int)param];
 
                         if (1 <= flg)
                         {

@@ -370,10 +370,10 @@ namespace GameLogic
 
 			
 			// Slot 0 gets pot 0, and its water capacity is copied from the first pot definition in
-			// GameConstData. GameConstData.Instance must be loaded before Init is called, and its
+			// GameConstData. GameConstData.dul must be loaded before Init is called, and its
 			// pot list must have at least one entry.
 			data_LoadSave.m_vS_WD_ALLOC___Cultivation_PotID[0] = 0;
-			data_LoadSave.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[0] = GameConstData.Instance.m_Const_lstProps_Pot[0].m_s_VolumeLiter;
+			data_LoadSave.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[0] = GameConstData.dul.m_Const_lstProps_Pot[0].Water_Volume;
 			data_LoadSave.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[0] = 0; // Pot Use Time Acc
 			
 			

@@ -968,8 +968,8 @@ namespace GameLogic
 			if( ( a_RegionIndex >= 256 ) || ( 0 == a_RegionIndex ) ) return;
 			GameLogicData_LoadSave_Part___Region gld_0 = m_lstRegions[a_RegionIndex];
 			if( false == gld_0.IsUseRegion() ) return; //불량.
-			gld_0.m_MarketInfo_OpenedFlag = true;
-			gld_0.m_MarketInfo_HuntingProductGrade = 1;
+			gld_0.GameLogic_bRegion_LocalStart = true;
+			gld_0.m_LocalBranchLv = 1;
 			gld_0.m_MarketInfo_OpenedFlag_Year_Time = ( ushort )m_CurrentGameTime.Year;
 			gld_0.m_MarketInfo_OpenedFlag_Month_Time = ( byte )m_CurrentGameTime.Month;
 			gld_0.m_MarketInfo_OpenedFlag_Day_Time = ( byte )m_CurrentGameTime.Day;

@@ -62,6 +62,26 @@ namespace GameLogic
         public byte[]		GameLogic_iRegion_LocalSalesSumProductConsume_Per_Day = new byte[20];
         public byte[]		GameLogic_iRegion_LocalSalesPerProductConsume_Per_Day = new byte[20];
         public long[]		GameLogic_iRegion_LocalSalesSumSales_Per_Day = new long[20];
+        // Market opening date, branch level and its upgrade failure counts, the HIGH paid toward
+        // opening, the seed hunter state, the news milestones and the world map event: all saved.
+        public ushort	m_MarketInfo_OpenedFlag_Year_Time = 0;
+        public byte		m_MarketInfo_OpenedFlag_Month_Time = 0;
+        public byte		m_MarketInfo_OpenedFlag_Day_Time = 0;
+        public byte		m_LocalBranchLv = 0;
+        public byte		m_LocalBranchLv_Lv2_Fail = 0;
+        public byte		m_LocalBranchLv_Lv3_Fail = 0;
+        public long		m_LocalStaff = 0;
+        public long		m_lS_Advertising = 0;
+        public byte		m_isSeedout = 0;
+        public bool		m_NewSeedLight = false;
+        public byte		m_NewsFlag_MarketShare = 0;
+        public byte		m_NewsFlag_SmokingRate = 0;
+        public int		m_S_MarketFailCnt = 0;
+        public int		m_S_WD_WorldMap_LocalEvent = 0;
+        public long		m_S_WD_WorldMap_LocalEvent_Value = 0;
+        public int		m_S_WD_WorldMap_LocalGameType = 0;
+        public bool		m_Local_Popular_Need_Update = false;
+        public bool		m_Local_PopularIndex_Need_Update = false;
         //
         private long	GameLogic_lRegion_LocalMarket_TotalSales = 0;
         private float	GameLogic_fRegion_LocalMarketShare = 0.0f;					// 市场占有率 %
@@ -78,10 +98,10 @@ namespace GameLogic
             // either of them.
             myRef_GameLogicData_LoadSave_GameLogicData = loadSave;
             GameLogic_SelectRegion = region;
-            myRef_GameConstData_Region = GameConstData.GameUnity_ConstData.m_Const_lstRegions[ region ];
+            myRef_GameConstData_Region = GameConstData.dul.m_Const_lstRegions[ region ];
             // Only the first entry of the shared calculation table is used. The logistics event
             // rate and the leaf shortage check both come from it.
-            myRef_GameConstData_Calculate_Total = GameConstData.GameUnity_ConstData.m_Const_Calculate_Total[ 0 ];
+            myRef_GameConstData_Calculate_Total = GameConstData.dul.m_Const_Calculate_Total[ 0 ];
         }
         //-----------------------------------------------------------------------
         public bool IsUseRegion() { return GameLogic_bRegion_Used; }
@@ -95,9 +115,9 @@ namespace GameLogic
         /// </summary>
         private void Calculate_Power()
         {
-            GameLogic_lRegion_UsedSalaryCost_Per_Day	= Get_Department_WO_People_UIValue() * GameConstData.GameUnity_ConstData.m_Const_lstRegions[GameLogic_SelectRegion].Get_Const_WO_Power_Per_Person();
-            GameLogic_iRegion_LocalCompany_NeedPowerValue_Per_Day	= Get_Department_MA_People_UIValue() * GameConstData.GameUnity_ConstData.m_Const_lstRegions[GameLogic_SelectRegion].Get_Const_MA_Power_Per_Person( GameLogic_yRegion_MyCountry_LocalTechLevel );
-            GameLogic_iRegion_LocalCompany_NeedPowerValue_NotConsum_Per_Day	= Get_Department_LO_People_UIValue() * GameConstData.GameUnity_ConstData.m_Const_lstRegions[GameLogic_SelectRegion].Get_Const_LO_Power_Per_Person( GameLogic_yRegion_MyCountry_LocalTechLevel );
+            GameLogic_lRegion_UsedSalaryCost_Per_Day	= Get_Department_WO_People_UIValue() * GameConstData.dul.m_Const_lstRegions[GameLogic_SelectRegion].Get_Const_WO_Power_Per_Person();
+            GameLogic_iRegion_LocalCompany_NeedPowerValue_Per_Day	= Get_Department_MA_People_UIValue() * GameConstData.dul.m_Const_lstRegions[GameLogic_SelectRegion].Get_Const_MA_Power_Per_Person( GameLogic_yRegion_MyCountry_LocalTechLevel );
+            GameLogic_iRegion_LocalCompany_NeedPowerValue_NotConsum_Per_Day	= Get_Department_LO_People_UIValue() * GameConstData.dul.m_Const_lstRegions[GameLogic_SelectRegion].Get_Const_LO_Power_Per_Person( GameLogic_yRegion_MyCountry_LocalTechLevel );
             //
             if ( 0f < myRef_GameConstData_Calculate_Total.Const_Calculate_LogisticsCurveRate_By_Special_event ) {
                 int revolutionPower = (int)(GameLogic_iRegion_LocalCompany_NeedPowerValue_NotConsum_Per_Day * myRef_GameConstData_Calculate_Total.Const_Calculate_LogisticsCurveRate_By_Special_event);
@@ -144,15 +164,15 @@ namespace GameLogic
         }
         public long		Get_WO_HireMoney()
         {
-            return myRef_GameConstData_Region.GameLogic_lRegion_WO_DepartmentHireWorkerMoney;
+            return myRef_GameConstData_Region.Const_Grade5_Q;
         }
         public long		Get_MA_HireMoney()
         {
-            return myRef_GameConstData_Region.GameLogic_lRegion_MA_DepartmentHireWorkerMoney;
+            return myRef_GameConstData_Region.BaseLocalReduction;
         }
         public long		Get_LO_HireMoney()
         {
-            return myRef_GameConstData_Region.GameLogic_lRegion_LO_DepartmentHireWorkerMoney;
+            return myRef_GameConstData_Region.Const_Grade3_Raw;
         }
         /// <summary>
         /// Daily profit is sales minus the citizen tax on sales. The shortage rule applies only to
@@ -172,7 +192,7 @@ namespace GameLogic
                 }
             }
             //
-            if ( 1 <= myRef_GameLogicData_LoadSave_GameLogicData.m_vS_ExpertItems_Value[1] ) {
+            if ( 1 <= (int)myRef_GameLogicData_LoadSave_GameLogicData.m_vS_ExpertItems_Value[1] ) {
                 nProfit += (long)( nProfit * 0.10 );
             }
             //
@@ -205,7 +225,7 @@ namespace GameLogic
                     // (raised to at least 1.0) times 1.05, and that factor never falls below
                     // 1.025. Event days therefore always raise the rate. For example, a sales rate
                     // of 0.8 gives a factor of 1.05.
-                    double salesValue = myRef_GameConstData_Region.GameLogic_fRegion_LocalSalesRate;
+                    double salesValue = myRef_GameConstData_Region.isSolarLightAll;
                     if ( 1.0 > salesValue ) { salesValue = 1.0; }
                     //
                     double finalRateValue = salesValue * 1.05;
@@ -251,7 +271,7 @@ namespace GameLogic
                         break;
                 }
                 //
-                GameLogic_lRegion_MyCompany_MarketValue += lInc * myRef_GameConstData_Region.GameLogic_lRegion_LocalProfitRate_By10;
+                GameLogic_lRegion_MyCompany_MarketValue += lInc * myRef_GameConstData_Region.Const_Grade6_P;
                 //
                 const long limitMoney = 50000000000000L;
                 if ( GameLogic_lRegion_MyCompany_MarketValue > limitMoney ) {
@@ -261,8 +281,8 @@ namespace GameLogic
             // 销售税 -> 金钱。
             if ( GameLogic_iRegion_LocalCompany_NeedPowerValue_Per_Day > 0 ) {
                 // 销售额 x 国民平均消费力 x 消费额 x 销售税
-                double resultValue_TAX	= GameLogic_iRegion_LocalCompany_NeedPowerValue_Per_Day * ( 100 - myRef_GameConstData_Region.GameLogic_yRegion_IncomeTaxRate ) / 100000.0;
-                resultValue_TAX *= myRef_GameConstData_Region.GameLogic_lRegion_LocalProfitRate_By10 ;
+                double resultValue_TAX	= GameLogic_iRegion_LocalCompany_NeedPowerValue_Per_Day * ( 100 - myRef_GameConstData_Region.PH_1 ) / 100000.0;
+                resultValue_TAX *= myRef_GameConstData_Region.Const_Grade6_P ;
                 //
                 double resultValue = GameCommonStruct.GameLogic_Penalty___SmokingRate( GameLogic_lfRegion_LocalSmokingRate, GameLogic_yRegion_TotalProductLineCount, totalProductNum, GameLogic_yRegion_MyCountry_LocalTechLevel, ref GameLogic_bRegion_Penalty_SmokingRate );
                 // As with market share, a penalty above 99 zeroes the growth and smaller penalties
@@ -376,9 +396,9 @@ namespace GameLogic
             // ID -1 is skipped even when it is marked as owned.
             for ( int i = 0 ; i < GameLogic_yRegion_TotalProductLineCount ; ++i ) {
                 if ( 1 <= (int)GameLogic_yRegion_LocalPlayerHaveProduct[ i ] ) {
-                    int productID = myRef_GameConstData_Region.IndexToProductID[i];
+                    int productID = myRef_GameConstData_Region.localSeedStoreList[i];
                     if ( productID == -1 ) { continue; }
-                    totalValue += GameConstData.GameUnity_ConstData.m_Const_lstProducts[ productID ].ProductOutput;
+                    totalValue += GameConstData.dul.m_Const_lstProducts[ productID ].HP;
                 }
             }
             return totalValue;
@@ -390,9 +410,9 @@ namespace GameLogic
                 // The sum of the owned products' amplification rates. OneDay_Run uses it only to
                 // check whether it is positive.
                 if ( 1 <= (int)GameLogic_yRegion_LocalPlayerHaveProduct[ i ] ) {
-                    int productID = myRef_GameConstData_Region.IndexToProductID[i];
+                    int productID = myRef_GameConstData_Region.localSeedStoreList[i];
                     if ( productID == -1 ) { continue; }
-                    totalValue += GameConstData.GameUnity_ConstData.m_Const_lstProducts[ productID ].ProductAmpRate;
+                    totalValue += GameConstData.dul.m_Const_lstProducts[ productID ].Weight;
                 }
             }
             return totalValue;
@@ -451,7 +471,7 @@ namespace GameLogic
             // itself may be lowered further down for lack of WO staff.
             GameLogic_fRegion_LocalMarketShare_Float = GameLogic_fRegion_LocalMarketShare;
             //
-            uint perDayCnt = GameConstData.GameUnity_ConstData.m_Const_lstRegions[GameLogic_SelectRegion].GameLogic_iRegion_Year_Product_Value;
+            uint perDayCnt = GameConstData.dul.m_Const_lstRegions[GameLogic_SelectRegion].MaxNumberSolarLight;
             // The region's yearly product value is spread over 365 days and 20 product slots. For
             // example, 730,000 gives 100 per day.
             double perDay = perDayCnt / 365.0 / 20;
@@ -463,7 +483,7 @@ namespace GameLogic
             //
             // 这里添加劳动力量的判断。如果低当前允许值，降低市场占有率。
             //
-            GameLogic_lRegion_UsedSalaryCost_Per_Day = GameConstData.GameUnity_ConstData.m_Const_lstRegions[GameLogic_SelectRegion].Get_Const_WO_Power_Per_Person() * Get_Department_WO_People_UIValue();
+            GameLogic_lRegion_UsedSalaryCost_Per_Day = GameConstData.dul.m_Const_lstRegions[GameLogic_SelectRegion].Get_Const_WO_Power_Per_Person() * Get_Department_WO_People_UIValue();
             // When demand exceeds what the WO staff cover, the share is scaled down by the ratio
             // of the two. For example, 40% with 500 covered and 1000 demanded becomes 20%.
             if ( GameLogic_lRegion_LocalMarket_PeopleNeedTotalSales > GameLogic_lRegion_UsedSalaryCost_Per_Day ) {	// 如果需求过大，降低市场占有率
@@ -508,17 +528,17 @@ namespace GameLogic
         public void Setup_ConstData()
         {
             if ( !IsUseRegion() ) { return; }
-            GameConstData_Region region = GameConstData.GameUnity_ConstData.m_Const_lstRegions[ GameLogic_SelectRegion ];
+            GameConstData_Region region = GameConstData.dul.m_Const_lstRegions[ GameLogic_SelectRegion ];
             // The starting smoking rate and the salary level are both the midpoint of the region's
             // income tax level range. The salary level is truncated to a byte.
-            GameLogic_lfRegion_LocalSmokingRate				= ( region.GameLogic_yRegion_IncomeTaxLevel_Max + region.GameLogic_yRegion_IncomeTaxLevel_Min ) / 2f;
-            Get_Region_TotalPRICE_Per_Day					= region.GameLogic_ulRegion_TotalPrice_Per_Day;
-            GameLogic_iRegion_LocalPrice_Conversion_15days	= region.GameLogic_iRegion_Day15End_Per_Day_Product_Value;
-            GameLogic_fRegion_LocalSalesConversionRate		= region.GameLogic_fRegion_SalesConversionRate;
-            GameLogic_fRegion_LocalMarketPriceRate				= region.GameLogic_fRegion_SalesConversionRate;
-            GameLogic_fRegion_CitizenTaxRate				= region.GameLogic_fRegion_CitizenTaxRate;
+            GameLogic_lfRegion_LocalSmokingRate				= ( region.isYield + region.isAirReduction ) / 2f;
+            Get_Region_TotalPRICE_Per_Day					= region.UnlockPrice;
+            GameLogic_iRegion_LocalPrice_Conversion_15days	= region.Const_Output_Power_Per_Person;
+            GameLogic_fRegion_LocalSalesConversionRate		= region.MinHvestQualityInhave;
+            GameLogic_fRegion_LocalMarketPriceRate				= region.MinHvestQualityInhave;
+            GameLogic_fRegion_CitizenTaxRate				= region.Rate_MA_Power;
             //
-            GameLogic_yRegion_TotalProductLineCount							= region.GameLogic_yRegion_TotalProductLineCount;
+            GameLogic_yRegion_TotalProductLineCount							= region.localSeedNum;
             //
             for ( int i = 0 ; i < 20 ; ++i ) {
                 GameLogic_yRegion_LocalPlayerHaveProduct[i] = eHaveStatus.NotHave;
@@ -540,7 +560,7 @@ namespace GameLogic
             GameLogic_fRegion_LocalMarketShare_Float = 0.1f;
             GameLogic_lRegion_LocalMarket_TotalSales	= 0;
             //
-            GameLogic_yRegion_SalaryLevel = (byte)( ( region.GameLogic_yRegion_IncomeTaxLevel_Max + region.GameLogic_yRegion_IncomeTaxLevel_Min ) / 2f );
+            GameLogic_yRegion_SalaryLevel = (byte)( ( region.isYield + region.isAirReduction ) / 2f );
             //
             Calculate_RegionStatistics( true );
         }
@@ -636,11 +656,26 @@ namespace GameLogic
             GameLogic_fRegion_LocalMarketShare	= _data.Read<float>();
             GameLogic_fRegion_LocalMarketShare_Float	= GameLogic_fRegion_LocalMarketShare;
             GameLogic_lRegion_LocalMarket_TotalSales	= _data.Read<long>();
+            m_MarketInfo_OpenedFlag_Year_Time	= _data.Read<ushort>();
+            m_MarketInfo_OpenedFlag_Month_Time	= _data.Read<byte>();
+            m_MarketInfo_OpenedFlag_Day_Time	= _data.Read<byte>();
+            m_LocalBranchLv	= _data.Read<byte>();
+            m_LocalBranchLv_Lv2_Fail	= _data.Read<byte>();
+            m_LocalBranchLv_Lv3_Fail	= _data.Read<byte>();
+            m_LocalStaff	= _data.Read<long>();
+            m_isSeedout	= _data.Read<byte>();
+            m_NewSeedLight	= _data.Read<bool>();
+            m_NewsFlag_MarketShare	= _data.Read<byte>();
+            m_NewsFlag_SmokingRate	= _data.Read<byte>();
+            m_S_MarketFailCnt	= _data.Read<int>();
+            m_S_WD_WorldMap_LocalEvent	= _data.Read<int>();
+            m_S_WD_WorldMap_LocalEvent_Value	= _data.Read<long>();
+            m_S_WD_WorldMap_LocalGameType	= _data.Read<int>();
             //
-            GameConstData_Region region = GameConstData.GameUnity_ConstData.m_Const_lstRegions[ GameLogic_SelectRegion ];
+            GameConstData_Region region = GameConstData.dul.m_Const_lstRegions[ GameLogic_SelectRegion ];
             // After the product slots are read, the line count is replaced with the region
             // constant. The saved count is used only to size the loop above.
-            GameLogic_yRegion_TotalProductLineCount	= region.GameLogic_yRegion_TotalProductLineCount;
+            GameLogic_yRegion_TotalProductLineCount	= region.localSeedNum;
             //
             return true;
         }
@@ -719,6 +754,21 @@ namespace GameLogic
             _data.Write( GameLogic_lRegion_MyCompany_MarketValue );
             _data.Write( GameLogic_fRegion_LocalMarketShare );
             _data.Write( GameLogic_lRegion_LocalMarket_TotalSales );
+            _data.Write( m_MarketInfo_OpenedFlag_Year_Time );
+            _data.Write( m_MarketInfo_OpenedFlag_Month_Time );
+            _data.Write( m_MarketInfo_OpenedFlag_Day_Time );
+            _data.Write( m_LocalBranchLv );
+            _data.Write( m_LocalBranchLv_Lv2_Fail );
+            _data.Write( m_LocalBranchLv_Lv3_Fail );
+            _data.Write( m_LocalStaff );
+            _data.Write( m_isSeedout );
+            _data.Write( m_NewSeedLight );
+            _data.Write( m_NewsFlag_MarketShare );
+            _data.Write( m_NewsFlag_SmokingRate );
+            _data.Write( m_S_MarketFailCnt );
+            _data.Write( m_S_WD_WorldMap_LocalEvent );
+            _data.Write( m_S_WD_WorldMap_LocalEvent_Value );
+            _data.Write( m_S_WD_WorldMap_LocalGameType );
         }
         //---------------------------------------------------------------------------------
         void Start() {}

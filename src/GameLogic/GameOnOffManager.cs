@@ -850,7 +850,7 @@ namespace GameLogic
 			// The cached references must be filled before any component's OnGameLoaded runs,
 			// because later calls in this method use kPanel_Status, kSpotManager and the load-save
 			// data.
-			kConstData = GameConstData.Get ();
+			kConstData = GameConstData.dul;
 			kGameLogicData = GetComponent<GameLogicData> ();
 			kGameLogicData_LoadSave = GetComponent<GameLogicData_LoadSave> ();
 			kCalculate_Total_0 = kConstData.m_Const_Calculate_Total[0];
@@ -878,7 +878,7 @@ namespace GameLogic
 			// Calculate Total을 수행하여 업데이트 되도록 설정
 			// Report는 Calculate_Total에서 컨트롤 하지 않고, 지정된 시간과 이벤트를 통해서 수동으로 한다.
 			//
-			GameConstData.Get().m_Const_Calculate_Total[0].OnGameLoaded (ref kGameLogicData_LoadSave);
+			GameConstData.dul.m_Const_Calculate_Total[0].OnGameLoaded (ref kGameLogicData_LoadSave);
 			
 			//
 			// 헬프 팁
@@ -1274,7 +1274,7 @@ namespace GameLogic
 			case eGamePrizeType.UPGRADE_Branch:
 				{
 					// Branch 2단계 Value증가
-					kGameLogicData_LoadSave.m_lstRegions[(int)lPrizeValue].m_S_Branch2_Level++;
+					kGameLogicData_LoadSave.m_lstRegions[(int)lPrizeValue].m_LocalBranchLv++;
 				}
 				break;
 			case eGamePrizeType.UPGRADE_Branch_Fail:
@@ -1616,7 +1616,7 @@ namespace GameLogic
 				// This callback is one route to OnFinishFade_Window_FadeScreen.
 				// Window_Fade_ElaspedTime_For_Check starts a second route that fires after
 				// kTweenTime_Window seconds.
-				m_Window_Fade_Screen.GetComponent<BugPatch_Tween_CallBack> ().SetCallBack (eTweenCallType.OnFinishFade_Window_FadeScreen, 0.5f);
+				m_Window_Fade_Screen.GetComponent<BugPatch_Tween_CallBack> ().SetCallBack (BugPatch_Tween_CallBack.eTweenCallType.OnFinishFade_Window_FadeScreen, 0.5f);
 			}
 
 			// Global/Local Status Window은 월드 뷰가 보여야 하므로 따로 처리
@@ -1822,7 +1822,7 @@ namespace GameLogic
 			}
 		}
 
-		public void On_Window_Company_Click_CLOSE (GameObject kButton)
+		public void On_Window_Company_Click_CLOSE (GameObject kButton = null)
 		{
 			// Close handlers pass isForceOption true, so the remembered window flags keep their
 			// last open state.
@@ -2007,7 +2007,7 @@ namespace GameLogic
 			}
 		}
 		
-		public void SetOnOff_X_Window (eUIWindowType_X uWindowType, int uTabIndex, bool bOn, bool isForceOption = false)
+		public void SetOnOff_X_Window (eUIWindowType_X uWindowType, int uTabIndex, bool bOn = true, bool isForceOption = false)
 		{
 			//
 			// Camera
@@ -2424,7 +2424,7 @@ namespace GameLogic
 		}
 		
 		
-		public void SetOnOff_Y_MessageBox (eUIMessageBox_Y uWindowType, eUIMessageBox_Y_TypeValue uWindoType_Value, bool bOn,
+		public void SetOnOff_Y_MessageBox (eUIMessageBox_Y uWindowType, eUIMessageBox_Y_TypeValue uWindoType_Value = eUIMessageBox_Y_TypeValue.None, bool bOn = true,
 		                                   eGameCostType uCostType = eGameCostType.None, eGamePrizeType uPrizeType = eGamePrizeType.None,
 		                                   long lCostValue = 0L, long lPrizeValue = 0L, float fProbability = 0.0f)
 		{
@@ -2472,11 +2472,11 @@ namespace GameLogic
 				{
 					m_Y_MessageBox_OK.SetActive (bOn);
 					
-					string sDesc = UI_Common_String.HELP_TIP;
+					string sDesc = UI_Common_String.UI_YWIN_TITLE_NOTIFICATION;
 					
 					m_Y_MessageBox_Label_OK_ToolBar.GetComponent<UILabel> ().text = sDesc;
 					
-					sDesc = UI_Common_String.NOW_LOADING;
+					sDesc = UI_Common_String.str_UNKNOWN_STRING;
 					
 					m_Y_MessageBox_Btn_OK_Store.SetActive (false);
 					
@@ -2489,22 +2489,22 @@ namespace GameLogic
 					{
 					case eUIMessageBox_Y_TypeValue.OK_Warning_LOCAL_WO :
 						{
-							sDesc = UI_Common_String.LOCAL_WO;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_WARNING_LOCAL_WO;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_Warning_LOCAL_MA_NeedMore_Products :
 						{
-							sDesc = UI_Common_String.Local_Council_BTN_MessageBox_OK_LABEL;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_WARNING_LOCAL_MA_NeedMore_Products;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_Warning_LOCAL_LO_NeedMore_Products :
 						{
-							sDesc = UI_Common_String.Local_Congress_BTN_MessageBox_OK_LABEL;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_WARNING_LOCAL_LO_NeedMore_Products;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart :
 						{
-							sDesc = UI_Common_String.LackOfHeart;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_INSUFFICIENT_HEART;
 							Spawn_SoundEffect( eGameSoundEffectType.Disappointed_Crowd );
 							Apply_Insufficient_Cost( eGameCostType.Heart );
 							
@@ -2518,7 +2518,7 @@ namespace GameLogic
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond :
 						{
-							sDesc = UI_Common_String.LackOfDiamond;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_INSUFFICIENT_DIAMOND;
 							Spawn_SoundEffect( eGameSoundEffectType.Disappointed_Crowd );
 							Apply_Insufficient_Cost( eGameCostType.Diamond );
 							
@@ -2532,7 +2532,7 @@ namespace GameLogic
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_Insufficient_HIGH :
 						{
-							sDesc = UI_Common_String.LackOfHigh;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_INSUFFICIENT_HIGH;
 							Spawn_SoundEffect (eGameSoundEffectType.Disappointed_Crowd);
 							Apply_Insufficient_Cost( eGameCostType.HIGH );
 							
@@ -2546,7 +2546,7 @@ namespace GameLogic
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_Insufficient_GameMoney :
 						{
-							sDesc = UI_Common_String.LackOfGameMoney;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_INSUFFICIENT_GAMEMONEY;
 							Spawn_SoundEffect (eGameSoundEffectType.Disappointed_Crowd);
 							Apply_Insufficient_Cost( eGameCostType.Money );
 							
@@ -2560,67 +2560,67 @@ namespace GameLogic
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_RestorePurchase_Success :
 						{
-							sDesc = UI_Common_String.Restore_Success;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_RESTORE_PURCHASE_SUCCESS;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_RestorePurchase_Fail :
 						{
-							sDesc = UI_Common_String.Restore_Fail;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_RESTORE_PURCHASE_FAIL;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_RestorePurchase_Already :
 						{
-							sDesc = UI_Common_String.Restore_Already;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_RESTORE_PURCHASE_ALREADY;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_RestorePurchase_NoRecord :
 						{
-							sDesc = UI_Common_String.Restore_NoRecord;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_RESTORE_PURCHASE_NORECORD;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_IAP_Purchase_Success :
 						{
-							sDesc = UI_Common_String.IAP_Success;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_PURCHASE_SUCCESS;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_IAP_Purchase_Fail :
 						{
-							sDesc = UI_Common_String.IAP_Fail;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_PURCHASE_FAIL;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_IAP_Purchase_Cancel :
 						{
-							sDesc = UI_Common_String.IAP_Cancel;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_PURCHASE_CANCEL;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_SIMPLE_SUCESS_DEVELOPMENT :
 						{
-							sDesc = UI_Common_String.StrainSuccess;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_SUCCESS_DEVELOPMENT;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_SIMPLE_FAILED_DEVELOPMENT :
 						{
-							sDesc = UI_Common_String.StrainFailure;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_FAILED_DEVELOPMENT;
 						}
 						break;
                     case eUIMessageBox_Y_TypeValue.OK_Need_Diamond_For_Use_FastTimeMode:
                         {
-                            sDesc = UI_Common_String.ToFaster;
+                            sDesc = UI_Common_String.UI_YWIN_OK_DESC_NEED_DIAMOND_FOR_USE_FASTTIMEMODE;
                         }
                         break;
                     case eUIMessageBox_Y_TypeValue.OK_Tutorial_End:
                         {
-                            sDesc = UI_Common_String.Tutorial_END;
+                            sDesc = UI_Common_String.UI_YWIN_OK_DESC_TUTORIAL_END;
                         }
                         break;
 					case eUIMessageBox_Y_TypeValue.OK_Insufficient_Room_Chair :
 						{
-							sDesc = UI_Common_String.WindowInven_Fail_Chair_Activated;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_INSUFFICIENT_ROOM_CHAIR;
 						}
 						break;
 					case eUIMessageBox_Y_TypeValue.OK_Insufficient_Room_GemNum_For_Craft :
 						{
-							sDesc = UI_Common_String.WindowInven_Fail_GemCraft;
+							sDesc = UI_Common_String.UI_YWIN_OK_DESC_INSUFFICIENT_ROOM_GEMNUM_FOR_CRAFT;
 						}
 						break;
 
@@ -2637,17 +2637,17 @@ namespace GameLogic
 				{
 					m_Y_MessageBox_Yes_Or_No.SetActive (bOn);
 					
-					string sDesc = UI_Common_String.HELP_TIP;
+					string sDesc = UI_Common_String.UI_YWIN_TITLE_QUESTION;
 					
 					m_Y_MessageBox_Label_Yes_Or_No_ToolBar.GetComponent<UILabel> ().text = sDesc;
 					
-					sDesc = UI_Common_String.NOW_LOADING;
+					sDesc = UI_Common_String.str_UNKNOWN_STRING;
 					
 					switch (uWindoType_Value)
 					{
 					case eUIMessageBox_Y_TypeValue.YES_OR_NO_Remove_Plant :
 						{
-							sDesc = UI_Common_String.Use_This_Point;
+							sDesc = UI_Common_String.UI_YWIN_YES_OR_NO_REMOVE_PLANT;
 						}
 						break;
 					}
@@ -2680,11 +2680,11 @@ namespace GameLogic
 				{
 					if( eUIMessageBox_Y_TypeValue.Global_Farm_OutputStatus_Good == uWindoType_Value )
 					{
-						string sDesc = UI_Common_String.FarmStatus;
+						string sDesc = UI_Common_String.UI_YWIN_FARMOUTPUTSTATUS_ENOUGH___TITLE;
 						
 						m_Y_MessageBox_Label_Global_Farm_OutputStatus_ToolBar_Label.GetComponent<UILabel> ().text = sDesc;
 						
-						sDesc = UI_Common_String.GoodOutput;
+						sDesc = UI_Common_String.UI_YWIN_FARMOUTPUTSTATUS_ENOUGH___DESC;
 						
 						m_Y_MessageBox_Label_Global_Farm_OutputStatus_Desc.GetComponent<UILabel> ().text = sDesc;
 						
@@ -2693,11 +2693,11 @@ namespace GameLogic
 					}
 					else if( eUIMessageBox_Y_TypeValue.Global_Farm_OutputStatus_Bad == uWindoType_Value )
 					{
-						string sDesc = UI_Common_String.FarmStatus_Bad;
+						string sDesc = UI_Common_String.UI_YWIN_FARMOUTPUTSTATUS_INSUFFICIENT___TITLE;
 						
 						m_Y_MessageBox_Label_Global_Farm_OutputStatus_ToolBar_Label.GetComponent<UILabel> ().text = sDesc;
 						
-						sDesc = UI_Common_String.BadOutput;
+						sDesc = UI_Common_String.UI_YWIN_FARMOUTPUTSTATUS_INSUFFICIENT___DESC;
 						
 						m_Y_MessageBox_Label_Global_Farm_OutputStatus_Desc.GetComponent<UILabel> ().text = sDesc;
 						
@@ -3083,7 +3083,7 @@ namespace GameLogic
 					int uClientID = kGameLogicData_LoadSave.m_Current_LevelUP_ClientID;
 					if( 0 <= uClientID )
 					{
-						GameConstData_Client kData = GameConstData.Get().m_Const_lstClients[ uClientID ];
+						GameConstData_Client kData = GameConstData.dul.m_Const_lstClients[ uClientID ];
 						
 						// The gift is taken from the current level before the level is raised.
 						// Example: a client at level 4 gives level 4's gift and then moves to 5.
@@ -3708,16 +3708,16 @@ namespace GameLogic
 				// 9999 stays when the region has no clients, and is otherwise replaced by the
 				// lowest unlock rank.
 				int iTemp2 = 9999;
-				GameConstData_Region r = GameConstData.Get().m_Const_lstRegions[ i ];
-				for( int j=0;j<r.m_S_MAX_Customer_ID;j++)
+				GameConstData_Region r = GameConstData.dul.m_Const_lstRegions[ i ];
+				for( int j=0;j<r.localSeedNum;j++)
 				{
-					int iTemp3 = r.m_Const_Client[ j ];
+					int iTemp3 = r.localSeedStoreList[ j ];
 					
-					GameConstData_Product rr = GameConstData.Get().m_Const_lstProducts[ iTemp3 ];
+					GameConstData_Product rr = GameConstData.dul.m_Const_lstProducts[ iTemp3 ];
 					
-					if( iTemp2 > rr.m_Const_Unlock_MinRank )
+					if( iTemp2 > rr.ID )
 					{
-						iTemp2 = rr.m_Const_Unlock_MinRank;
+						iTemp2 = rr.ID;
 					}
 				}
 				
@@ -3725,10 +3725,10 @@ namespace GameLogic
 				
 				int iWO = local.Get_Department_WO_People_UIValue();
 				int iDep = (int)(r.Get_Const_WO_MAX_Person(3u));
-				long lPower = local.m_Current_WO_POWER;
+				long lPower = local.GameLogic_lRegion_UsedSalaryCost_Per_Day;
 				long lNeed = local.GetMyCompnay_NeedProductValue_Per_Day();
 				float fShare = local.GetMyCompany_MarketShare();
-				float fRepu = (float)(local.m_Current_Reputation);
+				float fRepu = (float)(local.GameLogic_lfRegion_LocalSmokingRate);
 				
 				// ● marks power above ten times the daily need, ★ marks power below twice the
 				// need, and everything between has no marker.
@@ -4094,12 +4094,12 @@ namespace GameLogic
 			fTemp = fTemp + (fTemp * kCalculate_GlobalUpdate01);
 			
 			// The rank is used as index rank - 1, so the rank must be at least 1.
-			GameConstData_Rank kData = GameConstData.Get().m_Const_lstRank[iRank-1];
+			GameConstData_Rank kData = GameConstData.dul.m_Const_lstRank[iRank-1];
 			
-			double fRate = fTemp * kData.m_Const_Point1_RandomSCALE;
-			double fProb = fTemp * kData.m_Const_Point1_RandomPROB;
-			double fRate10 = fTemp * kData.m_Const_Point10_RandomSCALE;
-			double fProb10 = fTemp * kData.m_Const_Point10_RandomPROB;
+			double fRate = fTemp * kData.Reward_Value_Diamond;
+			double fProb = fTemp * kData.Reward_Value_ExP;
+			double fRate10 = fTemp * kData.Reward_Value_Weight_Up;
+			double fProb10 = fTemp * kData.Reward_Advance_Cash;
 			
 			//
 			//
@@ -4216,7 +4216,7 @@ namespace GameLogic
 				// Regions are drawn from the first 113 entries of the shared region table. A
 				// region that already holds a diamond is skipped, but the attempt still uses up a
 				// slot.
-				int uRegionID = GameCommonStruct.g_I_LOCAL_GetRandomLocal[ Random.Range (0, 113) ];
+				int uRegionID = GameCommonStruct.RegionIndex[ Random.Range (0, 113) ];
 				
 				long lLocalHIGH = GameCommonStruct.Get_WelcomeBack_Value_Diamond (iRank);
 				double fRandomScale = GameCommonStruct.Get_WelcomeBack_Random ();

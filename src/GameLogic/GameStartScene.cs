@@ -196,22 +196,22 @@ namespace GameLogic
 			{
 			case SystemLanguage.English :
 				Localization.Instance.language_Folder = "Lang_English";
-				m_2Title_MainTitle_TextImage.GetComponent<UISprite>().nameNoExt = "TitleText_English";
+				m_2Title_MainTitle_TextImage.GetComponent<UISprite>().spriteName = "TitleText_English";
 					break;
 				
 			case SystemLanguage.Japanese :
 				Localization.Instance.language_Folder = "Lang_Japanese";
-				m_2Title_MainTitle_TextImage.GetComponent<UISprite>().nameNoExt = "TitleText_Japanese";
+				m_2Title_MainTitle_TextImage.GetComponent<UISprite>().spriteName = "TitleText_Japanese";
 				break;
 				
 			case SystemLanguage.Korean :
 				Localization.Instance.language_Folder = "Lang_Korean";
-				m_2Title_MainTitle_TextImage.GetComponent<UISprite>().nameNoExt = "TitleText_Korean";
+				m_2Title_MainTitle_TextImage.GetComponent<UISprite>().spriteName = "TitleText_Korean";
 				break; 
 				
 			default :
 				Localization.Instance.language_Folder = "Lang_English";
-				m_2Title_MainTitle_TextImage.GetComponent<UISprite>().nameNoExt = "TitleText_English";
+				m_2Title_MainTitle_TextImage.GetComponent<UISprite>().spriteName = "TitleText_English";
 				break;
 			}
 

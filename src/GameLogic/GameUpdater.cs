@@ -356,8 +356,8 @@ namespace GameLogic
 
                     // Slot 0 is the current month and collects daily totals until the monthly
                     // shift.
-                    m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_GlobalWeed_Production[0] += m_pConstData_Multiplier.m_Global_WeedProduction;
-                    m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_GlobalWeed_Consumption[0] += m_pConstData_Multiplier.m_Global_WeedConsumption;
+                    m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_GlobalWeed_Production[0] += m_pConstData_Multiplier.m_lLeafProduction;
+                    m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_GlobalWeed_Consumption[0] += m_pConstData_Multiplier.m_lLeafDemand;
 
 
                     // 이자
@@ -391,8 +391,8 @@ namespace GameLogic
                             m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_Interest[i + 1] = m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_Interest[i];
                         }
                         // 일단 기록
-                        m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_MarketShare[0] = m_pConstData_Multiplier.m_Global_MarketShare;
-                        m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_SmokingRate[0] = m_pConstData_Multiplier.m_Global_SmokingRate;
+                        m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_MarketShare[0] = m_pConstData_Multiplier.m_fGlobal_Smoking_Sales_Rate;
+                        m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_SmokingRate[0] = m_pConstData_Multiplier.m_fGlobal_Smoking_Rate;
                         m_pLogicDataLoadSave.m_vS_Latest_GlobalStatistics_Interest[0] = lTempResult1;
 
 
@@ -453,7 +453,7 @@ namespace GameLogic
             long lCompareNeedWeed_Process = 
                 m_pLogicDataLoadSave.m_S_WD_WEEDSELL_FOR_RANK;
 
-            long lThisRank = (long)GameConstData.Instance.m_Const_lstRank[iCurrentRank-1].m_NeedWeedSell;
+            long lThisRank = (long)GameConstData.dul.m_Const_lstRank[iCurrentRank-1].Bonus_BaseUnlock_Room_Total;
             float fProgress = 0f;
             bool bSetChange = false;
 
@@ -513,7 +513,7 @@ namespace GameLogic
             m_pPanel_StatusControl = m_Panel_Status.GetComponent<Panel_Status>();
 
 
-            m_pConstData_Multiplier = GameConstData.Instance.m_Const_Calculate_Total[0];
+            m_pConstData_Multiplier = GameConstData.dul.m_Const_Calculate_Total[0];
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.UI;
 namespace GameLogic
 {
     public class GameWorld_CustomSoundManager : MonoBehaviour

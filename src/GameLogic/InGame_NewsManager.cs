@@ -46,7 +46,7 @@ namespace GameLogic
         public void SpawnNews_MarketAdvance(int regionId)
         {
             // "기업, 해외 시장 경쟁력 강화"
-            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_MarketAdvance, (byte)regionId);
+            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_MarketAdvance, (byte)regionId);
 
             // Range with int bounds excludes the top value, so the result is 0 to 3 and matches
             // the four cases.
@@ -55,28 +55,28 @@ namespace GameLogic
                 // "솔루나인, '코미드 A5'로 유럽 친환경 시장 적극 공략 나서"
                 case 0:
                     {
-                        m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.SolunineComidES_A5_Start, (byte)regionId);
+                        m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_MarketAdvance_CitizenComment_0, (byte)regionId);
                     }
                     break;
 
                 // "솔루나인, '베이치 오일 엑스트' 출시로 아시아 시장 공략 강화"
                 case 1:
                     {
-                        m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.SolunineBaycheOilExtract_Start, (byte)regionId);
+                        m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_MarketAdvance_CitizenComment_1, (byte)regionId);
                     }
                     break;
 
                 // "솔루나인, 새로운 '미치카카 H7'으로 미국시장 공략"
                 case 2:
                     {
-                        m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.SolunineMitikakaH7_Start, (byte)regionId);
+                        m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_MarketAdvance_CitizenComment_2, (byte)regionId);
                     }
                     break;
 
                 // "솔루나인, 재해석한 고전제품 '리오셀릭 S2' 출시로 글로벌 시장 공략"
                 case 3:
                     {
-                        m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.SolunineReocelicS2_Start, (byte)regionId);
+                        m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_MarketAdvance_CitizenComment_3, (byte)regionId);
                     }
                     break;
             }
@@ -89,7 +89,7 @@ namespace GameLogic
         public void SpanwNews_DevelopProduct(int prodKind)
         {
             // 뉴스는 각 리서치 센터가 아닌 본사를 기준으로 하기 때문에 regionId는 필요없다.
-            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.Company_NextDevelop_Start, 0, (short)prodKind);
+            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_Develop_Product, 0, (short)prodKind);
         }
 
         /// <summary>
@@ -115,13 +115,13 @@ namespace GameLogic
                 if (10 > UnityEngine.Random.Range(0f, 100f))
                 {
                     if (region.IsFactoryLackOfProduct())
-                        m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_Lack_of_Products, (byte)rId);
+                        m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_MESG_NeedMoreFactory, (byte)rId);
                 }
 
 
                 // 지역 마켓셰어 뉴스
                 int iCheck = (int)region.GetMyCompany_MarketShare();
-                int iCheck2 = (int)region.m_SmokingRate;
+                int iCheck2 = (int)region.GameLogic_lfRegion_LocalSmokingRate;
                 // The flag holds the highest whole percent seen so far, so each milestone fires at
                 // most once per region and does not fire again when the share drops and rises. A
                 // jump past a milestone value, such as 38 to 41, skips its news.
@@ -131,25 +131,25 @@ namespace GameLogic
                     switch (region.m_NewsFlag_MarketShare)
                     {
                         case 95:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_MarketShare_Very_High1, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LMS_95, (byte)rId);
                             break;
                         case 90:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_MarketShare_Very_High2, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LMS_90, (byte)rId);
                             break;
                         case 80:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_MarketShare_High3, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LMS_80, (byte)rId);
                             break;
                         case 70:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_MarketShare_High4, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LMS_70, (byte)rId);
                             break;
                         case 60:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_MarketShare_High5, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LMS_60, (byte)rId);
                             break;
                         case 50:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_MarketShare_High6, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LMS_50, (byte)rId);
                             break;
                         case 40:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_MarketShare_High7, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LMS_40, (byte)rId);
                             break;
                     }
                 }
@@ -165,7 +165,7 @@ namespace GameLogic
                     {
                         // 1
                         case 100:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_Smoking_Rate100, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_100, (byte)rId);
                             break;
                         // 2
                         case 95:
@@ -175,18 +175,18 @@ namespace GameLogic
                             {
                                 case eLeaderType.President:
                                     // 대통령의 예산
-                                    m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Budget, (byte)rId);
+                                    m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_95_P, (byte)rId);
                                     break;
 
                                 case eLeaderType.Prime_minister:
 
                                     // 총리의 부유함
-                                    m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_PM_Taste, (byte)rId);
+                                    m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_95_M, (byte)rId);
                                     break;
 
                                 case eLeaderType.Governor:
                                     // 총독의 자동차
-                                    m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_G_Car, (byte)rId);
+                                    m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_95_G, (byte)rId);
                                     break;
 
                                 default:
@@ -195,11 +195,11 @@ namespace GameLogic
                             break;
                         // 3
                         case 90:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Chief1, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_90, (byte)rId);
                             break;
                         // 4
                         case 89:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Chief2, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_89, (byte)rId);
                             break;
                         // 5
                         case 88:
@@ -208,17 +208,17 @@ namespace GameLogic
                             {
                                 case eLeaderType.President:
                                     // 대통령의 굵기
-                                    m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Size, (byte)rId);
+                                    m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_88_P, (byte)rId);
                                     break;
 
                                 case eLeaderType.Prime_minister:
                                     // 총리의 미소
-                                    m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_PM_Smile, (byte)rId);
+                                    m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_88_M, (byte)rId);
                                     break;
 
                                 case eLeaderType.Governor:
                                     // 총독의 흡연
-                                    m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_G_Mariju, (byte)rId);
+                                    m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_88_G, (byte)rId);
                                     break;
 
                                 default:
@@ -227,75 +227,75 @@ namespace GameLogic
                             break;
                         // 6
                         case 87:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_EndOfYou, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_87, (byte)rId);
                             break;
                         // 7
                         case 86:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Comidube, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_86, (byte)rId);
                             break;
                         // 8
                         case 85:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Baeticgongsi, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_85, (byte)rId);
                             break;
                         // 9
                         case 84:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Redwood, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_84, (byte)rId);
                             break;
                         // 10
                         case 83:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_PkSa, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_83, (byte)rId);
                             break;
                         // 11
                         case 82:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Government, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_82, (byte)rId);
                             break;
                         // 12
                         case 81:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_SolunaSon, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_81, (byte)rId);
                             break;
                         // 13
                         case 80:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Painting, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_80, (byte)rId);
                             break;
                         // 14
                         case 79:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_KidsRoom, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_79, (byte)rId);
                             break;
                         // 15
                         case 78:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_PekJitap, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_78, (byte)rId);
                             break;
                         // 16
                         case 77:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_ChowchowDoki, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_77, (byte)rId);
                             break;
                         // 17
                         case 76:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Teacher, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_76, (byte)rId);
                             break;
                         // 18
                         case 75:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Carrier, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_75, (byte)rId);
                             break;
                         // 19
                         case 74:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_MannerOfYou, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_74, (byte)rId);
                             break;
                         // 20
                         case 70:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_DayOff, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_70, (byte)rId);
                             break;
                         // 21
                         case 65:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Salaid, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_65, (byte)rId);
                             break;
                         // 22
                         case 63:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_Game, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_63, (byte)rId);
                             break;
                         // 23
                         case 61:
-                            m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_FishingJob, (byte)rId);
+                            m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_LSR_61, (byte)rId);
                             break;
                     }
                 }
@@ -308,19 +308,19 @@ namespace GameLogic
         /// </summary>
         public void Check_Per_7Days()
         {
-            GameConstData_Calculate_Total fm = GameConstData.Instance.m_Const_Calculate_Total[0];
+            GameConstData_Calculate_Total fm = GameConstData.dul.m_Const_Calculate_Total[0];
 
             // 2. 원재료 부족
             if (10f > UnityEngine.Random.Range(0f, 100f))
             {
                 if (fm.IsInsufficient_Leaf() == true)
-                    m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.CompanyNews_Lack_of_RawMaterial, 0);
+                    m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_MESG_NeedMoreFarm, 0);
             }
 
             // 글로벌 마켓셰어
-            int iCheck = (int)fm.m_Global_MarketShare;
+            int iCheck = (int)fm.m_fGlobal_Smoking_Sales_Rate;
             // 글로벌 흡연율
-            int iCheck2 = (int)fm.m_Global_SmokingRate;
+            int iCheck2 = (int)fm.m_fGlobal_Smoking_Rate;
 
             // 글로벌 마켓셰어 뉴스는 갱신만하는 형태로 간다.
             if (iCheck > m_pLogicDataLoadSave.m_S_GlobalStatusFlag_GlobalMarketShareRate)
@@ -336,19 +336,19 @@ namespace GameLogic
                 switch (m_pLogicDataLoadSave.m_S_GlobalStatusFlag_GlobalSmokingRate)
                 {
                     case 80:
-                        m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_80, 0);
+                        m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_GSR_80, 0);
                         break;
                     case 75:
-                        m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_75, 0);
+                        m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_GSR_75, 0);
                         break;
                     case 70:
-                        m_pLogicDataLoadSave.Add_News((int)eNewsDatabase_World.GlobalNews_SmokingRate_70, 0);
+                        m_pLogicDataLoadSave.Add_News((int)eHardCodedNews.News_GSR_70, 0);
                         break;
                 }
             }
 
             // 클리어 체크
-            if (99 < fm.m_Global_SmokingRate && 99 < fm.m_Global_MarketShare && 2 > m_pLogicDataLoadSave.m_S_Game_Status)
+            if (99 < fm.m_fGlobal_Smoking_Rate && 99 < fm.m_fGlobal_Smoking_Sales_Rate && 2 > m_pLogicDataLoadSave.m_S_Game_Status)
             {
                 // 클리어 상태로 변경
                 m_pLogicDataLoadSave.m_S_Game_Status = 2;

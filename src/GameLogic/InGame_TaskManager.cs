@@ -63,7 +63,7 @@ namespace GameLogic
       // stack over another dialog.
       if( m_GameOnOff.IsTimeStopMode() == false && m_GameOnOff.IsVisible_Window() == false )
       {
-        if( m_GameLogicData_LoadSave.m_S_Game_Status == (int)eGameStatus.Start )
+        if( m_GameLogicData_LoadSave.m_S_Game_Status == (int)eGame_Status.Begin )
         {
           m_GameOnOff.SetOnOff_Y_MessageBox( eUIMessageBox_Y.GameStart , eUIMessageBox_Y_TypeValue.None , true , eGameCostType.None , eGamePrizeType.None , 0 , 0 , 0.0f );
           return ;
@@ -71,7 +71,7 @@ namespace GameLogic
 
         // The extra visibility check keeps the end box from being raised again while one is
         // already up.
-        if( m_GameLogicData_LoadSave.m_S_Game_Status == (int)eGameStatus.End )
+        if( m_GameLogicData_LoadSave.m_S_Game_Status == (int)eGame_Status.MissionComplete )
         {
           if( m_GameOnOff.IsVisible_Y_MessageBox() == false )
           {
@@ -148,8 +148,8 @@ namespace GameLogic
       {
         // Indexed straight into the table, so the list must hold an entry for every index below
         // 113.
-        GameConstData_Task l_TaskDefine = GameConstData.Instance.m_Const_lstTasks[ m_GameLogicData_LoadSave.m_S_Task_CurrentIndex ];
-        if( m_GameLogicData.Check_Condition( l_TaskDefine.m_TaskType , l_TaskDefine.m_CompareValue , l_TaskDefine.m_RegionCheckID , l_TaskDefine.m_CompareType ) == true )
+        GameConstData_Task l_TaskDefine = GameConstData.dul.m_Const_lstTasks[ m_GameLogicData_LoadSave.m_S_Task_CurrentIndex ];
+        if( m_GameLogicData.Check_Condition( l_TaskDefine.Condition_Type , l_TaskDefine.Condition_Value , l_TaskDefine.Reward_Num , l_TaskDefine.Reward_Num2 ) == true )
         {
           m_GameLogicData_LoadSave.m_S_Task_Value = eTask_Value.Complete;
           return true;
@@ -185,8 +185,8 @@ namespace GameLogic
         }
 
         m_GameLogicData_LoadSave.m_S_Task_Value = eTask_Value.See;
-        GameConstData_Task l_TaskDefine = GameConstData.Instance.m_Const_lstTasks[ m_GameLogicData_LoadSave.m_S_Task_CurrentIndex ];
-        switch( l_TaskDefine.m_TaskType )
+        GameConstData_Task l_TaskDefine = GameConstData.dul.m_Const_lstTasks[ m_GameLogicData_LoadSave.m_S_Task_CurrentIndex ];
+        switch( l_TaskDefine.Condition_Type )
         {
           case eGameConditionCheckType.Build_Product:
           case eGameConditionCheckType.Rank:
@@ -197,22 +197,22 @@ namespace GameLogic
           case eGameConditionCheckType.Global_SmokingRate:
             break;
           case eGameConditionCheckType.Local_MarketShare:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.Global_MarketShare:
             break;
           case eGameConditionCheckType.Local_Employee:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.Global_Employee:
             break;
           case eGameConditionCheckType.Local_DaySales:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.Global_DaySales:
             break;
           case eGameConditionCheckType.Local_DayProduceProduct:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.Global_DayProduceProduct:
           case eGameConditionCheckType.ProduceLeaf:
@@ -235,19 +235,19 @@ namespace GameLogic
           case eGameConditionCheckType.Hire_pesticides_scientist:
             break;
           case eGameConditionCheckType.Local_Build:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.Local_Upgrade:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.Local_Hire_MA:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.Local_Hire_LO:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.Local_Hire_WO:
-            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.m_RegionCheckID );
+            m_Panel_Task.SetTask_RegionFlag( (int)l_TaskDefine.Reward_Num );
             break;
           case eGameConditionCheckType.GlobalFarm_Build:
           case eGameConditionCheckType.GlobalFarm_Upgrade:
@@ -267,7 +267,7 @@ namespace GameLogic
 
         // The text key depends on whether the task's region is already legal; the key is passed by
         // ref to the panel.
-        if( RegionDataSingleton.IsAlreadyLegalizeWeed_From_RegionID( (int)l_TaskDefine.m_RegionCheckID ) == true )
+        if( RegionDataSingleton.IsAlreadyLegalizeWeed_From_RegionID( (int)l_TaskDefine.Reward_Num ) == true )
         {
           m_uiString = string.Format( "Task_Region_Common_AlreadyLegal" );
         }
@@ -275,7 +275,7 @@ namespace GameLogic
         {
           m_uiString = string.Format( "Task_Region_Common" );
         }
-        m_Panel_Task.SetTask_Content( ref m_uiString , l_TaskDefine.m_AwardType , l_TaskDefine.m_AwardValue );
+        m_Panel_Task.SetTask_Content( ref m_uiString , l_TaskDefine.Reward_Type , l_TaskDefine.Reward_Value );
       }
       else
       {
@@ -345,20 +345,20 @@ namespace GameLogic
         return ;
       }
 
-      GameConstData_Task l_TaskDefine = GameConstData.Instance.m_Const_lstTasks[ m_GameLogicData_LoadSave.m_S_Task_CurrentIndex ];
+      GameConstData_Task l_TaskDefine = GameConstData.dul.m_Const_lstTasks[ m_GameLogicData_LoadSave.m_S_Task_CurrentIndex ];
 
-      switch( l_TaskDefine.m_AwardType )
+      switch( l_TaskDefine.Reward_Type )
       {
         case eGameCostType.Money:
-          m_GameOnOff.Apply_Value_Money( l_TaskDefine.m_AwardValue , eSpecialPayType.None );
+          m_GameOnOff.Apply_Value_Money( l_TaskDefine.Reward_Value , eSpecialPayType.None );
           break;
 
         case eGameCostType.HIGH:
-          m_GameOnOff.Apply_Value_HIGH( l_TaskDefine.m_AwardValue , eSpecialPayType.None );
+          m_GameOnOff.Apply_Value_HIGH( l_TaskDefine.Reward_Value , eSpecialPayType.None );
           break;
 
         case eGameCostType.Diamond:
-          m_GameOnOff.Apply_Value_Diamond( l_TaskDefine.m_AwardValue , eSpecialPayType.None );
+          m_GameOnOff.Apply_Value_Diamond( l_TaskDefine.Reward_Value , eSpecialPayType.None );
           break;
       }
 

@@ -71,9 +71,9 @@ namespace GameLogic
       }
       bool l_bHaveBuild = false;
       // Only the first m_Branch_PlaceNum slots count, and one owned branch is enough.
-      for( int i = 0 ; i < l_Region.m_Branch_PlaceNum ; ++i )
+      for( int i = 0 ; i < l_Region.GameLogic_yRegion_TotalProductLineCount ; ++i )
       {
-        if( l_Region.m_vBranch_Status[i] == eHaveStatus.Have )
+        if( l_Region.GameLogic_yRegion_LocalPlayerHaveProduct[i] == eHaveStatus.Have )
         {
           l_bHaveBuild = true;
           break;
@@ -252,7 +252,7 @@ namespace GameLogic
           m_Task_Open.SetActive( false );
           m_Task_Task_Get_Reward.SetActive( false );
           m_GameOnOff.SetOnOff_Y_MessageBox( eUIMessageBox_Y.OK , eUIMessageBox_Y_TypeValue.OK_Tutorial_End , true , eGameCostType.None , eGamePrizeType.None , 0 , 0 , 0.0f );
-          m_GameLogicData_LoadSave.m_S_Tutorial_Seq = (int)eTutorialSeq.Finish;
+          m_GameLogicData_LoadSave.m_S_Tutorial_Seq = (int)eTutorialSeq.END;
           m_Panel_MainControl.GetComponent< Panel_MainControl >().Check_Lock();
 
           m_GameLogicData.GameSaveFile( false );

@@ -40,7 +40,7 @@ namespace GameLogic
 		//////////////////////////////////////////////////////////////////////
 		bool IsNewbieMode_LocalBranch()
 		{
-			if( 10 > CT.lCap_Population_MAX ) return true;
+			if( 10 > CT.m_ulMyRegion_Num ) return true;
 			return false;
 		}
 

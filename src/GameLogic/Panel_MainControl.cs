@@ -267,7 +267,7 @@ namespace GameLogic
         {
             Reset_VisualStatistics();
 
-            m_cText = UI_Common_String.UI_COMMON_TEXT_STATISTICS_SMOKINGRATE;
+            m_cText = UI_Common_String.UI_MPGLO_Stat_SmokingRate;
             m_Global_VisualStatistics_Label.GetComponent<UILabel>().text = m_cText;
 
             m_Global_VisualStatistics_Type_SR.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_STATISTICS_SELECTED;
@@ -278,7 +278,7 @@ namespace GameLogic
         {
             Reset_VisualStatistics();
 
-            m_cText = UI_Common_String.UI_COMMON_TEXT_STATISTICS_MARKETSHARE;
+            m_cText = UI_Common_String.UI_MPGLO_Stat_MarketShare;
             m_Global_VisualStatistics_Label.GetComponent<UILabel>().text = m_cText;
 
             m_Global_VisualStatistics_Type_MS.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_STATISTICS_SELECTED;
@@ -295,14 +295,14 @@ namespace GameLogic
             // label next to the fixed total.
             for (int i = 0; i < m_GD.m_lstRegions.Count; i++)
             {
-                if (m_GD.m_lstRegions[i].IsUseRegion() && 0 < m_GD.m_lstRegions[i].m_S_REAL_DAY_BUY_SEEDPIECE)
+                if (m_GD.m_lstRegions[i].IsUseRegion() && 0 < m_GD.m_lstRegions[i].m_isSeedout)
                 {
                     ++iCount;
                 }
             }
 
             m_SB.Length = 0;
-            m_SB.Append(UI_Common_String.UI_COMMON_TEXT_STATISTICS_SEEDHUNTER);
+            m_SB.Append(UI_Common_String.UI_MPGLO_Stat_SeedHunter);
             // NGUI colour tags: the count is drawn green, and [-] restores the previous colour
             // before the total.
             m_SB.Append(string.Format(" : [[00ff00]{0}[-]/{1}]", iCount, 113));
@@ -318,7 +318,7 @@ namespace GameLogic
         {
             Reset_VisualStatistics();
 
-            m_cText = UI_Common_String.UI_COMMON_TEXT_STATISTICS_EARNINGSRATE;
+            m_cText = UI_Common_String.UI_MPGLO_Stat_EarningRate;
             m_Global_VisualStatistics_Label.GetComponent<UILabel>().text = m_cText;
 
             m_Global_VisualStatistics_Type_ER.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_STATISTICS_SELECTED;
@@ -381,9 +381,9 @@ namespace GameLogic
                         {
                             if (m_GD.m_lstRegions[i].IsUseRegion()
                                 &&
-                                fDivider < m_GD.m_lstRegions[i].m_F_SmokeRate)
+                                fDivider < m_GD.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate)
                             {
-                                fDivider = (float)m_GD.m_lstRegions[i].m_F_SmokeRate;
+                                fDivider = (float)m_GD.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate;
                             }
                         }
 
@@ -393,7 +393,7 @@ namespace GameLogic
 
                             if (m_GD.m_lstRegions[i].IsUseRegion())
                             {
-                                fColor = (float)(m_GD.m_lstRegions[i].m_F_SmokeRate / fDivider);
+                                fColor = (float)(m_GD.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate / fDivider);
 
                                 m_HS.m_FullAreaColor_For_Statistics[i].a = 1f;
                                 // Green keeps its full value while red and blue drop as fColor
@@ -478,7 +478,7 @@ namespace GameLogic
                             // coloured by whether it bought seed pieces.
                             if (m_GD.m_lstRegions[i].IsLocalStart())
                             {
-                                if( 0 == m_GD.m_lstRegions[i].m_S_REAL_DAY_BUY_SEEDPIECE )
+                                if( 0 == m_GD.m_lstRegions[i].m_isSeedout )
                                 {
                                     m_HS.m_FullAreaColor_For_Statistics[i] = m_Color_Statistics_SeedHunter_NoRewardStartup;
                                 }
@@ -513,9 +513,9 @@ namespace GameLogic
                         {
                             if (m_GD.m_lstRegions[i].IsUseRegion() && m_GD.m_lstRegions[i].IsLocalStart())
                             {
-                                if (lDivider < m_GD.m_lstRegions[i].m_L_SPENDING_Preview)
+                                if (lDivider < m_GD.m_lstRegions[i].GameLogic_lRegion_LocalCompany_Profit_Per_Day)
                                 {
-                                    lDivider = m_GD.m_lstRegions[i].m_L_SPENDING_Preview;
+                                    lDivider = m_GD.m_lstRegions[i].GameLogic_lRegion_LocalCompany_Profit_Per_Day;
                                 }
                             }
                         }
@@ -526,12 +526,12 @@ namespace GameLogic
                             {
                                 long lCost = m_GD.m_lstRegions[i].GetMyCompnay_NeedProductValue_Per_Day();
 
-                                long lHave = m_GD.m_lstRegions[i].m_L_MyCompany_Product_Stock_Value;
+                                long lHave = m_GD.m_lstRegions[i].GameLogic_lRegion_UsedSalaryCost_Per_Day;
 
                                 // A region is marked red when it has no positive spending preview
                                 // or its daily product need exceeds its stock value. For example,
                                 // a need of 120 against a stock of 100 is marked red.
-                                if(0 >= m_GD.m_lstRegions[i].m_L_SPENDING_Preview || lCost > lHave)
+                                if(0 >= m_GD.m_lstRegions[i].GameLogic_lRegion_LocalCompany_Profit_Per_Day || lCost > lHave)
                                 {
                                     m_HS.m_FullAreaColor_For_Statistics[i].a = 1f;
                                     m_HS.m_FullAreaColor_For_Statistics[i].r = 1f;
@@ -540,7 +540,7 @@ namespace GameLogic
                                 }
                                 else
                                 {
-                                    float fColor = (float)((double)m_GD.m_lstRegions[i].m_L_SPENDING_Preview / (double)(lDivider/10));
+                                    float fColor = (float)((double)m_GD.m_lstRegions[i].GameLogic_lRegion_LocalCompany_Profit_Per_Day / (double)(lDivider/10));
 
                                     m_HS.m_FullAreaColor_For_Statistics[i].a = 1f;
                                     m_HS.m_FullAreaColor_For_Statistics[i].r = 1f - fColor;
@@ -604,7 +604,7 @@ namespace GameLogic
                 m_Global_VisualStatistics_Type_ER.GetComponent<BoxCollider>().enabled = true;
             }
 
-            m_cText = UI_Common_String.UI_COMMON_TEXT_STATISTICS_NONE;
+            m_cText = UI_Common_String.UI_MPGLO_Stat_Default;
             m_Global_VisualStatistics_Label.GetComponent<UILabel>().text = m_cText;
         }
 
@@ -851,7 +851,7 @@ namespace GameLogic
                 GameLogicData_LoadSave_Part___Region GLDLSPI = m_GD.m_lstRegions[(int)m_GD.m_S_CurrentFocus_Region];
 
                 m_Local_MarketShare_Label.GetComponent<UILabel>().text = string.Format("{0:F4}%", GLDLSPI.GetMyCompany_MarketShare());
-                m_Local_SmokingRate_Label.GetComponent<UILabel>().text = string.Format("{0:F4}%", GLDLSPI.m_F_SmokeRate);
+                m_Local_SmokingRate_Label.GetComponent<UILabel>().text = string.Format("{0:F4}%", GLDLSPI.GameLogic_lfRegion_LocalSmokingRate);
 
                 if (GLDLSPI.IsLocalStart())
                 {
@@ -864,7 +864,7 @@ namespace GameLogic
                 {
                     // Regions that have not started locally show a cost line after the name and
                     // the advance-branch icon in place of the existing-branch icon.
-                    m_cText = UI_Common_String.UI_COMMON_TEXT_COST;
+                    m_cText = UI_Common_String.UI_WI_LOCALSTATUS_String_NoYetStartStatus;
 
                     m_SB.Append(string.Format(" [000000]{0}[-]", m_cText));
 
@@ -882,20 +882,20 @@ namespace GameLogic
 
             m_SB.Length = 0;
 
-            GameConstData_Calculate_Total GCA = GameConstData.Instance.m_Const_Calculate_Total[0];
+            GameConstData_Calculate_Total GCA = GameConstData.dul.m_Const_Calculate_Total[0];
 
-            m_Global_Region_MarketAdvanceNum_Label.GetComponent<UILabel>().text = string.Format("{0}/{1}", GCA.m_WD_EXIST_COMPANY_Preview, 113);
-            m_Global_Region_MarketShare_Label.GetComponent<UILabel>().text = string.Format("{0:F4}%", GCA.m_F_Preview_Total_Call);
-            m_Global_Region_SmokingRate_Label.GetComponent<UILabel>().text = string.Format("{0:F4}%", GCA.m_F_Preview_Total_SmokingRate);
+            m_Global_Region_MarketAdvanceNum_Label.GetComponent<UILabel>().text = string.Format("{0}/{1}", GCA.m_ulMyRegion_StartUp_Num, 113);
+            m_Global_Region_MarketShare_Label.GetComponent<UILabel>().text = string.Format("{0:F4}%", GCA.m_fGlobal_Smoking_Sales_Rate);
+            m_Global_Region_SmokingRate_Label.GetComponent<UILabel>().text = string.Format("{0:F4}%", GCA.m_fGlobal_Smoking_Rate);
         }
 
         public void Check_Farm_Production_Insufficient_Leaf()
         {
             // Farm totals are recalculated before the shortage check, so the check uses current
             // facility values.
-            GameConstData.Instance.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_GD);
+            GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_GD);
 
-            if (GameConstData.Instance.m_Const_Calculate_Total[0].IsInsufficient_Leaf())
+            if (GameConstData.dul.m_Const_Calculate_Total[0].IsInsufficient_Leaf())
             {
                 m_Global_Cultivation_Insufficient_Warning.SetActive( true );
 

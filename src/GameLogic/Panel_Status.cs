@@ -214,7 +214,7 @@ public  void  Set_Hud_Diamond( long l, eSpecialPayType spt = eSpecialPayType.Non
 	}
 	
 	Diamond_HudLabel.text = sbHudText.ToString();
-	Diamond_HudLabel.color = GameCommonStruct.DIAMOND_COLOR;
+	Diamond_HudLabel.color = GameCommonStruct.kFENVORIAColor_DIAMOND;
 	
 	Diamond_HudTweenAlpha_Text.ResetToBeginning();
 	Diamond_HudTweenAlpha_Text.enabled = true;
@@ -259,7 +259,7 @@ public  void  Set_Hud_Money( long i64Val, eSpecialPayType spt = eSpecialPayType.
 	}
 	
 	Money_HudLabel.text = sbHudText.ToString();
-	Money_HudLabel.color = GameCommonStruct.MONEY_COLOR;
+	Money_HudLabel.color = GameCommonStruct.kFENVORIAColor_Money;
 	
 	Money_HudTweenAlpha_Text.ResetToBeginning();
 	Money_HudTweenAlpha_Text.enabled = true;
@@ -297,7 +297,7 @@ public  void  Set_Hud_HIGH( long l, eSpecialPayType spt = eSpecialPayType.None )
 	}
 	
 	HIGH_HudLabel.text = sbHudText.ToString();
-	HIGH_HudLabel.color = GameCommonStruct.HIGH_COLOR;
+	HIGH_HudLabel.color = GameCommonStruct.kFENVORIAColor_HIGH_02;
 	
 	HIGH_HudTweenAlpha_Text.ResetToBeginning();
 	HIGH_HudTweenAlpha_Text.enabled = true;
@@ -335,7 +335,7 @@ public  void  Set_Hud_Heart( long l )
 	}
 	
 	Heart_HudLabel.text = sbHudText.ToString();
-	Heart_HudLabel.color = GameCommonStruct.HEART_COLOR;
+	Heart_HudLabel.color = GameCommonStruct.kFENVORIAColor_HeartType;
 	
 	Heart_HudTweenAlpha_Text.ResetToBeginning();
 	Heart_HudTweenAlpha_Text.enabled = true;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace GameLogic
 {
@@ -38,40 +37,40 @@ namespace GameLogic
             byte Sensi, byte Cool, byte Funny,
             byte Quality, byte Variety, byte All)
         {
-            prop.Type = Type;
-            prop.Grade = Grade;
-            prop.Name = Name;
-            prop.Group = Group;
-            prop.Energy = Energy;
-            prop.Price = Price;
-            prop.Feel_Points = Feel_Points;
-            prop.Income_Effect_Index = Income_Effect_Idx;
-            prop.Income_Value = Income_Value;
-            prop.Income_CalcType = Income_CalcType;
+            prop.Category = Type;
+            prop.ID = Grade;
+            prop.IconSprite = Name;
+            prop.GradeLimit = Group;
+            prop.LockCost = Energy;
+            prop.UnlockCost = Price;
+            prop.DestoryCost = Feel_Points;
+            prop.UpgradeCost = Income_Effect_Idx;
+            prop.Condition = Income_Value;
+            prop.AllPlayerUse = Income_CalcType;
             // Lifetime is written to both the current and the maximum value, so every furnishing
             // starts at full lifetime.
-            prop.Lifetime = Lifetime;
-            prop.Max_Lifetime = Lifetime;
-            prop.Sound_Index = Sound_Index;
+            prop.ST_Volume = Lifetime;
+            prop.NP_Speed = Lifetime;
+            prop.NP_Max = Sound_Index;
             // The Chance argument fills Fail_Chance, and Fail_Value is stored separately.
-            prop.Fail_Chance = Chance;
-            prop.Fail_Value = Fail_Value;
-            prop.Max_Use = Max_Use;
-            prop.Max_Stack = Max_Stack;
-            prop.Distance_Value = Distance_Value;
-            prop.Distance_CalcType = Distance_CalcType;
-            prop.Gui_Page = Gui_Page;
-            prop.Gui_Page_Index = Gui_Page_Index;
-            prop.Sort_Index = Sort_Index;
-            prop.Beauty = Beauty;
-            prop.Cute = Cute;
-            prop.Fashion = Fashion;
-            prop.Sensi = Sensi;
-            prop.Cool = Cool;
-            prop.Funny = Funny;
-            prop.Quality = Quality;
-            prop.Variety = Variety;
-            prop.All = All;
+            prop.NP_Speed_R = Chance;
+            prop.NP_CastTime = Fail_Value;
+            prop.Water_Volume = Max_Use;
+            prop.NP_CO2 = Max_Stack;
+            prop.PS_Wee_Yield = Distance_Value;
+            prop.EL_Volume = Distance_CalcType;
+            prop.Master_Lv_0 = Gui_Page;
+            prop.Master_Lv_1 = Gui_Page_Index;
+            prop.Master_Lv_2 = Sort_Index;
+            prop.Master_Lv_3 = Beauty;
+            prop.Master_Lv_4 = Cute;
+            prop.Master_Lv_5 = Fashion;
+            prop.Master_Lv_6 = Sensi;
+            prop.Master_Lv_7 = Cool;
+            prop.Master_Lv_8 = Funny;
+            prop.Master_Lv_9 = Quality;
+            prop.Type = Variety;
+            prop.Master_Lv_Choose = All;
         }
 
         public void Init_Const_Props(ref List<GameConstData_Props> Door, ref List<GameConstData_Props> Chair,
@@ -273,26 +272,26 @@ namespace GameLogic
 			// List indexer throws.
 			GameConstData_Rank Rank = Data[Index];
 
-			Rank.Exp = Exp;
-			Rank.Next_Exp = Next_Exp;
-			Rank.Key = Key;
-			Rank.Slot = Slot;
-			Rank.Invitation = Invitation;
-			Rank.Item_Use = Item_Use;
-			Rank.Item_Stack = Item_Stack;
-			Rank.Item_Productivity = Item_Productivity;
-			Rank.Item_Power = Item_Power;
-			Rank.Item_Success_Chance = Item_Success_Chance;
-			Rank.Item_Chief_Delegate_Rate = Item_Chief_Delegate_Rate;
-			Rank.Room_Maintenance_Cost_Insufficient_Rate = Room_Maintenance_Cost_Insufficient_Rate;
-			Rank.Room_Energy_Consumption_Rate = Room_Energy_Consumption_Rate;
-			Rank.Room_Upgrade = Room_Upgrade;
-			Rank.Region_Upgrade = Region_Upgrade;
-			Rank.Region_Job_Money_Rate = Region_Job_Money_Rate;
-			Rank.Region_Additional_Maintenance_Cost = Region_Additional_Maintenance_Cost;
-			Rank.Region_Purchase_Price = Region_Purchase_Price;
-			Rank.Region_Construction_Price = Region_Construction_Price;
-			Rank.Region_Benefit_Rate = Region_Benefit_Rate;
+			Rank.Bonus_BaseUnlock_Room_Total = Exp;
+			Rank.Bonus_BaseUnlock_Room_Exact = Next_Exp;
+			Rank.Type = Key;
+			Rank.Reward_BaseUnlock_Room = Slot;
+			Rank.Reward_Index_Cash = Invitation;
+			Rank.Reward_Index_Diamond = Item_Use;
+			Rank.Reward_Index_Weight = Item_Stack;
+			Rank.Reward_Value_Level = Item_Productivity;
+			Rank.Reward_Value_Weight = Item_Power;
+			Rank.Reward_Value_Cash = Item_Success_Chance;
+			Rank.Reward_Value_Diamond = Item_Chief_Delegate_Rate;
+			Rank.Reward_Value_ExP = Room_Maintenance_Cost_Insufficient_Rate;
+			Rank.Reward_Value_Weight_Up = Room_Energy_Consumption_Rate;
+			Rank.Reward_Advance_Cash_Max = Room_Upgrade;
+			Rank.Reward_Base_Cash_Max = Region_Upgrade;
+			Rank.Reward_Advance_Cash = Region_Job_Money_Rate;
+			Rank.Reward_Advance_Diamond_Max = Region_Additional_Maintenance_Cost;
+			Rank.Reward_Base_Diamond_Max = Region_Purchase_Price;
+			Rank.Reward_Total_Diamond_Max = Region_Construction_Price;
+			Rank.Reward_Advance_Diamond = Region_Benefit_Rate;
 		}
 
 		/// <summary>
@@ -408,67 +407,68 @@ namespace GameLogic
 			int Quest, byte Road_R, byte Road_L, sbyte Revun_Loss, byte Virus)
 		{
 			Region.Name = Name;
-			Region.Local_RegionIdx = Local_RegionIdx;
+			Region.m_Seed_Index = Local_MapIdx;
+			Region.TimeDiffSign = Local_RegionIdx;
 			// Init_GameTimeCnt runs on every load of this region, before any of the table values
 			// are written.
 			Region.Init_GameTimeCnt();
-			Region.Income_Count = Income_Count;
-			Region.Illegal_Count = Illegal_Count;
-			Region.Capacity = Capacity;
-			Region.Vesture = Vesture;
-			Region.Minimum_Level = Minimum_Level;
-			Region.Local_Type = Local_Type;
-			Region.Ground = Position_X;
-			Region.Urban = Position_Y;
-			Region.Default_Domain = eDomain;
-			Region.Built_Domain = Environment_Domain;
-			Region.Rescue_Domain = Environment_Farm;
-			Region.Illegal_Domain = etc_Emergency;
-			Region.Ampere_Domain = Intelligent;
-			Region.Fear_Domain = Fear;
-			Region.Illegal_Endure_Domain = etc_Domain_Need;
-			Region.Vanish_Illegal_Domain = etc_Domain_Dispel;
-			Region.Need_Domain = Need_Domain;
-			Region.Need_Difficulty = Need_Difficulty;
-			Region.LocalTotalLimitRatio = Construction;
-			Region.Local_Construction_Value = Local_Construction;
-			Region.Local_Pos = (byte)GetLocalPosByEnum;
+			Region.isAirReduction = Income_Count;
+			Region.UnlockLv = Illegal_Count;
+			Region.isYield = Capacity;
+			Region.PH_1 = Vesture;
+			Region.isSpecial = Minimum_Level;
+			Region.isWind2GeneratePower = Local_Type;
+			Region.isLocalReduction = Position_X;
+			Region.WO_Progress = Position_Y;
+			Region.MaxNumberSolarLight = eDomain;
+			Region.Const_Output_Power_Per_Person = Environment_Domain;
+			Region.Const_WO_MAX_Person_0 = Environment_Farm;
+			Region.Const_WO_MAX_Person_1 = etc_Emergency;
+			Region.Const_WO_MAX_Person_2 = Intelligent;
+			Region.Const_MA_MAX_Person_0 = Fear;
+			Region.Const_MA_MAX_Person_1 = etc_Domain_Need;
+			Region.Const_MA_MAX_Person_2 = etc_Domain_Dispel;
+			Region.Const_LO_MAX_Person_0 = Need_Domain;
+			Region.Const_HC_Current = Need_Difficulty;
+			Region.Const_Grade5_Q = Construction;
+			Region.Const_Grade6_P = Local_Construction;
+			Region.isSell_To_Elec = (byte)GetLocalPosByEnum;
 			// The three construction tiers all use HIGH cost. Tier 0 takes the full rock cost,
 			// tier 1 takes a quarter of it, and tier 2 takes a fifth. With a rock cost of 1000,
 			// that gives 1000, 250 and 200. The long casts drop any fraction.
-			Region.Local_Construction[0] = eGameCostType.HIGH;
+			Region.LV_1_Cost_Type[0] = eGameCostType.HIGH;
 			Region.SetLocalBuildUpgrade_Cost(0, Local_Construction_Rock);
-			Region.Local_Construction_Time[0] = time5x5cost;
-			Region.Local_Construction[1] = eGameCostType.HIGH;
+			Region.m_alocalBuildDiscount[0] = time5x5cost;
+			Region.LV_1_Cost_Type[1] = eGameCostType.HIGH;
 			Region.SetLocalBuildUpgrade_Cost(1, (long)(Local_Construction_Rock * 0.25));
-			Region.Local_Construction_Time[1] = time10x10cost;
-			Region.Local_Construction[2] = eGameCostType.HIGH;
+			Region.m_alocalBuildDiscount[1] = time10x10cost;
+			Region.LV_1_Cost_Type[2] = eGameCostType.HIGH;
 			Region.SetLocalBuildUpgrade_Cost(2, (long)(Local_Construction_Rock * 0.2));
-			Region.Local_Construction_Time[2] = time21x21cost;
+			Region.m_alocalBuildDiscount[2] = time21x21cost;
 
 			// Container_Domain is read as a float and scaled by one million into an integer. For
 			// example, 0.5 becomes 500000. A negative value has no defined ulong result, and float
 			// precision limits how exact large values can be.
-			Region.Container_Domain = (ulong)(Container_Domain * 1000000f);
-			Region.Local_Illegal_Organic = Local_Illegal_Organic;
-			Region.Revolutionary_Content = Revolution_Content;
-			Region.LocalGradientI2O = LOCAL_GRADIENT_I2O;
+			Region.UnlockPrice = (ulong)(Container_Domain * 1000000f);
+			Region.isSolarLightAll = Local_Illegal_Organic;
+			Region.Const_LO_MAX_Person_2 = Revolution_Content;
+			Region.isSolarLightAddition = LOCAL_GRADIENT_I2O;
 
-			Region.Local_GreedArea_Revolutionary = local_greed_area_revolutionary;
-			Region.Local_GreedArea_Organic = local_greed_area_seed;
-			Region.Cne_Local_Illegal_Value_Group = local_greed_area_illegal;
+			Region.Rate_WO_Power = local_greed_area_revolutionary;
+			Region.Rate_MA_Power = local_greed_area_seed;
+			Region.Const_LO_MAX_Person_1 = local_greed_area_illegal;
 
-			Region.Local_Greed_Revolutionary = Local_Greed_Revolutionary;
-			Region.Group_Jewel_Value = Jewel_Group;
-			Region.Exchange_Jewel = Exchange_Jewel;
-			Region.Time_Event_Count = Period_Event_Count;
-			Region.Local_Greed_Organic = Local_Greed_Organic;
+			Region.MinHvestQualityInhave = Local_Greed_Revolutionary;
+			Region.isEnableToRace = Jewel_Group;
+			Region.BaseLocalReduction = Exchange_Jewel;
+			Region.Range_Humidity = Period_Event_Count;
+			Region.Sell_To_Elec = Local_Greed_Organic;
 
-			Region.Quest = Quest;
-			Region.Road_R = Road_R;
-			Region.Road_L = Road_L;
-			Region.Revun_Loss = Revun_Loss;
-			Region.Virus = Virus;
+			Region.Const_Grade3_Raw = Quest;
+			Region.Range_CO2 = Road_R;
+			Region.Range_Dryness = Road_L;
+			Region.Range_Temperature = Revun_Loss;
+			Region.Ok_Damage = Virus;
 		}
 
 		/// <summary>
@@ -483,28 +483,28 @@ namespace GameLogic
             short K = -1, short L = -1, short M = -1, short N = -1, short O = -1,
             short P = -1, short Q = -1, short R = -1, short S = -1, short T = -1)
 		{
-			Region.Product_Count = Product_Count;
+			Region.localSeedNum = Product_Count;
 
-			Region.Product[0] = A;
-			Region.Product[1] = B;
-			Region.Product[2] = C;
-			Region.Product[3] = D;
-			Region.Product[4] = E;
-			Region.Product[5] = F;
-			Region.Product[6] = G;
-			Region.Product[7] = H;
-			Region.Product[8] = I;
-			Region.Product[9] = J;
-			Region.Product[10] = K;
-			Region.Product[11] = L;
-			Region.Product[12] = M;
-			Region.Product[13] = N;
-			Region.Product[14] = O;
-			Region.Product[15] = P;
-			Region.Product[16] = Q;
-			Region.Product[17] = R;
-			Region.Product[18] = S;
-			Region.Product[19] = T;
+			Region.localSeedStoreList[0] = A;
+			Region.localSeedStoreList[1] = B;
+			Region.localSeedStoreList[2] = C;
+			Region.localSeedStoreList[3] = D;
+			Region.localSeedStoreList[4] = E;
+			Region.localSeedStoreList[5] = F;
+			Region.localSeedStoreList[6] = G;
+			Region.localSeedStoreList[7] = H;
+			Region.localSeedStoreList[8] = I;
+			Region.localSeedStoreList[9] = J;
+			Region.localSeedStoreList[10] = K;
+			Region.localSeedStoreList[11] = L;
+			Region.localSeedStoreList[12] = M;
+			Region.localSeedStoreList[13] = N;
+			Region.localSeedStoreList[14] = O;
+			Region.localSeedStoreList[15] = P;
+			Region.localSeedStoreList[16] = Q;
+			Region.localSeedStoreList[17] = R;
+			Region.localSeedStoreList[18] = S;
+			Region.localSeedStoreList[19] = T;
 
 			// A slot value below -1 or at or beyond the end of Product_Data makes the List indexer
 			// throw.
@@ -713,7 +713,7 @@ namespace GameLogic
 
 				// This must come after Set_Info, because it reads the already scaled
 				// Container_Domain of this row's region.
-				Region.Init_OutputPower_Value_Per_Person(Region.Container_Domain);
+				Region.Init_OutputPower_Value_Per_Person(Region.UnlockPrice);
 			}
 		}
 
@@ -780,97 +780,97 @@ namespace GameLogic
             sbyte Level, sbyte Warp, sbyte UFO, sbyte Reserved1, sbyte Reserved2, sbyte Reserved3, sbyte Reserved4, sbyte Reserved5)
         {
             Seed.Name = Name;
-			Seed.Name_Product = Category;
-			Seed.Name_Region = Region;
-			Seed.Name_Product_Type = Type;
-			Seed.Stack = Count;
+			Seed.Category = Category;
+			Seed.ClassificationID = Region;
+			Seed.WeedType = Type;
+			Seed.WeedGrade = Count;
 
 			Seed.Price = Price;
-			Seed.Energy = Energy;
+			Seed.FirstCost = Energy;
 			// Only a seed with a positive price gets the Seed_ lifetime, rent and income fields. A
 			// price of zero or below fills the Industry_ fields instead, and the other set is left
 			// untouched.
 			if (0L < Price)
             {
-                Seed.Seed_Life_Time_Value = Lifetime_Loss;
-                Seed.Seed_Rent_Price = Room_Wage;
-                Seed.Seed_Item_IncomeH = Int_Value;
-                Seed.Seed_Item_IncomeW = NValue0;
-                Seed.Seed_Item_IncomeS = NValue1;
+                Seed.FirstPrice = Lifetime_Loss;
+                Seed.WaterandFertilizerConsumption = Room_Wage;
+                Seed.produceMinCost = Int_Value;
+                Seed.destroyCost = NValue0;
+                Seed.addWater1 = NValue1;
             }
             else
             {
-                Seed.Industry_Life_Time_Value = Lifetime_Loss;
-                Seed.Industry_Rent_Price = Room_Wage;
-                Seed.Industry_Item_IncomeH = Int_Value;
-                Seed.Industry_Item_IncomeW = NValue0;
-                Seed.Industry_Item_IncomeS = NValue1;
+                Seed.Cost = Lifetime_Loss;
+                Seed.TotalCost = Room_Wage;
+                Seed.sellfinerprice = Int_Value;
+                Seed.produceMaxCost = NValue0;
+                Seed.transportFee = NValue1;
             }
 
             // Nvalue2 feeds Seed_Energy, which is separate from the Energy column stored above.
-            Seed.Seed_Energy = Nvalue2;
-			Seed.Seed_NValue3 = NValue3;
-            Seed.Speed_Group_ID = SppedGroupID;
+            Seed.addWater2 = Nvalue2;
+			Seed.changeLandCost = NValue3;
+            Seed.needSeed = SppedGroupID;
 
-            Seed.Weed_Appearance_Pot = Appearance_Pot;
+            Seed.lockValue = Appearance_Pot;
 
-			Seed.Level = Level;
-			Seed.Warp = Warp;
-			Seed.UFO = UFO;
-			Seed.Reserved1 = Reserved1;
-			Seed.Reserved2 = Reserved2;
-			Seed.Reserved3 = Reserved3;
-			Seed.Reserved4 = Reserved4;
-			Seed.Reserved5 = Reserved5;
+			Seed.Temperature_1 = Level;
+			Seed.Temperature_2 = Warp;
+			Seed.Temperature_3 = UFO;
+			Seed.Temperature_4 = Reserved1;
+			Seed.Temperature_5 = Reserved2;
+			Seed.Temperature_6 = Reserved3;
+			Seed.Temperature_7 = Reserved4;
+			Seed.Temperature_8 = Reserved5;
 
-			Seed.Group = Group;
-			Seed.Item_IncomeW = Item_IncomeW;
-			Seed.Item_IncomeS = Item_IncomeS;
+			Seed.noNeedSeedToPick = Group;
+			Seed.incomeMinValue = Item_IncomeW;
+			Seed.incomeMaxValue = Item_IncomeS;
 
-			Seed.Weed_Appearance_Tag = Appearance_Tag;
-			Seed.Weed_Grade_Value = Value;
-			Seed.Flavor_Grade_Percent = FlavorGradePrecent; 
-			Seed.Weed_Appearance_Effect = Appearance_Effect;
+			Seed.harvestNum = Appearance_Tag;
+			Seed.plantPrice = Value;
+			Seed.HuangDu = FlavorGradePrecent; 
+			Seed.ripePrice = Appearance_Effect;
 
-			Seed.Weed_Beauty = Beauty;
-			Seed.Weed_Cute = Cute;
-			Seed.Weed_Fashion = Fashion;
-			Seed.Weed_Sensi = Sensi;
-			Seed.Weed_Cool = Cool;
-			Seed.Weed_Funny = Funny;
-			Seed.Weed_Quality = Quality;
-			Seed.Weed_Variety = Variety;
-			Seed.Weed_All = All;
+			Seed.HDMIN = Beauty;
+			Seed.HDMAX = Cute;
+			Seed.Mucus = Fashion;
+			Seed.THC_1 = Sensi;
+			Seed.THC_2 = Cool;
+			Seed.THC_3 = Funny;
+			Seed.THC_4 = Quality;
+			Seed.THC_5 = Variety;
+			Seed.tHCMaxValue = All;
 
-			Seed.Vent_Beautiful = Beautiful;
-			Seed.Vent_Beginning = Beginning;
-			Seed.Vent_Future = Future;
-			Seed.Vent_Cheerful = Cheerful;
+			Seed.CBD_1 = Beautiful;
+			Seed.CBD_2 = Beginning;
+			Seed.CBD_3 = Future;
+			Seed.CBD_4 = Cheerful;
 
-			Seed.Vent_Dry = Dry;
-			Seed.Vent_Damp = Damp;
-			Seed.Vent_Awake = Awake;
-			Seed.Vent_Sleep = Sleep;
+			Seed.CBD_5 = Dry;
+			Seed.cBDMaxValue = Damp;
+			Seed.Growth_Rate_Normal = Awake;
+			Seed.dailySupplement = Sleep;
 
-			Seed.Preference_Flavor = Flavor;
+			Seed.tasteType = Flavor;
 
-			Seed.Group1 = Group1;
-			Seed.Group2 = Group2;
-			Seed.Group3 = Group3;
-			Seed.Group4 = Group4;
-			Seed.Group5 = Group5;
-			Seed.Group6 = Group6;
-			Seed.Group7 = Group7;
-			Seed.Group8 = Group8;
-			Seed.Group9 = Group9;
-			Seed.Group10 = Group10;
-			Seed.Group11 = Group11;
-			Seed.Group12 = Group12;
+			Seed.mixType = Group1;
+			Seed.tasteDegree = Group2;
+			Seed.lockStatus = Group3;
+			Seed.seedLevel = Group4;
+			Seed.isPhotosensitive = Group5;
+			Seed.isB052 = Group6;
+			Seed.isB053 = Group7;
+			Seed.isB054 = Group8;
+			Seed.isB055 = Group9;
+			Seed.isB056 = Group10;
+			Seed.isB057 = Group11;
+			Seed.GrowthStage = Group12;
 
-			Seed.Star_Symbol = Star;
+			Seed.Weight_1 = Star;
 
 			// Slot6 is stored as Absolute_Velocity_Offset.
-			Seed.Absolute_Velocity_Offset = Slot6;
+			Seed.perNeedSeed = Slot6;
         }
 
 		public void Init_Const_Seeds(ref List<GameConstData_Seed> Data)
@@ -981,13 +981,13 @@ namespace GameLogic
 				}
 
 				// Upper
-				this.Seed.UIColor_HSV_Upper = new Color((float)(short)Convert.ToInt32(array5[1]), (float)(short)Convert.ToInt32(array5[2]), (float)(short)Convert.ToInt32(array5[3]));
+				this.Seed.TextTemperatureColor_1 = new Color((float)(short)Convert.ToInt32(array5[1]), (float)(short)Convert.ToInt32(array5[2]), (float)(short)Convert.ToInt32(array5[3]));
 
-				this.Seed.UIColor_HSV_Mid = new Color((float)(short)Convert.ToInt32(array6[1]), (float)(short)Convert.ToInt32(array6[2]), (float)(short)Convert.ToInt32(array6[3]));
+				this.Seed.TextTemperatureColor_2 = new Color((float)(short)Convert.ToInt32(array6[1]), (float)(short)Convert.ToInt32(array6[2]), (float)(short)Convert.ToInt32(array6[3]));
 
-				this.Seed.UIColor_HSV_Lower = new Color((float)(short)Convert.ToInt32(array7[1]), (float)(short)Convert.ToInt32(array7[2]), (float)(short)Convert.ToInt32(array7[3]));
+				this.Seed.TextTemperatureColor_3 = new Color((float)(short)Convert.ToInt32(array7[1]), (float)(short)Convert.ToInt32(array7[2]), (float)(short)Convert.ToInt32(array7[3]));
 
-				this.Seed.UIColor_HSV_Min = new Color((float)(short)Convert.ToInt32(array8[1]), (float)(short)Convert.ToInt32(array8[2]), (float)(short)Convert.ToInt32(array8[3]));
+				this.Seed.TextTemperatureColor_4 = new Color((float)(short)Convert.ToInt32(array8[1]), (float)(short)Convert.ToInt32(array8[2]), (float)(short)Convert.ToInt32(array8[3]));
 			}
 		}
 
@@ -1024,12 +1024,12 @@ namespace GameLogic
 
 			GameConstData_Task task = Data[Index];
 
-			task.Action = Action;
-			task.Target01 = Target01;
-			task.Regulation = Regulation;
-			task.Value = Value;
-			task.Cost_Type = cost;
-			task.Cost_Value = cost_price;
+			task.Condition_Type = Action;
+			task.Condition_Value = Target01;
+			task.Reward_Num = Regulation;
+			task.Reward_Num2 = Value;
+			task.Reward_Type = cost;
+			task.Reward_Value = cost_price;
 		}
 
 		public void Init_Const_Tasks(ref List<GameConstData_Task> Data)
@@ -1088,9 +1088,9 @@ namespace GameLogic
 		{
 			GameConstData_Undefine_Seed undefinedSeeds = Data[Index];
 
-			undefinedSeeds.Weed_Appearance_Tag = Appearance_Tag;
-			undefinedSeeds.Target_Product = Product;
-			undefinedSeeds.Target_Cost = Cost;
+			undefinedSeeds.ID = Appearance_Tag;
+			undefinedSeeds.Type = Product;
+			undefinedSeeds.WeedGrade = Cost;
 		}
 
 		/// <summary>
@@ -1130,5 +1130,41 @@ namespace GameLogic
 		private void Update()
 		{
 		}
+	}
+}
+
+namespace GameLogic
+{
+	/// <summary>
+	/// Game-wide switches and world-view bounds shared by the scripts. The debug switches are all
+	/// off in a release build. Zoom bounds are camera orthographicSize values: ZoomIn_Max shows the
+	/// whole land height, ZoomOut_Min the closest view. mWorldMinHeight is recomputed by
+	/// WorldViewControl from the current view height.
+	/// </summary>
+	public static class StaticDataSingleton
+	{
+		// Debug switches
+		public static bool		ClickDebugMode			= false;
+		public static bool		EnabledAssert			= false;
+		public static bool		IsTrace					= false;
+		public static bool		m_GameMasterMode		= false;
+		public static bool		m_Debug					= false;
+		public static bool		eUseAssetBundleMode		= false;
+
+		// Build / view mode
+		public static bool		m_bGlobalView			= false;
+		public static bool		m_bDemoVersion			= false;
+
+		// Map scrolling
+		public static bool		_bMapMove_After_Action	= false;
+		public static bool		_bMapMove_Inertia		= false;
+		public static bool		bScrollView_HideUnLock	= false;
+
+		// World view (the land texture is 2048 x 1024 world units)
+		public static float		m_GLandHeight			= 1024f;
+		public static float		ZoomIn_Max				= 512f;
+		public static float		ZoomOut_Min				= 128f;
+		public static float		mWorldMaxHeight			= 1024f;
+		public static float		mWorldMinHeight			= 0f;
 	}
 }

@@ -370,33 +370,33 @@ namespace GameLogic
 			// Rank is used 1-based; a rank of 0 or above the table size throws here.
 			GameConstData_Rank	cs_RankData = GameConstData.dul.m_Const_lstRank[uiLocalRank - 1];
 			
-			m_lSpend_Cost		= cs_RankData.lBaseCost;
+			m_lSpend_Cost		= cs_RankData.Reward_Advance_Cash_Max;
 			
 			// Extra cost is 0 to 9 steps of lAddCostPerAbiliy, each with 1 in 10 chance; with base
 			// 1000 and step 200, a roll of 3 makes the cost 1600.
 			switch( UnityEngine.Random.Range(0, 10) )
 			{
-				case 0: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 0); break;
-				case 1: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 1); break;
-				case 2: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 2); break;
-				case 3: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 3); break;
-				case 4: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 4); break;
-				case 5: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 5); break;
-				case 6: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 6); break;
-				case 7: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 7); break;
-				case 8: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 8); break;
-				case 9: uiCostAbilityPoint += (cs_RankData.lAddCostPerAbiliy * 9); break;
+				case 0: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 0); break;
+				case 1: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 1); break;
+				case 2: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 2); break;
+				case 3: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 3); break;
+				case 4: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 4); break;
+				case 5: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 5); break;
+				case 6: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 6); break;
+				case 7: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 7); break;
+				case 8: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 8); break;
+				case 9: uiCostAbilityPoint += (cs_RankData.Reward_Base_Cash_Max * 9); break;
 			}
 			
 			m_lSpend_Cost += uiCostAbilityPoint;
 			
 			
-			lvDefaultPer = cs_RankData.fPrizeAbility;
+			lvDefaultPer = cs_RankData.Reward_Value_Cash;
 			lvDefaultPer_Add = lvDefaultPer * 2;
 			
-			lPrize_Diamond_DefValue			= cs_RankData.lDiamondBase;
-			lPrize_HIGH_DefValue			= cs_RankData.lHIGHMinValue;
-			lPrize_TICKET_zoltar_DefValue	= cs_RankData.lZoltarTicketBase;
+			lPrize_Diamond_DefValue			= cs_RankData.Reward_Advance_Diamond_Max;
+			lPrize_HIGH_DefValue			= cs_RankData.Reward_Base_Diamond_Max;
+			lPrize_TICKET_zoltar_DefValue	= cs_RankData.Reward_Total_Diamond_Max;
 			
 			//----------------------
 			// 비용 설정

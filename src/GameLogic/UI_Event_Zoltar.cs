@@ -733,7 +733,7 @@ namespace GameLogic
             switch (m_WishType)
             {
                 case eGameZoltarWishType.Seed_Upgrade:
-                    m_strText = UI_Common_String._inter_Category_Alpha;
+                    m_strText = UI_Common_String.Label_SeedUpgrade;
                     m_String_ReUse.Append( m_strText );
                     break;
                 default:
@@ -757,7 +757,7 @@ namespace GameLogic
             m_String_ReUse.Length = 0;
             if (m_Q1_Execute_Ticket)
             {
-                m_strText = UI_Common_String._inter_G_ZOLTAR_Execute1_1;
+                m_strText = UI_Common_String.Label_UseZoltarTicketProbability;
                 m_String_ReUse.Append( m_strText );
             }
             else
@@ -882,7 +882,7 @@ namespace GameLogic
             switch (m_WishType)
             {
                 case eGameZoltarWishType.Seed_Upgrade:
-                    m_strText = UI_Common_String._inter_Category_Alpha;
+                    m_strText = UI_Common_String.Label_SeedUpgrade;
                     m_String_ReUse.Append( m_strText );
                     break;
                 default:

@@ -151,6 +151,13 @@ namespace GameLogic
         public static string UI_XWIN_PSD_LocalNoProductLine;
         public static string UI_XWIN_PSD_ProductAddMarketingPower;
         public static string UI_XWIN_PSD_LocalNotYetProductDevelopment;
+        public static string Summary_Exchange_Rate;
+        public static string Summary_Conversion_Rate;
+        public static string Summary_Total_Cash;
+        public static string Summary_Total_Income;
+        public static string Summary_Total_Spent;
+        public static string Summary_Total_Earn;
+        public static string WHERE_THE_BRANCH;
 
         /// <summary>
         /// One StringBuilder shared by all callers for building strings, created once when the
@@ -528,6 +535,20 @@ namespace GameLogic
             m_StringLocalTable.GetLocalizeString(ref UI_XWIN_PSD_ProductAddMarketingPower);
             m_StringLocalTable.key = "UI_XWIN_PSD_LocalNotYetProductDevelopment";
             m_StringLocalTable.GetLocalizeString(ref UI_XWIN_PSD_LocalNotYetProductDevelopment);
+            m_StringLocalTable.key = "Summary_Exchange_Rate";
+            m_StringLocalTable.GetLocalizeString(ref Summary_Exchange_Rate);
+            m_StringLocalTable.key = "Summary_Conversion_Rate";
+            m_StringLocalTable.GetLocalizeString(ref Summary_Conversion_Rate);
+            m_StringLocalTable.key = "Summary_Total_Cash";
+            m_StringLocalTable.GetLocalizeString(ref Summary_Total_Cash);
+            m_StringLocalTable.key = "Summary_Total_Income";
+            m_StringLocalTable.GetLocalizeString(ref Summary_Total_Income);
+            m_StringLocalTable.key = "Summary_Total_Spent";
+            m_StringLocalTable.GetLocalizeString(ref Summary_Total_Spent);
+            m_StringLocalTable.key = "Summary_Total_Earn";
+            m_StringLocalTable.GetLocalizeString(ref Summary_Total_Earn);
+            m_StringLocalTable.key = "WHERE_THE_BRANCH";
+            m_StringLocalTable.GetLocalizeString(ref WHERE_THE_BRANCH);
         }
     }
 }

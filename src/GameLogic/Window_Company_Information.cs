@@ -106,35 +106,35 @@ namespace GameLogic
 			for( int nMap = ( nSumOfProductNum - 1 ) ; nMap >= 0 ; --nMap )
 			{
 				// A product counts as owned when its value is 1 or more.
-				if( 1 <= m_Data.m_vS_Product_Value[ nMap ] )
+				if( 1 <= (int)m_Data.m_vS_Product_Value[ nMap ] )
 				{ ++nEventProductNum; }
 			}
 			
 			// Market percentage, e.g. a share of 250 out of a maximum of 1000 gives 25.0%.
-			float fPercentageOfMarket = (float)m_Calculate_Total.m_nTotal_Market_Share / (float)m_Calculate_Total.m_nMarket_Value_Max * 100f;
+			float fPercentageOfMarket = (float)m_Calculate_Total.m_lMyCompany_TotalSales / (float)m_Calculate_Total.m_lMyRegion_TotalSales * 100f;
 			// Coverage out of 242 products, e.g. 121 owned gives 50.0%.
 			float fPercentageProduct = (float)nEventProductNum / (float)nSumOfProductNum * 100f;
 			
 			sb_LabelContents.Length = 0;
 			
-			m_sTemp_String = UI_Common_String.Summary_Of_Market_Share;
+			m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_MarketShare;
 			sb_LabelContents.Append( m_sTemp_String );
 				// The [00ff00]...[-] pair is an NGUI colour tag that draws the percentage in
 				// green.
-				sb_LabelContents.Append( string.Format( " {0:n0} [00ff00]({1:F1}%)[-]", m_Calculate_Total.m_nTotal_Market_Share, fPercentageOfMarket ) );
+				sb_LabelContents.Append( string.Format( " {0:n0} [00ff00]({1:F1}%)[-]", m_Calculate_Total.m_lMyCompany_TotalSales, fPercentageOfMarket ) );
 				sb_LabelContents.Append( "\n" );
 				
-			m_sTemp_String = UI_Common_String.Summary_Of_Market_Value;
+			m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_ScaleOfMarket;
 			sb_LabelContents.Append( m_sTemp_String );
-				sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_nMarket_Value_Max ) );
+				sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_lMyRegion_TotalSales ) );
 				sb_LabelContents.Append( "\n" );
 
-			m_sTemp_String = UI_Common_String.Summary_Of_Product_Count;
+			m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_DevelopedProductNum;
 			sb_LabelContents.Append( m_sTemp_String );
 				sb_LabelContents.Append( string.Format( " {0:n0} [00ff00]({1:F1}%)[-]", nEventProductNum, fPercentageProduct ) );
 				sb_LabelContents.Append( "\n" );
 
-			m_sTemp_String = UI_Common_String.Summary_Of_Product_Max;
+			m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_TotalProductNum;
 			sb_LabelContents.Append( m_sTemp_String );
 				sb_LabelContents.Append( string.Format( " {0:n0}", nSumOfProductNum ) );
 				sb_LabelContents.Append( "\n" );
@@ -153,12 +153,12 @@ namespace GameLogic
 			// treated as per day, so a year is 365 times and a week 7 times it.
 			if( 0 < m_Calculate_Total.m_nProfit )
 			{
-				m_sTemp_String = UI_Common_String.Summary_Of_Profit_Per_Year;
+				m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_EstimateSalesPerYear;
 				sb_LabelContents.Append( m_sTemp_String );
 				sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_nProfit *365 ) );
 				sb_LabelContents.Append( "\n" );
 				
-				m_sTemp_String = UI_Common_String.Summary_Of_Profit_Per_Week;
+				m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_SalesPerWeek;
 				sb_LabelContents.Append( m_sTemp_String );
 					sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_nProfit*7 ) );
 					sb_LabelContents.Append( "\n" );
@@ -168,7 +168,7 @@ namespace GameLogic
 			// Refresh_UI.
 			if( 0 < m_Calculate_Total.m_nNetProfit )
 			{
-				m_sTemp_String = UI_Common_String.Summary_Weekly_Net_Profit;
+				m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_NetProfitPerWeek;
 				sb_LabelContents.Append( m_sTemp_String );
 				sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_nNetProfit * 7 ) );
 				sb_LabelContents.Append( "\n" );
@@ -245,7 +245,7 @@ namespace GameLogic
 			// The experience value is a percentage, mapped to the scrollbar's 0 to 1 range, e.g.
 			// 75 becomes 0.75.
 			float fExpValue = (float)nExpValue / 100f;
-			m_Rank_ScrollBar.GetComponent<UIScrollBar> ().scrollValue = (float)fExpValue;
+			m_Rank_ScrollBar.GetComponent<UIScrollBar> ().value = (float)fExpValue;
 		}
 
 		public void Refresh_DateUI()
@@ -306,7 +306,7 @@ namespace GameLogic
 			if( null == m_Data )
 			{ m_Data = m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>(); }
 			
-			if( null == m_Calculate_Total ) { m_Calculate_Total = GameConstData.ms_pInstance.m_Const_Calculate_Total[0]; }
+			if( null == m_Calculate_Total ) { m_Calculate_Total = GameConstData.dul.m_Const_Calculate_Total[0]; }
 			
 			if( null == m_GameOnOffManager ) { m_GameOnOffManager = m_GAMELOGIC.GetComponent<GameOnOffManager>(); }
 		}
@@ -321,7 +321,7 @@ namespace GameLogic
 			if( null == m_Data )
 			{ m_Data = m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>(); }
 			
-			if( null == m_Calculate_Total ) { m_Calculate_Total = GameConstData.ms_pInstance.m_Const_Calculate_Total[0]; }
+			if( null == m_Calculate_Total ) { m_Calculate_Total = GameConstData.dul.m_Const_Calculate_Total[0]; }
 			
 			if( null == m_GameOnOffManager ) { m_GameOnOffManager = m_GAMELOGIC.GetComponent<GameOnOffManager>(); }
 		}

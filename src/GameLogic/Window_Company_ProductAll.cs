@@ -277,7 +277,7 @@ namespace GameLogic {
 
 				int iTemp_Ramdom = ID_Ramdom[i];
 				// The sprite name comes from the product index stored for this slot.
-				m_objListProduct_Load[i].GetComponent<UISprite>().spriteName = GameConstData.Instance.m_Const_lstProducts[iTemp_Ramdom].GetSpriteName(iTemp_Ramdom);
+				m_objListProduct_Load[i].GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstProducts[iTemp_Ramdom].GetSpriteName(iTemp_Ramdom);
 			}
 
 			// From here, Update waits until all flagged atlases are non-null, then shows the
@@ -440,7 +440,7 @@ namespace GameLogic {
 			gameLogicData_LoadSave.m_S_LastFocus_Product = m_Product_Focus_UniqueNum; 
 
 			// The atlas fields are passed by ref, so the detail window may assign them.
-			m_X_Window_Product_Sales_Detail.GetComponent<X_Window_Product_Sales_Detail>().Set_Atlas_Resource( GameConstData.Instance.m_Const_lstProducts[m_Product_Focus_UniqueNum].m_Type_Atlas, m_Product_Focus_UniqueNum, true, 
+			m_X_Window_Product_Sales_Detail.GetComponent<X_Window_Product_Sales_Detail>().Set_Atlas_Resource( GameConstData.dul.m_Const_lstProducts[m_Product_Focus_UniqueNum].GradeLimit, m_Product_Focus_UniqueNum, true, 
 			                                                                                          ref m_Atlas_UI_InGame_Products_A,
 			                                                                                          ref m_Atlas_UI_InGame_Products_B,
 			                                                                                          ref m_Atlas_UI_InGame_Products_C,
@@ -470,7 +470,7 @@ namespace GameLogic {
 			GameLogicData_LoadSave gameLogicData_LoadSave = m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>();
 			gameLogicData_LoadSave.m_S_LastFocus_Product = m_Product_Focus_UniqueNum; 
 			
-			m_X_Window_Product_Sales_Detail.GetComponent<X_Window_Product_Sales_Detail>().Set_Atlas_Resource( GameConstData.Instance.m_Const_lstProducts[m_Product_Focus_UniqueNum].m_Type_Atlas, m_Product_Focus_UniqueNum, false, 
+			m_X_Window_Product_Sales_Detail.GetComponent<X_Window_Product_Sales_Detail>().Set_Atlas_Resource( GameConstData.dul.m_Const_lstProducts[m_Product_Focus_UniqueNum].GradeLimit, m_Product_Focus_UniqueNum, false, 
 			                                                                                          ref m_Atlas_UI_InGame_Products_A,
 			                                                                                          ref m_Atlas_UI_InGame_Products_B,
 			                                                                                          ref m_Atlas_UI_InGame_Products_C,
@@ -501,7 +501,7 @@ namespace GameLogic {
 			m_Detail_Btn.SetActive(true);
 
 			// 정보 상세 내용
-			strTemp_StringID = GameConstData.Instance.m_Const_lstProducts[m_Product_Focus_UniqueNum].GetLocalizationKey_Name(m_Product_Focus_UniqueNum);
+			strTemp_StringID = GameConstData.dul.m_Const_lstProducts[m_Product_Focus_UniqueNum].GetLocalizationKey_Name(m_Product_Focus_UniqueNum);
 			m_Text_Label.GetComponent<Custom_UILocalize>().key = strTemp_StringID;
 			m_Text_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref strTemp_StringID);
 			m_Text_Label.GetComponent<UILabel>().text = strTemp_StringID;
@@ -524,7 +524,7 @@ namespace GameLogic {
 			
 			// 하단 주요 배경이미지 Sprite
 			if(m_Product_Focus_UniqueNum != -1) {
-				switch(GameConstData.Instance.m_Const_lstProducts[m_Product_Focus_UniqueNum].m_Type_Atlas)
+				switch(GameConstData.dul.m_Const_lstProducts[m_Product_Focus_UniqueNum].GradeLimit)
 				{
 				case 0:
 					m_BG_Icon.GetComponent<UISprite>().atlas = m_Atlas_UI_InGame_Products_A;
@@ -542,7 +542,7 @@ namespace GameLogic {
 					m_BG_Icon.GetComponent<UISprite>().atlas = m_Atlas_UI_InGame_Products_E;
 					break;
 				}
-				m_BG_Icon.GetComponent<UISprite>().spriteName = GameConstData.Instance.m_Const_lstProducts[m_Product_Focus_UniqueNum].GetSpriteName(m_Product_Focus_UniqueNum);
+				m_BG_Icon.GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstProducts[m_Product_Focus_UniqueNum].GetSpriteName(m_Product_Focus_UniqueNum);
 			} 
 		}
 
@@ -612,7 +612,7 @@ namespace GameLogic {
 			// Walks all 242 product entries in table order, so slot order follows product index
 			// order.
 			for (int uNum = 0; uNum < 242; ++uNum) {
-				if(m_Selected_Category != GameConstData.Instance.m_Const_lstProducts[uNum].m_nCategory) {
+				if(m_Selected_Category != GameConstData.dul.m_Const_lstProducts[uNum].Category) {
 					continue;
 				}
 				
@@ -682,7 +682,7 @@ namespace GameLogic {
 				}
 				
 				// 리소스 파악
-				ID_AtlasType[slot_cnt] = GameConstData.Instance.m_Const_lstProducts[uNum].m_Type_Atlas;
+				ID_AtlasType[slot_cnt] = GameConstData.dul.m_Const_lstProducts[uNum].GradeLimit;
 				
 				// 다음 슬롯으로 
 				slot_cnt++;
@@ -703,16 +703,16 @@ namespace GameLogic {
 			// the first-release word. With more, e.g. "3 / 5" plus the count word.
 			if(product_may_cnt_temp <= 1) {
 				if(may_cnt == 0) {
-					strTemp_StringID = UI_Common_String.STRING_ID_PRODUCT_WORD_ITEM;
+					strTemp_StringID = UI_Common_String.UI_WI_GLOBALSTATUS_String_NoProduct;
 					m_Title_Label.GetComponent<UILabel>().text = strTemp_StringID;
 				}
 				else {
-					strTemp_StringID = UI_Common_String.STRING_ID_PRODUCT_WORD_FIRSTINFO;	// 출시됨
+					strTemp_StringID = UI_Common_String.Common_String_Product;	// 출시됨
 					m_Title_Label.GetComponent<UILabel>().text = String.Format(" {0} / {1} {2}", product_may_cnt, may_cnt, strTemp_StringID);
 				}
 			}
 			else {
-				strTemp_StringID = UI_Common_String.STRING_ID_PRODUCT_WORD_INFO;	// *** 종
+				strTemp_StringID = UI_Common_String.Common_String_Products;	// *** 종
 				m_Title_Label.GetComponent<UILabel>().text = String.Format("{0} / {1} {2}", product_may_cnt, may_cnt, strTemp_StringID);
 			}
 			
@@ -732,7 +732,7 @@ namespace GameLogic {
 			GameLogicData_LoadSave gameLogicData_LoadSave = m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>();
 			for(int i=0; i<242; i++) {
 				// rank체크 
-				if(gameLogicData_LoadSave.m_S_Rank < GameConstData.Instance.m_Const_lstProducts[i].m_nUnlockSince_Rank) {
+				if(gameLogicData_LoadSave.m_S_Rank < GameConstData.dul.m_Const_lstProducts[i].ID) {
 					continue;
 				}
 				

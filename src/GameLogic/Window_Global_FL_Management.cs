@@ -121,7 +121,7 @@ namespace GameLogic
         {
             if (null == m_DATA) { m_DATA = m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>(); }
             if (null == m_ONOFF) { m_ONOFF = m_GAMELOGIC.GetComponent<GameOnOffManager>(); }
-            if (m_Calculate_Total == null) { m_Calculate_Total = GameConstData.ds.m_Const_Calculate_Total[0]; }
+            if (m_Calculate_Total == null) { m_Calculate_Total = GameConstData.dul.m_Const_Calculate_Total[0]; }
             if (null == m_Window_Global_Farm_Lab) { m_Window_Global_Farm_Lab = GetComponent<Window_Global_Farm_Lab>(); }
 
             m_FL_BG.GetComponent<UISprite>().atlas = m_Window_Global_Farm_Lab.m_Atlas;
@@ -214,11 +214,11 @@ namespace GameLogic
             // 제목
             if (eGame_FL_Type.Farm == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalFarm[index].GetLocalizationKey_Title(index);
+                m_strBuffer = GameConstData.dul.m_Const_GlobalFarm[index].GetLocalizationKey_Title(index);
             }
             else if (eGame_FL_Type.Lab == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalLab[index].GetLocalizationKey_Title(index);
+                m_strBuffer = GameConstData.dul.m_Const_GlobalLab[index].GetLocalizationKey_Title(index);
             }
             m_FL_Title_Label.GetComponent<Custom_UILocalize>().key = m_strBuffer;
             m_FL_Title_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_strBuffer);
@@ -227,11 +227,11 @@ namespace GameLogic
             // 설명
             if (eGame_FL_Type.Farm == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalFarm[index].GetLocalizationKey_Desc(index);
+                m_strBuffer = GameConstData.dul.m_Const_GlobalFarm[index].GetLocalizationKey_Desc(index);
             }
             else if (eGame_FL_Type.Lab == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalLab[index].GetLocalizationKey_Desc(index);
+                m_strBuffer = GameConstData.dul.m_Const_GlobalLab[index].GetLocalizationKey_Desc(index);
             }
             m_Desc_Info_Label.GetComponent<Custom_UILocalize>().key = m_strBuffer;
             m_Desc_Info_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_strBuffer);
@@ -243,11 +243,11 @@ namespace GameLogic
             // 배경
             if (eGame_FL_Type.Farm == m_FL_Type)
             {
-                m_FL_BG.GetComponent<UISprite>().spriteName = GameConstData.ds.m_Const_GlobalFarm[index].GetSpriteName_BG(index);
+                m_FL_BG.GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_GlobalFarm[index].GetSpriteName_BG(index);
             }
             else if (eGame_FL_Type.Lab == m_FL_Type)
             {
-                m_FL_BG.GetComponent<UISprite>().spriteName = GameConstData.ds.m_Const_GlobalLab[index].GetSpriteName_BG(index);
+                m_FL_BG.GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_GlobalLab[index].GetSpriteName_BG(index);
             }
 
             // 워커 원화.
@@ -255,11 +255,11 @@ namespace GameLogic
             {
                 // Suffix "_I_" plus frame 0 gives the idle first frame. The animation prefix set
                 // below lets UISpriteAnimation step through the later frames.
-                m_strBuffer = GameConstData.ds.m_Const_GlobalFarm[index].GetSpriteName_Worker(index) + "_I_" + 0;
+                m_strBuffer = GameConstData.dul.m_Const_GlobalFarm[index].GetSpriteName_Worker(index) + "_I_" + 0;
             }
             else if (eGame_FL_Type.Lab == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalLab[index].GetSpriteName_Worker(index) + "_I_" + 0;
+                m_strBuffer = GameConstData.dul.m_Const_GlobalLab[index].GetSpriteName_Worker(index) + "_I_" + 0;
             }
             m_FL_Sprite_1.GetComponent<UISprite>().spriteName = m_strBuffer;
             m_FL_Sprite_2.GetComponent<UISprite>().spriteName = m_strBuffer;
@@ -272,11 +272,11 @@ namespace GameLogic
 
             if (eGame_FL_Type.Farm == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalFarm[index].GetSpriteName_Worker(index) + "_I_";
+                m_strBuffer = GameConstData.dul.m_Const_GlobalFarm[index].GetSpriteName_Worker(index) + "_I_";
             }
             else if (eGame_FL_Type.Lab == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalLab[index].GetSpriteName_Worker(index) + "_I_";
+                m_strBuffer = GameConstData.dul.m_Const_GlobalLab[index].GetSpriteName_Worker(index) + "_I_";
             }
             m_FL_Sprite_1.GetComponent<UISpriteAnimation>().namePrefix = m_strBuffer;
             m_FL_Sprite_2.GetComponent<UISpriteAnimation>().namePrefix = m_strBuffer;
@@ -325,13 +325,13 @@ namespace GameLogic
                 long costValue = 0;
                 if (eGame_FL_Type.Farm == m_FL_Type)
                 {
-                    costType = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityCost_Type[0];
-                    costValue = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityCost_Value[0];
+                    costType = GameConstData.dul.m_Const_GlobalFarm[index].m_cCost_Type[0];
+                    costValue = GameConstData.dul.m_Const_GlobalFarm[index].m_lCost_Money[0];
                 }
                 else if (eGame_FL_Type.Lab == m_FL_Type)
                 {
-                    costType = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityCost_Type[0];
-                    costValue = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityCost_Value[0];
+                    costType = GameConstData.dul.m_Const_GlobalLab[index].m_cCost_Type[0];
+                    costValue = GameConstData.dul.m_Const_GlobalLab[index].m_lCost_Money[0];
                 }
                 // Buy
                 GameCommonStruct.SetSprite_COSTTYPE(costType, ref m_Buy_Icon);
@@ -361,13 +361,13 @@ namespace GameLogic
                 long costValue = 0;
                 if (eGame_FL_Type.Farm == m_FL_Type)
                 {
-                    costType = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityCost_Type[lv_Index];
-                    costValue = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityCost_Value[lv_Index];
+                    costType = GameConstData.dul.m_Const_GlobalFarm[index].m_cCost_Type[lv_Index];
+                    costValue = GameConstData.dul.m_Const_GlobalFarm[index].m_lCost_Money[lv_Index];
                 }
                 else if (eGame_FL_Type.Lab == m_FL_Type)
                 {
-                    costType = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityCost_Type[lv_Index];
-                    costValue = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityCost_Value[lv_Index];
+                    costType = GameConstData.dul.m_Const_GlobalLab[index].m_cCost_Type[lv_Index];
+                    costValue = GameConstData.dul.m_Const_GlobalLab[index].m_lCost_Money[lv_Index];
                 }
 
                 // Main
@@ -436,9 +436,9 @@ namespace GameLogic
 
                 // The same table value serves as both the maximum worker count and the displayed
                 // denominator.
-                maxFarmWorkerNum = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityWorkerCount_Max[lv_Index - 1];
-                curCost = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityHireValue;
-                curLvIdx = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityWorkerCount_Max[lv_Index - 1];
+                maxFarmWorkerNum = GameConstData.dul.m_Const_GlobalFarm[index].sProduction_LeafDemand[lv_Index - 1];
+                curCost = GameConstData.dul.m_Const_GlobalFarm[index].m_nCost_Addtional;
+                curLvIdx = GameConstData.dul.m_Const_GlobalFarm[index].sProduction_LeafDemand[lv_Index - 1];
 
                 if (1 <= (int)m_DATA.m_vS_ExpertItems_Value[7])
                 {
@@ -450,9 +450,9 @@ namespace GameLogic
             {
                 curFarmWorkerNum = m_DATA.m_vS_GlobalLabWorkerNum[index];
 
-                maxFarmWorkerNum = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityWorkerCount_Max[lv_Index - 1];
-                curCost = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityHireValue;
-                curLvIdx = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityWorkerCount_Max[lv_Index - 1];
+                maxFarmWorkerNum = GameConstData.dul.m_Const_GlobalLab[index].sPower_Maintenance[lv_Index - 1];
+                curCost = GameConstData.dul.m_Const_GlobalLab[index].m_nCost_Addtional;
+                curLvIdx = GameConstData.dul.m_Const_GlobalLab[index].sPower_Maintenance[lv_Index - 1];
 
                 if (1 <= (int)m_DATA.m_vS_ExpertItems_Value[8])
                 {
@@ -623,12 +623,12 @@ namespace GameLogic
                 if (1 <= (int)m_DATA.m_vS_GlobalFarm_Value[index]) { bHave = true; }
                 // 보정치.
                 if (0 >= lv_Index) { return; }
-                fBoost = GameConstData.ds.m_Const_Calculate_Total[0].m_Boost_Output_Global_Farm;
+                fBoost = GameConstData.dul.m_Const_Calculate_Total[0].m_wPopularity_Per;
                 // Output is the per-level unit value times the worker count. For example, 200 × 10
                 // = 2,000 gives "2.000 TON". A 10% boost adds (int)(2,000 × 0.1) = 200, shown as
                 // "+ 0.200". The farm value is truncated to int, which sets a limit on how large
                 // the product can grow.
-                double Output = (double)GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityOutputValue[lv_Index - 1] * (double)m_DATA.m_vS_GlobalFarmWorkerNum[index];
+                double Output = (double)GameConstData.dul.m_Const_GlobalFarm[index].sProduction_ProductionRef[lv_Index - 1] * (double)m_DATA.m_vS_GlobalFarmWorkerNum[index];
                 int intValue = (int)Output;
                 int BaseValue = intValue;
                 int BoostValue = (int)(intValue * fBoost);
@@ -645,8 +645,8 @@ namespace GameLogic
                 if (1 <= (int)m_DATA.m_vS_GlobalLab_Value[index]) { bHave = true; }
                 // 보정치.
                 if (0 >= lv_Index) { return; }
-                fBoost = GameConstData.ds.m_Const_Calculate_Total[0].m_Boost_Output_Global_Lab;
-                double Output = (double)GameConstData.ds.m_Const_GlobalLab[index].m_FacilityOutputValue[lv_Index - 1] * (double)m_DATA.m_vS_GlobalLabWorkerNum[index];
+                fBoost = GameConstData.dul.m_Const_Calculate_Total[0].m_wAttraction_Per;
+                double Output = (double)GameConstData.dul.m_Const_GlobalLab[index].sOutput_FertilityRate[lv_Index - 1] * (double)m_DATA.m_vS_GlobalLabWorkerNum[index];
                 // The lab output stays a double and is shown directly as a percentage, without the
                 // /1000 scaling used for farms.
                 double BoostValue = (double)(Output * fBoost);
@@ -768,8 +768,8 @@ namespace GameLogic
                 {
                     // The upgrade heart cost is taken from slot level - 1, which is the same slot
                     // OnClick_Upgrade charges. At level 0, nothing is updated.
-                    int curHeart = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityUpgradeHeartValue[lv_Index - 1];
-                    int hireHeart = GameConstData.ds.m_Const_GlobalFarm[index].m_FacilityHireHeartValue;
+                    int curHeart = GameConstData.dul.m_Const_GlobalFarm[index].sSecurity_Growth_Rate[lv_Index - 1];
+                    int hireHeart = GameConstData.dul.m_Const_GlobalFarm[index].m_nPower;
                     m_FL_Upgrade_Heart_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", curHeart);
                     m_FL_Worker_Buy_Heart_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", hireHeart);
                 }
@@ -780,8 +780,8 @@ namespace GameLogic
                 lv_Index = (int)m_DATA.m_vS_GlobalLab_Value[index];
                 if (0 < lv_Index)
                 {
-                    int curHeart = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityUpgradeHeartValue[lv_Index - 1];
-                    int hireHeart = GameConstData.ds.m_Const_GlobalLab[index].m_FacilityHireHeartValue;
+                    int curHeart = GameConstData.dul.m_Const_GlobalLab[index].ssecurity_Growth_Rate[lv_Index - 1];
+                    int hireHeart = GameConstData.dul.m_Const_GlobalLab[index].m_nWisdom;
                     m_FL_Upgrade_Heart_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", curHeart);
                     m_FL_Worker_Buy_Heart_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", hireHeart);
                 }
@@ -853,12 +853,12 @@ namespace GameLogic
             if (eGame_FL_Type.Farm == m_FL_Type)
             {
                 current_Index = m_DATA.m_nCurrent_FocusIndex_GlobalFarm;
-                strWorkerSprite = GameConstData.ds.m_Const_GlobalFarm[current_Index].GetSpriteName_Worker(current_Index);
+                strWorkerSprite = GameConstData.dul.m_Const_GlobalFarm[current_Index].GetSpriteName_Worker(current_Index);
             }
             else if (eGame_FL_Type.Lab == m_FL_Type)
             {
                 current_Index = m_DATA.m_nCurrent_FocusIndex_GlobalLab;
-                strWorkerSprite = GameConstData.ds.m_Const_GlobalLab[current_Index].GetSpriteName_Worker(current_Index);
+                strWorkerSprite = GameConstData.dul.m_Const_GlobalLab[current_Index].GetSpriteName_Worker(current_Index);
             }
 
             bool bRot180 = false;
@@ -997,12 +997,12 @@ namespace GameLogic
             if (eGame_FL_Type.Farm == m_FL_Type)
             {
                 current_Index = m_DATA.m_nCurrent_FocusIndex_GlobalFarm;
-                max_Conversation = GameConstData.ds.m_Const_GlobalFarm[current_Index].m_FacilityConversation_Max;
+                max_Conversation = GameConstData.dul.m_Const_GlobalFarm[current_Index].m_FacilityConversation_Max;
             }
             else if (eGame_FL_Type.Lab == m_FL_Type)
             {
                 current_Index = m_DATA.m_nCurrent_FocusIndex_GlobalLab;
-                max_Conversation = GameConstData.ds.m_Const_GlobalLab[current_Index].m_FacilityConversation_Max;
+                max_Conversation = GameConstData.dul.m_Const_GlobalLab[current_Index].m_FacilityConversation_Max;
             }
             // This wraps the line index and restarts with a random side. It also catches a
             // negative index.
@@ -1040,11 +1040,11 @@ namespace GameLogic
             // 텍스트.
             if (eGame_FL_Type.Farm == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalFarm[current_Index].GetLocalizationKey_Converstion(current_Index, m_nTalkIndex);
+                m_strBuffer = GameConstData.dul.m_Const_GlobalFarm[current_Index].GetLocalizationKey_Converstion(current_Index, m_nTalkIndex);
             }
             else if (eGame_FL_Type.Lab == m_FL_Type)
             {
-                m_strBuffer = GameConstData.ds.m_Const_GlobalLab[current_Index].GetLocalizationKey_Converstion(current_Index, m_nTalkIndex);
+                m_strBuffer = GameConstData.dul.m_Const_GlobalLab[current_Index].GetLocalizationKey_Converstion(current_Index, m_nTalkIndex);
             }
             switch (m_eTargetSide)
             {
@@ -1079,7 +1079,7 @@ namespace GameLogic
         {
             if (null == m_DATA) { m_DATA = m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>(); }
             if (null == m_ONOFF) { m_ONOFF = m_GAMELOGIC.GetComponent<GameOnOffManager>(); }
-            if (m_Calculate_Total == null) { m_Calculate_Total = GameConstData.ds.m_Const_Calculate_Total[0]; }
+            if (m_Calculate_Total == null) { m_Calculate_Total = GameConstData.dul.m_Const_Calculate_Total[0]; }
             if (null == m_Window_Global_Farm_Lab) { m_Window_Global_Farm_Lab = GetComponent<Window_Global_Farm_Lab>(); }
         }
 
@@ -1218,8 +1218,8 @@ namespace GameLogic
                 // facilities.
                 current_Structure_Status = m_DATA.m_vS_GlobalFarm_Value[current_Focus_Index];
 
-                eType = GameConstData.ds.m_Const_GlobalFarm[current_Focus_Index].m_FacilityCost_Type[0];
-                curValue = GameConstData.ds.m_Const_GlobalFarm[current_Focus_Index].m_FacilityCost_Value[0];
+                eType = GameConstData.dul.m_Const_GlobalFarm[current_Focus_Index].m_cCost_Type[0];
+                curValue = GameConstData.dul.m_Const_GlobalFarm[current_Focus_Index].m_lCost_Money[0];
 
                 researchStatus = m_DATA.m_vS_ExpertItems_Value[7];
             }
@@ -1228,8 +1228,8 @@ namespace GameLogic
                 current_Focus_Index = m_DATA.m_nCurrent_FocusIndex_GlobalLab;
                 current_Structure_Status = m_DATA.m_vS_GlobalLab_Value[current_Focus_Index];
 
-                eType = GameConstData.ds.m_Const_GlobalLab[current_Focus_Index].m_FacilityCost_Type[0];
-                curValue = GameConstData.ds.m_Const_GlobalLab[current_Focus_Index].m_FacilityCost_Value[0];
+                eType = GameConstData.dul.m_Const_GlobalLab[current_Focus_Index].m_cCost_Type[0];
+                curValue = GameConstData.dul.m_Const_GlobalLab[current_Focus_Index].m_lCost_Money[0];
 
                 researchStatus = m_DATA.m_vS_ExpertItems_Value[8];
             }
@@ -1293,7 +1293,7 @@ namespace GameLogic
             }
             // Totals are recalculated before the refresh so that the Set_FL labels read updated
             // values. Lab purchases also go through the method named for farms.
-            GameConstData.ds.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_DATA);
+            GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_DATA);
 
             Set_FL(current_Focus_Index);
         }
@@ -1322,8 +1322,8 @@ namespace GameLogic
                 // slot 1. Refresh_UI_BuyUpgradeLv indexes the cost table the same way, so the
                 // label and the charge stay aligned.
                 lv_Index = (int)current_Structure_Level + 1;
-                eType = GameConstData.ds.m_Const_GlobalFarm[current_Focus_Index].m_FacilityCost_Type[lv_Index - 1];
-                curValue = GameConstData.ds.m_Const_GlobalFarm[current_Focus_Index].m_FacilityCost_Value[lv_Index - 1];
+                eType = GameConstData.dul.m_Const_GlobalFarm[current_Focus_Index].m_cCost_Type[lv_Index - 1];
+                curValue = GameConstData.dul.m_Const_GlobalFarm[current_Focus_Index].m_lCost_Money[lv_Index - 1];
                 researchStatus = m_DATA.m_vS_ExpertItems_Value[7];
             }
             else if (eGame_FL_Type.Lab == _eGame_FL_Type)
@@ -1335,8 +1335,8 @@ namespace GameLogic
                     return;
                 }
                 lv_Index = (int)current_Structure_Level + 1;
-                eType = GameConstData.ds.m_Const_GlobalLab[current_Focus_Index].m_FacilityCost_Type[lv_Index - 1];
-                curValue = GameConstData.ds.m_Const_GlobalLab[current_Focus_Index].m_FacilityCost_Value[lv_Index - 1];
+                eType = GameConstData.dul.m_Const_GlobalLab[current_Focus_Index].m_cCost_Type[lv_Index - 1];
+                curValue = GameConstData.dul.m_Const_GlobalLab[current_Focus_Index].m_lCost_Money[lv_Index - 1];
                 researchStatus = m_DATA.m_vS_ExpertItems_Value[8];
             }
 
@@ -1352,11 +1352,11 @@ namespace GameLogic
             long curHeartValue = 0;
             if (eGame_FL_Type.Farm == _eGame_FL_Type)
             {
-                curHeartValue = GameConstData.ds.m_Const_GlobalFarm[current_Focus_Index].m_FacilityUpgradeHeartValue[lv_Index - 1];
+                curHeartValue = GameConstData.dul.m_Const_GlobalFarm[current_Focus_Index].sSecurity_Growth_Rate[lv_Index - 1];
             }
             else if (eGame_FL_Type.Lab == _eGame_FL_Type)
             {
-                curHeartValue = GameConstData.ds.m_Const_GlobalLab[current_Focus_Index].m_FacilityUpgradeHeartValue[lv_Index - 1];
+                curHeartValue = GameConstData.dul.m_Const_GlobalLab[current_Focus_Index].ssecurity_Growth_Rate[lv_Index - 1];
             }
             long PlayerHeartInfo = m_DATA.Get_Heart_UIValue();
             // The heart cost is checked before any currency is spent, so a heart shortfall never
@@ -1433,7 +1433,7 @@ namespace GameLogic
             {
                 m_DATA.m_vS_GlobalLab_Value[current_Focus_Index]++;
             }
-            GameConstData.ds.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_DATA);
+            GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_DATA);
 
             // Only part of the UI is refreshed after an upgrade. Prev/Next, NEW and the sprites
             // keep their state because the focus index did not change.
@@ -1463,10 +1463,10 @@ namespace GameLogic
                 // The level must be at least 1 here, because level 0 would index -1. The hire
                 // button is hidden while the facility is not owned, which keeps this method from
                 // being reached at level 0.
-                maxWorkerCount = GameConstData.ds.m_Const_GlobalFarm[current_Index_Focus].m_FacilityWorkerCount_Max[temp_Lv_Index - 1];
+                maxWorkerCount = GameConstData.dul.m_Const_GlobalFarm[current_Index_Focus].sProduction_LeafDemand[temp_Lv_Index - 1];
                 curWorkerCount = m_DATA.m_vS_GlobalFarmWorkerNum[current_Index_Focus];
                 if (curWorkerCount >= maxWorkerCount) { return; }
-                curValue = GameConstData.ds.m_Const_GlobalFarm[current_Index_Focus].m_FacilityHireValue;
+                curValue = GameConstData.dul.m_Const_GlobalFarm[current_Index_Focus].m_nCost_Addtional;
                 researchStatus = m_DATA.m_vS_ExpertItems_Value[7];
             }
             else if (eGame_FL_Type.Lab == _eGame_FL_Type)
@@ -1474,10 +1474,10 @@ namespace GameLogic
                 current_Index_Focus = m_DATA.m_nCurrent_FocusIndex_GlobalLab;
                 lv_Index = m_DATA.m_vS_GlobalLab_Value[current_Index_Focus];
                 temp_Lv_Index = (int)lv_Index;
-                maxWorkerCount = GameConstData.ds.m_Const_GlobalLab[current_Index_Focus].m_FacilityWorkerCount_Max[temp_Lv_Index - 1];
+                maxWorkerCount = GameConstData.dul.m_Const_GlobalLab[current_Index_Focus].sPower_Maintenance[temp_Lv_Index - 1];
                 curWorkerCount = m_DATA.m_vS_GlobalLabWorkerNum[current_Index_Focus];
                 if (curWorkerCount >= maxWorkerCount) { return; }
-                curValue = GameConstData.ds.m_Const_GlobalLab[current_Index_Focus].m_FacilityHireValue;
+                curValue = GameConstData.dul.m_Const_GlobalLab[current_Index_Focus].m_nCost_Addtional;
                 researchStatus = m_DATA.m_vS_ExpertItems_Value[8];
             }
 
@@ -1492,11 +1492,11 @@ namespace GameLogic
             long curHeartValue = 0;
             if (eGame_FL_Type.Farm == _eGame_FL_Type)
             {
-                curHeartValue = GameConstData.ds.m_Const_GlobalFarm[current_Index_Focus].m_FacilityHireHeartValue;
+                curHeartValue = GameConstData.dul.m_Const_GlobalFarm[current_Index_Focus].m_nPower;
             }
             else if (eGame_FL_Type.Lab == _eGame_FL_Type)
             {
-                curHeartValue = GameConstData.ds.m_Const_GlobalLab[current_Index_Focus].m_FacilityHireHeartValue;
+                curHeartValue = GameConstData.dul.m_Const_GlobalLab[current_Index_Focus].m_nWisdom;
             }
             long PlayerHeartInfo = m_DATA.Get_Heart_UIValue();
             if (curHeartValue > PlayerHeartInfo && false == m_DATA.IsHeart_UNLIMITED())
@@ -1534,7 +1534,7 @@ namespace GameLogic
             {
                 m_DATA.m_vS_GlobalLabWorkerNum[current_Index_Focus] += 5;
             }
-            GameConstData.ds.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_DATA);
+            GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_DATA);
 
             Refresh_UI_MaintenanceOutput(current_Index_Focus);
             Refresh_UI_WorkerHire(current_Index_Focus);
@@ -1565,7 +1565,7 @@ namespace GameLogic
                     // reaches the facility's required rank, it becomes visible but unowned
                     // (NotHave) and is flagged as unconfirmed, so the NEW marker appears. The
                     // promotion happens only once, because NotHave is no longer negative.
-                    if (-1 >= (int)m_DATA.m_vS_GlobalFarm_Value[i] && m_DATA.m_S_Rank >= GameConstData.ds.m_Const_GlobalFarm[i].m_FacilityPlayerRank)
+                    if (-1 >= (int)m_DATA.m_vS_GlobalFarm_Value[i] && m_DATA.m_S_Rank >= GameConstData.dul.m_Const_GlobalFarm[i].m_bLevelUp_Max)
                     {
                         m_DATA.m_vS_GlobalFarm_Value[i] = eHaveStatus.NotHave;
                         m_DATA.m_vS_GlobalFarm_NewNotify[i] = eNewNotify.Not_Confirm;
@@ -1586,7 +1586,7 @@ namespace GameLogic
             {
                 for (int i = 0; i < 9; i++)
                 {
-                    if (-1 >= (int)m_DATA.m_vS_GlobalLab_Value[i] && m_DATA.m_S_Rank >= GameConstData.ds.m_Const_GlobalLab[i].m_FacilityPlayerRank)
+                    if (-1 >= (int)m_DATA.m_vS_GlobalLab_Value[i] && m_DATA.m_S_Rank >= GameConstData.dul.m_Const_GlobalLab[i].m_bLevelUp_Max)
                     {
                         m_DATA.m_vS_GlobalLab_Value[i] = eHaveStatus.NotHave;
                         m_DATA.m_vS_GlobalLab_NewNotify[i] = eNewNotify.Not_Confirm;

@@ -86,15 +86,15 @@ namespace GameLogic
             // --------------------------------------------------------
             // m_Summary_Title
             // --------------------------------------------------------
-            GameConstData.Instance.m_Const_Calculate_Total[0].Calculate_Facility_Value_Lab(ref m_LogicData_LoadSave);
-            GameConstData.Instance.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_LogicData_LoadSave);
-            if (GameConstData.Instance.m_Const_Calculate_Total[0].IsInsufficient_Leaf() == true)
+            GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Facility_Value_Lab(ref m_LogicData_LoadSave);
+            GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Facility_Value_Farm(ref m_LogicData_LoadSave);
+            if (GameConstData.dul.m_Const_Calculate_Total[0].IsInsufficient_Leaf() == true)
             {
-                m_Summary_Title.GetComponent<UILabel>().text = string.Format("[ff0000]{0}[-]", UI_Common_String.m_InSufficient);
+                m_Summary_Title.GetComponent<UILabel>().text = string.Format("[ff0000]{0}[-]", UI_Common_String.UI_YWIN_FARMOUTPUTSTATUS_INSUFFICIENT___TITLE);
             }
             else
             {
-                m_Summary_Title.GetComponent<UILabel>().text = string.Format("[00ff00]{0}[-]", UI_Common_String.m_Sufficient);
+                m_Summary_Title.GetComponent<UILabel>().text = string.Format("[00ff00]{0}[-]", UI_Common_String.UI_YWIN_FARMOUTPUTSTATUS_ENOUGH___TITLE);
             }
 
             // --------------------------------------------------------
@@ -107,11 +107,11 @@ namespace GameLogic
             { m_Summary_CustomLocalize = m_Summary_Contents_L.GetComponent<Custom_UILocalize>(); }
 
             //--------------------------------
-            // UI_Common_String.m_Summary_Facility_Farm
+            // UI_Common_String.UI_WI_GLOBAL_FL_String_FarmName
             //--------------------------------
             m_Build_Text.Append("-------------------------------------------------------");
             m_Build_Text.Append("\n");
-            m_Build_Text.Append(string.Format("{0}", UI_Common_String.m_Summary_Facility_Farm));
+            m_Build_Text.Append(string.Format("{0}", UI_Common_String.UI_WI_GLOBAL_FL_String_FarmName));
             m_Build_Text.Append("\n");
             m_Build_Text.Append("-------------------------------------------------------");
             m_Build_Text.Append("\n");
@@ -120,7 +120,7 @@ namespace GameLogic
 
             m_StringBuilder2.Append("--------------------------------------------");
             m_StringBuilder2.Append("\n");
-            m_StringBuilder2.Append(string.Format(" : {0}", UI_Common_String.m_bonusLeaf));
+            m_StringBuilder2.Append(string.Format(" : {0}", UI_Common_String.UI_WI_GLOBAL_FL_String_FarmOutput));
             m_StringBuilder2.Append("\n");
             m_StringBuilder2.Append("--------------------------------------------");
             m_StringBuilder2.Append("\n");
@@ -131,26 +131,26 @@ namespace GameLogic
             // least nine entries each.
             for (int i = 0; i < 9; ++i)
             {
-                m_Summary_CustomLocalize.key = GameConstData.Instance.m_Const_GlobalFarm[i].GetLocalizationKey_Title(i);
+                m_Summary_CustomLocalize.key = GameConstData.dul.m_Const_GlobalFarm[i].GetLocalizationKey_Title(i);
                 m_Summary_CustomLocalize.GetLocalizeString(ref m_Text);
 
                 // Level 0 or below counts as locked and is greyed out. The level indexes the
                 // per-level table at level - 1, so level 1 reads entry 0.
-                if (1 <= m_LogicData_LoadSave.m_vS_GlobalFarm_Value[i])
+                if (1 <= (int)m_LogicData_LoadSave.m_vS_GlobalFarm_Value[i])
                 {
                     m_Build_Text.Append(string.Format("{0}. {1}", i + 1, m_Text));
                     m_Build_Text.Append("\n");
 
                     double num = 0;
-                    int _GlobalFarm_Value = m_LogicData_LoadSave.m_vS_GlobalFarm_Value[i];
+                    int _GlobalFarm_Value = (int)m_LogicData_LoadSave.m_vS_GlobalFarm_Value[i];
                     if (_GlobalFarm_Value > 0)
                     {
                         // Output is per-level leaf times worker count, then raised by the farm
                         // bonus rate. For example 500 per level with 4 workers and a 0.25 rate
                         // gives 2000 + 500 = 2500, shown as 2.50 ton.
-                        num = (double)GameConstData.Instance.m_Const_GlobalFarm[i].m_Leaf_Create_Per_Level[_GlobalFarm_Value - 1] * m_LogicData_LoadSave.m_vS_GlobalFarmWorkerNum[i];
+                        num = (double)GameConstData.dul.m_Const_GlobalFarm[i].sProduction_ProductionRef[_GlobalFarm_Value - 1] * m_LogicData_LoadSave.m_vS_GlobalFarmWorkerNum[i];
 
-                        float bonus = GameConstData.Instance.m_Const_Calculate_Total[0].m_Farm_Bonus_Rate;
+                        float bonus = GameConstData.dul.m_Const_Calculate_Total[0].m_wPopularity_Per;
                         num = num + (num * bonus);
                     }
 
@@ -162,7 +162,7 @@ namespace GameLogic
                     m_Build_Text.Append(string.Format("[505050]{0}. {1}[-]", i + 1, m_Text));
                     m_Build_Text.Append("\n");
 
-                    m_StringBuilder2.Append(string.Format("[505050] : {0}[-]", UI_Common_String.m_numLock));
+                    m_StringBuilder2.Append(string.Format("[505050] : {0}[-]", UI_Common_String.Common_String_NotAvailable));
                     m_StringBuilder2.Append("\n");
                 }
             }
@@ -175,11 +175,11 @@ namespace GameLogic
 
 
             //--------------------------------
-            // UI_Common_String.m_Summary_Facility_Lab
+            // UI_Common_String.UI_WI_GLOBAL_FL_String_LabName
             //--------------------------------
             m_Build_Text.Append("-------------------------------------------------------");
             m_Build_Text.Append("\n");
-            m_Build_Text.Append(string.Format("{0}", UI_Common_String.m_Summary_Facility_Lab));
+            m_Build_Text.Append(string.Format("{0}", UI_Common_String.UI_WI_GLOBAL_FL_String_LabName));
             m_Build_Text.Append("\n");
             m_Build_Text.Append("-------------------------------------------------------");
             m_Build_Text.Append("\n");
@@ -187,7 +187,7 @@ namespace GameLogic
 
             m_StringBuilder2.Append("--------------------------------------------");
             m_StringBuilder2.Append("\n");
-            m_StringBuilder2.Append(string.Format(" : {0}", UI_Common_String.m_performanceBoost));
+            m_StringBuilder2.Append(string.Format(" : {0}", UI_Common_String.UI_WI_GLOBAL_FL_String_LabOutput));
             m_StringBuilder2.Append("\n");
             m_StringBuilder2.Append("--------------------------------------------");
             m_StringBuilder2.Append("\n");
@@ -195,23 +195,23 @@ namespace GameLogic
 
             for (int i = 0; i < 9; ++i)
             {
-                m_Summary_CustomLocalize.key = GameConstData.Instance.m_Const_GlobalLab[i].GetLocalizationKey_Title(i);
+                m_Summary_CustomLocalize.key = GameConstData.dul.m_Const_GlobalLab[i].GetLocalizationKey_Title(i);
                 m_Summary_CustomLocalize.GetLocalizeString(ref m_Text);
 
-                if (1 <= m_LogicData_LoadSave.m_vS_GlobalLab_Value[i])
+                if (1 <= (int)m_LogicData_LoadSave.m_vS_GlobalLab_Value[i])
                 {
                     m_Build_Text.Append(string.Format("{0}. {1}", i + 1, m_Text));
                     m_Build_Text.Append("\n");
 
                     double num = 0;
-                    int _GlobalLab_Value = m_LogicData_LoadSave.m_vS_GlobalLab_Value[i];
+                    int _GlobalLab_Value = (int)m_LogicData_LoadSave.m_vS_GlobalLab_Value[i];
                     if (_GlobalLab_Value > 0)
                     {
                         // Same as the farm figure, using the lab bonus rate; the result is shown
                         // as a percent to four places. Zero workers gives +0.0000 %.
-                        num = (double)GameConstData.Instance.m_Const_GlobalLab[i].m_Bonus_Per_Level[_GlobalLab_Value - 1] * m_LogicData_LoadSave.m_vS_GlobalLabWorkerNum[i];
+                        num = (double)GameConstData.dul.m_Const_GlobalLab[i].sOutput_FertilityRate[_GlobalLab_Value - 1] * m_LogicData_LoadSave.m_vS_GlobalLabWorkerNum[i];
 
-                        float bonus = GameConstData.Instance.m_Const_Calculate_Total[0].m_Lab_Bonus_Rate;
+                        float bonus = GameConstData.dul.m_Const_Calculate_Total[0].m_wAttraction_Per;
                         num = num + (num * bonus);
                     }
                     m_StringBuilder2.Append(string.Format(" : + {0:F4} %", (float)num));
@@ -222,7 +222,7 @@ namespace GameLogic
                     m_Build_Text.Append(string.Format("[505050]{0}. {1}[-]", i + 1, m_Text));
                     m_Build_Text.Append("\n");
 
-                    m_StringBuilder2.Append(string.Format("[505050] : {0}[-]", UI_Common_String.m_numLock));
+                    m_StringBuilder2.Append(string.Format("[505050] : {0}[-]", UI_Common_String.Common_String_NotAvailable));
                     m_StringBuilder2.Append("\n");
                 }
             }
@@ -237,24 +237,24 @@ namespace GameLogic
             m_Build_Text.Append("------------------------------------------------------------------");
             m_Build_Text.Append("\n");
 
-            m_Build_Text.Append(string.Format("{0} : {1:F2} ton", UI_Common_String.m_totalLeafProductionFarm, GameConstData.Instance.m_Const_Calculate_Total[0].m_Leaf_Create_Total_Global_Farm / 1000.0));
+            m_Build_Text.Append(string.Format("{0} : {1:F2} ton", UI_Common_String.UI_WI_GLOBAL_FL_Result_BasicOutput, GameConstData.dul.m_Const_Calculate_Total[0].m_lLeafProduction / 1000.0));
             m_Build_Text.Append("\n");
-            m_Build_Text.Append(string.Format("{0} : {1:F4} %", UI_Common_String.m_totalLeafProductionFactorNbonus, (float)GameConstData.Instance.m_Const_Calculate_Total[0].m_LeafNum_Bonus));
+            m_Build_Text.Append(string.Format("{0} : {1:F4} %", UI_Common_String.UI_WI_GLOBAL_FL_Result_EfficientUP, (float)GameConstData.dul.m_Const_Calculate_Total[0].m_fLab_Sumup));
             m_Build_Text.Append("\n");
             m_Build_Text.Append("\n");
 
-            m_Build_Text.Append(string.Format("[00ff00]{0} : {1:F2} ton[-]", UI_Common_String.m_totalLeafProductionLab, GameConstData.Instance.m_Const_Calculate_Total[0].m_Leaf_Create_Total_Global_Lab / 1000.0));
+            m_Build_Text.Append(string.Format("[00ff00]{0} : {1:F2} ton[-]", UI_Common_String.UI_WI_GLOBAL_FL_Result_Output, GameConstData.dul.m_Const_Calculate_Total[0].m_lLeafSupply / 1000.0));
             m_Build_Text.Append("\n");
 
             // The shortfall line shows the same m_Leaf_SubNum figure in both cases; only the
             // colour follows IsInsufficient_Leaf.
-            if (GameConstData.Instance.m_Const_Calculate_Total[0].IsInsufficient_Leaf() == true)
+            if (GameConstData.dul.m_Const_Calculate_Total[0].IsInsufficient_Leaf() == true)
             {
-                m_Build_Text.Append(string.Format("[ff0000]{0} : {1:F2} ton[-]", UI_Common_String.m_totalLeafLosing, GameConstData.Instance.m_Const_Calculate_Total[0].m_Leaf_SubNum / 1000.0));
+                m_Build_Text.Append(string.Format("[ff0000]{0} : {1:F2} ton[-]", UI_Common_String.UI_WI_GLOBAL_FL_Result_Consume, GameConstData.dul.m_Const_Calculate_Total[0].m_lLeafDemand / 1000.0));
             }
             else
             {
-                m_Build_Text.Append(string.Format("[00ff00]{0} : {1:F2} ton[-]", UI_Common_String.m_totalLeafLosing, GameConstData.Instance.m_Const_Calculate_Total[0].m_Leaf_SubNum / 1000.0));
+                m_Build_Text.Append(string.Format("[00ff00]{0} : {1:F2} ton[-]", UI_Common_String.UI_WI_GLOBAL_FL_Result_Consume, GameConstData.dul.m_Const_Calculate_Total[0].m_lLeafDemand / 1000.0));
             }
             m_Build_Text.Append("\n");
             m_Build_Text.Append("------------------------------------------------------------------");
@@ -281,7 +281,7 @@ namespace GameLogic
             if (null == m_LogicData_LoadSave)
             { m_LogicData_LoadSave = m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>(); }
             if( m_Const_Calculate_Total == null)
-                m_Const_Calculate_Total = GameConstData.Instance.m_Const_Calculate_Total[0];
+                m_Const_Calculate_Total = GameConstData.dul.m_Const_Calculate_Total[0];
         }
 
         public void OnGameLoaded()
@@ -294,7 +294,7 @@ namespace GameLogic
             if (null == m_LogicData_LoadSave)
             { m_LogicData_LoadSave = m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>(); }
             if (m_Const_Calculate_Total == null)
-                m_Const_Calculate_Total = GameConstData.Instance.m_Const_Calculate_Total[0];
+                m_Const_Calculate_Total = GameConstData.dul.m_Const_Calculate_Total[0];
 
         }
 

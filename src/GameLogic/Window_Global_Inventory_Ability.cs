@@ -162,9 +162,9 @@ namespace GameLogic
 			// … : 10, … : 20, … : 5 ]". The buff is not part of this text.
 			bufString.Append( string.Format("{0} = ", now) );
 			bufString.Append( string.Format("[ {0} : {1}, {2} : {3}, {4} : {5} ]",
-			                                UI_Common_String.Formation, formation,
-			                                UI_Common_String.BuildingAsset, building,
-			                                UI_Common_String.Support, support 
+			                                UI_Common_String.UI_WI_INVENTORY_Ability_RankPart, formation,
+			                                UI_Common_String.UI_WI_INVENTORY_Ability_ItemPart, building,
+			                                UI_Common_String.UI_WI_INVENTORY_Ability_ExpertPart, support 
 			                                ) );
 			bufString.Append("\n[808080]MAX : " + MAX + "[-]");
 		}
@@ -185,7 +185,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _total = data.charisma_total;
+			ushort _total = data.m_wProductivity;
 			
 			m_Ability_Charisma_Label.GetComponent<UILabel>().text = string.Format("{0}", _total);
 			
@@ -206,12 +206,12 @@ namespace GameLogic
 
 
 			//--------------------
-			MakeValueString(data.charisma_MAX, data.charisma_total, data.charisma_formation, data.charisma_building, data.charisma_support, data.charisma_buff, ref UI_Common_String.maxChamarism);
+			MakeValueString(data.m_wProductivity_Max, data.m_wProductivity, data.m_wProductivity_Leadership, data.m_wProductivity_CEOItem, data.m_wProductivity_Expert, data.m_wProductivity_Per, ref UI_Common_String.UI_WI_INVENTORY_Ability_Charisma_Desc);
 			
 			m_Ability_Charisma_DESC.GetComponent<UILabel>().text = bufString.ToString();
 
 			//--------------------
-			m_Ability_Charisma_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.charisma_buff * 100f) );
+			m_Ability_Charisma_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.m_wProductivity_Per * 100f) );
 
 		}
 
@@ -224,7 +224,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _total = data.farm_total;
+			ushort _total = data.m_wPopularity;
 			
 			m_Ability_Farm_Management_Label.GetComponent<UILabel>().text = string.Format("{0}", _total);
 			
@@ -244,12 +244,12 @@ namespace GameLogic
 			
 			
 			//--------------------
-			MakeValueString(data.farm_MAX, data.farm_total, data.farm_formation, data.farm_building, data.farm_support, data.farm_buff, ref UI_Common_String.maxFarmManagement);
+			MakeValueString(data.m_wPopularity_Max, data.m_wPopularity, data.m_wPopularity_Leadership, data.m_wPopularity_CEOItem, data.m_wPopularity_Expert, data.m_wPopularity_Per, ref UI_Common_String.UI_WI_INVENTORY_Ability_Farm_management_Desc);
 			
 			m_Ability_Farm_Management_DESC.GetComponent<UILabel>().text = bufString.ToString();
 			
 			//--------------------
-			m_Ability_Farm_Management_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.farm_buff * 100f) );
+			m_Ability_Farm_Management_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.m_wPopularity_Per * 100f) );
 			
 		}
 
@@ -262,7 +262,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _total = data.lab_total;
+			ushort _total = data.m_wAttraction;
 			
 			m_Ability_Laboratory_Management_Label.GetComponent<UILabel>().text = string.Format("{0}", _total);
 
@@ -282,12 +282,12 @@ namespace GameLogic
 			
 			
 			//--------------------
-			MakeValueString(data.lab_MAX, data.lab_total, data.lab_formation, data.lab_building, data.lab_support, data.lab_buff, ref UI_Common_String.maxLaboratoryManagement);
+			MakeValueString(data.m_wAttraction_Max, data.m_wAttraction, data.m_wAttraction_Leadership, data.m_wAttraction_CEOItem, data.m_wAttraction_Expert, data.m_wAttraction_Per, ref UI_Common_String.UI_WI_INVENTORY_Ability_Laborator_management_Desc);
 			
 			m_Ability_Laboratory_Management_DESC.GetComponent<UILabel>().text = bufString.ToString();
 			
 			//--------------------
-			m_Ability_Laboratory_Management_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.lab_buff * 100f) );
+			m_Ability_Laboratory_Management_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.m_wAttraction_Per * 100f) );
 			
 		}
 
@@ -300,7 +300,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _total = data.asset_total;
+			ushort _total = data.m_wWorkmanship;
 			
 			m_Ability_Asset_Management_Label.GetComponent<UILabel>().text = string.Format("{0}", _total);
 
@@ -320,12 +320,12 @@ namespace GameLogic
 			
 			
 			//--------------------
-			MakeValueString(data.asset_MAX, data.asset_total, data.asset_formation, data.asset_building, data.asset_support, data.asset_buff, ref UI_Common_String.maxAssetManagement);
+			MakeValueString(data.m_wWorkmanship_Max, data.m_wWorkmanship, data.m_wWorkmanship_Leadership, data.m_wWorkmanship_CEOItem, data.m_wWorkmanship_Expert, data.m_wWorkmanship_Per, ref UI_Common_String.UI_WI_INVENTORY_Ability_Asset_management_Desc);
 			
 			m_Ability_Asset_Management_DESC.GetComponent<UILabel>().text = bufString.ToString();
 			
 			//--------------------
-			m_Ability_Asset_Management_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.asset_buff * 100f) );
+			m_Ability_Asset_Management_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.m_wWorkmanship_Per * 100f) );
 			
 		}
 
@@ -338,7 +338,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _total = data.info_total;
+			ushort _total = data.m_wHemp;
 			
 			m_Ability_Information_Gathering_Label.GetComponent<UILabel>().text = string.Format("{0}", _total);
 
@@ -358,12 +358,12 @@ namespace GameLogic
 			
 			
 			//--------------------
-			MakeValueString(data.info_MAX, data.info_total, data.info_formation, data.info_building, data.info_support, data.info_buff, ref UI_Common_String.maxInformationGathering);
+			MakeValueString(data.m_wHemp_Max, data.m_wHemp, data.m_wHemp_Leadership, data.m_wHemp_CEOItem, data.m_wHemp_Expert, data.m_wHemp_Per, ref UI_Common_String.UI_WI_INVENTORY_Ability_Information_gathering_Desc);
 			
 			m_Ability_Information_Gathering_DESC.GetComponent<UILabel>().text = bufString.ToString();
 			
 			//--------------------
-			m_Ability_Information_Gathering_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.info_buff * 100f) );
+			m_Ability_Information_Gathering_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.m_wHemp_Per * 100f) );
 			
 		}
 
@@ -376,7 +376,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _total = data.lob_total;
+			ushort _total = data.m_wSalesmanship;
 			
 			m_Ability_Lobbying_Activity_Label.GetComponent<UILabel>().text = string.Format("{0}", _total);
 
@@ -396,12 +396,12 @@ namespace GameLogic
 			
 			
 			//--------------------
-			MakeValueString(data.lob_MAX, data.lob_total, data.lob_formation, data.lob_building, data.lob_support, data.lob_buff, ref UI_Common_String.maxLobbyingActivity);
+			MakeValueString(data.m_wSalesmanship_Max, data.m_wSalesmanship, data.m_wSalesmanship_Leadership, data.m_wSalesmanship_CEOItem, data.m_wSalesmanship_Expert, data.m_wSalesmanship_Per, ref UI_Common_String.UI_WI_INVENTORY_Ability_Lobbying_activity_Desc);
 			
 			m_Ability_Lobbying_Activity_DESC.GetComponent<UILabel>().text = bufString.ToString();
 			
 			//--------------------
-			m_Ability_Lobbying_Activity_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.lob_buff * 100f) );
+			m_Ability_Lobbying_Activity_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.m_wSalesmanship_Per * 100f) );
 			
 		}
 
@@ -414,7 +414,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _total = data.luck_total;
+			ushort _total = data.m_wLeadership;
 			
 			m_Ability_Luck_Label.GetComponent<UILabel>().text = string.Format("{0}", _total);
 			
@@ -434,12 +434,12 @@ namespace GameLogic
 			
 			
 			//--------------------
-			MakeValueString(data.luck_MAX, data.luck_total, data.luck_formation, data.luck_building, data.luck_support, data.luck_buff, ref UI_Common_String.maxLuck);
+			MakeValueString(data.m_wLeadership_Max, data.m_wLeadership, data.m_wLeadership_Leadership, data.m_wLeadership_CEOItem, data.m_wLeadership_Expert, data.m_wLeadership_Per, ref UI_Common_String.UI_WI_INVENTORY_Ability_Luck_Desc);
 			
 			m_Ability_Luck_DESC.GetComponent<UILabel>().text = bufString.ToString();
 			
 			//--------------------
-			m_Ability_Luck_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.luck_buff * 100f) );
+			m_Ability_Luck_Percentage_UP.GetComponent<UILabel>().text = string.Format("[00ff00]▲{0:F1} %[-]", (data.m_wLeadership_Per * 100f) );
 			
 		}
 
@@ -452,7 +452,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _MAX_HEART = (ushort)data.heart_MAX;
+			ushort _MAX_HEART = (ushort)data.m_wHeartGeneration_Max;
 			
 			m_Ability_MAX_HEART_Label.GetComponent<UILabel>().text = string.Format("{0}", _MAX_HEART);
 			
@@ -473,22 +473,22 @@ namespace GameLogic
 			//--------------------
 			bufString.Length = 0;
 			
-			bufString.Append( string.Format("{0:n0} = ", data.heart_MAX) );
+			bufString.Append( string.Format("{0:n0} = ", data.m_wHeartGeneration_Max) );
 			// Max hearts are shown as a fixed base of 1000 plus the building contribution, with
 			// thousands separators. For example, heart_MAX=1250 and heart_support=250 gives "1,250
 			// = [ … : 1,000, … : 250 ]".
 			bufString.Append( string.Format("[ {0} : {1:n0}, {2} : {3:n0} ]",
-			                                UI_Common_String.maxHeart, 1000,
-			                                UI_Common_String.BuildingAsset, data.heart_support
+			                                UI_Common_String.UI_WI_INVENTORY_Ability_DEFAULT_MAX_HEART, 1000,
+			                                UI_Common_String.UI_WI_INVENTORY_Ability_ItemPart, data.m_nHeartGeneration_CEOItem
 			                                ) );
 			// The cap is the 1000 base plus heart_MAX_UP. For example, heart_MAX_UP=500 shows "MAX
 			// : 1500".
-			bufString.Append("\n[808080]MAX : " + (1000 + data.heart_MAX_UP) + "[-]");
+			bufString.Append("\n[808080]MAX : " + (1000 + data.m_nHeartGeneration) + "[-]");
 			
 			m_Ability_MAX_HEART_DESC.GetComponent<UILabel>().text = bufString.ToString();
 			
 			//--------------------
-			m_Ability_MAX_HEART_VALUE_UP.GetComponent<UILabel>().text = string.Format("[ff007f]▲{0} ♥[-]", (data.heart_MAX - 1000) );
+			m_Ability_MAX_HEART_VALUE_UP.GetComponent<UILabel>().text = string.Format("[ff007f]▲{0} ♥[-]", (data.m_wHeartGeneration_Max - 1000) );
 		}
 
 		//------------------------------
@@ -533,14 +533,14 @@ namespace GameLogic
 			
 
 			//--------------------
-			tempDebugCharisma = data.charisma_total;
-			tempDebugFarmManagement = data.farm_total;
-			tempDebugLaboratoryManagement = data.lab_total;
-			tempDebugAssetManagement = data.asset_total;
-			tempDebugInformationGathering = data.info_total;
-			tempDebugLobbyingActivity = data.lob_total;
-			tempDebugLuck = data.luck_total;
-			tempDebugMaxHeart = data.heart_MAX;
+			tempDebugCharisma = data.m_wProductivity;
+			tempDebugFarmManagement = data.m_wPopularity;
+			tempDebugLaboratoryManagement = data.m_wAttraction;
+			tempDebugAssetManagement = data.m_wWorkmanship;
+			tempDebugInformationGathering = data.m_wHemp;
+			tempDebugLobbyingActivity = data.m_wSalesmanship;
+			tempDebugLuck = data.m_wLeadership;
+			tempDebugMaxHeart = data.m_wHeartGeneration_Max;
 			
 			
 			//----------------------------------------------------------
@@ -620,16 +620,16 @@ namespace GameLogic
 
 			//--------------------
 			// ERROR Start Value : value
-			if(tempDebugCharisma != data.charisma_total) { is_new = true; }
-			if(tempDebugFarmManagement != data.farm_total) { is_new = true; }
-			if(tempDebugLaboratoryManagement != data.lab_total) { is_new = true; }
-			if(tempDebugAssetManagement != data.asset_total) { is_new = true; }
-			if(tempDebugInformationGathering != data.info_total) { is_new = true; }
-			if(tempDebugLobbyingActivity != data.lob_total) { is_new = true; }
-			if(tempDebugLuck != data.luck_total) { is_new = true; }
+			if(tempDebugCharisma != data.m_wProductivity) { is_new = true; }
+			if(tempDebugFarmManagement != data.m_wPopularity) { is_new = true; }
+			if(tempDebugLaboratoryManagement != data.m_wAttraction) { is_new = true; }
+			if(tempDebugAssetManagement != data.m_wWorkmanship) { is_new = true; }
+			if(tempDebugInformationGathering != data.m_wHemp) { is_new = true; }
+			if(tempDebugLobbyingActivity != data.m_wSalesmanship) { is_new = true; }
+			if(tempDebugLuck != data.m_wLeadership) { is_new = true; }
 			// Any ability or max-heart total that differs from the last value seen lights the tab
 			// badge. The per-ability badges are set separately, when the tab is refreshed.
-			if(tempDebugMaxHeart != data.heart_MAX) { is_new = true; }
+			if(tempDebugMaxHeart != data.m_wHeartGeneration_Max) { is_new = true; }
 			
 			
 			

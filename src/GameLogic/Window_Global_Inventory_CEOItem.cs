@@ -213,7 +213,7 @@ namespace GameLogic
             // Items still above the player's rank keep their status.
             for (int index = 0; index < 0x24; index++)
             {
-                if (this.m_LoadSave.m_S_Rank < GameConstData.Instance.m_Const_lstCEOItems[index].m_UnlockNow_UserLevel)
+                if (this.m_LoadSave.m_S_Rank < GameConstData.dul.m_Const_lstCEOItems[index].m_bEnabled)
                 {
                     continue;
                 }
@@ -226,7 +226,7 @@ namespace GameLogic
             // for this to reflect the current rank.
             for (int num2 = 0; num2 < 0x24; num2++)
             {
-                eGameCEOItemCategory type = GameConstData.Instance.m_Const_lstCEOItems[num2].m_Category;
+                eGameCEOItemCategory type = GameConstData.dul.m_Const_lstCEOItems[num2].m_bCategory;
                 bool flag = false;
                 switch (type)
                 {
@@ -413,14 +413,14 @@ namespace GameLogic
             {
                 if (eHaveStatus.NotHave == this.m_LoadSave.m_vS_CEOItems_Value[this.m_SelectedIndex])
                 {
-                    switch (GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Type)
+                    switch (GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_cCostType)
                     {
                         case eGameCostType.Money:
                         {
                             // The balance is checked before any deduction. When funds are short, a
                             // message box opens unless one is already showing, and nothing
                             // changes.
-                            if (this.m_LoadSave.Get_Money_UIValue() < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Value)
+                            if (this.m_LoadSave.Get_Money_UIValue() < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lUnitType)
                             {
                                 if (!this.m_GAMELOGIC.GetComponent<GameOnOffManager>().IsVisible_Y_MessageBox())
                                 {
@@ -431,12 +431,12 @@ namespace GameLogic
                             // The cost is passed as a negative amount to deduct it. A cost type
                             // outside the three cases deducts nothing but still grants the item
                             // below.
-                            this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Money(-GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Value, eSpecialPayType.None);
+                            this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Money(-GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lUnitType, eSpecialPayType.None);
                             break;
                         }
                         case eGameCostType.HIGH:
                         {
-                            if (this.m_LoadSave.Get_HIGH_UIValue() < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Value)
+                            if (this.m_LoadSave.Get_HIGH_UIValue() < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lUnitType)
                             {
                                 if (!this.m_GAMELOGIC.GetComponent<GameOnOffManager>().IsVisible_Y_MessageBox())
                                 {
@@ -444,12 +444,12 @@ namespace GameLogic
                                 }
                                 return;
                             }
-                            this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_HIGH(-GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Value, eSpecialPayType.None);
+                            this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_HIGH(-GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lUnitType, eSpecialPayType.None);
                             break;
                         }
                         case eGameCostType.Diamond:
                         {
-                            if (this.m_LoadSave.Get_Diamond_UIValue() < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Value)
+                            if (this.m_LoadSave.Get_Diamond_UIValue() < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lUnitType)
                             {
                                 if (!this.m_GAMELOGIC.GetComponent<GameOnOffManager>().IsVisible_Y_MessageBox())
                                 {
@@ -457,7 +457,7 @@ namespace GameLogic
                                 }
                                 return;
                             }
-                            this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Value, eSpecialPayType.None);
+                            this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lUnitType, eSpecialPayType.None);
                             break;
                         }
                     }
@@ -472,7 +472,7 @@ namespace GameLogic
                     this.m_Item_NotHaves[this.m_FocusSlot].SetActive(false);
                     // Recomputes ability totals now that the item is owned, then saves so the
                     // purchase and the spent currency persist together.
-                    GameConstData.Instance.m_Const_Calculate_Total[0].Calculate_Ability_Value(ref this.m_LoadSave);
+                    GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Ability_Value(ref this.m_LoadSave);
                     this.m_GAMELOGIC.GetComponent<GameLogicData>().GameSaveFile(false);
                 }
             }
@@ -488,9 +488,9 @@ namespace GameLogic
             {
                 if (eHaveStatus.LOCK == this.m_LoadSave.m_vS_CEOItems_Value[this.m_SelectedIndex])
                 {
-                    if (this.m_LoadSave.Get_Diamond_UIValue() >= GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_UnlockNow_Cost)
+                    if (this.m_LoadSave.Get_Diamond_UIValue() >= GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lPrice)
                     {
-                        this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_UnlockNow_Cost, eSpecialPayType.None);
+                        this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lPrice, eSpecialPayType.None);
                         this.m_GAMELOGIC.GetComponent<GameOnOffManager>().Spawn_SoundEffect(eGameSoundEffectType.UnLock_Now);
                         // NewNotify is set to Confirm so the item freshly unlocked by payment is
                         // not flagged as new.
@@ -639,7 +639,7 @@ namespace GameLogic
             int num2 = 0;
             for (int i = 0x23; i >= 0; i--)
             {
-                if (this.m_Category == GameConstData.Instance.m_Const_lstCEOItems[i].m_Category)
+                if (this.m_Category == GameConstData.dul.m_Const_lstCEOItems[i].m_bCategory)
                 {
                     if (eHaveStatus.NotHave_NotSee != this.m_LoadSave.m_vS_CEOItems_Value[i])
                     {
@@ -682,7 +682,7 @@ namespace GameLogic
                 int num2 = 0;
                 for (int index = 0; index < 0x24; index++)
                 {
-                    if (this.m_Category == GameConstData.Instance.m_Const_lstCEOItems[index].m_Category)
+                    if (this.m_Category == GameConstData.dul.m_Const_lstCEOItems[index].m_bCategory)
                     {
                         if (eHaveStatus.NotHave_NotSee != this.m_LoadSave.m_vS_CEOItems_Value[index])
                         {
@@ -700,13 +700,13 @@ namespace GameLogic
                                     // The unlock-level label is plain when IsPossible_UnlockNow
                                     // allows it for the player's rank, and yellow (NGUI colour
                                     // markup) otherwise.
-                                    if (GameCommonStruct.IsPossible_UnlockNow(GameConstData.Instance.m_Const_lstCEOItems[index].m_UnlockNow_UserLevel, this.m_LoadSave.m_S_Rank))
+                                    if (GameCommonStruct.IsPossible_UnlockNow(GameConstData.dul.m_Const_lstCEOItems[index].m_bEnabled, this.m_LoadSave.m_S_Rank))
                                     {
-                                        this.m_Item_UnlockLabels[num2].GetComponent<UILabel>().text = string.Format("UNLOCK LEVEL {0}", GameConstData.Instance.m_Const_lstCEOItems[index].m_UnlockNow_UserLevel);
+                                        this.m_Item_UnlockLabels[num2].GetComponent<UILabel>().text = string.Format("UNLOCK LEVEL {0}", GameConstData.dul.m_Const_lstCEOItems[index].m_bEnabled);
                                     }
                                     else
                                     {
-                                        this.m_Item_UnlockLabels[num2].GetComponent<UILabel>().text = string.Format("[ffff00]UNLOCK LEVEL {0}[-]", GameConstData.Instance.m_Const_lstCEOItems[index].m_UnlockNow_UserLevel);
+                                        this.m_Item_UnlockLabels[num2].GetComponent<UILabel>().text = string.Format("[ffff00]UNLOCK LEVEL {0}[-]", GameConstData.dul.m_Const_lstCEOItems[index].m_bEnabled);
                                     }
                                 }
                                 else
@@ -732,7 +732,7 @@ namespace GameLogic
                                 {
                                     this.m_Item_News[num2].SetActive(false);
                                 }
-                                this.m_Item_Icons[num2].GetComponent<UISprite>().spriteName = GameConstData.Instance.m_Const_lstCEOItems[index].GetSpriteName(index);
+                                this.m_Item_Icons[num2].GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstCEOItems[index].GetSpriteName(index);
                                 num2++;
                             }
                         }
@@ -781,11 +781,11 @@ namespace GameLogic
             this.m_Text_Label.SetActive(true);
             this.m_Desc_Label.SetActive(true);
             this.m_New_Sprite.SetActive(true);
-            this.m_TempString = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].GetLocalizationKey_Title(this.m_SelectedIndex);
+            this.m_TempString = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].GetLocalizationKey_Title(this.m_SelectedIndex);
             this.m_Text_Label.GetComponent<Custom_UILocalize>().key = this.m_TempString;
             this.m_Text_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref this.m_TempString);
             this.m_Text_Label.GetComponent<UILabel>().text = this.m_TempString;
-            this.m_TempString = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].GetLocalizationKey_Desc(this.m_SelectedIndex);
+            this.m_TempString = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].GetLocalizationKey_Desc(this.m_SelectedIndex);
             this.m_Desc_Label.GetComponent<Custom_UILocalize>().key = this.m_TempString;
             this.m_Desc_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref this.m_TempString);
             this.m_StringBuilder.Length = 0;
@@ -801,10 +801,10 @@ namespace GameLogic
             this.m_EffectSprite_2.SetActive(false);
             this.m_EffectSprite_3.SetActive(false);
             this.m_EffectSprite_4.SetActive(false);
-            if (0 < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Persuade)
+            if (0 < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Productivity)
             {
-                this.m_TempString = UI_Common_String.EffectType_Persuade;
-                int num3 = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Persuade;
+                this.m_TempString = UI_Common_String.UI_WI_INVENTORY_CEOITEM_Charisma;
+                int num3 = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Productivity;
                 if (flag)
                 {
                     if (flag2)
@@ -847,10 +847,10 @@ namespace GameLogic
                 }
                 num2++;
             }
-            if (0 < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Technic)
+            if (0 < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Popularity)
             {
-                this.m_TempString = UI_Common_String.EffectType_Technic;
-                int num4 = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Technic;
+                this.m_TempString = UI_Common_String.UI_WI_INVENTORY_CEOITEM_Farm_management;
+                int num4 = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Popularity;
                 if (flag)
                 {
                     if (flag2)
@@ -893,10 +893,10 @@ namespace GameLogic
                 }
                 num2++;
             }
-            if (0 < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Resaerch)
+            if (0 < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Attraction)
             {
-                this.m_TempString = UI_Common_String.EffectType_Reasearch;
-                int num5 = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Resaerch;
+                this.m_TempString = UI_Common_String.UI_WI_INVENTORY_CEOITEM_Laborator_management;
+                int num5 = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Attraction;
                 if (flag)
                 {
                     if (flag2)
@@ -939,10 +939,10 @@ namespace GameLogic
                 }
                 num2++;
             }
-            if (0 < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Accounting)
+            if (0 < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_workmanship)
             {
-                this.m_TempString = UI_Common_String.EffectType_Accounting;
-                int num6 = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Accounting;
+                this.m_TempString = UI_Common_String.UI_WI_INVENTORY_CEOITEM_Asset_management;
+                int num6 = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_workmanship;
                 if (flag)
                 {
                     if (flag2)
@@ -985,10 +985,10 @@ namespace GameLogic
                 }
                 num2++;
             }
-            if (0 < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Intelligence)
+            if (0 < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Hemp)
             {
-                this.m_TempString = UI_Common_String.EffectType_Intelligence;
-                int num7 = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Intelligence;
+                this.m_TempString = UI_Common_String.UI_WI_INVENTORY_CEOITEM_Information_gathering;
+                int num7 = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Hemp;
                 if (flag)
                 {
                     if (flag2)
@@ -1031,10 +1031,10 @@ namespace GameLogic
                 }
                 num2++;
             }
-            if (0 < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Hospitality)
+            if (0 < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Salesmanship)
             {
-                this.m_TempString = UI_Common_String.EffectType_Hospitality;
-                int num8 = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Hospitality;
+                this.m_TempString = UI_Common_String.UI_WI_INVENTORY_CEOITEM_Lobbying_activity;
+                int num8 = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Salesmanship;
                 if (flag)
                 {
                     if (flag2)
@@ -1077,10 +1077,10 @@ namespace GameLogic
                 }
                 num2++;
             }
-            if (0 < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Luck)
+            if (0 < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Leadership)
             {
-                this.m_TempString = UI_Common_String.EffectType_Luck;
-                int num9 = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_Luck;
+                this.m_TempString = UI_Common_String.UI_WI_INVENTORY_CEOITEM_Luck;
+                int num9 = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_STAT_Leadership;
                 if (flag)
                 {
                     if (flag2)
@@ -1130,10 +1130,10 @@ namespace GameLogic
                 this.m_StringBuilder.Append(" --- ERROR DATA ---");
             }
             this.m_Desc_Label.GetComponent<UILabel>().text = this.m_StringBuilder.ToString();
-            if (0 < GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_MaxHeartUp)
+            if (0 < GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_HeartGeneration)
             {
                 this.m_EffectSprite_MAX_HEART_UP.SetActive(true);
-                this.m_EffectLabel_MAX_HEART_UP.GetComponent<UILabel>().text = string.Format("+{0:n0}", GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_EffectValue_MaxHeartUp);
+                this.m_EffectLabel_MAX_HEART_UP.GetComponent<UILabel>().text = string.Format("+{0:n0}", GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_wCEO_HeartGeneration);
             }
             else
             {
@@ -1145,12 +1145,12 @@ namespace GameLogic
             {
                 this.SetVisible_Ability_Value(false);
                 this.m_Unlock_Now_Btn.SetActive(true);
-                this.m_Unlock_Now_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_UnlockNow_Cost);
-                if (GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_UnlockNow_Cost == 0L)
+                this.m_Unlock_Now_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lPrice);
+                if (GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lPrice == 0L)
                 {
                     this.m_Unlock_Now_Btn.SetActive(false);
                 }
-                if (!GameCommonStruct.IsPossible_UnlockNow(GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_UnlockNow_UserLevel, this.m_LoadSave.m_S_Rank))
+                if (!GameCommonStruct.IsPossible_UnlockNow(GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_bEnabled, this.m_LoadSave.m_S_Rank))
                 {
                     this.m_Unlock_Now_Btn.SetActive(false);
                 }
@@ -1165,9 +1165,9 @@ namespace GameLogic
                 if (0 == ((int) this.m_LoadSave.m_vS_CEOItems_Value[this.m_SelectedIndex]))
                 {
                     this.m_Buy_Btn.SetActive(true);
-                    GameCommonStruct.SetSprite_COSTTYPE(GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Type, ref this.m_BuyType_Icon);
+                    GameCommonStruct.SetSprite_COSTTYPE(GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_cCostType, ref this.m_BuyType_Icon);
                     this.m_StringBuilder.Length = 0;
-                    this.m_StringBuilder.Append(string.Format("{0:n0}", GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].m_Cost_Value));
+                    this.m_StringBuilder.Append(string.Format("{0:n0}", GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].m_lUnitType));
                     this.m_BuyValue_Label.GetComponent<UILabel>().text = this.m_StringBuilder.ToString();
                 }
                 else
@@ -1188,7 +1188,7 @@ namespace GameLogic
                 this.m_New_Sprite.SetActive(false);
             }
             this.m_LoadSave.m_vS_CEOItems_NewNotify[this.m_SelectedIndex] = eNewNotify.Confirm;
-            this.m_BG_Icon.GetComponent<UISprite>().spriteName = GameConstData.Instance.m_Const_lstCEOItems[this.m_SelectedIndex].GetSpriteName(this.m_SelectedIndex);
+            this.m_BG_Icon.GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstCEOItems[this.m_SelectedIndex].GetSpriteName(this.m_SelectedIndex);
             // Re-evaluated after the item is marked seen, so the tab marker can turn off.
             this.Check_New();
         }

@@ -330,12 +330,12 @@ namespace GameLogic
 			m_Desc_Label.SetActive(true);
 			m_New_Sprite.SetActive(true);
 			
-			m_TempString = GameConstData.Get().m_Const_lstExperts[m_CurFocus].GetLocalizationKey_Title(m_CurFocus);
+			m_TempString = GameConstData.dul.m_Const_lstExperts[m_CurFocus].GetLocalizationKey_Title(m_CurFocus);
 			m_Text_Label.GetComponent<Custom_UILocalize>().key = m_TempString;
 			m_Text_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_TempString);
 			m_Text_Label.GetComponent<UILabel>().text = m_TempString;
 
-			m_TempString = GameConstData.Get().m_Const_lstExperts[m_CurFocus].GetLocalizationKey_Desc(m_CurFocus);
+			m_TempString = GameConstData.dul.m_Const_lstExperts[m_CurFocus].GetLocalizationKey_Desc(m_CurFocus);
 			m_Desc_Label.GetComponent<Custom_UILocalize>().key = m_TempString;
 			m_Desc_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_TempString);
 			m_Desc_Label.GetComponent<UILabel>().text = m_TempString;
@@ -362,10 +362,10 @@ namespace GameLogic
 			m_EffectSprite_4.SetActive(false);
 
 			// Charisma
-			if(0 < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Charisma)
+			if(0 < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Productivity)
 			{
-				m_TempString = UI_Common_String.Str_Charisma;
-				float charisma = GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Charisma;
+				m_TempString = UI_Common_String.UI_WI_INVENTORY_EXPERT_Charisma;
+				float charisma = GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Productivity;
 				if(appendText)
 				{
 					if(appended)
@@ -407,10 +407,10 @@ namespace GameLogic
 			}
 
 			// Farm
-			if(0 < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Farm)
+			if(0 < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Popularity)
 			{
-				m_TempString = UI_Common_String.Str_Farm;
-				float farm = GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Farm;
+				m_TempString = UI_Common_String.UI_WI_INVENTORY_EXPERT_Farm_management;
+				float farm = GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Popularity;
 				if(appendText)
 				{
 					if(appended)
@@ -450,10 +450,10 @@ namespace GameLogic
 			}
 
 			// Lab
-			if(0 < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Lab)
+			if(0 < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Attraction)
 			{
-				m_TempString = UI_Common_String.Str_Lab;
-				float lab = GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Lab;
+				m_TempString = UI_Common_String.UI_WI_INVENTORY_EXPERT_Laborator_management;
+				float lab = GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Attraction;
 				if(appendText)
 				{
 					if(appended)
@@ -493,10 +493,10 @@ namespace GameLogic
 			}
 
 			// Money
-			if(0 < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Money)
+			if(0 < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_workmanship)
 			{
-				m_TempString = UI_Common_String.Str_Money;
-				float money = GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Money;
+				m_TempString = UI_Common_String.UI_WI_INVENTORY_EXPERT_Asset_management;
+				float money = GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_workmanship;
 				if(appendText)
 				{
 					if(appended)
@@ -536,10 +536,10 @@ namespace GameLogic
 			}
 
 			// Information
-			if(0 < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Information)
+			if(0 < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Hemp)
 			{
-				m_TempString = UI_Common_String.Str_Information;
-				float information = GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Information;
+				m_TempString = UI_Common_String.UI_WI_INVENTORY_EXPERT_Information_gathering;
+				float information = GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Hemp;
 				if(appendText)
 				{
 					if(appended)
@@ -579,10 +579,10 @@ namespace GameLogic
 			}
 
 			// Lobby
-			if(0 < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Lobby)
+			if(0 < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Salesmanship)
 			{
-				m_TempString = UI_Common_String.Str_Lobby;
-				float lobby = GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Lobby;
+				m_TempString = UI_Common_String.UI_WI_INVENTORY_EXPERT_Lobbying_activity;
+				float lobby = GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Salesmanship;
 				if(appendText)
 				{
 					if(appended)
@@ -622,10 +622,10 @@ namespace GameLogic
 			}
 
 			// Luck
-			if(0 < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Luck)
+			if(0 < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Leadership)
 			{
-				m_TempString = UI_Common_String.Str_Luck;
-				float luck = GameConstData.Get().m_Const_lstExperts[m_CurFocus].Ability_Luck;
+				m_TempString = UI_Common_String.UI_WI_INVENTORY_EXPERT_Luck;
+				float luck = GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_wEXPERT_STAT_Leadership;
 				if(appendText)
 				{
 					if(appended)
@@ -673,7 +673,7 @@ namespace GameLogic
 			m_StringBuilder.Append("\n");
 
 			// spec skill
-			m_TempString = GameConstData.Get().m_Const_lstExperts[m_CurFocus].GetLocalizationKey_SpecialSkill(m_CurFocus);
+			m_TempString = GameConstData.dul.m_Const_lstExperts[m_CurFocus].GetLocalizationKey_SpecialSkill(m_CurFocus);
 			m_Desc_Label.GetComponent<Custom_UILocalize>().key = m_TempString;
 			m_Desc_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_TempString);
 
@@ -688,14 +688,14 @@ namespace GameLogic
 
 				// Unlock_Now
 				m_Unlock_Now_Btn.SetActive(true);
-				m_Unlock_Now_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", GameConstData.Get().m_Const_lstExperts[m_CurFocus].UnlockNow_Cost);
+				m_Unlock_Now_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lPrice);
 				// A cost of zero means this specialist has no early-unlock option.
-				if(0 == GameConstData.Get().m_Const_lstExperts[m_CurFocus].UnlockNow_Cost)
+				if(0 == GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lPrice)
 				{
 					m_Unlock_Now_Btn.SetActive(false);
 				}
 
-				if(false == GameCommonStruct.IsPossible_UnlockNow(GameConstData.Get().m_Const_lstExperts[m_CurFocus].Unlock_Rank, m_LoadSave.m_S_Rank))
+				if(false == GameCommonStruct.IsPossible_UnlockNow(GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_bEnabled, m_LoadSave.m_S_Rank))
 				{
 					m_Unlock_Now_Btn.SetActive(false);
 				}
@@ -714,11 +714,11 @@ namespace GameLogic
 				if(eHaveStatus.NotHave == m_LoadSave.m_vS_ExpertItems_Value[m_CurFocus])
 				{
 					m_Buy_Btn.SetActive(true);
-					GameCommonStruct.SetSprite_COSTTYPE(GameConstData.Get().m_Const_lstExperts[m_CurFocus].CostType, ref m_BuyType_Icon);
+					GameCommonStruct.SetSprite_COSTTYPE(GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_cCostType, ref m_BuyType_Icon);
 
 					m_StringBuilder.Length = 0;
 
-					m_StringBuilder.Append(string.Format("{0:n0}", GameConstData.Get().m_Const_lstExperts[m_CurFocus].Cost_Value));
+					m_StringBuilder.Append(string.Format("{0:n0}", GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lUnitType));
 
 					m_BuyValue_Label.GetComponent<UILabel>().text = m_StringBuilder.ToString();
 				}
@@ -729,7 +729,7 @@ namespace GameLogic
 			}
 
 			// Touch
-			if(eNewNotify.NotSeen == m_LoadSave.m_vS_ExpertItems_NewNotify[m_CurFocus] && eHaveStatus.LOCK != m_LoadSave.m_vS_ExpertItems_Value[m_CurFocus])
+			if(eNewNotify.Not_Confirm == m_LoadSave.m_vS_ExpertItems_NewNotify[m_CurFocus] && eHaveStatus.LOCK != m_LoadSave.m_vS_ExpertItems_Value[m_CurFocus])
 			{
 				m_Item_News[index].SetActive(true);
 				m_New_Sprite.SetActive(true);
@@ -741,7 +741,7 @@ namespace GameLogic
 			}
 			m_LoadSave.m_vS_ExpertItems_NewNotify[m_CurFocus] = eNewNotify.Confirm;
 
-			m_BG_Icon.GetComponent<UISprite>().spriteName = GameConstData.Get().m_Const_lstExperts[m_CurFocus].GetIconSpriteName(m_CurFocus);
+			m_BG_Icon.GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstExperts[m_CurFocus].GetIconSpriteName(m_CurFocus);
 			
 			Check_New();
 		}
@@ -765,10 +765,10 @@ namespace GameLogic
 
 			// A cost type outside these three cases charges nothing but still completes the
 			// purchase below.
-			switch(GameConstData.Get().m_Const_lstExperts[m_CurFocus].CostType)
+			switch(GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_cCostType)
 			{
 				case eGameCostType.Money:
-					if(m_LoadSave.Get_Money_UIValue() < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Cost_Value)
+					if(m_LoadSave.Get_Money_UIValue() < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lUnitType)
 					{
 						if(false == m_GAMELOGIC.GetComponent<GameOnOffManager>().IsVisible_Y_MessageBox())
 						{
@@ -777,10 +777,10 @@ namespace GameLogic
 						return;
 					}
 
-					m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Money(-GameConstData.Get().m_Const_lstExperts[m_CurFocus].Cost_Value, eSpecialPayType.None);
+					m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Money(-GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lUnitType, eSpecialPayType.None);
 					break;
 				case eGameCostType.HIGH:
-					if(m_LoadSave.Get_HIGH_UIValue() < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Cost_Value)
+					if(m_LoadSave.Get_HIGH_UIValue() < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lUnitType)
 					{
 						if(false == m_GAMELOGIC.GetComponent<GameOnOffManager>().IsVisible_Y_MessageBox())
 						{
@@ -789,10 +789,10 @@ namespace GameLogic
 						return;
 					}
 
-					m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_HIGH(-GameConstData.Get().m_Const_lstExperts[m_CurFocus].Cost_Value, eSpecialPayType.None);
+					m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_HIGH(-GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lUnitType, eSpecialPayType.None);
 					break;
 				case eGameCostType.Diamond:
-					if(m_LoadSave.Get_Diamond_UIValue() < GameConstData.Get().m_Const_lstExperts[m_CurFocus].Cost_Value)
+					if(m_LoadSave.Get_Diamond_UIValue() < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lUnitType)
 					{
 						if(false == m_GAMELOGIC.GetComponent<GameOnOffManager>().IsVisible_Y_MessageBox())
 						{
@@ -801,7 +801,7 @@ namespace GameLogic
 						return;
 					}
 
-					m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.Get().m_Const_lstExperts[m_CurFocus].Cost_Value, eSpecialPayType.None);
+					m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lUnitType, eSpecialPayType.None);
 					break;
 			}
 
@@ -819,7 +819,7 @@ namespace GameLogic
 
 			m_Item_NotHaves[m_CurSelectIndex].SetActive(false);
 
-			GameConstData.Get().m_Const_Calculate_Total[0].Calculate_Ability_Value(ref m_LoadSave);
+			GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Ability_Value(ref m_LoadSave);
 
 			m_GAMELOGIC.GetComponent<GameLogicData>().GameSaveFile(false);
 		}
@@ -841,7 +841,7 @@ namespace GameLogic
 				return;
 			}
 
-			if(m_LoadSave.Get_Diamond_UIValue() < GameConstData.Get().m_Const_lstExperts[m_CurFocus].UnlockNow_Cost)
+			if(m_LoadSave.Get_Diamond_UIValue() < GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lPrice)
 			{
 				if(false == m_GAMELOGIC.GetComponent<GameOnOffManager>().IsVisible_Y_MessageBox())
 				{
@@ -851,7 +851,7 @@ namespace GameLogic
 			}
 
 			// Pay
-			m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.Get().m_Const_lstExperts[m_CurFocus].UnlockNow_Cost, eSpecialPayType.None);
+			m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.dul.m_Const_lstExperts[m_CurFocus].m_lPrice, eSpecialPayType.None);
 
 			// Sound
 			m_GAMELOGIC.GetComponent<GameOnOffManager>().Spawn_SoundEffect(eGameSoundEffectType.UnLock_Now);
@@ -867,7 +867,7 @@ namespace GameLogic
 			m_Item_NotHaves[m_CurSelectIndex].SetActive(true);
 			m_Item_Locks[m_CurSelectIndex].SetActive(false);
 			m_Item_UnlockLevelLabels[m_CurSelectIndex].SetActive(false);
-			m_Item_Sprites[m_CurSelectIndex].GetComponent<UISprite>().color = GameCommonStruct.Color_Sprite_Normal;
+			m_Item_Sprites[m_CurSelectIndex].GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 
 			m_GAMELOGIC.GetComponent<GameLogicData>().GameSaveFile(false);
 			SetVisible_Ability_Value(true);
@@ -963,23 +963,23 @@ namespace GameLogic
 					
 					if(m_LoadSave.m_vS_ExpertItems_Value[i] == eHaveStatus.LOCK)
 					{
-						m_Item_Sprites[visibleIndex].GetComponent<UISprite>().color = GameCommonStruct.Color_Sprite_Lock;
+						m_Item_Sprites[visibleIndex].GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
 						m_Item_Locks[visibleIndex].SetActive(true);
 						m_Item_UnlockLevelLabels[visibleIndex].SetActive(true);
 						// A rank that already allows early unlock shows the plain label. Otherwise
 						// it is tinted yellow.
-						if(GameCommonStruct.IsPossible_UnlockNow(GameConstData.Get().m_Const_lstExperts[i].Unlock_Rank, m_LoadSave.m_S_Rank))
+						if(GameCommonStruct.IsPossible_UnlockNow(GameConstData.dul.m_Const_lstExperts[i].m_bEnabled, m_LoadSave.m_S_Rank))
 						{
-							m_Item_UnlockLevelLabels[visibleIndex].GetComponent<UILabel>().text = string.Format("UNLOCK LEVEL {0}", GameConstData.Get().m_Const_lstExperts[i].Unlock_Rank);
+							m_Item_UnlockLevelLabels[visibleIndex].GetComponent<UILabel>().text = string.Format("UNLOCK LEVEL {0}", GameConstData.dul.m_Const_lstExperts[i].m_bEnabled);
 						}
 						else
 						{
-							m_Item_UnlockLevelLabels[visibleIndex].GetComponent<UILabel>().text = string.Format("[ffff00]UNLOCK LEVEL {0}[-]", GameConstData.Get().m_Const_lstExperts[i].Unlock_Rank);
+							m_Item_UnlockLevelLabels[visibleIndex].GetComponent<UILabel>().text = string.Format("[ffff00]UNLOCK LEVEL {0}[-]", GameConstData.dul.m_Const_lstExperts[i].m_bEnabled);
 						}
 					}
 					else
 					{
-						m_Item_Sprites[visibleIndex].GetComponent<UISprite>().color = GameCommonStruct.Color_Sprite_Normal;
+						m_Item_Sprites[visibleIndex].GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 						m_Item_Locks[visibleIndex].SetActive(false);
 						m_Item_UnlockLevelLabels[visibleIndex].SetActive(false);
 						
@@ -993,7 +993,7 @@ namespace GameLogic
 						}
 					}
 
-					if(m_LoadSave.m_vS_ExpertItems_NewNotify[i] == eNewNotify.NotSeen && m_LoadSave.m_vS_ExpertItems_Value[i] != eHaveStatus.LOCK)
+					if(m_LoadSave.m_vS_ExpertItems_NewNotify[i] == eNewNotify.Not_Confirm && m_LoadSave.m_vS_ExpertItems_Value[i] != eHaveStatus.LOCK)
 					{
 						m_Item_News[visibleIndex].SetActive(true);
 					}
@@ -1002,8 +1002,8 @@ namespace GameLogic
 						m_Item_News[visibleIndex].SetActive(false);
 					}
 
-					m_Item_Sprites[visibleIndex].GetComponent<UISprite>().spriteName = GameConstData.Get().m_Const_lstExperts[i].GetSpriteName(i);
-					m_Item_Bars[visibleIndex].GetComponent<UISprite>().spriteName = GameConstData.Get().m_Const_lstExperts[i].GetIconSpriteName(i);
+					m_Item_Sprites[visibleIndex].GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstExperts[i].GetSpriteName(i);
+					m_Item_Bars[visibleIndex].GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstExperts[i].GetIconSpriteName(i);
 
 					visibleIndex ++;
 				}
@@ -1092,7 +1092,7 @@ namespace GameLogic
 
 			for(int i=0; i<10; i++)
 			{
-				if(m_LoadSave.m_S_Rank < GameConstData.Get().m_Const_lstExperts[i].Unlock_Rank)
+				if(m_LoadSave.m_S_Rank < GameConstData.dul.m_Const_lstExperts[i].m_bEnabled)
 				{
 					continue;
 				}
@@ -1105,7 +1105,7 @@ namespace GameLogic
 			
 			for(int i=0; i<10; i++)
 			{
-				if(eNewNotify.NotSeen == m_LoadSave.m_vS_ExpertItems_NewNotify[i] && eHaveStatus.LOCK != m_LoadSave.m_vS_ExpertItems_Value[i])
+				if(eNewNotify.Not_Confirm == m_LoadSave.m_vS_ExpertItems_NewNotify[i] && eHaveStatus.LOCK != m_LoadSave.m_vS_ExpertItems_Value[i])
 				{
 					SetTab_New(true);
 					return true;

@@ -415,7 +415,7 @@ namespace GameLogic
             GetComponent<Window_Local_Status>().OnClick_UIArea();
 
             int nGameDataFocusIndex = GameData.m_S_CurrentFocus_Region;
-            GameConstData_Region gConstRegion = GameConstData.Instance.m_Const_lstRegions[nGameDataFocusIndex];
+            GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[nGameDataFocusIndex];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
 
             long money = GameData.Get_Money_UIValue();
@@ -426,13 +426,13 @@ namespace GameLogic
 
             // Cost type and success rate are read from per-level arrays indexed by the current
             // level. The level therefore has to stay within the bounds of those tables.
-            eGameCostType costType = gConstRegion.m_vLocalBuildLv_COSTTYPE[currentLv];
+            eGameCostType costType = gConstRegion.LV_1_Cost_Type[currentLv];
 
             long cost = gConstRegion.GetLocalBuildUpgrade_Cost( currentLv, (byte)GameData.m_S_Rank );
             // Expert item slot 2 halves the upgrade cost, with truncation toward zero. For
             // example, 1001 becomes 500. RefreshUI_Info shows the same slot as the expert badge,
             // but its price label shows the cost before halving.
-            if( 1 <= GameData.m_vS_ExpertItems_Value[2] )
+            if( 1 <= (int)GameData.m_vS_ExpertItems_Value[2] )
             {
                 // 50% DOWN
                 cost = (long)( cost * 0.5 );
@@ -504,14 +504,14 @@ namespace GameLogic
             {
                 case 1:
                 {
-                    FailValue = (float)gConstRegion.m_vLocalBuildLvUP_Success[currentLv] * (float)gCurrentRegion.m_LocalBranchLv_Lv2_Fail;
+                    FailValue = (float)gConstRegion.m_alocalBuildDiscount[currentLv] * (float)gCurrentRegion.m_LocalBranchLv_Lv2_Fail;
 
                     ChanceValue = 3.0f * (float)gCurrentRegion.m_LocalBranchLv_Lv2_Fail;
                 }
                 break;
                 case 2:
                 {
-                    FailValue = (float)gConstRegion.m_vLocalBuildLvUP_Success[currentLv] * (float)gCurrentRegion.m_LocalBranchLv_Lv3_Fail;
+                    FailValue = (float)gConstRegion.m_alocalBuildDiscount[currentLv] * (float)gCurrentRegion.m_LocalBranchLv_Lv3_Fail;
 
                     ChanceValue = 3.0f * (float)gCurrentRegion.m_LocalBranchLv_Lv3_Fail;
                 }
@@ -543,8 +543,8 @@ namespace GameLogic
                 // Upgrade_Branch_Plus fraction scaled to percent, and 3 points per earlier
                 // failure. For example, a base of 40, a plus of 0.05 and 2 failures give 40 + 5 +
                 // 6 = 51.
-                float check = gConstRegion.m_vLocalBuildLvUP_Success[currentLv]
-                                + GameConstData.Instance.m_Const_Calculate_Total[0].Upgrade_Branch_Plus * 100.0f;
+                float check = gConstRegion.m_alocalBuildDiscount[currentLv]
+                                + GameConstData.dul.m_Const_Calculate_Total[0].m_wHemp_Per * 100.0f;
 
                 check += ChanceValue;
 
@@ -606,7 +606,7 @@ namespace GameLogic
         /// </summary>
         void RefreshUI_UpgradeSuccessRateLabel( int nCurrentLv )
         {
-            GameConstData_Region gConstRegion = GameConstData.Instance.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
+            GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[GameData.m_S_CurrentFocus_Region];
 
             float ChanceValue = 0.0f;
@@ -628,8 +628,8 @@ namespace GameLogic
             TempStringBuilder.Append(
                 string.Format(
                 "[00ff00]SUCCESS : {0:F1}% + {1:F1}%[-]",
-                (gConstRegion.m_vLocalBuildLvUP_Success[nCurrentLv] + ChanceValue),
-                ( GameConstData.Instance.m_Const_Calculate_Total[0].Upgrade_Branch_Plus * 100.0f ) ) );
+                (gConstRegion.m_alocalBuildDiscount[nCurrentLv] + ChanceValue),
+                ( GameConstData.dul.m_Const_Calculate_Total[0].m_wHemp_Per * 100.0f ) ) );
 
             m_Branch_Upgrade_SuccessRate_Label.GetComponent<UILabel>().text
                 = TempStringBuilder.ToString();
@@ -643,7 +643,7 @@ namespace GameLogic
             // this method can also be reached on its own.
             if( 0 >= nGameDataFocusIndex ) return;
 
-            GameConstData_Region gConstRegion = GameConstData.Instance.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
+            GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
             int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
@@ -658,13 +658,13 @@ namespace GameLogic
 
             int myWOMAPerson = gCurrentRegion.Get_Total_PersonNum();
 
-            long my_WO_Produce = gCurrentRegion.m_LocalDepartmentWO_Produce;
-            int my_MA_SmokingRate = gCurrentRegion.m_LocalDepartmentMA_SmokingRate;
-            int my_LO_LobbyingPower = gCurrentRegion.m_LocalDepartmentLO_LobbyingPower;
+            long my_WO_Produce = gCurrentRegion.GameLogic_lRegion_UsedSalaryCost_Per_Day;
+            int my_MA_SmokingRate = gCurrentRegion.GameLogic_iRegion_LocalCompany_NeedPowerValue_Per_Day;
+            int my_LO_LobbyingPower = gCurrentRegion.GameLogic_iRegion_LocalCompany_NeedPowerValue_NotConsum_Per_Day;
 
             float fMarketShare = gCurrentRegion.GetMyCompany_MarketShare();
 
-            float my_MA_TakeRate = (float)gCurrentRegion.m_LocalDepartmentMA_TakeRate;
+            float my_MA_TakeRate = (float)gCurrentRegion.GameLogic_lfRegion_LocalSmokingRate;
 
             // Sales
             long mySalecompany = gCurrentRegion.GetMyCompany_Sales();
@@ -698,25 +698,25 @@ namespace GameLogic
             TempStringBuilder.Append( "\n" );
 
             // 종업원
-            TabHelper_StringValue = UI_Common_String.m_Label_Employee;
+            TabHelper_StringValue = UI_Common_String.UI_WI_LOCALSTATUS_Tab_Branch_String_EmployeeNum;
             TempStringBuilder.Append( TabHelper_StringValue );
             TempStringBuilder.Append( string.Format( " {0:n0}", myWOMAPerson ) );
             TempStringBuilder.Append( "\n" );
 
             //매출/일
-            TabHelper_StringValue = UI_Common_String.m_Label_Sale;
+            TabHelper_StringValue = UI_Common_String.UI_WI_LOCALSTATUS_String_SalesPerDay;
             TempStringBuilder.Append( TabHelper_StringValue );
             TempStringBuilder.Append( string.Format( " {0:n0} $", mySalecompany ) );
             TempStringBuilder.Append( "\n" );
 
             //수익/일
-            TabHelper_StringValue = UI_Common_String.m_Label_Profit;
+            TabHelper_StringValue = UI_Common_String.UI_WI_LOCALSTATUS_String_NetProfitPerDay;
             TempStringBuilder.Append( TabHelper_StringValue );
             // A profit of 0 or less is shown in red. When expert slot 1 is set, a positive profit
             // gets a "+10%" tag; that tag is text only here, and the value shown is not changed.
             if( 0 < myProfit )
             {
-                if( 1 <= GameData.m_vS_ExpertItems_Value[1] )
+                if( 1 <= (int)GameData.m_vS_ExpertItems_Value[1] )
                 {
                     TempStringBuilder.Append( string.Format( " [00ff00]{0:n0} $[-] [00ff00](+10%)[-]", myProfit ) );
                 }
@@ -742,7 +742,7 @@ namespace GameLogic
                     // The price label shows this cost without the expert halving. The expert badge
                     // is shown next to it instead.
                     long lvCost = gConstRegion.GetLocalBuildUpgrade_Cost( levelCurrent, (byte)GameData.m_S_Rank );
-                    if( 1 <= GameData.m_vS_ExpertItems_Value[2] )
+                    if( 1 <= (int)GameData.m_vS_ExpertItems_Value[2] )
                     {
                         m_Branch_Upgrade_Exist_Expert.SetActive( true );
                     }
@@ -752,7 +752,7 @@ namespace GameLogic
                     }
 
                     GameCommonStruct.SetSprite_COSTTYPE(
-                        gConstRegion.m_vLocalBuildLv_COSTTYPE[levelCurrent],
+                        gConstRegion.LV_1_Cost_Type[levelCurrent],
                         ref m_Branch_Upgrade_MoneyType_Icon );
 
                     TempStringBuilder.Length = 0;
@@ -782,41 +782,41 @@ namespace GameLogic
             {
                 case 1:// Lv1
                 {
-                    nBGIndex = gConstRegion.m_vLocalBuilding_Lv1_BG_INDEX;
+                    nBGIndex = gConstRegion.isSpecial;
 
                     m_Branch_Prev_Icon.GetComponent<UISprite>().spriteName = "Icon_Branch_Lv1";
                     m_Branch_Next_Icon.GetComponent<UISprite>().spriteName = "Icon_Branch_Lv2";
 
-                    m_Branch_Prev_W_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv1_WO_MAX );
-                    m_Branch_Next_W_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv2_WO_MAX );
+                    m_Branch_Prev_W_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_WO_MAX_Person_0 );
+                    m_Branch_Next_W_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_WO_MAX_Person_1 );
 
-                    m_Branch_Prev_M_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv1_MA_MAX );
-                    m_Branch_Next_M_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv2_MA_MAX );
+                    m_Branch_Prev_M_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_MA_MAX_Person_0 );
+                    m_Branch_Next_M_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_MA_MAX_Person_1 );
 
-                    m_Branch_Prev_L_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv1_LO_MAX );
-                    m_Branch_Next_L_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv2_LO_MAX );
+                    m_Branch_Prev_L_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_LO_MAX_Person_0 );
+                    m_Branch_Next_L_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_LO_MAX_Person_1 );
                 }
                 break;
                 case 2:// Lv2
                 {
-                    nBGIndex = gConstRegion.m_vLocalBuilding_Lv2_BG_INDEX;
+                    nBGIndex = gConstRegion.isWind2GeneratePower;
 
                     m_Branch_Prev_Icon.GetComponent<UISprite>().spriteName = "Icon_Branch_Lv2";
                     m_Branch_Next_Icon.GetComponent<UISprite>().spriteName = "Icon_Branch_Lv3";
 
-                    m_Branch_Prev_W_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv2_WO_MAX );
-                    m_Branch_Next_W_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv3_WO_MAX );
+                    m_Branch_Prev_W_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_WO_MAX_Person_1 );
+                    m_Branch_Next_W_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_WO_MAX_Person_2 );
 
-                    m_Branch_Prev_M_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv2_MA_MAX );
-                    m_Branch_Next_M_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv3_MA_MAX );
+                    m_Branch_Prev_M_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_MA_MAX_Person_1 );
+                    m_Branch_Next_M_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_MA_MAX_Person_2 );
 
-                    m_Branch_Prev_L_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv2_LO_MAX );
-                    m_Branch_Next_L_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.m_vLocalBuilding_Lv3_LO_MAX );
+                    m_Branch_Prev_L_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_LO_MAX_Person_1 );
+                    m_Branch_Next_L_MAX.GetComponent<UILabel>().text = string.Format( "{0} MAX", gConstRegion.Const_LO_MAX_Person_2 );
                 }
                 break;
                 case 3:// Lv3
                 {
-                    nBGIndex = gConstRegion.m_vLocalBuilding_Lv3_BG_INDEX;
+                    nBGIndex = gConstRegion.isLocalReduction;
                 }
                 break;
             }
@@ -832,7 +832,7 @@ namespace GameLogic
 
             if( 0 >= nGameDataFocusIndex ) return;
 
-            GameConstData_Region gConstRegion = GameConstData.Instance.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
+            GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
             int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
@@ -858,10 +858,10 @@ namespace GameLogic
 
             // This reduced cost is computed, but the labels below show the full price for 5
             // people, with the discount percentage shown beside it.
-            long FactoryWorker_Add_Cost = (long)( currentFactoryWorkerHireMoneyPerson * Const_CalcTotal.Hire_Discount );
-            long Marketer_Add_Cost = (long)( currentMarketerHireMoneyPerson * Const_CalcTotal.Hire_Discount );
+            long FactoryWorker_Add_Cost = (long)( currentFactoryWorkerHireMoneyPerson * Const_CalcTotal.m_wWorkmanship_Per );
+            long Marketer_Add_Cost = (long)( currentMarketerHireMoneyPerson * Const_CalcTotal.m_wWorkmanship_Per );
 
-            if( 1 <= GameData.m_vS_ExpertItems_Value[3] )
+            if( 1 <= (int)GameData.m_vS_ExpertItems_Value[3] )
             {
                 m_Branch_FactoryWorker_ExistExpert.SetActive( true );
             }
@@ -870,7 +870,7 @@ namespace GameLogic
                 m_Branch_FactoryWorker_ExistExpert.SetActive( false );
             }
 
-            if( 1 <= GameData.m_vS_ExpertItems_Value[4] )
+            if( 1 <= (int)GameData.m_vS_ExpertItems_Value[4] )
             {
                 m_Branch_Marketer_ExistExpert.SetActive( true );
             }
@@ -889,17 +889,17 @@ namespace GameLogic
                 Marketer_Add_Cost = currentMarketerHireMoneyPerson;
             }
 
-            long my_WO_Produce = gCurrentRegion.m_LocalDepartmentWO_Produce;
-            int my_MA_SmokingRate = gCurrentRegion.m_LocalDepartmentMA_SmokingRate;
+            long my_WO_Produce = gCurrentRegion.GameLogic_lRegion_UsedSalaryCost_Per_Day;
+            int my_MA_SmokingRate = gCurrentRegion.GameLogic_iRegion_LocalCompany_NeedPowerValue_Per_Day;
             long my_currentWO_NeedHIGH = gCurrentRegion.GetMyCompnay_NeedProductValue_Per_Day();
-            double my_MA_TakeRate = gCurrentRegion.m_LocalDepartmentMA_TakeRate;
+            double my_MA_TakeRate = gCurrentRegion.GameLogic_lfRegion_LocalSmokingRate;
 
-            GameCommonStruct.SetSprite_Worker( ref m_Branch_WO_Icon, gConstRegion.m_vDepartmentWO_TYPE );
-            GameCommonStruct.SetSprite_Worker( ref m_Branch_MA_Icon, gConstRegion.m_vDepartmentMA_TYPE );
+            GameCommonStruct.SetSprite_Worker( ref m_Branch_WO_Icon, gConstRegion.Range_CO2 );
+            GameCommonStruct.SetSprite_Worker( ref m_Branch_MA_Icon, gConstRegion.Range_Dryness );
 
             int personFactoryWorker = gCurrentRegion.Get_Department_WO_People_UIValue();
             // The maximum depends on the current branch level, so an upgrade raises it.
-            int personFactoryWorker_MAX = (int)GameConstData.Instance.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_WO_MAX_Person( levelCurrent );
+            int personFactoryWorker_MAX = (int)GameConstData.dul.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_WO_MAX_Person( levelCurrent );
 
             bool bCanFactoryWorker_Add = false;
             bool bCanFactoryWorker_Remove = false;
@@ -952,7 +952,7 @@ namespace GameLogic
             m_Branch_FactoryWorker_Persons_Label.GetComponent<UILabel>().text = string.Format( "{0}/{1}", personFactoryWorker, personFactoryWorker_MAX );
             m_Branch_FactoryWorker_HireCost_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}$ [00ff00](-{1:F1}%)[-]",
                 currentFactoryWorkerHireMoneyPerson,
-                ( Const_CalcTotal.Hire_Discount * 100.0f ) );
+                ( Const_CalcTotal.m_wWorkmanship_Per * 100.0f ) );
 
             // Production below the daily need blinks the red output label. Otherwise the steady
             // label is shown.
@@ -1024,7 +1024,7 @@ namespace GameLogic
             }
 
             int personMarketer = gCurrentRegion.Get_Department_MA_People_UIValue();
-            int personMarketer_MAX = (int)GameConstData.Instance.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_MA_MAX_Person( levelCurrent );
+            int personMarketer_MAX = (int)GameConstData.dul.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_MA_MAX_Person( levelCurrent );
 
             bool bCanMarketer_Add = false;
             bool bCanMarketer_Remove = false;
@@ -1075,7 +1075,7 @@ namespace GameLogic
             m_Branch_Marketer_Persons_Label.GetComponent<UILabel>().text = string.Format( "{0}/{1}", personMarketer, personMarketer_MAX );
             m_Branch_Marketer_HireCost_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}$ [00ff00](-{1:F1}%)[-]",
                 currentMarketerHireMoneyPerson,
-                ( Const_CalcTotal.Hire_Discount * 100.0f ) );
+                ( Const_CalcTotal.m_wWorkmanship_Per * 100.0f ) );
 
             if( 1000 < my_MA_SmokingRate )
             {
@@ -1099,7 +1099,7 @@ namespace GameLogic
 
             if( 0 >= nGameDataFocusIndex ) return;
 
-            GameConstData_Region gConstRegion = GameConstData.Instance.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
+            GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
             int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
@@ -1119,9 +1119,9 @@ namespace GameLogic
 
             currentLobbyistHireMoneyPerson *= Lobbyist_Add;
 
-            long Lobbyist_Add_Cost = (long)( currentLobbyistHireMoneyPerson * Const_CalcTotal.Hire_Discount );
+            long Lobbyist_Add_Cost = (long)( currentLobbyistHireMoneyPerson * Const_CalcTotal.m_wWorkmanship_Per );
 
-            if( 1 <= GameData.m_vS_ExpertItems_Value[6] )
+            if( 1 <= (int)GameData.m_vS_ExpertItems_Value[6] )
             {
                 m_Branch_Lobbyist_ExistExpert.SetActive( true );
             }
@@ -1135,15 +1135,15 @@ namespace GameLogic
                 Lobbyist_Add_Cost = currentLobbyistHireMoneyPerson;
             }
 
-            int my_LO_LobbyingPower = gCurrentRegion.m_LocalDepartmentLO_LobbyingPower;
+            int my_LO_LobbyingPower = gCurrentRegion.GameLogic_iRegion_LocalCompany_NeedPowerValue_NotConsum_Per_Day;
             float my_MarketShare = gCurrentRegion.GetMyCompany_MarketShare();
 
-            GameCommonStruct.SetSprite_Worker( ref m_Branch_LO_Icon, gConstRegion.m_vDepartmentLO_TYPE, false );
-            GameCommonStruct.SetSprite_Worker( ref m_Branch_GU_Icon, gConstRegion.m_vDepartmentLO_TYPE_TARGET_GU, true );
-            GameCommonStruct.SetSprite_Worker( ref m_Branch_EN_Icon, gConstRegion.m_vDepartmentLO_TYPE_TARGET_EN, true );
+            GameCommonStruct.SetSprite_Worker( ref m_Branch_LO_Icon, gConstRegion.Ok_Damage, false );
+            GameCommonStruct.SetSprite_Worker( ref m_Branch_GU_Icon, gConstRegion.isEnableToRace, true );
+            GameCommonStruct.SetSprite_Worker( ref m_Branch_EN_Icon, gConstRegion.Range_Humidity, true );
 
             int personLobbyist = gCurrentRegion.Get_Department_LO_People_UIValue();
-            int personLobbyist_MAX = (int)GameConstData.Instance.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_LO_MAX_Person( levelCurrent );
+            int personLobbyist_MAX = (int)GameConstData.dul.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_LO_MAX_Person( levelCurrent );
 
             bool bCanLobbyist_Add = false;
             bool bCanLobbyist_Remove = false;
@@ -1194,18 +1194,18 @@ namespace GameLogic
             m_Branch_Lobbyist_Persons_Label.GetComponent<UILabel>().text = string.Format( "{0}/{1}", personLobbyist, personLobbyist_MAX );
             m_Branch_Lobbyist_HireCost_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}$ [00ff00](-{1:F1}%)[-]",
                 currentLobbyistHireMoneyPerson,
-                ( Const_CalcTotal.Hire_Discount * 100.0f ) );
+                ( Const_CalcTotal.m_wWorkmanship_Per * 100.0f ) );
 
             if( 1000 < my_LO_LobbyingPower )
             {
                 float fTempValue = my_LO_LobbyingPower / 1000.0f;
                 // The lobbying bonus shown is the global Corruption_Plus fraction in percent. For
                 // example, 0.05 shows "+5.0%".
-                m_Branch_Lobbyist_LobbyingPower_Label.GetComponent<UILabel>().text = string.Format( "{0:f2} K [00ff00](+{1:f1}%)[-]", fTempValue, ( Const_CalcTotal.Corruption_Plus * 100.0f ) );
+                m_Branch_Lobbyist_LobbyingPower_Label.GetComponent<UILabel>().text = string.Format( "{0:f2} K [00ff00](+{1:f1}%)[-]", fTempValue, ( Const_CalcTotal.m_wSalesmanship_Per * 100.0f ) );
             }
             else
             {
-                m_Branch_Lobbyist_LobbyingPower_Label.GetComponent<UILabel>().text = string.Format( "{0} [00ff00](+{1:f1}%)[-]", my_LO_LobbyingPower, ( Const_CalcTotal.Corruption_Plus * 100.0f ) );
+                m_Branch_Lobbyist_LobbyingPower_Label.GetComponent<UILabel>().text = string.Format( "{0} [00ff00](+{1:f1}%)[-]", my_LO_LobbyingPower, ( Const_CalcTotal.m_wSalesmanship_Per * 100.0f ) );
             }
 
             m_Branch_Lobbyist_MarketShare_Label.GetComponent<UILabel>().text = string.Format( "{0:f4} %", my_MarketShare );
@@ -1255,7 +1255,7 @@ namespace GameLogic
             GameOnOff.Spawn_SoundEffect( eGameSoundEffectType.Seed_Hunter_KeyExplosion );
 
             int nGameDataFocusIndex = GameData.m_S_CurrentFocus_Region;
-            GameConstData_Region gConstRegion = GameConstData.Instance.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
+            GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
             int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
@@ -1409,10 +1409,10 @@ namespace GameLogic
             // must be a valid index into m_Const_lstSeeds.
             if( 0 > seedID ) return;
 
-            GameConstData_Seed gConstSeed = GameConstData.Instance.m_Const_lstSeeds[seedID];
+            GameConstData_Seed gConstSeed = GameConstData.dul.m_Const_lstSeeds[seedID];
 
             GameCommonStruct.SetSprite_Seed_BG(
-                gConstSeed.m_NameClass,
+                gConstSeed.Category,
                 ref m_Seed_Hunter_Unlocked_Seed_BG_Sprite );
 
             GameCommonStruct.SetSprite_Seed(
@@ -1436,7 +1436,7 @@ namespace GameLogic
                 = TabHelper_StringValue;
 
             GameCommonStruct.SetString_Seed_Type_Name(
-                gConstSeed.m_NameClass,
+                gConstSeed.Category,
                 ref m_Seed_Hunter_Unlocked_Seed_Type_Name_Label );
 
             m_Seed_Hunter_Seed_Effect_Sprite.SetActive( true );
@@ -1469,7 +1469,7 @@ namespace GameLogic
 
             if( 0 >= nGameDataFocusIndex ) return;
 
-            GameConstData_Region gConstRegion = GameConstData.Instance.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
+            GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
             int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
@@ -1477,7 +1477,7 @@ namespace GameLogic
 
             if( 0 == nRegionFlagArrayIndex ) return;
 
-            float mySale = (float)gCurrentRegion.m_LocalDepartmentMA_TakeRate;
+            float mySale = (float)gCurrentRegion.GameLogic_lfRegion_LocalSmokingRate;
             float myMarketShare = gCurrentRegion.GetMyCompany_MarketShare();
 
             if( 0 == gCurrentRegion.m_isSeedout )
@@ -1568,7 +1568,7 @@ namespace GameLogic
             // A focus index of 0 or below means no region is selected, and no view is refreshed.
             if( 0 >= nGameDataFocusIndex ) return;
 
-            GameConstData_Region gConstRegion = GameConstData.Instance.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
+            GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
 
             // Region statistics are recalculated before any sub view reads production, sales or
@@ -1624,7 +1624,7 @@ namespace GameLogic
             byte levelCurrent = GameData.m_lstRegions[nGameDataFocusIndex].m_LocalBranchLv;
 
             int personFactoryWorker = GameData.m_lstRegions[nGameDataFocusIndex].Get_Department_WO_People_UIValue();
-            int personFactoryWorker_MAX = (int)GameConstData.Instance.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_WO_MAX_Person( levelCurrent );
+            int personFactoryWorker_MAX = (int)GameConstData.dul.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_WO_MAX_Person( levelCurrent );
 
             if( personFactoryWorker >= personFactoryWorker_MAX )
                 return;
@@ -1646,8 +1646,8 @@ namespace GameLogic
             // discount of 0.1 the reduction is 50 and the charge is 450. With the expert item the
             // reduction becomes 50 + 250 = 300 and the charge is 200. If Hire_Discount plus 0.5
             // reaches 1, the charge becomes 0.
-            long FactoryWorker_Add_Cost = (long)( currentFactoryWorkerHireMoneyPerson * Const_CalcTotal.Hire_Discount );
-            if( 1 <= GameData.m_vS_ExpertItems_Value[3] )
+            long FactoryWorker_Add_Cost = (long)( currentFactoryWorkerHireMoneyPerson * Const_CalcTotal.m_wWorkmanship_Per );
+            if( 1 <= (int)GameData.m_vS_ExpertItems_Value[3] )
             {
                 // 50% DOWN : sum +  50% = 150%
                 FactoryWorker_Add_Cost += (long)( currentFactoryWorkerHireMoneyPerson * 0.5 );
@@ -1710,7 +1710,7 @@ namespace GameLogic
             byte levelCurrent = GameData.m_lstRegions[nGameDataFocusIndex].m_LocalBranchLv;
 
             int personMarketer = GameData.m_lstRegions[nGameDataFocusIndex].Get_Department_MA_People_UIValue();
-            int personMarketer_MAX = (int)GameConstData.Instance.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_MA_MAX_Person( levelCurrent );
+            int personMarketer_MAX = (int)GameConstData.dul.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_MA_MAX_Person( levelCurrent );
 
             if( personMarketer >= personMarketer_MAX )
                 return;
@@ -1727,8 +1727,8 @@ namespace GameLogic
             currentMarketerHireMoneyPerson *= Marketer_Add;
             // This uses the same charge rule as worker hiring, with expert slot 4 adding a
             // reduction of half the total.
-            long Marketer_Add_Cost = (long)( currentMarketerHireMoneyPerson * Const_CalcTotal.Hire_Discount );
-            if( 1 <= GameData.m_vS_ExpertItems_Value[4] )
+            long Marketer_Add_Cost = (long)( currentMarketerHireMoneyPerson * Const_CalcTotal.m_wWorkmanship_Per );
+            if( 1 <= (int)GameData.m_vS_ExpertItems_Value[4] )
             {
                 // 50% DOWN : sum +  50% = 150%
                 Marketer_Add_Cost += (long)( currentMarketerHireMoneyPerson * 0.5 );
@@ -1780,7 +1780,7 @@ namespace GameLogic
             byte levelCurrent = GameData.m_lstRegions[nGameDataFocusIndex].m_LocalBranchLv;
 
             int personLobbyist = GameData.m_lstRegions[nGameDataFocusIndex].Get_Department_LO_People_UIValue();
-            int personLobbyist_MAX = (int)GameConstData.Instance.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_LO_MAX_Person( levelCurrent );
+            int personLobbyist_MAX = (int)GameConstData.dul.m_Const_lstRegions[nGameDataFocusIndex].Get_Const_LO_MAX_Person( levelCurrent );
 
             if( personLobbyist >= personLobbyist_MAX )
                 return;
@@ -1797,8 +1797,8 @@ namespace GameLogic
             currentLobbyistHireMoneyPerson *= Lobbyist_Add;
             // This uses the same charge rule as worker hiring, with expert slot 6 adding a
             // reduction of half the total.
-            long Lobbyist_Add_Cost = (long)( currentLobbyistHireMoneyPerson * Const_CalcTotal.Hire_Discount );
-            if( 1 <= GameData.m_vS_ExpertItems_Value[6] )
+            long Lobbyist_Add_Cost = (long)( currentLobbyistHireMoneyPerson * Const_CalcTotal.m_wWorkmanship_Per );
+            if( 1 <= (int)GameData.m_vS_ExpertItems_Value[6] )
             {
                 // 50% DOWN : sum +  50% = 150%
                 Lobbyist_Add_Cost += (long)( currentLobbyistHireMoneyPerson * 0.5 );
@@ -1969,20 +1969,20 @@ namespace GameLogic
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
 
             long currentNeedHighWO = gCurrentRegion.GetMyCompnay_NeedProductValue_Per_Day();
-            long myWO_HIGH_Produce = gCurrentRegion.m_LocalDepartmentWO_Produce;
+            long myWO_HIGH_Produce = gCurrentRegion.GameLogic_lRegion_UsedSalaryCost_Per_Day;
             if( currentNeedHighWO > myWO_HIGH_Produce )
             {
                 m_Warning_WO.SetActive( true );
             }
 
-            // The marketer warning follows m_LocalAlwaysNeedHelp and the lobbyist warning follows
-            // m_LocalNeedMoreProductLO. Both are read as stored and are not recomputed here.
-            if( gCurrentRegion.m_LocalAlwaysNeedHelp )
+            // The marketer warning follows the smoking-rate penalty flag and the lobbyist warning follows
+            // the market-share penalty flag. Both are read as stored and are not recomputed here.
+            if( gCurrentRegion.GameLogic_bRegion_Penalty_SmokingRate )
             {
                 m_Warning_MA.SetActive( true );
             }
 
-            if( gCurrentRegion.m_LocalNeedMoreProductLO )
+            if( gCurrentRegion.GameLogic_bRegion_Penalty_MarketShare )
             {
                 m_Warning_LO.SetActive( true );
             }
@@ -2010,7 +2010,7 @@ namespace GameLogic
 
                 // The lobbyist and marketer warnings open their messages if either flag is set.
                 // They also force the product tab help tip to show.
-                if( gCurrentRegion.m_LocalAlwaysNeedHelp || gCurrentRegion.m_LocalNeedMoreProductLO )
+                if( gCurrentRegion.GameLogic_bRegion_Penalty_SmokingRate || gCurrentRegion.GameLogic_bRegion_Penalty_MarketShare )
                 {
                     GameOnOff.HelpTip_SetVisible_Force( eMyHelpTip.WL_Tab_Tab_Product, true );
 
@@ -2031,7 +2031,7 @@ namespace GameLogic
             {
                 GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
 
-                if( gCurrentRegion.m_LocalAlwaysNeedHelp || gCurrentRegion.m_LocalNeedMoreProductLO )
+                if( gCurrentRegion.GameLogic_bRegion_Penalty_SmokingRate || gCurrentRegion.GameLogic_bRegion_Penalty_MarketShare )
                 {
                     GameOnOff.HelpTip_SetVisible_Force( eMyHelpTip.WL_Tab_Tab_Product, true );
 
@@ -2095,7 +2095,7 @@ namespace GameLogic
             // marketer or lobbyist views are refreshed.
             if( null == Const_CalcTotal )
             {
-                Const_CalcTotal = GameConstData.Instance.m_Const_Calculate_Total[0];
+                Const_CalcTotal = GameConstData.dul.m_Const_Calculate_Total[0];
             }
 
             m_Branch_UpgradeAccomplished.SetActive( false );

@@ -264,7 +264,7 @@ namespace GameLogic
 
 					// m_SmokingRate_Label_Value
 					//
-					GetColoredText_Rate_0_100(m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_WD_PORTION, ref fbuiderTmp);
+					GetColoredText_Rate_0_100(m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].GameLogic_lfRegion_LocalSmokingRate, ref fbuiderTmp);
 					m_CI_SmokingRate_Label_Value.GetComponent<UILabel> ().text = fbuiderTmp.ToString();
 
 					// m_MarketShare_Label_Value
@@ -272,17 +272,17 @@ namespace GameLogic
 					GetColoredText_Rate_0_100(m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].GetMyCompany_MarketShare(), ref fbuiderTmp);
 					m_CI_MarketShare_Label_Value.GetComponent<UILabel> ().text = fbuiderTmp.ToString();
 
-					ftmp_name_my = string.Format("{0:F0} %", GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].m_Taxes);
+					ftmp_name_my = string.Format("{0:F0} %", GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].Rate_MA_Power);
 					m_CI_Tax_Label_Value.GetComponent<UILabel> ().text = ftmp_name_my;
 
 
-					ftmp_name_my = string.Format("{0:F1} $", GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].m_Prices);
+					ftmp_name_my = string.Format("{0:F1} $", GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].MinHvestQualityInhave);
 					m_CI_Price_Label_Text.GetComponent<UILabel> ().text = ftmp_name_my;
 
-					ftmp_name_my = string.Format("{0:n0}"  , GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].m_Population );
+					ftmp_name_my = string.Format("{0:n0}"  , GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].Const_HC_Current );
 					m_CI_Population_Label_Value.GetComponent<UILabel> ().text = ftmp_name_my;
 
-					ftmp_name_my = string.Format("{0:n0} $"  , GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].m_GDPPerCaptia );
+					ftmp_name_my = string.Format("{0:n0} $"  , GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].isSolarLightAddition );
 					m_CI_GDP_Per_Capita_Label_Value.GetComponent<UILabel> ().text = ftmp_name_my;
 
 					m_CI_CaptialCity_Label_Text.GetComponent<UILabel> ().text = "N/A";
@@ -392,7 +392,7 @@ namespace GameLogic
 
 				// m_SmokingRate_Label_Value
 				//
-				GetColoredText_Rate_0_100(m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_WD_PORTION, ref fbuiderTmp);
+				GetColoredText_Rate_0_100(m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].GameLogic_lfRegion_LocalSmokingRate, ref fbuiderTmp);
 				m_CI_SmokingRate_Label_Value.GetComponent<UILabel> ().text = fbuiderTmp.ToString();
 
 
@@ -402,17 +402,17 @@ namespace GameLogic
 				m_CI_MarketShare_Label_Value.GetComponent<UILabel> ().text = fbuiderTmp.ToString();
 
 
-				ftmp_name_my = string.Format("{0:F0} %", GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].m_Taxes);
+				ftmp_name_my = string.Format("{0:F0} %", GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].Rate_MA_Power);
 				m_CI_Tax_Label_Value.GetComponent<UILabel> ().text = ftmp_name_my;
 
 
-				ftmp_name_my = string.Format("{0:F1} $", GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].m_Prices);
+				ftmp_name_my = string.Format("{0:F1} $", GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].MinHvestQualityInhave);
 				m_CI_Price_Label_Text.GetComponent<UILabel> ().text = ftmp_name_my;
 
-				ftmp_name_my = string.Format("{0:n0}"  , GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].m_Population );
+				ftmp_name_my = string.Format("{0:n0}"  , GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].Const_HC_Current );
 				m_CI_Population_Label_Value.GetComponent<UILabel> ().text = ftmp_name_my;
 
-				ftmp_name_my = string.Format("{0:n0} $"  , GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].m_GDPPerCaptia );
+				ftmp_name_my = string.Format("{0:n0} $"  , GameConstData.dul.m_Const_lstRegions[iCrtFocusRegionId].isSolarLightAddition );
 				m_CI_GDP_Per_Capita_Label_Value.GetComponent<UILabel> ().text = ftmp_name_my;
 
 
@@ -542,7 +542,7 @@ namespace GameLogic
 				//
 				fbuiderTmp.Length = 0;
 
-				fbuiderTmp.Append(string.Format("MARKET OPEN DATE : {0}-{1}-{2}", m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_Year, m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_Month, m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_Day));
+				fbuiderTmp.Append(string.Format("MARKET OPEN DATE : {0}-{1}-{2}", m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_MarketInfo_OpenedFlag_Year_Time, m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_MarketInfo_OpenedFlag_Month_Time, m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_MarketInfo_OpenedFlag_Day_Time));
 
 				m_Legalized_Date_Label.GetComponent<UILabel>().text = fbuiderTmp.ToString();
 
@@ -565,28 +565,28 @@ namespace GameLogic
 				// Finds the lowest non-zero unlock rank among this region's products. Products
 				// with rank 0 are free and only set isHaveFree. PNum starts at 9999 so any real
 				// rank replaces it.
-				for (int iproductidx = 0; iproductidx < paConstRegion.m_Products; iproductidx++)
+				for (int iproductidx = 0; iproductidx < paConstRegion.localSeedNum; iproductidx++)
 				{
-					int iproductid = paConstRegion.m_lstProducts[iproductidx];
+					int iproductid = paConstRegion.localSeedStoreList[iproductidx];
 
 					GameConstData_Product ConstProduct = GameConstData.dul.m_Const_lstProducts[iproductid];
 
-					if (ConstProduct.m_UnlockRank == 0)
+					if (ConstProduct.ID == 0)
 					{
 						isHaveFree = true;
 					}
-					else if (PNum > ConstProduct.m_UnlockRank) {
+					else if (PNum > ConstProduct.ID) {
 
-						PNum = ConstProduct.m_UnlockRank;
+						PNum = ConstProduct.ID;
 					}
 				}
 
 
 				// The region's own unlock rank overrides the product minimum when it is higher, so
 				// the required rank is the larger of the two.
-				if (paConstRegion.m_UnlockRank > PNum)
+				if (paConstRegion.UnlockLv > PNum)
 				{
-					PNum = paConstRegion.m_UnlockRank;
+					PNum = paConstRegion.UnlockLv;
 				}
 
 
@@ -716,7 +716,7 @@ namespace GameLogic
 
 			// Opening the summary marks the region's news as seen, clears the entrance tip and
 			// refreshes the tab's New marker.
-			m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].m_NewNotify = eNewNotify.Confirm;
+			m_LoadSave_Handle.m_lstRegions[iCrtFocusRegionId].IsNewConfirm = eNewNotify.Confirm;
 			m_OnOff_Handle.HelpTip_Update(eMyHelpTip.WL_Info_Entrance_Market, false);
 			Check_New();
 		}
@@ -741,7 +741,7 @@ namespace GameLogic
 
 
 			// Only regions whose first unlock cost is in HIGH can be opened from this button.
-			if (GameConstData.dul.m_Const_lstRegions [iCrtFocusRegionId].m_UnlockCosts_Type[0] != eGameCostType.HIGH) 
+			if (GameConstData.dul.m_Const_lstRegions [iCrtFocusRegionId].LV_1_Cost_Type[0] != eGameCostType.HIGH) 
 			{
 				return;
 			}
@@ -794,9 +794,9 @@ namespace GameLogic
 				fbuiderTmp.Length = 0;
 
 				fbuiderTmp.Append(string.Format("MARKET OPEN DATE : {0}-{1}-{2}",
-					m_LoadSave_Handle.m_lstRegions [iCrtFocusRegionId].m_Year,
-					m_LoadSave_Handle.m_lstRegions [iCrtFocusRegionId].m_Month,
-					m_LoadSave_Handle.m_lstRegions [iCrtFocusRegionId].m_Day));
+					m_LoadSave_Handle.m_lstRegions [iCrtFocusRegionId].m_MarketInfo_OpenedFlag_Year_Time,
+					m_LoadSave_Handle.m_lstRegions [iCrtFocusRegionId].m_MarketInfo_OpenedFlag_Month_Time,
+					m_LoadSave_Handle.m_lstRegions [iCrtFocusRegionId].m_MarketInfo_OpenedFlag_Day_Time));
 
 				m_Legalized_Date_Label.GetComponent<UILabel>().text = fbuiderTmp.ToString();
 
@@ -1104,7 +1104,7 @@ namespace GameLogic
 
 			// 지역정보
 			//
-			if (m_LoadSave_Handle.m_lstRegions [iCrtFocusRegionId].m_NewNotify == eNewNotify.New) {
+			if (m_LoadSave_Handle.m_lstRegions [iCrtFocusRegionId].IsNewConfirm == eNewNotify.Not_Confirm) {
 				bIsNew = true;
 			}
 

@@ -1,6 +1,5 @@
 using System.Text;
 using UnityEngine;
-using GameStruct;
 namespace GameLogic
 {
   public class Window_Local_Status_Product:MonoBehaviour
@@ -175,13 +174,13 @@ namespace GameLogic
           break;
         }
         int prod_index=m_Vitem_Product_Index[i];
-        m_BG_Sprite[i].GetComponent<UISprite>().spriteName=GameConstData.TheData.m_Const_lstProducts[prod_index].GetSpriteName(prod_index);
+        m_BG_Sprite[i].GetComponent<UISprite>().spriteName=GameConstData.dul.m_Const_lstProducts[prod_index].GetSpriteName(prod_index);
       }
       // The detail icon also had its atlas cleared above, so it is rebound here for the product
       // that still has focus.
       if(-1!=it_S_LastFocus_Product)
       {
-        switch(GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Atlas_Index)
+        switch(GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].GradeLimit)
         {
         case 0:
           m_BG_Icon.GetComponent<UISprite>().atlas=Atlas_Icon_A;
@@ -201,7 +200,7 @@ namespace GameLogic
         default:
           break;
         }
-        m_BG_Icon.GetComponent<UISprite>().spriteName=GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].GetSpriteName(it_S_LastFocus_Product);
+        m_BG_Icon.GetComponent<UISprite>().spriteName=GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].GetSpriteName(it_S_LastFocus_Product);
       }
       // Tells Update to reveal the item camera once every required atlas reference is set.
       bAtlasFileInit=true;
@@ -317,7 +316,7 @@ namespace GameLogic
       // The focus is saved before the detail window opens, and the atlas fields are passed by ref
       // so that window shares this screen's loaded atlases.
       m_LoadSave.m_S_LastFocus_Product=it_S_LastFocus_Product;
-      m_X_Window_Product_Sales_Detail.GetComponent<X_Window_Product_Sales_Detail>().Set_Atlas_Resource(GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Atlas_Index,it_S_LastFocus_Product,true,ref Atlas_Icon_A,ref Atlas_Icon_B,ref Atlas_Icon_C,ref Atlas_Icon_D,ref Atlas_Icon_E);
+      m_X_Window_Product_Sales_Detail.GetComponent<X_Window_Product_Sales_Detail>().Set_Atlas_Resource(GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].GradeLimit,it_S_LastFocus_Product,true,ref Atlas_Icon_A,ref Atlas_Icon_B,ref Atlas_Icon_C,ref Atlas_Icon_D,ref Atlas_Icon_E);
       m_GAMELOGIC.GetComponent<GameOnOffManager>().SetOnOff_X_Window(eUIWindowType_X.Product_Sales_Detail,0,true,true);
     }
     public void OnItem_Click_ShowProductDetail(GameObject btn)
@@ -331,7 +330,7 @@ namespace GameLogic
       if(-1==it_S_LastFocus_Product)
         return;
       m_LoadSave.m_S_LastFocus_Product=it_S_LastFocus_Product;
-      m_X_Window_Product_Sales_Detail.GetComponent<X_Window_Product_Sales_Detail>().Set_Atlas_Resource(GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Atlas_Index,it_S_LastFocus_Product,false,ref Atlas_Icon_A,ref Atlas_Icon_B,ref Atlas_Icon_C,ref Atlas_Icon_D,ref Atlas_Icon_E);
+      m_X_Window_Product_Sales_Detail.GetComponent<X_Window_Product_Sales_Detail>().Set_Atlas_Resource(GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].GradeLimit,it_S_LastFocus_Product,false,ref Atlas_Icon_A,ref Atlas_Icon_B,ref Atlas_Icon_C,ref Atlas_Icon_D,ref Atlas_Icon_E);
       m_GAMELOGIC.GetComponent<GameOnOffManager>().SetOnOff_X_Window(eUIWindowType_X.Product_Sales_Detail,0,true,true);
     }
     public void OnItem_Click_DevelopeOrAddProductLine(GameObject btn)
@@ -349,12 +348,12 @@ namespace GameLogic
       long now_diamond=m_LoadSave.Get_Diamond_UIValue();
       // Gets the product's slot inside the current region. It is -1 when the region does not
       // support the product, and then nothing is charged.
-      int iLocalIndex=GameConstData.TheData.m_Const_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].GetLocalProductIndex(it_S_LastFocus_Product);
+      int iLocalIndex=GameConstData.dul.m_Const_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].GetLocalProductIndex(it_S_LastFocus_Product);
       if(-1==iLocalIndex)
         return;
-      eGameCostType cost_type=GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].CostType;
-      long cost_value=GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].buy_value;
-      float set_count = GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Popular_Basic;
+      eGameCostType cost_type=GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].LockCostType;
+      long cost_value=GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].LockCost;
+      float set_count = GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].Grade;
       long mCostValue=0;
       // Developing costs the full buy_value; adding a production line to a product already owned
       // costs a tenth of it, truncated. For example, buy_value 1250 gives 125.
@@ -446,13 +445,13 @@ namespace GameLogic
       // twice.
       if(m_LoadSave.m_vS_Product_Value[it_S_LastFocus_Product]!=eHaveStatus.LOCK)
         return;
-      if(m_LoadSave.Get_Diamond_UIValue()<GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Unlock_Diamond)
+      if(m_LoadSave.Get_Diamond_UIValue()<GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].Price)
       {
         if(false==m_GAMELOGIC.GetComponent<GameOnOffManager>().IsVisible_Y_MessageBox())
           m_GAMELOGIC.GetComponent<GameOnOffManager>().SetOnOff_Y_MessageBox(eUIMessageBox_Y.OK,eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond,true,eGameCostType.None,eGamePrizeType.None,0,0,0.0f);
         return;
       }
-      m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Unlock_Diamond, eSpecialPayType.None);
+      m_GAMELOGIC.GetComponent<GameOnOffManager>().Apply_Value_Diamond(-GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].Price, eSpecialPayType.None);
       m_GAMELOGIC.GetComponent<GameOnOffManager>().Spawn_SoundEffect(eGameSoundEffectType.UnLock_Now);
       // Unlocking moves the product from LOCK to NotHave (unlocked but not developed). The new
       // flag is marked Confirmed because the player is already looking at it.
@@ -487,19 +486,19 @@ namespace GameLogic
       m_New_Sprite.SetActive(true);
       m_BG_Icon.SetActive(true);
       m_Detail_Btn.SetActive(true);
-      lasFocusName=GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].GetLocalizationKey_Name(it_S_LastFocus_Product);
+      lasFocusName=GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].GetLocalizationKey_Name(it_S_LastFocus_Product);
       m_Text_Label.GetComponent<Custom_UILocalize>().key=lasFocusName;
       m_Text_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref lasFocusName);
       m_Text_Label.GetComponent<UILabel>().text=lasFocusName;
-      int iLocalIndex=GameConstData.TheData.m_Const_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].GetLocalProductIndex(it_S_LastFocus_Product);
+      int iLocalIndex=GameConstData.dul.m_Const_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].GetLocalProductIndex(it_S_LastFocus_Product);
       m_Select_Sprite[index].SetActive(true);
       if(m_LoadSave.m_vS_Product_Value[it_S_LastFocus_Product]==eHaveStatus.LOCK)
       {
         m_Unlock_Now_Btn.SetActive(true);
-        m_Unlock_Now_Value_Label.GetComponent<UILabel>().text=string.Format("{0:n0}",GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Unlock_Diamond);
+        m_Unlock_Now_Value_Label.GetComponent<UILabel>().text=string.Format("{0:n0}",GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].Price);
         // A zero diamond price, or tutorial mode, hides the early-unlock button even though the
         // product is locked.
-        if(0==GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Unlock_Diamond)
+        if(0==GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].Price)
           m_Unlock_Now_Btn.SetActive(false);
         else if(m_LoadSave.IsTutorialStatus()==true)
           m_Unlock_Now_Btn.SetActive(false);
@@ -517,9 +516,9 @@ namespace GameLogic
           m_Buy_Btn.SetActive(true);
           m_AddProductLine_Btn.SetActive(false);
           m_Buy_Btn.GetComponent<TweenAlpha>().enabled=false;
-          GameCommonStruct.SetSprite_COSTTYPE(GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].CostType,ref m_BuyType_Icon);
+          GameCommonStruct.SetSprite_COSTTYPE(GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].LockCostType,ref m_BuyType_Icon);
           m_TextBuilder.Length=0;
-          m_TextBuilder.Append(string.Format("{0:n0}",GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].buy_value));
+          m_TextBuilder.Append(string.Format("{0:n0}",GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].LockCost));
           m_BuyValue_Label.GetComponent<UILabel>().text=m_TextBuilder.ToString();
           if((int)m_LoadSave.m_vS_Product_NewNotify[it_S_LastFocus_Product]==0)
           {
@@ -543,15 +542,15 @@ namespace GameLogic
           }
           // Only a product with no production line in this region offers "add line", priced at a
           // tenth of buy_value, matching the charge in OnItem_Click_DevelopeOrAddProductLine.
-          if((int)m_LoadSave.m_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].m_Local_ProductMax[iLocalIndex]==0)
+          if((int)m_LoadSave.m_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].GameLogic_yRegion_LocalPlayerHaveProduct[iLocalIndex]==0)
           {
             m_AddProductLine_Btn.SetActive(true);
             m_Buy_Btn.SetActive(false);
             m_AddProductLine_Btn.GetComponent<TweenAlpha>().enabled=true;
             m_AddProductLine_Btn.GetComponent<TweenAlpha>().ResetToBeginning();
-            GameCommonStruct.SetSprite_COSTTYPE(GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].CostType,ref m_AddProductLineType_Icon);
+            GameCommonStruct.SetSprite_COSTTYPE(GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].LockCostType,ref m_AddProductLineType_Icon);
             m_TextBuilder.Length=0;
-            m_TextBuilder.Append(string.Format("{0:n0}",(long)(GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].buy_value*0.1)));
+            m_TextBuilder.Append(string.Format("{0:n0}",(long)(GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].LockCost*0.1)));
             m_AddProductLineValue_Label.GetComponent<UILabel>().text=m_TextBuilder.ToString();
           }
           else
@@ -559,7 +558,7 @@ namespace GameLogic
             m_Buy_Btn.SetActive(false);
             m_AddProductLine_Btn.SetActive(false);
           }
-          if((int)m_LoadSave.m_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].m_Local_ProductNew[iLocalIndex]==0)
+          if((int)m_LoadSave.m_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].IsNewConfirm_LocalPlayerHaveProduct[iLocalIndex]==0)
           {
             m_New_Notify[index].SetActive(true);
             m_New_Sprite.SetActive(true);
@@ -573,7 +572,7 @@ namespace GameLogic
       }
       if(-1!=it_S_LastFocus_Product)
       {
-        switch(GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].Atlas_Index)
+        switch(GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].GradeLimit)
         {
         case 0:
           m_BG_Icon.GetComponent<UISprite>().atlas=Atlas_Icon_A;
@@ -593,7 +592,7 @@ namespace GameLogic
         default:
           break;
         }
-        m_BG_Icon.GetComponent<UISprite>().spriteName=GameConstData.TheData.m_Const_lstProducts[it_S_LastFocus_Product].GetSpriteName(it_S_LastFocus_Product);
+        m_BG_Icon.GetComponent<UISprite>().spriteName=GameConstData.dul.m_Const_lstProducts[it_S_LastFocus_Product].GetSpriteName(it_S_LastFocus_Product);
       }
       // Focusing a product that is not locked counts as seeing it, so both the global and the
       // regional new flags are cleared before the tab badge is worked out again.
@@ -601,7 +600,7 @@ namespace GameLogic
       {
         m_LoadSave.m_vS_Product_NewNotify[it_S_LastFocus_Product]=eNewNotify.Confirm;
         if(-1!=iLocalIndex)
-        m_LoadSave.m_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].m_Local_ProductNew[iLocalIndex]=eNewNotify.Confirm;
+        m_LoadSave.m_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].IsNewConfirm_LocalPlayerHaveProduct[iLocalIndex]=eNewNotify.Confirm;
       }
       Check_New();
     }
@@ -651,13 +650,13 @@ namespace GameLogic
         m_Vitem_Atlas_Index[i]=-1;
       }
       m_ProductItem_Info_Panel.SetActive(false);
-      GameConstData_Calculate_Total gc = GameConstData.TheData.m_Const_Calculate_Total[0];
+      GameConstData_Calculate_Total gc = GameConstData.dul.m_Const_Calculate_Total[0];
       int region=m_LoadSave.m_S_CurrentFocus_Region;
-      int iMaxProd = m_LoadSave.m_lstRegions[region].m_Local_ProductCount;
+      int iMaxProd = m_LoadSave.m_lstRegions[region].GameLogic_yRegion_TotalProductLineCount;
       int it_iItem=0;
       for(int iLocalProd=0;iLocalProd<iMaxProd;iLocalProd++)
       {
-        int iProd = GameConstData.TheData.m_Const_lstRegions[region].Local_Support_Products[iLocalProd];
+        int iProd = GameConstData.dul.m_Const_lstRegions[region].localSeedStoreList[iLocalProd];
         // Only 40 slots exist; further products are skipped, not wrapped around.
         if(it_iItem>=40)
           continue;
@@ -668,13 +667,13 @@ namespace GameLogic
         {
           m_Lock_Sprite[it_iItem].SetActive(true);
           m_UnlockLevel_Label[it_iItem].SetActive(true);
-          m_UnlockLevel_Label[it_iItem].GetComponent<UILabel>().text=string.Format("UNLOCK LEVEL {0}",GameConstData.TheData.m_Const_lstProducts[iProd].Unlock_Level);
+          m_UnlockLevel_Label[it_iItem].GetComponent<UILabel>().text=string.Format("UNLOCK LEVEL {0}",GameConstData.dul.m_Const_lstProducts[iProd].ID);
         }
         else
         {
           m_Lock_Sprite[it_iItem].SetActive(false);
           m_UnlockLevel_Label[it_iItem].SetActive(false);
-          if((int)m_LoadSave.m_lstRegions[region].m_Local_ProductMax[iLocalProd]==0)
+          if((int)m_LoadSave.m_lstRegions[region].GameLogic_yRegion_LocalPlayerHaveProduct[iLocalProd]==0)
           {
             m_NotHave[it_iItem].SetActive(true);
           }
@@ -683,7 +682,7 @@ namespace GameLogic
             m_NotHave[it_iItem].SetActive(false);
           }
         }
-        if((int)m_LoadSave.m_lstRegions[region].m_Local_ProductNew[iLocalProd]==0)
+        if((int)m_LoadSave.m_lstRegions[region].IsNewConfirm_LocalPlayerHaveProduct[iLocalProd]==0)
         {
           m_New_Notify[it_iItem].SetActive(true);
         }
@@ -703,16 +702,16 @@ namespace GameLogic
     private void Refresh_RecordCounting_UI()
     {
       int region=m_LoadSave.m_S_CurrentFocus_Region;
-      int iMaxProd=m_LoadSave.m_lstRegions[region].m_Local_ProductCount;
+      int iMaxProd=m_LoadSave.m_lstRegions[region].GameLogic_yRegion_TotalProductLineCount;
       int count=0;
       int count_sum=0;
       for(int iLocalProd=0;iLocalProd<iMaxProd;iLocalProd++)
       {
-        if(m_LoadSave.m_lstRegions[region].m_Local_ProductMax[iLocalProd]==eHaveStatus.NotHave_NotSee)
+        if(m_LoadSave.m_lstRegions[region].GameLogic_yRegion_LocalPlayerHaveProduct[iLocalProd]==eHaveStatus.NotHave_NotSee)
           continue;
-        int iProd = GameConstData.TheData.m_Const_lstRegions[region].Local_Support_Products[iLocalProd];
+        int iProd = GameConstData.dul.m_Const_lstRegions[region].localSeedStoreList[iLocalProd];
         count_sum++;
-        if(1<=(int)m_LoadSave.m_lstRegions[region].m_Local_ProductMax[iLocalProd])
+        if(1<=(int)m_LoadSave.m_lstRegions[region].GameLogic_yRegion_LocalPlayerHaveProduct[iLocalProd])
           count++;
       }
       // The title text depends on how many products are visible: none shows the unlock tip, one
@@ -722,35 +721,35 @@ namespace GameLogic
       {
         if(0==count_sum)
         {
-          lasFocusName=UI_Common_String.WL_Product_Unlock_More_Tip;
+          lasFocusName=UI_Common_String.UI_WI_GLOBALSTATUS_String_NoProduct;
           m_Title_Label.GetComponent<UILabel>().text=lasFocusName;
         }
         else
         {
-          lasFocusName=UI_Common_String.WL_Product_Record_Single_Tip;
+          lasFocusName=UI_Common_String.Common_String_Product;
           m_Title_Label.GetComponent<UILabel>().text=string.Format("{0} / {1} {2}",count,iMaxProd,lasFocusName);
         }
       }
       else
       {        
-        lasFocusName=UI_Common_String.WL_Product_Record_Plural_Tip;
+        lasFocusName=UI_Common_String.Common_String_Products;
         m_Title_Label.GetComponent<UILabel>().text=string.Format("{0} / {1} {2}",count,iMaxProd,lasFocusName);
       }
     }
     private void Refresh_ItemAtlas()
     {
       int region=m_LoadSave.m_S_CurrentFocus_Region;
-      int iMaxProd=m_LoadSave.m_lstRegions[region].m_Local_ProductCount;
+      int iMaxProd=m_LoadSave.m_lstRegions[region].GameLogic_yRegion_TotalProductLineCount;
       int it_iItem=0;
       // Slots are filled only for products not marked NotHave_NotSee, while Refresh_UI fills a
       // slot for every product. Atlas indices can therefore shift against m_Vitem_Product_Index
       // when a hidden entry comes before others.
       for(int iLocalProd=0;iLocalProd<iMaxProd;iLocalProd++)
       {
-        if(m_LoadSave.m_lstRegions[region].m_Local_ProductMax[iLocalProd]==eHaveStatus.NotHave_NotSee)
+        if(m_LoadSave.m_lstRegions[region].GameLogic_yRegion_LocalPlayerHaveProduct[iLocalProd]==eHaveStatus.NotHave_NotSee)
           continue;
-        int iProd = GameConstData.TheData.m_Const_lstRegions[region].Local_Support_Products[iLocalProd];
-        m_Vitem_Atlas_Index[it_iItem]=GameConstData.TheData.m_Const_lstProducts[iProd].Atlas_Index;
+        int iProd = GameConstData.dul.m_Const_lstRegions[region].localSeedStoreList[iLocalProd];
+        m_Vitem_Atlas_Index[it_iItem]=GameConstData.dul.m_Const_lstProducts[iProd].GradeLimit;
         it_iItem++;
       }
       Check_Load_Atlas();
@@ -777,22 +776,22 @@ namespace GameLogic
       // Region 0 and negative regions never have product new badges, and return false.
       if(0>=region)
       return false;
-      int iMaxLocalProd=m_LoadSave.m_lstRegions[region].m_Local_ProductCount;
+      int iMaxLocalProd=m_LoadSave.m_lstRegions[region].GameLogic_yRegion_TotalProductLineCount;
       for(int iLocalProd=0;iLocalProd<iMaxLocalProd;iLocalProd++)
       {
-        int iProd = GameConstData.TheData.m_Const_lstRegions[region].Local_Support_Products[iLocalProd];
+        int iProd = GameConstData.dul.m_Const_lstRegions[region].localSeedStoreList[iLocalProd];
         // A negative value means locked. A locked product is unlocked automatically once the
         // player's rank reaches its unlock level, and it is flagged as new in this region.
-        if(-1>=(int)m_LoadSave.m_vS_Product_Value[iProd] && m_LoadSave.m_S_Rank>=GameConstData.TheData.m_Const_lstProducts[iProd].Unlock_Level)
+        if(-1>=(int)m_LoadSave.m_vS_Product_Value[iProd] && m_LoadSave.m_S_Rank>=GameConstData.dul.m_Const_lstProducts[iProd].ID)
         {
           m_LoadSave.m_vS_Product_Value[iProd]=eHaveStatus.NotHave;
-          m_LoadSave.m_lstRegions[region].m_Local_ProductNew[iLocalProd]=eNewNotify.Not_Confirm;
+          m_LoadSave.m_lstRegions[region].IsNewConfirm_LocalPlayerHaveProduct[iLocalProd]=eNewNotify.Not_Confirm;
         }
       }
       for(int iLocalProd=0;iLocalProd<iMaxLocalProd;iLocalProd++)
       {
-        int iProd = GameConstData.TheData.m_Const_lstRegions[region].Local_Support_Products[iLocalProd];
-        if((int)m_LoadSave.m_lstRegions[region].m_Local_ProductNew[iLocalProd]==0)
+        int iProd = GameConstData.dul.m_Const_lstRegions[region].localSeedStoreList[iLocalProd];
+        if((int)m_LoadSave.m_lstRegions[region].IsNewConfirm_LocalPlayerHaveProduct[iLocalProd]==0)
         if(m_LoadSave.m_vS_Product_Value[iProd]!=eHaveStatus.LOCK)
         {
           SetTab_New(true);

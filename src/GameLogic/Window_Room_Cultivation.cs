@@ -379,7 +379,7 @@ namespace GameLogic
 			{
 				// 강제로 잠금 해제.
 				if ( eHaveStatus.LOCK == ME.m_vS_WD_SEED_Value[iI] 
-				    && ME.m_S_Rank >= GameConstData.Instance.m_Const_lstSeeds[iI].m_iSeedLicenseLevel) 
+				    && ME.m_S_Rank >= GameConstData.dul.m_Const_lstSeeds[iI].Temperature_1) 
 				{
 					ME.m_vS_WD_SEED_Value[iI] = eHaveStatus.NotHave;
 				}
@@ -404,7 +404,7 @@ namespace GameLogic
 			{
 				// 강제로 잠금 해제.
 				if ( eHaveStatus.LOCK == ME.m_vS_WD_POT_Value[iI] 
-				    && ME.m_S_Rank >= GameConstData.Instance.m_Const_lstProps_Pot[iI].m_iLicenseLevel)
+				    && ME.m_S_Rank >= GameConstData.dul.m_Const_lstProps_Pot[iI].GradeLimit)
 				{
 					ME.m_vS_WD_POT_Value[iI] = eHaveStatus.NotHave;
 				}
@@ -425,7 +425,7 @@ namespace GameLogic
 			{
 				// 강제로 잠금 해제.
 				if ( eHaveStatus.LOCK == ME.m_vS_WD_FERTILIZER_Value[iI] 
-				    && ME.m_S_Rank >= GameConstData.Instance.m_Const_lstProps_Fertilizer[iI].m_iLicenseLevel) 
+				    && ME.m_S_Rank >= GameConstData.dul.m_Const_lstProps_Fertilizer[iI].GradeLimit) 
 				{
 					ME.m_vS_WD_FERTILIZER_Value[iI] = eHaveStatus.NotHave;
 				}
@@ -447,7 +447,7 @@ namespace GameLogic
 			{
 				// 강제로 잠금 해제.
 				if ( eHaveStatus.LOCK == ME.m_vS_WD_LIGHT_Value[iI] 
-				    && ME.m_S_Rank >= GameConstData.Instance.m_Const_lstProps_Light[iI].m_iLicenseLevel) 
+				    && ME.m_S_Rank >= GameConstData.dul.m_Const_lstProps_Light[iI].GradeLimit) 
 				{
 					ME.m_vS_WD_LIGHT_Value[iI] = eHaveStatus.NotHave;
 				}
@@ -469,7 +469,7 @@ namespace GameLogic
 			{
 				// 강제로 잠금 해제.
 				if ( eHaveStatus.LOCK == ME.m_vS_WD_JEWEL_Value[iI] 
-				    && ME.m_S_Rank >= GameConstData.Instance.m_Const_lstProps_Jewel[iI].m_iLicenseLevel) 
+				    && ME.m_S_Rank >= GameConstData.dul.m_Const_lstProps_Jewel[iI].GradeLimit) 
 				{
 					ME.m_vS_WD_JEWEL_Value[iI] = eHaveStatus.NotHave;
 				}
@@ -491,7 +491,7 @@ namespace GameLogic
 			{
 				// 강제로 잠금 해제.
 				if ( eHaveStatus.LOCK == ME.m_vS_WD_NUTRITIONAL_SUPPLEMENT_Value[iI] 
-				    && ME.m_S_Rank >= GameConstData.Instance.m_Const_lstProps_Nutrition[iI].m_iLicenseLevel) 
+				    && ME.m_S_Rank >= GameConstData.dul.m_Const_lstProps_Nutrition[iI].GradeLimit) 
 				{
 					ME.m_vS_WD_NUTRITIONAL_SUPPLEMENT_Value[iI] = eHaveStatus.NotHave;
 				}
@@ -513,7 +513,7 @@ namespace GameLogic
 			{
 				// 강제로 잠금 해제.
 				if ( eHaveStatus.LOCK == ME.m_vS_WD_STRONGBOX_Value[iI] 
-				    && ME.m_S_Rank >= GameConstData.Instance.m_Const_lstProps_StrongBox[iI].m_iLicenseLevel) 
+				    && ME.m_S_Rank >= GameConstData.dul.m_Const_lstProps_StrongBox[iI].GradeLimit) 
 				{
 					ME.m_vS_WD_STRONGBOX_Value[iI] = eHaveStatus.NotHave;
 				}
@@ -637,7 +637,7 @@ namespace GameLogic
 				GameCommonStruct.SetNamePrefix_Ventilator(ME.m_S_WD_ALLOC___Air_Circulator_ID, ref m_Ventilator_Rotation_Sprite);
 				
 				// 파괴된 상태.
-				if (ME.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec > GameConstData.Instance.m_Const_lstProps_Ventilator[ME.m_S_WD_ALLOC___Air_Circulator_ID].m_iLifeSec)
+				if (ME.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec > GameConstData.dul.m_Const_lstProps_Ventilator[ME.m_S_WD_ALLOC___Air_Circulator_ID].ST_Volume)
 				{
 					m_Ventilator_Broken_Sprite.SetActive(true);
 					isHelp = true;
@@ -722,7 +722,7 @@ namespace GameLogic
 				GameCommonStruct.SetSprite_Pot(iPotID, ref m_vSlot_Pot_Btn[iSlotIndex]);
 				
 				// 깨짐 상태 출력 조건.
-				if (ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Pot[iPotID].m_iLifeSec)
+				if (ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Pot[iPotID].ST_Volume)
 				{
 					if (false == bIsCulture)
 					{
@@ -772,7 +772,7 @@ namespace GameLogic
 			else
 			{
 				m_vSlot_Seed_Info_Btn[iSlotIndex].SetActive(true);
-				GameCommonStruct.SetSprite_Seed_BG(GameConstData.Instance.m_Const_lstSeeds[iSeedID].m_iGradeType, ref m_vSlot_Seed_Info_BG_Sprite[iSlotIndex]);
+				GameCommonStruct.SetSprite_Seed_BG(GameConstData.dul.m_Const_lstSeeds[iSeedID].Category, ref m_vSlot_Seed_Info_BG_Sprite[iSlotIndex]);
 				GameCommonStruct.SetSprite_Seed(iSeedID, ref m_vSlot_Seed_Info_Seed_Sprite[iSlotIndex]);
 				GameCommonStruct.SetSprite_Seed_Grade(ME.m_vS_WD_SEED_Value[iSeedID], ref m_vSlot_Seed_Info_Star_Sprite[iSlotIndex]);
 			}
@@ -802,7 +802,7 @@ namespace GameLogic
 				GameCommonStruct.SetSprite_Light_BG(iLightID, ref m_vSlot_Light_LightBrush_Sprite[iSlotIndex]);
 				
 				// 조명의 파괴 상태 출력 유/무
-				if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Light[iLightID].m_iLifeSec)
+				if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Light[iLightID].ST_Volume)
 				{
 					if (false == bIsCulture)
 					{
@@ -841,7 +841,7 @@ namespace GameLogic
 				}
 				else
 				{
-					m_vSlot_Light_LightBrush_Sprite[iSlotIndex].GetComponent<UISprite>().color = GameCommonStruct.GameCommonStruct_White;
+					m_vSlot_Light_LightBrush_Sprite[iSlotIndex].GetComponent<UISprite>().color = GameCommonStruct.COLOR_WHITE;
 				}
 			}
 			
@@ -858,7 +858,7 @@ namespace GameLogic
 				GameCommonStruct.SetSprite_Nutrition(iUsingNutritionID, ref m_vSlot_Vital_Nutrition[iSlotIndex]);
 				
 				// 사용시간을 넘어서면 더 이상 영양제가 남아 있지 않기 때문에 숨김.
-				if (ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Nutrition[iUsingNutritionID].m_iLifeSec)
+				if (ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Nutrition[iUsingNutritionID].ST_Volume)
 				{
 					m_vSlot_Vital_Nutrition[iSlotIndex].SetActive(false);
 				}
@@ -866,7 +866,7 @@ namespace GameLogic
 				{
 					// Unlike the status refresh, this bar is set to the fraction used, not the
 					// fraction left.
-					m_vSlot_Vital_Nutrition_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().barSize = (float)ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iSlotIndex] / (float)GameConstData.Instance.m_Const_lstProps_Nutrition[iUsingNutritionID].m_iLifeSec;
+					m_vSlot_Vital_Nutrition_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().barSize = (float)ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iSlotIndex] / (float)GameConstData.dul.m_Const_lstProps_Nutrition[iUsingNutritionID].ST_Volume;
 				}
 				
 				m_vSlot_Vital_Nutrition_Dot_Sprite[iSlotIndex].GetComponent<UISprite>().color = GameCommonStruct.GetNutrition_Color(iUsingNutritionID);
@@ -887,7 +887,7 @@ namespace GameLogic
 			}
 			
 			// 조명의 사용가능 시간 불가.
-			if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Light[iLightID].m_iLifeSec)
+			if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Light[iLightID].ST_Volume)
 			{
 				return false;
 			}
@@ -900,7 +900,7 @@ namespace GameLogic
 			}
 			
 			// 화분의 사용가능 시간 불가. 
-			if (ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Pot[iPotID].m_iLifeSec)
+			if (ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Pot[iPotID].ST_Volume)
 			{
 				return false;
 			}
@@ -946,7 +946,7 @@ namespace GameLogic
 			}
 			
 			// 조명의 사용가능 시간 불가.
-			if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Light[ME.m_vS_WD_ALLOC___Cultivation_LightID[iSlotIndex]].m_iLifeSec)
+			if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Light[ME.m_vS_WD_ALLOC___Cultivation_LightID[iSlotIndex]].ST_Volume)
 			{
 				return false;
 			}
@@ -982,7 +982,7 @@ namespace GameLogic
 			
 			// 수분 상태.
 			m_vSlot_Water_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().barSize = ME.m_vS_WD_ALLOC___Cultivation_Pot_Water[iSlotIndex] / ME.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[iSlotIndex];
-			m_vSlot_Water_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().scrollValue = 1.0f;
+			m_vSlot_Water_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().value = 1.0f;
 			
 			// 수분이 가득 찾으면 더이상 아이콘 출력을 숨김.
 			if (ME.m_vS_WD_ALLOC___Cultivation_Pot_Water[iSlotIndex] == ME.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[iSlotIndex])
@@ -1004,7 +1004,7 @@ namespace GameLogic
 			bool bIsNotWaterError = false;
 			if (0f == ME.m_vS_WD_ALLOC___Cultivation_Pot_Water[iSlotIndex])
 			{
-				m_vSlot_Water_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().scrollValue = 0.0f;
+				m_vSlot_Water_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().value = 0.0f;
 				m_vSlot_WaterValue_Bad_Sprite[iSlotIndex].SetActive(true);
 				m_vSlot_WaterValue_Good_Sprite[iSlotIndex].SetActive(false);
 				
@@ -1031,7 +1031,7 @@ namespace GameLogic
 				// empty.
 				float fPercent = (float)ME.m_vS_WD_ALLOC___Cultivation_LifeEnergy_Current[iSlotIndex] / (float)((float)ME.m_vS_WD_ALLOC___Cultivation_LifeEnergy_MAX[iSlotIndex]);
 				m_vSlot_Vital_Vital_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().barSize = fPercent;
-				m_vSlot_Vital_Vital_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().scrollValue = 1.0f;
+				m_vSlot_Vital_Vital_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().value = 1.0f;
 				// 1:녹색, 2:노는색, 3:빨간색
 				if (0.5f < fPercent)		
 				{
@@ -1044,7 +1044,7 @@ namespace GameLogic
 				else								
 				{
 					m_vSlot_Vital_VitalValue_Sigh[iSlotIndex].GetComponent<UISprite>().color = Color.red;
-					m_vSlot_Vital_Vital_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().scrollValue = 0.0f;
+					m_vSlot_Vital_Vital_PercentageBar[iSlotIndex].GetComponent<UIScrollBar>().value = 0.0f;
 				}
 			}
 			
@@ -1053,7 +1053,7 @@ namespace GameLogic
 			if (0 <= iUsingNutritionID)
 			{
 				int iUseSec = ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iSlotIndex];
-				int iMaxSec = GameConstData.Instance.m_Const_lstProps_Nutrition[iUsingNutritionID].m_iLifeSec;
+				int iMaxSec = GameConstData.dul.m_Const_lstProps_Nutrition[iUsingNutritionID].ST_Volume;
 				
 				if (iUseSec >= iMaxSec)
 				{
@@ -1077,13 +1077,13 @@ namespace GameLogic
 			int iPotID = ME.m_vS_WD_ALLOC___Cultivation_PotID[iSlotIndex];
 			if (0 <= iPotID)
 			{
-				fVitalSavePerig = fVitalSavePerig + GameConstData.Instance.m_Const_lstProps_Pot[iPotID].m_iConstValue;
+				fVitalSavePerig = fVitalSavePerig + GameConstData.dul.m_Const_lstProps_Pot[iPotID].NP_Max;
 			}
 			
 			int iSoilID = ME.m_vS_WD_ALLOC___Cultivation_FertilizerID[iSlotIndex];
 			if (0 <= iSoilID)
 			{
-				fVitalSavePerig = fVitalSavePerig + GameConstData.Instance.m_Const_lstProps_Fertilizer[iSoilID].m_iConstValue;
+				fVitalSavePerig = fVitalSavePerig + GameConstData.dul.m_Const_lstProps_Fertilizer[iSoilID].NP_Max;
 			}
 			
 			int iLightID = ME.m_vS_WD_ALLOC___Cultivation_LightID[iSlotIndex];
@@ -1092,7 +1092,7 @@ namespace GameLogic
 				int iJewelID = ME.m_vS_WD_ALLOC___Cultivation_JewelID[iSlotIndex];
 				if (0 <= iJewelID)
 				{
-					fVitalSavePerig = fVitalSavePerig + GameConstData.Instance.m_Const_lstProps_Jewel[iJewelID].m_iConstValue;
+					fVitalSavePerig = fVitalSavePerig + GameConstData.dul.m_Const_lstProps_Jewel[iJewelID].NP_Max;
 				}
 			}
 			if (0 == fVitalSavePerig)
@@ -1132,7 +1132,7 @@ namespace GameLogic
 				m_vSlot_Plant_Weed_Btn[iSlotIndex].SetActive(true);
 				
 				// 식물 상태.
-				GameConstData_Seed tmpCDSeed = GameConstData.Instance.m_Const_lstSeeds[iSeedID];
+				GameConstData_Seed tmpCDSeed = GameConstData.dul.m_Const_lstSeeds[iSeedID];
 				
 				m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex].SetActive(false);
 				m_vSlot_Plant_Weed_Sprite_Sub1[iSlotIndex].SetActive(false);
@@ -1142,7 +1142,7 @@ namespace GameLogic
 				// Full growth time is the seed's life shortened by the slot's reduction. For
 				// example, 600 - 120 = 480, so 96 s of growth gives 0.2 and moves past the bud
 				// stage.
-				int culMaxSec = tmpCDSeed.m_iMaxLifeSec - ME.m_vS_WD_ALLOC___Cultivation_ReductionTimeSec[iSlotIndex];
+				int culMaxSec = tmpCDSeed.perNeedSeed - ME.m_vS_WD_ALLOC___Cultivation_ReductionTimeSec[iSlotIndex];
 				float fPresent = (float)iCulSec / (float)culMaxSec;
 				
 				
@@ -1153,37 +1153,37 @@ namespace GameLogic
 				{
 					if (0.2f > fPresent)
 					{
-						GameCommonStruct.SetSprite_Plant_Bud(tmpCDSeed.m_iSpriteTimeNumberBud, ref m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex], ref tmpCDSeed.m_cSpriteColorBud);
+						GameCommonStruct.SetSprite_Plant_Bud(tmpCDSeed.m_Fractal_Bud_Index, ref m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex], ref tmpCDSeed.TextTemperatureColor_1);
 						
 						m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex].SetActive(true);
 						m_vSlot_Plant_Seed_Sprite[iSlotIndex].SetActive(false);
 					}
 					else if (0.6f > fPresent)
 					{
-						GameCommonStruct.SetSprite_Plant_Main_Mid(tmpCDSeed.m_cSpritePlantMainIDMid, ref m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex], ref tmpCDSeed.m_cSpriteColorMid);
-						GameCommonStruct.SetSprite_Plant_Sub_Mid(tmpCDSeed.m_cSpritePlantSubIDMid, ref m_vSlot_Plant_Weed_Sprite_Sub1[iSlotIndex], ref tmpCDSeed.m_cSpriteColorMid);
+						GameCommonStruct.SetSprite_Plant_Main_Mid(tmpCDSeed.m_Fractal_Main_Mid_Index, ref m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex], ref tmpCDSeed.TextTemperatureColor_2);
+						GameCommonStruct.SetSprite_Plant_Sub_Mid(tmpCDSeed.m_cSpritePlantSubIDMid, ref m_vSlot_Plant_Weed_Sprite_Sub1[iSlotIndex], ref tmpCDSeed.TextTemperatureColor_2);
 						
 						m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex].SetActive(true);
 						m_vSlot_Plant_Weed_Sprite_Sub1[iSlotIndex].SetActive(true);
 					}
 					else if (0.9f > fPresent)
 					{
-						GameCommonStruct.SetSprite_Plant_Main_Com(tmpCDSeed.m_cSpritePlantMainIDCom, ref m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex], ref tmpCDSeed.m_cSpriteColorCom);
+						GameCommonStruct.SetSprite_Plant_Main_Com(tmpCDSeed.m_Fractal_Main_Com_Index, ref m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex], ref tmpCDSeed.TextTemperatureColor_3);
 						
 						m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex].SetActive(true);
 					}
 					else
 					{
-						GameCommonStruct.SetSprite_Plant_Main_Com(tmpCDSeed.m_cSpritePlantMainIDCom, ref m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex], ref tmpCDSeed.m_cSpriteColorCom);
-						GameCommonStruct.SetSprite_Plant_Sub_Com(tmpCDSeed.m_cSpritePlantSubIDCom, ref m_vSlot_Plant_Weed_Sprite_Sub1[iSlotIndex], ref tmpCDSeed.m_cSpriteColorCom);
+						GameCommonStruct.SetSprite_Plant_Main_Com(tmpCDSeed.m_Fractal_Main_Com_Index, ref m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex], ref tmpCDSeed.TextTemperatureColor_3);
+						GameCommonStruct.SetSprite_Plant_Sub_Com(tmpCDSeed.m_Fractal_Sub_Com_Index, ref m_vSlot_Plant_Weed_Sprite_Sub1[iSlotIndex], ref tmpCDSeed.TextTemperatureColor_3);
 						
 						m_vSlot_Plant_Weed_Sprite_Main[iSlotIndex].SetActive(true);
 						m_vSlot_Plant_Weed_Sprite_Sub1[iSlotIndex].SetActive(true);
 
 						// 악세사리가 있다.
-						if (0 <= tmpCDSeed.m_cSpriteAccessoryIDCom)
+						if (0 <= tmpCDSeed.m_Fractal_Acc_Com_Index)
 						{
-							GameCommonStruct.SetSprite_Plant_Acc_Com(tmpCDSeed.m_cSpriteAccessoryIDCom, ref m_vSlot_Plant_Weed_Sprite_Sub2[iSlotIndex], ref white_255);
+							GameCommonStruct.SetSprite_Plant_Acc_Com(tmpCDSeed.m_Fractal_Acc_Com_Index, ref m_vSlot_Plant_Weed_Sprite_Sub2[iSlotIndex], ref white_255);
 							
 							m_vSlot_Plant_Weed_Sprite_Sub2[iSlotIndex].SetActive(true);
 						}
@@ -1339,7 +1339,7 @@ namespace GameLogic
 				else
 				{
 					int iTmpID = ME.m_vS_WD_ALLOC___Cultivation_PotID[iSlotIndex];
-					if (ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Pot[iTmpID].m_iLifeSec)
+					if (ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Pot[iTmpID].ST_Volume)
 					{
 						bIsNoPot_Error = true;
 						m_vSlot_Control_Warning_Pot[iSlotIndex].SetActive(true);
@@ -1359,7 +1359,7 @@ namespace GameLogic
 				else
 				{
 					int iTmpID = ME.m_vS_WD_ALLOC___Cultivation_LightID[iSlotIndex];
-					if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Light[iTmpID].m_iLifeSec)
+					if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Light[iTmpID].ST_Volume)
 					{
 						bIsNoLight_Error = true;
 						m_vSlot_Control_Warning_Light[iSlotIndex].SetActive(true);
@@ -1520,7 +1520,7 @@ namespace GameLogic
 				{
 					isEnable = false;
 				}
-				else if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.Instance.m_Const_lstProps_Light[iLightID].m_iLifeSec)
+				else if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iSlotIndex] >= GameConstData.dul.m_Const_lstProps_Light[iLightID].ST_Volume)
 				{
 					isEnable = false;
 				}
@@ -1612,7 +1612,7 @@ namespace GameLogic
 				return false;
 			}
 			
-			int ConfigLifeSec = GameConstData.Instance.m_Const_lstProps_Ventilator[ME.m_S_WD_ALLOC___Air_Circulator_ID].m_iLifeSec;
+			int ConfigLifeSec = GameConstData.dul.m_Const_lstProps_Ventilator[ME.m_S_WD_ALLOC___Air_Circulator_ID].ST_Volume;
 			if (ME.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec >= ConfigLifeSec)
 			{
 				return true;
@@ -1637,7 +1637,7 @@ namespace GameLogic
 				return;
 			}
 			
-			int ConfigLifeSec = GameConstData.Instance.m_Const_lstProps_Ventilator[ME.m_S_WD_ALLOC___Air_Circulator_ID].m_iLifeSec;
+			int ConfigLifeSec = GameConstData.dul.m_Const_lstProps_Ventilator[ME.m_S_WD_ALLOC___Air_Circulator_ID].ST_Volume;
 			if (ME.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec >= ConfigLifeSec)
 			{
 				m_GAMELOGIC.GetComponent<GameOnOffManager>().Spawn_BGM(eGameBGMType.Warning_Alarm,false);
@@ -1732,17 +1732,17 @@ namespace GameLogic
 				m_CDSeed = null;
 					
 				if (0 <= mLocalTempLightID)
-					m_CDPropsLight = GameConstData.Instance.m_Const_lstProps_Light[mLocalTempLightID];
+					m_CDPropsLight = GameConstData.dul.m_Const_lstProps_Light[mLocalTempLightID];
 				if (0 <= mLocalTempJewelID)
-					m_CDPropsJewel = GameConstData.Instance.m_Const_lstProps_Jewel[mLocalTempJewelID];
+					m_CDPropsJewel = GameConstData.dul.m_Const_lstProps_Jewel[mLocalTempJewelID];
 				if (0 <= mLocalTempPotID)
-					m_CDPropsPot = GameConstData.Instance.m_Const_lstProps_Pot[mLocalTempPotID];
+					m_CDPropsPot = GameConstData.dul.m_Const_lstProps_Pot[mLocalTempPotID];
 				if (0 <= mLocalTempFertilizerID)
-					m_CDPropsFertilizer = GameConstData.Instance.m_Const_lstProps_Fertilizer[mLocalTempFertilizerID];
+					m_CDPropsFertilizer = GameConstData.dul.m_Const_lstProps_Fertilizer[mLocalTempFertilizerID];
 				if (0 <= mLocalTempStimulantID)
-					m_CDPropsNutrition = GameConstData.Instance.m_Const_lstProps_Nutrition[mLocalTempStimulantID];
+					m_CDPropsNutrition = GameConstData.dul.m_Const_lstProps_Nutrition[mLocalTempStimulantID];
 				if (0 <= mLocalTempSeedID)
-					m_CDSeed = GameConstData.Instance.m_Const_lstSeeds[mLocalTempSeedID];
+					m_CDSeed = GameConstData.dul.m_Const_lstSeeds[mLocalTempSeedID];
 					
 				
 				// 기본생명력이 있을 경우 진행.
@@ -1758,12 +1758,12 @@ namespace GameLogic
 					int useValue = 0;
 					if (null != m_CDSeed)
 					{
-						useValue = useValue + m_CDSeed.m_iUseWaterML;
+						useValue = useValue + m_CDSeed.WeedGrade;
 					}
 					
 					if (null != m_CDPropsPot)
 					{
-						useValue = useValue + m_CDPropsPot.m_iEffectWaterHoldUpPercent;
+						useValue = useValue + m_CDPropsPot.NP_CO2;
 					}
 					
 					// 수분을 소모 한다.
@@ -1800,7 +1800,7 @@ namespace GameLogic
 					int effectValue = 0;
 					if (null != m_CDPropsNutrition)
 					{
-						effectValue = effectValue + m_CDPropsNutrition.m_iConstValue;
+						effectValue = effectValue + m_CDPropsNutrition.NP_Max;
 					}
 					// 생명력에 반영.
 					ME.m_vS_WD_ALLOC___Cultivation_LifeEnergy_Current[iIndex] += effectValue;
@@ -1810,7 +1810,7 @@ namespace GameLogic
 					int rawDecrementValue = 0;
 					if (null != m_CDSeed)
 					{
-						rawDecrementValue = rawDecrementValue + m_CDSeed.m_iPerSec;
+						rawDecrementValue = rawDecrementValue + m_CDSeed.noNeedSeedToPick;
 					}
 					
 					// 수분이 마이너스 상태라면 10배로 생명력을 감소.
@@ -1826,17 +1826,17 @@ namespace GameLogic
 					int temperment = 0;
 					if (null != m_CDPropsPot)
 					{
-						temperment = temperment + m_CDPropsPot.m_iConstValue;
+						temperment = temperment + m_CDPropsPot.NP_Max;
 					}
 					
 					if (null != m_CDPropsJewel)
 					{
-						temperment = temperment + m_CDPropsJewel.m_iConstValue;
+						temperment = temperment + m_CDPropsJewel.NP_Max;
 					}
 					
 					if (null != m_CDPropsFertilizer)
 					{
-						temperment = temperment + m_CDPropsFertilizer.m_iConstValue;
+						temperment = temperment + m_CDPropsFertilizer.NP_Max;
 					}
 					
 					
@@ -1900,18 +1900,18 @@ namespace GameLogic
 						if (null != m_CDPropsLight)
 						{
 							ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iIndex]++;
-							if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iIndex] > m_CDPropsLight.m_iLifeSec)
+							if (ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iIndex] > m_CDPropsLight.ST_Volume)
 							{
-								ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iIndex] = m_CDPropsLight.m_iLifeSec;
+								ME.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[iIndex] = m_CDPropsLight.ST_Volume;
 							}
 						}
 						
 						if (null != m_CDPropsPot)
 						{
 							ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iIndex]++;
-							if (ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iIndex] > m_CDPropsPot.m_iLifeSec)
+							if (ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iIndex] > m_CDPropsPot.ST_Volume)
 							{
-								ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iIndex] = m_CDPropsPot.m_iLifeSec;
+								ME.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[iIndex] = m_CDPropsPot.ST_Volume;
 							}
 						}
 					}
@@ -1920,7 +1920,7 @@ namespace GameLogic
 					if (null != m_CDPropsNutrition)
 					{
 						ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iIndex]++;
-						if (ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iIndex] > m_CDPropsNutrition.m_iLifeSec)
+						if (ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iIndex] > m_CDPropsNutrition.ST_Volume)
 						{
 							ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT_ID[iIndex] = -1;
 							ME.m_vS_WD_ALLOC___Cultivation_NUTRITIONAL_SUPPLEMENT__UseTimeSec[iIndex] = 0;
@@ -1935,12 +1935,12 @@ namespace GameLogic
 			m_CDPropsVentilator = null;
 			if (0 <= mLocalTempVentilatorID)
 			{
-				m_CDPropsVentilator = GameConstData.Instance.m_Const_lstProps_Ventilator[mLocalTempVentilatorID];
+				m_CDPropsVentilator = GameConstData.dul.m_Const_lstProps_Ventilator[mLocalTempVentilatorID];
 				ME.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec++;
 				ME.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[mLocalTempVentilatorID]++;
 				
 				// 환풍기가 파괴될 경우.
-				if (ME.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec >= m_CDPropsVentilator.m_iLifeSec 
+				if (ME.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec >= m_CDPropsVentilator.ST_Volume 
 				    && false == ME.m_Broken_Air_Circulator_Status)
 				{
 					ME.m_Broken_Air_Circulator_Status = true;

@@ -304,9 +304,9 @@ namespace GameLogic
 				return;
 			}
 			// The heart cost of cutting depends on the seed category. Unlisted categories cost 50.
-			GameConstData_Seed Const_Struct_Seed_Table = GameConstData.Instance.m_Const_lstSeeds[iSeedID_About_Slot];
+			GameConstData_Seed Const_Struct_Seed_Table = GameConstData.dul.m_Const_lstSeeds[iSeedID_About_Slot];
 			long IncreaseHeart = 0;
-			switch (Const_Struct_Seed_Table.m_Category)
+			switch (Const_Struct_Seed_Table.Category)
 			{
 			case eGameClientWeedCategory.Normal:
 				IncreaseHeart = 50;
@@ -366,7 +366,7 @@ namespace GameLogic
 			m_Cultivation.m_vSlot_Operation_Cut_Weed[a_SlotID].GetComponent<TweenAlpha>().enabled = true;
 			// Weight and price are read from the seed table and the slot's buff arrays before
 			// Remove_Selected_Plant clears the slot further down.
-			ushort usWeight = Const_Struct_Seed_Table.Get_Weight_With_Grade(btSeedGrade_About_Slot, Const_Struct_Seed_Table.m_ProducedQuantity);
+			ushort usWeight = Const_Struct_Seed_Table.Get_Weight_With_Grade(btSeedGrade_About_Slot, Const_Struct_Seed_Table.harvestNum);
 			// The showcase receives the same weight the seed table yields for this grade, so the
 			// harvest weight depends only on seed and grade, not on the slot's buffs.
 			ushort usWeight_Showcase = usWeight;
@@ -391,28 +391,28 @@ namespace GameLogic
 			switch (btSeedGrade_About_Slot)
 			{
 			case 0:
-				fTHC = Const_Struct_Seed_Table.m_THC_Min;
-				fCBD = Const_Struct_Seed_Table.m_CBD_Min;
+				fTHC = Const_Struct_Seed_Table.THC_1;
+				fCBD = Const_Struct_Seed_Table.CBD_1;
 				break;
 			case 1:
-				fTHC = Const_Struct_Seed_Table.m_THC_Min_2_Star;
-				fCBD = Const_Struct_Seed_Table.m_CBD_Min_2_Star;
+				fTHC = Const_Struct_Seed_Table.THC_2;
+				fCBD = Const_Struct_Seed_Table.CBD_2;
 				break;
 			case 2:
-				fTHC = Const_Struct_Seed_Table.m_THC_Min_3_Star;
-				fCBD = Const_Struct_Seed_Table.m_CBD_Min_3_Star;
+				fTHC = Const_Struct_Seed_Table.THC_3;
+				fCBD = Const_Struct_Seed_Table.CBD_3;
 				break;
 			case 3:
-				fTHC = Const_Struct_Seed_Table.m_THC_Min_4_Star;
-				fCBD = Const_Struct_Seed_Table.m_CBD_Min_4_Star;
+				fTHC = Const_Struct_Seed_Table.THC_4;
+				fCBD = Const_Struct_Seed_Table.CBD_4;
 				break;
 			case 4:
-				fTHC = Const_Struct_Seed_Table.m_THC_Min_5_Star;
-				fCBD = Const_Struct_Seed_Table.m_CBD_Min_5_Star;
+				fTHC = Const_Struct_Seed_Table.THC_5;
+				fCBD = Const_Struct_Seed_Table.CBD_5;
 				break;
 			case 5:
-				fTHC = Const_Struct_Seed_Table.m_THC_Min_MAX;
-				fCBD = Const_Struct_Seed_Table.m_CBD_Min_MAX;
+				fTHC = Const_Struct_Seed_Table.tHCMaxValue;
+				fCBD = Const_Struct_Seed_Table.cBDMaxValue;
 				break;
 			}
 			float fMaxQualityUpRate = m_Local_Cal.m_vS_WD_ALLOC___Cultivation_Buff_QualityUpRate[a_SlotID];
@@ -424,7 +424,7 @@ namespace GameLogic
 			{
 				float fIncreaseTHC = 0f;
 				float fIncreaseCBD = 0f;
-				switch (Const_Struct_Seed_Table.m_Type)
+				switch (Const_Struct_Seed_Table.WeedType)
 				{
 				// For Sativa only THC grows. If THC plus its gain plus CBD passes 99.9, CBD is cut
 				// first (not below 0), and only then THC is cut, so the total stays at or under
@@ -495,7 +495,7 @@ namespace GameLogic
 				fCBD += fIncreaseCBD;
 			}
 			int iValue = 0;
-			int DefaultPrice = (int)Const_Struct_Seed_Table.Get_Price_Per_Gram_With_Grade(btSeedGrade_About_Slot, Const_Struct_Seed_Table.m_ConsumedQuantity);
+			int DefaultPrice = (int)Const_Struct_Seed_Table.Get_Price_Per_Gram_With_Grade(btSeedGrade_About_Slot, Const_Struct_Seed_Table.Price);
 			// A table price of zero or less is raised to 1, so the percentage boosts below always
 			// act on a positive base.
 			if (0 >= DefaultPrice)
@@ -525,7 +525,7 @@ namespace GameLogic
 			iValue = DefaultPrice;
 			// The product goes in with sale type None and a zero in the fourth argument, and its
 			// price is fixed here at harvest time.
-			m_Local_Cal.Add_WD_Showcase_Product((short)iSeedID_About_Slot, btSeedGrade_About_Slot, fQualityUpRate, 0, iShelfLife, fTHC, fCBD, Const_Struct_Seed_Table.m_Unit, usWeight_Showcase, iValue, eGameWeed_SaleType.None, nEffect_Happy, nEffect_Cheerful, nEffect_Euphoric, nEffect_Alert, nEffect_Creative, nEffect_Relaxed, nEffect_Focused, nEffect_Energetic, nEffect_Uplifted, nEffect_Sociable, nEffect_Hungry, nEffect_Sleepy);
+			m_Local_Cal.Add_WD_Showcase_Product((short)iSeedID_About_Slot, btSeedGrade_About_Slot, fQualityUpRate, 0, iShelfLife, fTHC, fCBD, Const_Struct_Seed_Table.tasteType, usWeight_Showcase, iValue, eGameWeed_SaleType.None, nEffect_Happy, nEffect_Cheerful, nEffect_Euphoric, nEffect_Alert, nEffect_Creative, nEffect_Relaxed, nEffect_Focused, nEffect_Energetic, nEffect_Uplifted, nEffect_Sociable, nEffect_Hungry, nEffect_Sleepy);
 			m_GameOnOffManager.Spawn_SoundEffect(eGameSoundEffectType.Cutting_Scissors);
 			Remove_Selected_Plant(a_SlotID);
 			m_Cultivation.m_vSlot_Operation_Cut[a_SlotID].GetComponent<TweenAlpha>().ResetToBeginning();
@@ -536,7 +536,7 @@ namespace GameLogic
 			m_Cultivation.m_vSlot_Operation_Cut_Heart_Consume_Label[a_SlotID].GetComponent<TweenAlpha>().enabled = true;
 			m_Cultivation.m_vSlot_Operation_Cut_Heart_Consume_Label[a_SlotID].GetComponent<TweenScale>().ResetToBeginning();
 			m_Cultivation.m_vSlot_Operation_Cut_Heart_Consume_Label[a_SlotID].GetComponent<TweenScale>().enabled = true;
-			GameCommonStruct.SetSprite_Plant_Weed_Com(Const_Struct_Seed_Table.m_UID, ref m_Cultivation.m_vSlot_Operation_Cut_Weed[a_SlotID], ref Const_Struct_Seed_Table.m_UID_String);
+			GameCommonStruct.SetSprite_Plant_Weed_Com(Const_Struct_Seed_Table.ClassificationID, ref m_Cultivation.m_vSlot_Operation_Cut_Weed[a_SlotID], ref Const_Struct_Seed_Table.TextTemperatureColor_3);
 			m_Cultivation.m_vSlot_Operation_Cut_Weed[a_SlotID].GetComponent<TweenAlpha>().ResetToBeginning();
 			m_Cultivation.m_vSlot_Operation_Cut_Weed[a_SlotID].GetComponent<TweenAlpha>().enabled = true;
 			// The pot and light wear checks run after the plant is removed and only show the
@@ -548,7 +548,7 @@ namespace GameLogic
 			}
 			// A pot counts as broken once its use time reaches the table's expiry limit. The light
 			// check below follows the same rule.
-			if (m_Local_Cal.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[a_SlotID] >= GameConstData.Instance.m_Const_lstProps_Pot[PotID].m_Expiry_Limited_Year_In_Sec)
+			if (m_Local_Cal.m_vS_WD_ALLOC___Cultivation_Pot_UseTimeSec[a_SlotID] >= GameConstData.dul.m_Const_lstProps_Pot[PotID].NP_Speed)
 			{
 				m_Cultivation.m_vSlot_Pot_Broken_Sprite[a_SlotID].SetActive(true);
 				m_GameOnOffManager.Spawn_SoundEffect(eGameSoundEffectType.Crack_Pot);
@@ -562,7 +562,7 @@ namespace GameLogic
 			{
 				return;
 			}
-			if (m_Local_Cal.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[a_SlotID] >= GameConstData.Instance.m_Const_lstProps_Light[LightID].m_Expiry_Limited_Year_In_Sec)
+			if (m_Local_Cal.m_vS_WD_ALLOC___Cultivation_Light_UseTimeSec[a_SlotID] >= GameConstData.dul.m_Const_lstProps_Light[LightID].NP_Speed)
 			{
 				m_Cultivation.m_vSlot_Light_Broken_Sprite[a_SlotID].SetActive(true);
 				m_GameOnOffManager.Spawn_SoundEffect(eGameSoundEffectType.Crack);
@@ -711,107 +711,107 @@ namespace GameLogic
 			int iWaterLitre_MAX = 0;
 			if (0 <= iSeedID_About_Slot)
 			{
-				GameConstData_Seed ConstData_IFF_Seed = GameConstData.Instance.m_Const_lstSeeds[iSeedID_About_Slot];
-				iCultivationLife_MAX += ConstData_IFF_Seed.m_LimitedLife;
-				iTotalTime += ConstData_IFF_Seed.m_GrowtheTime;
-				nShelfLife += ConstData_IFF_Seed.m_nEffectTag_ShelfLife;
-				sbyEffect_Happy += ConstData_IFF_Seed.m_nEffectTag_Happy;
-				sbyEffect_Cheerful += ConstData_IFF_Seed.m_nEffectTag_Cheerful;
-				sbyEffect_Euphoric += ConstData_IFF_Seed.m_nEffectTag_Euphoric;
-				sbyEffect_Alert += ConstData_IFF_Seed.m_nEffectTag_Alert;
-				sbyEffect_Creative += ConstData_IFF_Seed.m_nEffectTag_Creative;
-				sbyEffect_Relaxed += ConstData_IFF_Seed.m_nEffectTag_Relaxed;
-				sbyEffect_Focused += ConstData_IFF_Seed.m_nEffectTag_Focused;
-				sbyEffect_Energetic += ConstData_IFF_Seed.m_nEffectTag_Energetic;
-				sbyEffect_Uplifted += ConstData_IFF_Seed.m_nEffectTag_Uplifted;
-				sbyEffect_Sociable += ConstData_IFF_Seed.m_nEffectTag_Sociable;
-				sbyEffect_Hungry += ConstData_IFF_Seed.m_nEffectTag_Hungry;
-				sbyEffect_Sleepy += ConstData_IFF_Seed.m_nEffectTag_Sleepy;
+				GameConstData_Seed ConstData_IFF_Seed = GameConstData.dul.m_Const_lstSeeds[iSeedID_About_Slot];
+				iCultivationLife_MAX += ConstData_IFF_Seed.perNeedSeed;
+				iTotalTime += ConstData_IFF_Seed.needSeed;
+				nShelfLife += ConstData_IFF_Seed.Weight_1;
+				sbyEffect_Happy += ConstData_IFF_Seed.mixType;
+				sbyEffect_Cheerful += ConstData_IFF_Seed.tasteDegree;
+				sbyEffect_Euphoric += ConstData_IFF_Seed.lockStatus;
+				sbyEffect_Alert += ConstData_IFF_Seed.seedLevel;
+				sbyEffect_Creative += ConstData_IFF_Seed.isPhotosensitive;
+				sbyEffect_Relaxed += ConstData_IFF_Seed.isB052;
+				sbyEffect_Focused += ConstData_IFF_Seed.isB053;
+				sbyEffect_Energetic += ConstData_IFF_Seed.isB054;
+				sbyEffect_Uplifted += ConstData_IFF_Seed.isB055;
+				sbyEffect_Sociable += ConstData_IFF_Seed.isB056;
+				sbyEffect_Hungry += ConstData_IFF_Seed.isB057;
+				sbyEffect_Sleepy += ConstData_IFF_Seed.GrowthStage;
 			}
 			if (0 <= PotID)
 			{
-				GameConstData_Props ConstData_IFF_Pot = GameConstData.Instance.m_Const_lstProps_Pot[PotID];
-				iWaterLitre_MAX += ConstData_IFF_Pot.m_Water;
-				fQualityUpRate += ConstData_IFF_Pot.m_QualityUpRate;
+				GameConstData_Props ConstData_IFF_Pot = GameConstData.dul.m_Const_lstProps_Pot[PotID];
+				iWaterLitre_MAX += ConstData_IFF_Pot.Water_Volume;
+				fQualityUpRate += ConstData_IFF_Pot.Condition;
 			}
 			if (0 <= FertilizerID)
 			{
-				GameConstData_Props ConstData_IFF_Fertilizer = GameConstData.Instance.m_Const_lstProps_Fertilizer[FertilizerID];
-				fQualityUpRate += ConstData_IFF_Fertilizer.m_QualityUpRate;
-				sbyEffect_Happy += ConstData_IFF_Fertilizer.m_nEffectTag_Happy;
-				sbyEffect_Cheerful += ConstData_IFF_Fertilizer.m_nEffectTag_Cheerful;
-				sbyEffect_Euphoric += ConstData_IFF_Fertilizer.m_nEffectTag_Euphoric;
-				sbyEffect_Alert += ConstData_IFF_Fertilizer.m_nEffectTag_Alert;
-				sbyEffect_Creative += ConstData_IFF_Fertilizer.m_nEffectTag_Creative;
-				sbyEffect_Relaxed += ConstData_IFF_Fertilizer.m_nEffectTag_Relaxed;
-				sbyEffect_Focused += ConstData_IFF_Fertilizer.m_nEffectTag_Focused;
-				sbyEffect_Energetic += ConstData_IFF_Fertilizer.m_nEffectTag_Energetic;
-				sbyEffect_Uplifted += ConstData_IFF_Fertilizer.m_nEffectTag_Uplifted;
-				sbyEffect_Sociable += ConstData_IFF_Fertilizer.m_nEffectTag_Sociable;
-				sbyEffect_Hungry += ConstData_IFF_Fertilizer.m_nEffectTag_Hungry;
-				sbyEffect_Sleepy += ConstData_IFF_Fertilizer.m_nEffectTag_Sleepy;
+				GameConstData_Props ConstData_IFF_Fertilizer = GameConstData.dul.m_Const_lstProps_Fertilizer[FertilizerID];
+				fQualityUpRate += ConstData_IFF_Fertilizer.Condition;
+				sbyEffect_Happy += ConstData_IFF_Fertilizer.Master_Lv_0;
+				sbyEffect_Cheerful += ConstData_IFF_Fertilizer.Master_Lv_1;
+				sbyEffect_Euphoric += ConstData_IFF_Fertilizer.Master_Lv_2;
+				sbyEffect_Alert += ConstData_IFF_Fertilizer.Master_Lv_3;
+				sbyEffect_Creative += ConstData_IFF_Fertilizer.Master_Lv_4;
+				sbyEffect_Relaxed += ConstData_IFF_Fertilizer.Master_Lv_5;
+				sbyEffect_Focused += ConstData_IFF_Fertilizer.Master_Lv_6;
+				sbyEffect_Energetic += ConstData_IFF_Fertilizer.Master_Lv_7;
+				sbyEffect_Uplifted += ConstData_IFF_Fertilizer.Master_Lv_8;
+				sbyEffect_Sociable += ConstData_IFF_Fertilizer.Master_Lv_9;
+				sbyEffect_Hungry += ConstData_IFF_Fertilizer.Type;
+				sbyEffect_Sleepy += ConstData_IFF_Fertilizer.Master_Lv_Choose;
 			}
 			if (0 <= LightID)
 			{
-				GameConstData_Props ConstData_IFF_Light = GameConstData.Instance.m_Const_lstProps_Light[LightID];
-				fQualityUpRate += ConstData_IFF_Light.m_QualityUpRate;
-				fGrowthDate_Reduce += ConstData_IFF_Light.m_GrowthDate_Reduce;
-				sbyEffect_Happy += ConstData_IFF_Light.m_nEffectTag_Happy;
-				sbyEffect_Cheerful += ConstData_IFF_Light.m_nEffectTag_Cheerful;
-				sbyEffect_Euphoric += ConstData_IFF_Light.m_nEffectTag_Euphoric;
-				sbyEffect_Alert += ConstData_IFF_Light.m_nEffectTag_Alert;
-				sbyEffect_Creative += ConstData_IFF_Light.m_nEffectTag_Creative;
-				sbyEffect_Relaxed += ConstData_IFF_Light.m_nEffectTag_Relaxed;
-				sbyEffect_Focused += ConstData_IFF_Light.m_nEffectTag_Focused;
-				sbyEffect_Energetic += ConstData_IFF_Light.m_nEffectTag_Energetic;
-				sbyEffect_Uplifted += ConstData_IFF_Light.m_nEffectTag_Uplifted;
-				sbyEffect_Sociable += ConstData_IFF_Light.m_nEffectTag_Sociable;
-				sbyEffect_Hungry += ConstData_IFF_Light.m_nEffectTag_Hungry;
-				sbyEffect_Sleepy += ConstData_IFF_Light.m_nEffectTag_Sleepy;
+				GameConstData_Props ConstData_IFF_Light = GameConstData.dul.m_Const_lstProps_Light[LightID];
+				fQualityUpRate += ConstData_IFF_Light.Condition;
+				fGrowthDate_Reduce += ConstData_IFF_Light.NP_CastTime;
+				sbyEffect_Happy += ConstData_IFF_Light.Master_Lv_0;
+				sbyEffect_Cheerful += ConstData_IFF_Light.Master_Lv_1;
+				sbyEffect_Euphoric += ConstData_IFF_Light.Master_Lv_2;
+				sbyEffect_Alert += ConstData_IFF_Light.Master_Lv_3;
+				sbyEffect_Creative += ConstData_IFF_Light.Master_Lv_4;
+				sbyEffect_Relaxed += ConstData_IFF_Light.Master_Lv_5;
+				sbyEffect_Focused += ConstData_IFF_Light.Master_Lv_6;
+				sbyEffect_Energetic += ConstData_IFF_Light.Master_Lv_7;
+				sbyEffect_Uplifted += ConstData_IFF_Light.Master_Lv_8;
+				sbyEffect_Sociable += ConstData_IFF_Light.Master_Lv_9;
+				sbyEffect_Hungry += ConstData_IFF_Light.Type;
+				sbyEffect_Sleepy += ConstData_IFF_Light.Master_Lv_Choose;
 			}
 			if (0 <= JewelID)
 			{
-				GameConstData_Props ConstData_IFF_Jewel = GameConstData.Instance.m_Const_lstProps_Jewel[JewelID];
-				fQualityUpRate += ConstData_IFF_Jewel.m_QualityUpRate;
-				sbyEffect_Happy += ConstData_IFF_Jewel.m_nEffectTag_Happy;
-				sbyEffect_Cheerful += ConstData_IFF_Jewel.m_nEffectTag_Cheerful;
-				sbyEffect_Euphoric += ConstData_IFF_Jewel.m_nEffectTag_Euphoric;
-				sbyEffect_Alert += ConstData_IFF_Jewel.m_nEffectTag_Alert;
-				sbyEffect_Creative += ConstData_IFF_Jewel.m_nEffectTag_Creative;
-				sbyEffect_Relaxed += ConstData_IFF_Jewel.m_nEffectTag_Relaxed;
-				sbyEffect_Focused += ConstData_IFF_Jewel.m_nEffectTag_Focused;
-				sbyEffect_Energetic += ConstData_IFF_Jewel.m_nEffectTag_Energetic;
-				sbyEffect_Uplifted += ConstData_IFF_Jewel.m_nEffectTag_Uplifted;
-				sbyEffect_Sociable += ConstData_IFF_Jewel.m_nEffectTag_Sociable;
-				sbyEffect_Hungry += ConstData_IFF_Jewel.m_nEffectTag_Hungry;
-				sbyEffect_Sleepy += ConstData_IFF_Jewel.m_nEffectTag_Sleepy;
+				GameConstData_Props ConstData_IFF_Jewel = GameConstData.dul.m_Const_lstProps_Jewel[JewelID];
+				fQualityUpRate += ConstData_IFF_Jewel.Condition;
+				sbyEffect_Happy += ConstData_IFF_Jewel.Master_Lv_0;
+				sbyEffect_Cheerful += ConstData_IFF_Jewel.Master_Lv_1;
+				sbyEffect_Euphoric += ConstData_IFF_Jewel.Master_Lv_2;
+				sbyEffect_Alert += ConstData_IFF_Jewel.Master_Lv_3;
+				sbyEffect_Creative += ConstData_IFF_Jewel.Master_Lv_4;
+				sbyEffect_Relaxed += ConstData_IFF_Jewel.Master_Lv_5;
+				sbyEffect_Focused += ConstData_IFF_Jewel.Master_Lv_6;
+				sbyEffect_Energetic += ConstData_IFF_Jewel.Master_Lv_7;
+				sbyEffect_Uplifted += ConstData_IFF_Jewel.Master_Lv_8;
+				sbyEffect_Sociable += ConstData_IFF_Jewel.Master_Lv_9;
+				sbyEffect_Hungry += ConstData_IFF_Jewel.Type;
+				sbyEffect_Sleepy += ConstData_IFF_Jewel.Master_Lv_Choose;
 			}
 			if (0 <= NutritionalID)
 			{
-				GameConstData_Props ConstData_IFF_Jewel2 = GameConstData.Instance.m_Const_lstProps_Nutrition[NutritionalID];
-				fQualityUpRate += ConstData_IFF_Jewel2.m_QualityUpRate;
-				sbyEffect_Happy += ConstData_IFF_Jewel2.m_nEffectTag_Happy;
-				sbyEffect_Cheerful += ConstData_IFF_Jewel2.m_nEffectTag_Cheerful;
-				sbyEffect_Euphoric += ConstData_IFF_Jewel2.m_nEffectTag_Euphoric;
-				sbyEffect_Alert += ConstData_IFF_Jewel2.m_nEffectTag_Alert;
-				sbyEffect_Creative += ConstData_IFF_Jewel2.m_nEffectTag_Creative;
-				sbyEffect_Relaxed += ConstData_IFF_Jewel2.m_nEffectTag_Relaxed;
-				sbyEffect_Focused += ConstData_IFF_Jewel2.m_nEffectTag_Focused;
-				sbyEffect_Energetic += ConstData_IFF_Jewel2.m_nEffectTag_Energetic;
-				sbyEffect_Uplifted += ConstData_IFF_Jewel2.m_nEffectTag_Uplifted;
-				sbyEffect_Sociable += ConstData_IFF_Jewel2.m_nEffectTag_Sociable;
-				sbyEffect_Hungry += ConstData_IFF_Jewel2.m_nEffectTag_Hungry;
-				sbyEffect_Sleepy += ConstData_IFF_Jewel2.m_nEffectTag_Sleepy;
+				GameConstData_Props ConstData_IFF_Jewel2 = GameConstData.dul.m_Const_lstProps_Nutrition[NutritionalID];
+				fQualityUpRate += ConstData_IFF_Jewel2.Condition;
+				sbyEffect_Happy += ConstData_IFF_Jewel2.Master_Lv_0;
+				sbyEffect_Cheerful += ConstData_IFF_Jewel2.Master_Lv_1;
+				sbyEffect_Euphoric += ConstData_IFF_Jewel2.Master_Lv_2;
+				sbyEffect_Alert += ConstData_IFF_Jewel2.Master_Lv_3;
+				sbyEffect_Creative += ConstData_IFF_Jewel2.Master_Lv_4;
+				sbyEffect_Relaxed += ConstData_IFF_Jewel2.Master_Lv_5;
+				sbyEffect_Focused += ConstData_IFF_Jewel2.Master_Lv_6;
+				sbyEffect_Energetic += ConstData_IFF_Jewel2.Master_Lv_7;
+				sbyEffect_Uplifted += ConstData_IFF_Jewel2.Master_Lv_8;
+				sbyEffect_Sociable += ConstData_IFF_Jewel2.Master_Lv_9;
+				sbyEffect_Hungry += ConstData_IFF_Jewel2.Type;
+				sbyEffect_Sleepy += ConstData_IFF_Jewel2.Master_Lv_Choose;
 			}
 			if (0 <= AirCirculatorID)
 			{
-				GameConstData_Props ConstData_IFF_Jewel3 = GameConstData.Instance.m_Const_lstProps_Ventilator[AirCirculatorID];
+				GameConstData_Props ConstData_IFF_Jewel3 = GameConstData.dul.m_Const_lstProps_Ventilator[AirCirculatorID];
 				// The circulator adds its bonuses only while its operating time is below its
 				// expiry limit.
-				if (m_Local_Cal.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec < ConstData_IFF_Jewel3.m_Expiry_Limited_Year_In_Sec)
+				if (m_Local_Cal.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec < ConstData_IFF_Jewel3.NP_Speed)
 				{
-					fQualityUpRate += ConstData_IFF_Jewel3.m_QualityUpRate;
-					fGrowthDate_Reduce += ConstData_IFF_Jewel3.m_GrowthDate_Reduce;
+					fQualityUpRate += ConstData_IFF_Jewel3.Condition;
+					fGrowthDate_Reduce += ConstData_IFF_Jewel3.NP_CastTime;
 				}
 			}
 			// The reduction is capped at 80, so a plant always keeps at least 20% of its grow

@@ -1,12 +1,8 @@
 using UnityEngine;
 
-using SubjectNerd;
-using SubjectNerd.Utilities;
 
 using System.Text;
-using JsonFx;
 
-using ProtoBuf;
 
 namespace GameLogic
 {
@@ -344,7 +340,7 @@ namespace GameLogic
             m_Door_2Size.SetActive(false);
             m_Door_4Size.SetActive(false);
             m_Door_6Size.SetActive(false);
-            switch (GameConstData.MG().m_Const_lstProps_Door[m_LoadSave.m_S_WD_ALLOC___ENTRANCE_DoorID].m_ClientDoor_ServeMaxNum)
+            switch (GameConstData.dul.m_Const_lstProps_Door[m_LoadSave.m_S_WD_ALLOC___ENTRANCE_DoorID].EL_Volume)
             {
                 case 2:
                     {
@@ -751,7 +747,7 @@ namespace GameLogic
             for (int i = 0; i < 8; ++i)
             {
                 if (eHaveStatus.Have <= m_LoadSave.m_vS_WD_BGM_Value[i]
-                    && eHaveNotify.New == m_LoadSave.m_vS_WD_BGM_NewNotify[i])
+                    && eNewNotify.Not_Confirm == m_LoadSave.m_vS_WD_BGM_NewNotify[i])
                 {
                     axIsNew = true;
                     break;
@@ -974,7 +970,7 @@ namespace GameLogic
                 return 0;
             }
 
-            GameConstData_Seed xSeed = GameConstData.MG().m_Const_lstSeeds[xSeedID];
+            GameConstData_Seed xSeed = GameConstData.dul.m_Const_lstSeeds[xSeedID];
 
             // Empty stock is reported as Low_Weight before any preference check runs.
             if (0 >= m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_Weight_Gram[tShowcaseProductIndex])
@@ -984,11 +980,11 @@ namespace GameLogic
             }
 
             // 客人要找甚麼 WEED TYPE
-            eGameClientWeedType xWantType = xClient.m_Want_WeedType;
+            eGameClientWeedType xWantType = xClient.m_eTypeWeed;
 
             // 有要求的WEED種類
-            if (eGameClientWeedType.None != xSeed.m_WeedType
-                && xWantType != xSeed.m_WeedType)
+            if (eGameClientWeedType.None != xSeed.WeedType
+                && xWantType != xSeed.WeedType)
             {
                 rResult = eGameRoom_ClientSelectResult.Not_Fav_Type;
                 return 0;
@@ -996,7 +992,7 @@ namespace GameLogic
 
             // 效果加乘
             int yAdd = 0;
-            switch (xClient.m_Want_Effect)
+            switch (xClient.m_eUseEffect)
             {
                 case eGameClientPreference_Effect.None:
                     {
@@ -1065,7 +1061,7 @@ namespace GameLogic
                     break;
             }
             // THC
-            if (xClient.m_Want_THC_Rate > m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_THC_Rate[tShowcaseProductIndex])
+            if (xClient.m_fValueBuying > m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_THC_Rate[tShowcaseProductIndex])
             {
                 // 沒有 THC 喜好，只有 CBD 喜好；THC 低的話應該沒差
                 if (eGameClientWeedType.Sativa != xWantType)
@@ -1083,7 +1079,7 @@ namespace GameLogic
                 if (eGameRoom_ClientSelectResult.None == rResult)
                 {
                     if (80.0f < m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_THC_Rate[tShowcaseProductIndex]
-                        || (xClient.m_Want_THC_Rate * 2) < m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_THC_Rate[tShowcaseProductIndex])
+                        || (xClient.m_fValueBuying * 2) < m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_THC_Rate[tShowcaseProductIndex])
                     {
                         // 喜好喔～！
                         rResult = eGameRoom_ClientSelectResult.High_THC;
@@ -1095,7 +1091,7 @@ namespace GameLogic
                 }
             }
             // CBD
-            if (xClient.m_Want_CBD_Rate > m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_CBD_Rate[tShowcaseProductIndex])
+            if (xClient.m_fValueSpeed > m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_CBD_Rate[tShowcaseProductIndex])
             {
                 // 沒有 CBD 喜好，只有 THC 喜好；CBD 低的話應該沒差
                 if (eGameClientWeedType.Indica != xWantType)
@@ -1113,7 +1109,7 @@ namespace GameLogic
                 if (eGameRoom_ClientSelectResult.None == rResult)
                 {
                     if (80.0f < m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_CBD_Rate[tShowcaseProductIndex]
-                        || (xClient.m_Want_CBD_Rate * 2) < m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_CBD_Rate[tShowcaseProductIndex])
+                        || (xClient.m_fValueSpeed * 2) < m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_CBD_Rate[tShowcaseProductIndex])
                     {
                         // 喜好喔～！
                         rResult = eGameRoom_ClientSelectResult.High_CBD;
@@ -1134,7 +1130,7 @@ namespace GameLogic
 
             // Random.Range with ints excludes the upper bound, hence the +1 so the
             // friendship-based maximum can be drawn.
-            int yWantWeight = Random.Range(xClient.m_Want_Weight_Min, xClient.Get_Buy_Maximum_Value(tFriendShipLv) + 1);
+            int yWantWeight = Random.Range(xClient.m_nBuying, xClient.Get_Buy_Maximum_Value(tFriendShipLv) + 1);
             int yUsed_Weight = yWantWeight;
             // Worked example: want 4 g with yAdd 2 gives 4 × 3 = 12 g. With yAdd 0, 4 / 5 is 0 and
             // is raised to the 1 g floor.
@@ -1156,15 +1152,15 @@ namespace GameLogic
             // A client with a favourite flavour always gets a result here. A mismatch resets it to
             // OK, which overwrites THC, CBD or effect results set above. A match multiplies the
             // grams by 5.
-            switch (xClient.m_Favorite_Flavor)
+            switch (xClient.m_eTaste)
             {
-                case eGameClientPreference_Flavor.None:
+                case eGameClientPreference_Flavor.Unknown:
                     {
                     }
                     break;
                 default:
                     {
-                        if (xClient.m_Favorite_Flavor != m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_Flavor[tShowcaseProductIndex])
+                        if (xClient.m_eTaste != m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_Flavor[tShowcaseProductIndex])
                         {
                             rResult = eGameRoom_ClientSelectResult.OK;
                         }
@@ -1192,8 +1188,8 @@ namespace GameLogic
             else
             {
                 // 其他無特別原因 - 隨機性買更多
-                if (0 < xClient.m_Favorite_ChoiceWill_Higher
-                    && xClient.m_Favorite_ChoiceWill_Higher > Random.Range(0, 100))
+                if (0 < xClient.m_fParam_03
+                    && xClient.m_fParam_03 > Random.Range(0, 100))
                 {
                     rResult = eGameRoom_ClientSelectResult.High_No_Reason;
                     yUsed_Weight *= 2;
@@ -1212,7 +1208,7 @@ namespace GameLogic
             // Insufficient quality drops both wanted and used weight to a tenth of the original
             // want, at least 1 g. Because the two are then equal, no tip is paid. For example,
             // want 25 gives 2 g.
-            if (yWeed_Quality > xSeed.m_Value_Quality)
+            if (yWeed_Quality > xSeed.dailySupplement)
             {
                 // 品質不足
                 rResult = eGameRoom_ClientSelectResult.Low_Quality;
@@ -1225,8 +1221,8 @@ namespace GameLogic
                 yWantWeight = yUsed_Weight;
             }
 
-            else if (80 < xSeed.m_Value_Quality
-                     || (yWeed_Quality * 2) < xSeed.m_Value_Quality)
+            else if (80 < xSeed.dailySupplement
+                     || (yWeed_Quality * 2) < xSeed.dailySupplement)
             {
                 // 品質讚啦 ^ ^b
 
@@ -1291,7 +1287,7 @@ namespace GameLogic
                     m_LoadSave.m_S_WD_Client_PositionType[tTargetClient] = eGameClient_PositionType.None;
                     m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[i] = -1;
                     ++m_LoadSave.m_vS_WD_Client_Kicked_Cnt_Acc[tTargetClient];
-                    m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[tTargetClient] = GameConstData.MG().m_Const_lstClients[tTargetClient].m_ClientWaitingInterval * 3;
+                    m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[tTargetClient] = GameConstData.dul.m_Const_lstClients[tTargetClient].m_nSpeed * 3;
                     // ========================================
                     break;
                 }
@@ -1307,7 +1303,7 @@ namespace GameLogic
                     m_LoadSave.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[i] = -1;
                     m_LoadSave.m_vS_WD_ALLOC___ENTRANCE_DOOR_Client_WaitTimeSec[i] = 0;
                     ++m_LoadSave.m_vS_WD_Client_Kicked_Cnt_Acc[tTargetClient];
-                    m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[tTargetClient] = GameConstData.MG().m_Const_lstClients[tTargetClient].m_ClientWaitingInterval * 3;
+                    m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[tTargetClient] = GameConstData.dul.m_Const_lstClients[tTargetClient].m_nSpeed * 3;
                     // ========================================
                 }
             }
@@ -1492,8 +1488,8 @@ namespace GameLogic
                         continue;
                     }
 
-                    m_Client = GameConstData.MG().m_Const_lstClients[i];
-                    if (m_Client.m_Unlock_Rank <= m_LoadSave.m_S_Rank)
+                    m_Client = GameConstData.dul.m_Const_lstClients[i];
+                    if (m_Client.m_bActiveClient <= m_LoadSave.m_S_Rank)
                     {
                         m_LoadSave.m_vS_WD_Client_Value[i] = eHaveStatus.Have;
 
@@ -1502,11 +1498,11 @@ namespace GameLogic
                         if (0 == m_LoadSave.m_vS_WD_Client_VisitNum_Acc[i])
                         {
                             // 最初三分之一時間就會出現
-                            m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[i] = m_Client.m_ClientWaitingInterval / 3;
+                            m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[i] = m_Client.m_nSpeed / 3;
                         }
                         else
                         {
-                            m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[i] = m_Client.m_ClientWaitingInterval;
+                            m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[i] = m_Client.m_nSpeed;
                         }
 
                         m_LoadSave.m_S_WD_Client_PositionType[i] = eGameClient_PositionType.None;
@@ -1526,7 +1522,7 @@ namespace GameLogic
 
             // =================================================
             // =================================================
-            m_Door = GameConstData.MG().m_Const_lstProps_Door[m_LoadSave.m_S_WD_ALLOC___ENTRANCE_DoorID];
+            m_Door = GameConstData.dul.m_Const_lstProps_Door[m_LoadSave.m_S_WD_ALLOC___ENTRANCE_DoorID];
 
             // The base visit chance is 5%, plus the door's own visitor chance. It becomes certain
             // once more than 60 calls have passed since the last arrival, or when no client has
@@ -1535,7 +1531,7 @@ namespace GameLogic
             float axChance = 5.0f;
             if (0 <= m_LoadSave.m_S_WD_ALLOC___ENTRANCE_DoorID)
             {
-                axChance += m_Door.m_ClientDoor_VisitorChance;
+                axChance += m_Door.Condition;
             }
             if (60 < m_LoadSave.m_S_WD_Client_Visit_After_Time_Cnt)
             {
@@ -1604,7 +1600,7 @@ namespace GameLogic
                             ax_Result = true;
 
                             // ========================================
-                            m_Client = GameConstData.MG().m_Const_lstClients[ax_VisitClientID];
+                            m_Client = GameConstData.dul.m_Const_lstClients[ax_VisitClientID];
 
                             // ========================================
                             m_LoadSave.m_S_WD_Client_Visit_After_Time_Cnt = 0;
@@ -1711,10 +1707,10 @@ namespace GameLogic
                 // ========================================
 
                 // ========================================
-                m_Client = GameConstData.MG().m_Const_lstClients[ax_SeatClientID];
+                m_Client = GameConstData.dul.m_Const_lstClients[ax_SeatClientID];
 
                 // 移除客人
-                if (m_LoadSave.m_vS_WD_ALLOC___ENTRANCE_DOOR_Client_WaitTimeSec[i] > m_Client.m_Const_Confuse_Time_Sec)
+                if (m_LoadSave.m_vS_WD_ALLOC___ENTRANCE_DOOR_Client_WaitTimeSec[i] > m_Client.m_nLevel_Limit)
                 {
                     // 客人驅離
                     m_LoadSave.m_S_WD_Client_PositionType[ax_SeatClientID] = eGameClient_PositionType.None;
@@ -1722,7 +1718,7 @@ namespace GameLogic
                     m_LoadSave.m_vS_WD_ALLOC___ENTRANCE_DOOR_Client_WaitTimeSec[i] = 0;
 
                     // 下次再過來吧
-                    m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[ax_SeatClientID] = m_Client.m_ClientWaitingInterval;
+                    m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[ax_SeatClientID] = m_Client.m_nSpeed;
 
                     RefreshUI_Door_Client();
                     RefreshUI_Notice_Panel();
@@ -1785,7 +1781,7 @@ namespace GameLogic
                 // ========================================
 
                 // ========================================
-                m_Client = GameConstData.MG().m_Const_lstClients[ax_SeatClientID];
+                m_Client = GameConstData.dul.m_Const_lstClients[ax_SeatClientID];
 
                 // ========================================
 
@@ -1796,7 +1792,7 @@ namespace GameLogic
                 // ========================================
                 float ax_Behavior_CoolDownSec = Random.Range(0.0f, 100.0f);
                 if (10 < m_LoadSave.m_S_Rank
-                    && ax_Behavior_CoolDownSec < m_Client.m_Const_Change_Behavior_Decision_Percentage)
+                    && ax_Behavior_CoolDownSec < m_Client.m_fParam_02)
                 {
                     // 他改變主意？
                     m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_Behavior_LeftTimeSec[i] = (int)(m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_Behavior_LeftTimeSec[i] * Random.Range(1.0f, 3.0f));
@@ -1871,7 +1867,7 @@ namespace GameLogic
 								// Cultivation hints are added only below rank 10, and only while
 								// the player is in the lobby.
 								if (10 > m_LoadSave.m_S_Rank
-									&& GameProgram.eGameRoomPositionType.Lobby == m_LoadSave.m_Current_Room_PositionType)
+									&& eGameRoomPositionType.Lobby == m_LoadSave.m_Current_Room_PositionType)
 								{
 									m_Entrance_Cultivation_Help.SetActive(true);
 									m_Notice_Go_Cultivation_Help.SetActive(true);
@@ -1887,7 +1883,7 @@ namespace GameLogic
 					&& ax_IsExist_WEED_Showcase)
 				{
                     // 客人可要樣品
-                    if (m_Client.m_Const_Use_Sample_Cnt > m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_UseSampleCnt[i]
+                    if (m_Client.m_nLevel_Max > m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_UseSampleCnt[i]
                         && 0 > m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_Like_ShowcaseProductIndex[i])
                     {
                         ax_Behavior_CoolDownSec = Random.Range(0.0f, 100.0f);
@@ -1897,7 +1893,7 @@ namespace GameLogic
                             ax_Behavior_CoolDownSec = 0;
                         }
 
-                        if (ax_Behavior_CoolDownSec < m_Client.m_Chance_of_Sample_Using)
+                        if (ax_Behavior_CoolDownSec < m_Client.m_fExpectedCustomers)
                         {
                             // 回傳 可讓客人購買的品質指標
                             eGameRoom_ClientSelectResult x_Client_Select_Result = eGameRoom_ClientSelectResult.None;
@@ -2101,17 +2097,17 @@ namespace GameLogic
 
                                     if (0 <= ax_SeedID)
                                     {
-                                        ax_Seed = GameConstData.MG().m_Const_lstSeeds[ax_SeedID];
+                                        ax_Seed = GameConstData.dul.m_Const_lstSeeds[ax_SeedID];
                                     }
 
                                     // A disliked sample of a sleepy seed may put the client to
                                     // sleep for 10–29 calls, using int Range. The sleep icon then
                                     // replaces the normal emoticon.
                                     if (null != ax_Seed
-                                        && 0 < ax_Seed.m_Value_Sleepy)
+                                        && 0 < ax_Seed.GrowthStage)
                                     {
                                         ax_WEED_TYPE_Value = Random.Range(0.0f, 100.0f);
-                                        if (m_Client.m_Chance_of_Smoke_Sleep_Emoticon > ax_WEED_TYPE_Value)
+                                        if (m_Client.m_fParam_01 > ax_WEED_TYPE_Value)
                                         {
                                             ax_Start_SleepEmoticon = true;
                                             m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_MAX_SleepTimeSec[i] = Random.Range(10, 30);
@@ -2142,7 +2138,7 @@ namespace GameLogic
                             }
                         }
                     }
-                    else if (m_Client.m_Const_Use_Sample_Cnt <= m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_UseSampleCnt[i])
+                    else if (m_Client.m_nLevel_Max <= m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_UseSampleCnt[i])
                     {
                         // 品嚐成功 - 不購買時 - 不回表情
                         m_vChair_Leave_Flag[i] = true;
@@ -2159,7 +2155,7 @@ namespace GameLogic
                     // example, base 10, 2 buys and 1 sample give 65. Before the first ever sale
                     // the base is 0. This is compared with the latest roll, which may have been
                     // forced to 0 above.
-                    float ax_RateOfDeparture = m_Client.m_Const_Probability_of_Leaving;
+                    float ax_RateOfDeparture = m_Client.m_fLeadership;
 
                     // 都無銷售紀錄 - 至少要有一次銷售
                     if (0 == m_LoadSave.m_S_WD_SELL_WEED_Cnt_Acc)
@@ -2184,7 +2180,7 @@ namespace GameLogic
                         // 客人驅離
                         m_LoadSave.m_S_WD_Client_PositionType[ax_SeatClientID] = eGameClient_PositionType.None;
                         m_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[i] = -1;
-                        m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[ax_SeatClientID] = m_Client.m_ClientWaitingInterval;
+                        m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[ax_SeatClientID] = m_Client.m_nSpeed;
 
                         // A client leaving on the leave flag waits three times the normal
                         // interval. The flag is cleared so the next client in this chair starts
@@ -2193,7 +2189,7 @@ namespace GameLogic
                         {
                             m_vChair_Leave_Flag[i] = false;
 
-                            m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[ax_SeatClientID] = m_Client.m_ClientWaitingInterval*3;
+                            m_LoadSave.m_vS_WD_Cilent_TimeLeftSec[ax_SeatClientID] = m_Client.m_nSpeed*3;
                         }
 
                         // ========================================
@@ -2289,35 +2285,35 @@ namespace GameLogic
                                 switch (ax_GameBGMType)
                                 {
                                     case eGameBGMType.SilverSnow_Good_Morning:
-                                        ax_AddNum += GameConstData.MG().m_Const_lstProps_Music[0].m_Add_FeelUpRate;
+                                        ax_AddNum += GameConstData.dul.m_Const_lstProps_Music[0].Condition;
                                         break;
                                     case eGameBGMType.AudioQuattro_SKY:
-                                        ax_AddNum += GameConstData.MG().m_Const_lstProps_Music[1].m_Add_FeelUpRate;
+                                        ax_AddNum += GameConstData.dul.m_Const_lstProps_Music[1].Condition;
                                         break;
                                     case eGameBGMType.The_World_Is_Yours:
-                                        ax_AddNum += GameConstData.MG().m_Const_lstProps_Music[2].m_Add_FeelUpRate;
+                                        ax_AddNum += GameConstData.dul.m_Const_lstProps_Music[2].Condition;
                                         break;
                                     case eGameBGMType.Ragga_Bounce:
-                                        ax_AddNum += GameConstData.MG().m_Const_lstProps_Music[3].m_Add_FeelUpRate;
+                                        ax_AddNum += GameConstData.dul.m_Const_lstProps_Music[3].Condition;
                                         break;
                                     case eGameBGMType.Energetic_Psy_Trance:
-                                        ax_AddNum += GameConstData.MG().m_Const_lstProps_Music[4].m_Add_FeelUpRate;
+                                        ax_AddNum += GameConstData.dul.m_Const_lstProps_Music[4].Condition;
                                         break;
                                     case eGameBGMType.Missing_You:
-                                        ax_AddNum += GameConstData.MG().m_Const_lstProps_Music[5].m_Add_FeelUpRate;
+                                        ax_AddNum += GameConstData.dul.m_Const_lstProps_Music[5].Condition;
                                         break;
                                     case eGameBGMType.Summer_Grooving:
-                                        ax_AddNum += GameConstData.MG().m_Const_lstProps_Music[6].m_Add_FeelUpRate;
+                                        ax_AddNum += GameConstData.dul.m_Const_lstProps_Music[6].Condition;
                                         break;
                                     case eGameBGMType.Happy_Melody:
-                                        ax_AddNum += GameConstData.MG().m_Const_lstProps_Music[7].m_Add_FeelUpRate;
+                                        ax_AddNum += GameConstData.dul.m_Const_lstProps_Music[7].Condition;
                                         break;
                                 }
                             }
                             // ========================================
 
                             // ========================================
-                            float x_Prize_Rate = Random.Range(m_Client.m_Const_lstPrise_1_Min, m_Client.m_Const_lstPrise_1_Max);
+                            float x_Prize_Rate = Random.Range(m_Client.m_fAdvertisement, m_Client.m_fSalesRegions);
                             x_Prize_Rate += ax_AddNum;
 
                             // ========================================
@@ -2629,8 +2625,8 @@ namespace GameLogic
             m_UFO_2_Btn.SetActive(false);
 
             // ========================================
-            m_UFO_1_UnlockRank = GameConstData.MG().m_Const_lstClients[m_UFO_1_ClientID].m_Unlock_Rank;
-            m_UFO_2_UnlockRank = GameConstData.MG().m_Const_lstClients[m_UFO_2_ClientID].m_Unlock_Rank;
+            m_UFO_1_UnlockRank = GameConstData.dul.m_Const_lstClients[m_UFO_1_ClientID].m_bActiveClient;
+            m_UFO_2_UnlockRank = GameConstData.dul.m_Const_lstClients[m_UFO_2_ClientID].m_bActiveClient;
 
             // ========================================
             m_vChair_Empty_Unlock_Level_Label[1].GetComponent<UILabel>().text = string.Format("[ff0000]UNLOCK\nLEVEL {0}[-]", 2);

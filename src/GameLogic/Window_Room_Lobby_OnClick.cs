@@ -1,24 +1,8 @@
 using UnityEngine;
-using UnityEngine.UI;
 using System;
 using System.Text;
-using LitJson;
-using GamaSDK;
  
-using GameStructData;
-using ES2Internal;
 
-using API;
-using Kit;
-using GameEnum;
-using GameExtension;
-using GameStructData.UnitData;
-using GameStructData.AppShow;
-using GameStructData.AppParameter;
-using GameStructData.DeviceData;
-using GameStructData.GameJsonData;
-using GameStructData.AppResult;
-using GameLuaProxy;
 namespace GameLogic
 {
 public class Window_Room_Lobby_OnClick : MonoBehaviour
@@ -438,7 +422,7 @@ public class Window_Room_Lobby_OnClick : MonoBehaviour
            Int64 lClientFriendShipCurExp  =  m_GameData_LoadSave.m_vS_WD_Client_FriendShipExp_Current[_Current_ClientID];
            // Friendship level (0..19 by the field name) indexes the rank table. The prize box
            // appears only once current exp reaches that level's max, for example 120 >= 120.
-           Int64 lClientFriendShipMaxExp  =  (Int64)GameConstData.dul.m_Const_lstRank[iClientFriendShipLv].iRank_MAX_Exp;
+           Int64 lClientFriendShipMaxExp  =  (Int64)GameConstData.dul.m_Const_lstRank[iClientFriendShipLv].Bonus_BaseUnlock_Room_Exact;
            
            if( ( ( lClientFriendShipCurExp >=  lClientFriendShipMaxExp ) )
                &&
@@ -509,7 +493,7 @@ public class Window_Room_Lobby_OnClick : MonoBehaviour
                
                // iChairID is non-negative here, since chairs with a negative ID were skipped, so
                // it can index the chair constants table.
-               m_GameData_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_FeelUpRate[t]               =  GameConstData.dul.m_Const_lstProps_Chair[iChairID].bvb;
+               m_GameData_LoadSave.m_vS_WD_ALLOC___SIT_CHAIR_Client_FeelUpRate[t]               =  GameConstData.dul.m_Const_lstProps_Chair[iChairID].Condition;
                
                // Hides every leftover indicator from the previous occupant before RefreshUI_Chair
                // redraws the seat.

@@ -1382,8 +1382,8 @@ namespace GameLogic
 	        int checkDiamond5_Only = 0;
 	
 	        for ( int i = 0; i < ePurchaseItem_Count; i++ ) {
-	            m_Loader.m_vS_Buy_1_4_ItemArrary[i] = My_IAP_Android.clc[i];
-	            if ( My_IAP_Android.clc[i] ) {
+	            m_Loader.m_vS_Buy_1_4_ItemArrary[i] = My_IAP_Android.cIsPurchased[i];
+	            if ( My_IAP_Android.cIsPurchased[i] ) {
 	                ePurchaseItem itemValue = GetUIItemValue_From_PurchaseID( i );
 	                if ( itemValue == ePurchaseItem.ePurchaseItem_Error ) {
 	                    continue;
@@ -1634,7 +1634,7 @@ namespace GameLogic
                 My_IAP_Android.init();
                 return false;
             }
-            if (My_IAP_Android.clc[eID] == true) {
+            if (My_IAP_Android.cIsPurchased[eID] == true) {
                 IAP_RestoreDiamond();
             } else {
                 m_My_IAP_Android.TryPurchase( eID );
@@ -1823,7 +1823,7 @@ namespace GameLogic
             if (null == m_My_IAP_Android) {
                 // Use In-app
                 m_My_IAP_Android = (My_IAP_Android)gameObject.GetComponent(typeof(My_IAP_Android));
-                My_IAP_Android.m_CallWindowInAndroid = GetComponent<X_Window_Cash_Store>();
+                My_IAP_Android.oCash_Mng = GetComponent<X_Window_Cash_Store>();
             }
             if ( false == My_IAP_Android.IsEnable() ) {
                 My_IAP_Android.init();

@@ -266,7 +266,7 @@ namespace GameLogic
                             
 
                             float company_marketshare = data.m_lstRegions[i].GetMyCompany_MarketShare();
-                            double company_NetProfit_SmokingRate = data.m_lstRegions[i].ckl;
+                            double company_NetProfit_SmokingRate = data.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate;
                             // The displayed sales are seven times GetMyCompany_Sales, but the sort
                             // key below is the unscaled value. Ranking is the same because the
                             // factor is positive. Example: raw 1,000 shows 7,000 $.
@@ -315,19 +315,19 @@ namespace GameLogic
             m_CurrPage = currPage;
 
 
-            m_TempString = UI_Common_String.cpq;
+            m_TempString = UI_Common_String.Common_String_NotAvailable;
             m_Str_NoRecord = m_TempString;
 
 
-            m_TempString = UI_Common_String.cpr;
+            m_TempString = UI_Common_String.Common_String_MarketAdvanceNum;
             m_Str_RegionCount = m_TempString;
 
 
-            m_TempString = UI_Common_String.cps;
+            m_TempString = UI_Common_String.Common_String_TotalSalesPerWeek;
             m_Str_TotalSales = m_TempString;
 
 
-            m_TempString = UI_Common_String.cpt;
+            m_TempString = UI_Common_String.Common_String_MarketShareAverage;
             m_Str_MarketShare = m_TempString;
 
 
@@ -367,7 +367,7 @@ namespace GameLogic
 
                 int flagresource_inrow_total = RegionDataSingleton.GetFlagInfo_From_RegionID( ref RegionDataSingleton.ࢦ, listindex );
                 // The rank number shown is 1-based.
-                m_Item_Number[icon_index].GetComponent<UILabel>().ࢸ = string.Format( "{0}", (Point+1) );
+                m_Item_Number[icon_index].GetComponent<UILabel>().text = string.Format( "{0}", (Point+1) );
 
                 // If a rank has no flag info, the method returns right away. That leaves the rest
                 // of the page hidden and skips the title and summary updates below.
@@ -376,7 +376,7 @@ namespace GameLogic
                     return;
                 }
 
-                m_Item_Flag[icon_index].GetComponent<UISprite>().dtx = RegionDataSingleton.ࢦ[ 0 ];                
+                m_Item_Flag[icon_index].GetComponent<UISprite>().spriteName = RegionDataSingleton.ࢦ[ 0 ];                
                 // When more than one flag entry is found, the localize key gets the "_B" suffix.
                 if ( flagresource_inrow_total > 1 )
                 {
@@ -387,7 +387,7 @@ namespace GameLogic
                     m_Item_Region[icon_index].GetComponent<Custom_UILocalize>().key = RegionDataSingleton.ࢦ[ 0 ];
                 }
                 m_Item_Region[icon_index].GetComponent<Custom_UILocalize>().GetLocalizeString( ref m_TempString );
-                m_Item_Region[icon_index].GetComponent<UILabel>().ࢸ = m_TempString;
+                m_Item_Region[icon_index].GetComponent<UILabel>().text = m_TempString;
 
 
 
@@ -396,18 +396,18 @@ namespace GameLogic
                 if( bRecord )
                 {
                     // Item
-                    m_Item_Sales[icon_index].GetComponent<UILabel>().ࢸ     = string.Format( "{0:n0} $", company_sales );
-                    m_Item_MarketShare[icon_index].GetComponent<UILabel>().ࢸ = string.Format( "{0:F2} %", company_marketshare );
+                    m_Item_Sales[icon_index].GetComponent<UILabel>().text     = string.Format( "{0:n0} $", company_sales );
+                    m_Item_MarketShare[icon_index].GetComponent<UILabel>().text = string.Format( "{0:F2} %", company_marketshare );
 
-                    m_Item_SmokingRate[icon_index].GetComponent<UILabel>().ࢸ = string.Format( "{0:F2} %", company_netprofit_smokingrate );
+                    m_Item_SmokingRate[icon_index].GetComponent<UILabel>().text = string.Format( "{0:F2} %", company_netprofit_smokingrate );
                 }
                 else
                 {
                     // Item
-                    m_Item_Sales[icon_index].GetComponent<UILabel>().ࢸ      = m_Str_NoRecord;
-                    m_Item_MarketShare[icon_index].GetComponent<UILabel>().ࢸ  = m_Str_NoRecord;
+                    m_Item_Sales[icon_index].GetComponent<UILabel>().text      = m_Str_NoRecord;
+                    m_Item_MarketShare[icon_index].GetComponent<UILabel>().text  = m_Str_NoRecord;
 
-                    m_Item_SmokingRate[icon_index].GetComponent<UILabel>().ࢸ = m_Str_NoRecord;
+                    m_Item_SmokingRate[icon_index].GetComponent<UILabel>().text = m_Str_NoRecord;
                 }
 
 
@@ -448,12 +448,12 @@ namespace GameLogic
                 if( !UI_Common_String.IsASCII( ref m_TempString ) )
                     m_TempString = "<<< My Company >>>";
                 
-                m_CompanyName_Label.GetComponent<UILabel>().ࢸ = m_TempString;
+                m_CompanyName_Label.GetComponent<UILabel>().text = m_TempString;
             }
             
             // The share shown is the mean over started regions, found by dividing the summed share
             // by the started-region count. Example: shares 10 and 20 over 2 regions give 15.00 %.
-            m_CompanyDesc_Label.GetComponent<UILabel>().ࢸ = string.Format( "{0}\n[00ff00]{1}[-]\n\n{2}\n[00ff00]{3:n0} $[-]\n\n{4}\n[00ff00]{5:F2} %[-]", m_Str_RegionCount, m_StartRegionCount, m_Str_TotalSales, m_TotalSales, m_Str_MarketShare, (m_TotalMarketShare/m_StartRegionCount) );
+            m_CompanyDesc_Label.GetComponent<UILabel>().text = string.Format( "{0}\n[00ff00]{1}[-]\n\n{2}\n[00ff00]{3:n0} $[-]\n\n{4}\n[00ff00]{5:F2} %[-]", m_Str_RegionCount, m_StartRegionCount, m_Str_TotalSales, m_TotalSales, m_Str_MarketShare, (m_TotalMarketShare/m_StartRegionCount) );
 
 
             // Reposition

@@ -77,7 +77,7 @@ namespace GameLogic
             DateTime    pointtime = new DateTime( ((m_LoadSave.m_CurrentGameTime.Year)-2), m_LoadSave.m_CurrentGameTime.Month, 1 );
             int             month_offset  = (24 - m_MonthIndex);
             pointtime = pointtime.AddMonths( month_offset );
-            m_Date_Label.GetComponent<UILabel>().ࢸ = string.Format( "{0} - {1:D2}", (pointtime.Year), (pointtime.Month) );
+            m_Date_Label.GetComponent<UILabel>().text = string.Format( "{0} - {1:D2}", (pointtime.Year), (pointtime.Month) );
 
 
 
@@ -172,7 +172,7 @@ namespace GameLogic
                 }
 
 
-                m_Sales_UILabel.ࢸ = m_TempString;
+                m_Sales_UILabel.text = m_TempString;
 
 
 
@@ -208,7 +208,7 @@ namespace GameLogic
                 }
 
 
-                m_MarketShare_UILabel.ࢸ = m_TempString;
+                m_MarketShare_UILabel.text = m_TempString;
 
 
 
@@ -241,7 +241,7 @@ namespace GameLogic
                 }
 
 
-                m_SmokingRate_UILabel.ࢸ = m_TempString;
+                m_SmokingRate_UILabel.text = m_TempString;
 
 
 
@@ -286,7 +286,7 @@ namespace GameLogic
                 }
 
 
-                m_NetProfit_UILabel.ࢸ = m_TempString;
+                m_NetProfit_UILabel.text = m_TempString;
 
 
 
@@ -331,7 +331,7 @@ namespace GameLogic
                 }
 
 
-                m_Interest_UILabel.ࢸ = m_TempString;
+                m_Interest_UILabel.text = m_TempString;
             }
 
 

@@ -101,8 +101,8 @@ namespace GameLogic
 					break;
 			}
 			
-			m_BG_Icon.GetComponent<UISprite>().spriteName = GameConstData.s_Instance.m_Const_lstProducts[seedID].GetSpriteName(seedID);
-			m_Float_Sprite.GetComponent<UISprite>().spriteName = GameConstData.s_Instance.m_Const_lstProducts[seedID].GetSpriteName(seedID);
+			m_BG_Icon.GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstProducts[seedID].GetSpriteName(seedID);
+			m_Float_Sprite.GetComponent<UISprite>().spriteName = GameConstData.dul.m_Const_lstProducts[seedID].GetSpriteName(seedID);
 		}
 
 		/// <summary>
@@ -189,7 +189,7 @@ namespace GameLogic
 				return;
 			}
 
-			GameConstData_Product	p_Const = GameConstData.s_Instance.m_Const_lstProducts[focus_Product];	
+			GameConstData_Product	p_Const = GameConstData.dul.m_Const_lstProducts[focus_Product];	
 			
 			int	globalAvailableRegion = p_Const.Get_RegionNum();
 			
@@ -226,7 +226,7 @@ namespace GameLogic
 			// the "not have" markers.
 			if( 0 >= l_data.m_vS_Product_Value[l_data.m_S_LastFocus_Product] )
 			{
-				STR = UI_Common_String.s_SLEEP_Tip;	
+				STR = UI_Common_String.UI_XWIN_PSD_LocalNotYetProductDevelopment;	
 				m_StrBuilder.Append( string.Format("[ff0000]{0}[-]", STR) ); 
 				m_StrBuilder.Append( "\n" );	
 				
@@ -247,7 +247,7 @@ namespace GameLogic
 			
 			for( int i = 0; i < GLOBAL_LIST_MAX; i++ )
 			{
-				byte someRegionID = p_Const.m_GlobalList[i];
+				byte someRegionID = p_Const.Region_List[i];
 				
 				// A zero entry in m_GlobalList is an empty slot and is not counted as a region.
 				if( 0 == someRegionID )
@@ -258,7 +258,7 @@ namespace GameLogic
 				if( activePnum++ < s_PageNumber*REGION_CATEGORY_MAX )
 					continue;
 				
-				GameConstData_Region	someRegionConst = GameConstData.s_Instance.m_Const_lstRegions[someRegionID];
+				GameConstData_Region	someRegionConst = GameConstData.dul.m_Const_lstRegions[someRegionID];
 				GameLogicData_LoadSave_Part___Region	someRegion = l_data.m_lstRegions[someRegionID];
 				
 				int	local = someRegionConst.GetLocalProductIndex( focus_Product );
@@ -280,19 +280,19 @@ namespace GameLogic
 				bool	visible = false;
 				// Figures are shown only where this region holds at least 1 of the product.
 				// Otherwise the region gets gray placeholder lines.
-				if( 1 <= someRegion.m_vS_Product_Value[local] )
+				if( 1 <= (int)someRegion.GameLogic_yRegion_LocalPlayerHaveProduct[local] )
 				{
 					visible = true;
 				}
 				
-				long	weekProduction = someRegion.m_vS_Product_lifeCycle_Supply[local];
-				long	weekSales = someRegion.m_vS_Product_lifeCycle_Sales[local];
-				long	stockPile = someRegion.m_vS_Product_StockPile[local];
+				long	weekProduction = someRegion.GameLogic_lRegion_LocalSoldProductValue[local];
+				long	weekSales = someRegion.GameLogic_lRegion_LocalSoldProductValue_Int[local];
+				long	stockPile = someRegion.GameLogic_iRegion_LocalSalesSumSales_Per_Day[local];
 				
 				float	marketShare = someRegion.GetMyCompany_MarketShare();
 				
 				int		sumIndex = someRegion.Get_MyCompany_All_Visible_Products_Total_Power();
-				int		myIndex = p_Const.m_vS_Demand;
+				int		myIndex = p_Const.RegHP;
 				
 				float	myIndexPercent = 0f;
 				// This guards against dividing by zero. With no visible products in the region,
@@ -322,19 +322,19 @@ namespace GameLogic
 
 				if( visible )
 				{
-					STR = UI_Common_String.s_SALES_Market_Share;
+					STR = UI_Common_String.UI_XWIN_PSD_LocalMarketShare;
 					m_StrBuilder.Append( string.Format("{0} : {1:F1} %", STR, mine_share) );
 					m_StrBuilder.Append( "\n" );
 					
-					STR = UI_Common_String.s_SALES_Mind_Share;
+					STR = UI_Common_String.UI_XWIN_PSD_LocalProductLineShare;
 					m_StrBuilder.Append( string.Format("{0} : {1:F1} %", STR, myIndexPercent) );
 					m_StrBuilder.Append( "\n" );
 					
-					STR = UI_Common_String.s_SALES_Stock_Pile;
+					STR = UI_Common_String.UI_XWIN_PSD_LocalSoldNum_Per_Day;
 					m_StrBuilder.Append( string.Format("{0} : {1:n0}", STR, stockPile) );
 					m_StrBuilder.Append( "\n" );
 					
-					STR = UI_Common_String.s_WEEKLY;
+					STR = UI_Common_String.UI_XWIN_PSD_LocalSoldNum_Acc;
 					m_StrBuilder.Append( string.Format( "{0}\n[0000ff]{1:n0}M[-] + [aaaaaa]{2:n0}[-]", STR, weekSales, weekProduction ) );
 					m_StrBuilder.Append( "\n" );
 					
@@ -342,7 +342,7 @@ namespace GameLogic
 				}
 				else
 				{
-					STR = UI_Common_String.s_NULL_STR;	
+					STR = UI_Common_String.UI_XWIN_PSD_LocalNoProductLine;	
 					m_StrBuilder.Append( string.Format("[808080]{0}[-]", STR) ); 
 					m_StrBuilder.Append( "\n" );	
 					

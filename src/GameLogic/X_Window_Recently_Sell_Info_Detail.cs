@@ -236,7 +236,7 @@ namespace GameLogic
 				
 				if( isVisible )
 				{
-					GameConstData_Seed	p_Const = GameConstData.s_Instance.m_Const_lstSeeds[itemSeedID];
+					GameConstData_Seed	p_Const = GameConstData.dul.m_Const_lstSeeds[itemSeedID];
 			
 					
 					
@@ -251,11 +251,11 @@ namespace GameLogic
 					m_Item_Name_UILabel[n].GetComponent<UILabel>().text = STR;
 
 
-					GameCommonStruct.SetSprite_Weed( p_Const.m_Product_Idx, ref m_Item_Weed[n], ref p_Const.m_WeedSpriteIDX );
-					GameCommonStruct.SetSprite_WeedType( p_Const.m_WeedKind, ref m_Item_Weed_Type[n] );
-					GameCommonStruct.SetString_Seed_Type_Name( p_Const.m_Photosynthesis, ref m_Item_Photo_Type_UILabel[n] );
+					GameCommonStruct.SetSprite_Weed( p_Const.ClassificationID, ref m_Item_Weed[n], ref p_Const.TextTemperatureColor_1 );
+					GameCommonStruct.SetSprite_WeedType( p_Const.WeedType, ref m_Item_Weed_Type[n] );
+					GameCommonStruct.SetString_Seed_Type_Name( p_Const.Category, ref m_Item_Photo_Type_UILabel[n] );
 					
-					GameCommonStruct.SetSprite_Seed_BG( p_Const.m_Photosynthesis, ref m_Item_Seed_BG[n] );
+					GameCommonStruct.SetSprite_Seed_BG( p_Const.Category, ref m_Item_Seed_BG[n] );
 					GameCommonStruct.SetSprite_Seed( itemSeedID, ref m_Item_Seed[n] );
 					GameCommonStruct.SetSprite_Seed_Grade( itemSeedGrade, ref m_Item_Seed_Grade[n] );
 

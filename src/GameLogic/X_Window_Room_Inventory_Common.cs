@@ -1402,7 +1402,7 @@ namespace GameLogic
 				// changes the stored status.
 				if (eHaveStatus.LOCK == eValue)
 				{
-					if (c_LoadSave.m_S_Rank >= ConstProps.unlock_level)
+					if (c_LoadSave.m_S_Rank >= ConstProps.GradeLimit)
 					{
 						switch (eType)
 						{
@@ -1483,12 +1483,12 @@ namespace GameLogic
 				if (eHaveStatus.LOCK == eValue)
 				{
 					//처음에 게임을 시작할 때 모두 잠금으로 하기 때문에 잠금이면 잠금 해제하기 전까지 ..귀엽다.
-					m_vItems_1_Full_UISpriteX[ index ].GetComponent<UISprite>().color = GameCommonStruct.g_Tab_Unlock_Color;
+					m_vItems_1_Full_UISpriteX[ index ].GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
 					m_vItems_Lock_SpriteX[ index ].SetActive(true);
 					m_vItems_UnLock_Level_LabelX[ index ].SetActive(true);
 					
 					// For unlock levels of 50 or more, the lock is shown without a level label.
-					if (50 <= ConstProps.unlock_level) //50전까지만 나오면 됨.
+					if (50 <= ConstProps.GradeLimit) //50전까지만 나오면 됨.
 					{
 						m_vItems_UnLock_Level_LabelX[ index ].SetActive(false);
 					}
@@ -1496,13 +1496,13 @@ namespace GameLogic
 					{
 						// The level text is white when IsPossible_UnlockNow passes and yellow when
 						// it does not.
-						if( GameCommonStruct.IsPossible_UnlockNow( ConstProps.unlock_level, c_LoadSave.m_S_Rank ) )
+						if( GameCommonStruct.IsPossible_UnlockNow( ConstProps.GradeLimit, c_LoadSave.m_S_Rank ) )
 						{
-							m_vItems_UnLock_Level_LabelX[ index ].GetComponent<UILabel>().text = string.Format("UNLOCK\nLEVEL {0}", ConstProps.unlock_level);
+							m_vItems_UnLock_Level_LabelX[ index ].GetComponent<UILabel>().text = string.Format("UNLOCK\nLEVEL {0}", ConstProps.GradeLimit);
 						}
 						else
 						{
-							m_vItems_UnLock_Level_LabelX[ index ].GetComponent<UILabel>().text = string.Format ("[ffff00]UNLOCK\nLEVEL {0}[-]", ConstProps.unlock_level);
+							m_vItems_UnLock_Level_LabelX[ index ].GetComponent<UILabel>().text = string.Format ("[ffff00]UNLOCK\nLEVEL {0}[-]", ConstProps.GradeLimit);
 						}
 					}
 					
@@ -1512,7 +1512,7 @@ namespace GameLogic
 				else
 				{
 					//unlock이면 구매하지 않은 경우
-					m_vItems_1_Full_UISpriteX[ index ].GetComponent<UISprite>().color = GameCommonStruct.g_ItemBG_Not_Have_Color;
+					m_vItems_1_Full_UISpriteX[ index ].GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 					m_vItems_Lock_SpriteX[ index ].SetActive(false);
 					m_vItems_UnLock_Level_LabelX[ index ].SetActive(false);
 				}
@@ -2150,7 +2150,7 @@ namespace GameLogic
 				return;
 			}
 
-			long nCost = ConstPropsData.unlock;
+			long nCost = ConstPropsData.DestoryCost;
 			if (c_LoadSave.Get_Diamond_UIValue () < nCost) 
 			{
 				if( false == m_GAMELOGIC.GetComponent <GameOnOffManager>().IsVisible_Y_MessageBox() )
@@ -2274,7 +2274,7 @@ namespace GameLogic
 				Props_Common_Refresh_RecordCounting_UI( eType );
 			}
 			
-			Go_Lock_Sprite.GetComponent <UISprite>().color = GameCommonStruct.g_ItemBG_Not_Have_Color;
+			Go_Lock_Sprite.GetComponent <UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 			Go_Unlock.SetActive(false);
 			Go_Label.SetActive(false);
 
@@ -2341,7 +2341,7 @@ namespace GameLogic
 					m_vItems_Not_Have_SpriteX[nViewID].SetActive(true);
 					m_vItems_UnLock_Level_LabelX[nViewID].SetActive(false);
 					m_vItems_Lock_SpriteX[nViewID].SetActive(false);
-					m_vItems_1_Full_UISpriteX[nViewID].GetComponent<UISprite>().color = GameCommonStruct.g_ItemBG_Not_Have_Color;
+					m_vItems_1_Full_UISpriteX[nViewID].GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 					break;
 				}
 			}
@@ -2455,22 +2455,22 @@ namespace GameLogic
 			long nCost = 0;
 			// A diamond price of 0 means the item is sold for HIGH currency at buy_HIGH. Any
 			// non-zero buy value is a diamond price.
-			if (0 == ConstPropsData.buy) 
+			if (0 == ConstPropsData.LockCost) 
 			{
 				costType = eGameCostType.HIGH;
-				nCost = ConstPropsData.buy_HIGH;
+				nCost = ConstPropsData.UnlockCost;
 			} 
 			else 
 			{
 				costType = eGameCostType.Diamond;
-				nCost = ConstPropsData.buy;
+				nCost = ConstPropsData.LockCost;
 			}
 			
 			if (eGameRoomPropsType.Nutritional == eType) 
 			{
 				// Owning the nutritional supplement expert item halves the nutrition price using
 				// integer division. Example: 15 becomes 7.
-				if (1 <= (int)c_LoadSave.m_vS_ExpertItems_Value[ (int)eEXPERT_ITEM_TYPE.ET_NUTRITIONAL_SUPPLEMENT ]) 
+				if (1 <= (int)c_LoadSave.m_vS_ExpertItems_Value[ (int)eGameExpert.pesticides_scientist ]) 
 				{
 					nCost /= 2;
 				}

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ExitGames.Client.Photon;
 using GameLogic;
 
 namespace GameLogic
@@ -119,7 +118,7 @@ namespace GameLogic
 			//	new껐음.
 			if( IS_Open_And_Have == true )
 			{
-				if( c_GameLogicData_LoadSave.m_vS_WD_BGM_NewNotify[ Selected_BGM_Num ] == eNewNotify.NotYet )
+				if( c_GameLogicData_LoadSave.m_vS_WD_BGM_NewNotify[ Selected_BGM_Num ] == eNewNotify.Not_Confirm )
 				{
 					c_GameLogicData_LoadSave.m_vS_WD_BGM_NewNotify[ Selected_BGM_Num ] = eNewNotify.Confirm;
 				}
@@ -133,7 +132,7 @@ namespace GameLogic
 
 
 
-			GameConstData_Props cs_Props= GameConstData.Instance.m_Const_lstProps_Music[ Selected_BGM_Num ];
+			GameConstData_Props cs_Props= GameConstData.dul.m_Const_lstProps_Music[ Selected_BGM_Num ];
 
 
 
@@ -158,11 +157,11 @@ namespace GameLogic
 			GameCommonStruct.SetSprite_Music( Selected_BGM_Num, ref m_BGM_Sprite );
 			if( c_GameLogicData_LoadSave.m_vS_WD_BGM_Value[ Selected_BGM_Num ] == eHaveStatus.LOCK )
 			{
-				m_BGM_Sprite.GetComponent<UISprite>().color = GameCommonStruct.unlock_color;
+				m_BGM_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
 			}
 			else
 			{
-				m_BGM_Sprite.GetComponent<UISprite>().color = GameCommonStruct.unlock_color2;
+				m_BGM_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 			}
 			cs_TEMP_STRING = string.Format( "Room_MusicName_{0:D2}",  (int)Selected_BGM_Num );
 			m_BGMName_Label.GetComponent<Custom_UILocalize>().key = cs_TEMP_STRING;
@@ -176,7 +175,7 @@ namespace GameLogic
 			}
 			else
 			{
-				m_FeelUPRate_Label.GetComponent<UILabel>().text = string.Format( "▲{0:F2}%", cs_Props.feeling_up );
+				m_FeelUPRate_Label.GetComponent<UILabel>().text = string.Format( "▲{0:F2}%", cs_Props.Condition );
 			}
 			
 			
@@ -259,7 +258,7 @@ namespace GameLogic
 
 
 
-			GameConstData_Props			cs_Props		= GameConstData.Instance.m_Const_lstProps_Music[ Selected_BGM_Num ];
+			GameConstData_Props			cs_Props		= GameConstData.dul.m_Const_lstProps_Music[ Selected_BGM_Num ];
 
 
 			// The playback position is reset to 0 so the new track starts from the beginning.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ExitGames.Client.Photon;
 using GameLogic;
 
 namespace GameLogic
@@ -122,14 +121,14 @@ namespace GameLogic
 			//	new껐음.
 			if( IS_Open_And_Have == true )
 			{
-				if( c_GameLogicData_LoadSave.m_vS_WD_CHAIR_NewNotify[ Selected_Chair_Num ] == eNewNotify.NotYet )
+				if( c_GameLogicData_LoadSave.m_vS_WD_CHAIR_NewNotify[ Selected_Chair_Num ] == eNewNotify.Not_Confirm )
 				{
 					c_GameLogicData_LoadSave.m_vS_WD_CHAIR_NewNotify[ Selected_Chair_Num ] = eNewNotify.Confirm;
 				}
 			}
 			
 			//	UI
-			GameConstData_Props cs_Props= GameConstData.Instance.m_Const_lstProps_Chair[ Selected_Chair_Num ];
+			GameConstData_Props cs_Props= GameConstData.dul.m_Const_lstProps_Chair[ Selected_Chair_Num ];
 			
 			
 			
@@ -184,20 +183,20 @@ namespace GameLogic
 			
 			
 			//	가격
-			if( cs_Props.buy == 0 && cs_Props.use_heart == 0 )
+			if( cs_Props.LockCost == 0 && cs_Props.UnlockCost == 0 )
 			{
 				GameCommonStruct.SetSprite_COSTTYPE( eGameCostType.HIGH, ref m_Buy_CostType_Sprite );
 				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format( "{0:n0} (FREE)", 0 );	
 			}
-			else if( cs_Props.buy == 0 )
+			else if( cs_Props.LockCost == 0 )
 			{
 				GameCommonStruct.SetSprite_COSTTYPE( eGameCostType.HIGH, ref m_Buy_CostType_Sprite );
-				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}", cs_Props.use_heart );
+				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}", cs_Props.UnlockCost );
 			}
 			else
 			{
 				GameCommonStruct.SetSprite_COSTTYPE( eGameCostType.Diamond, ref m_Buy_CostType_Sprite );
-				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}", cs_Props.buy );	
+				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}", cs_Props.LockCost );	
 			}
 			
 			
@@ -236,20 +235,20 @@ namespace GameLogic
 			GameCommonStruct.SetSprite_Chair( Selected_Chair_Num, ref m_Chair_Sprite );
 			if( c_GameLogicData_LoadSave.m_vS_WD_CHAIR_Value[ Selected_Chair_Num ] == eHaveStatus.LOCK )
 			{
-				m_Chair_Sprite.GetComponent<UISprite>().color		= GameCommonStruct.unlock_color;
+				m_Chair_Sprite.GetComponent<UISprite>().color		= GameCommonStruct.COLOR_LOCK;
 			
 				
 				// Unlock-now is offered only for locked chairs, and only when the player's rank
 				// allows it. The label shows cs_Props.value, not the buy price.
-				if( true == GameCommonStruct.IsPossible_UnlockNow( cs_Props.unlock_now, c_GameLogicData_LoadSave.m_S_Rank ) )
+				if( true == GameCommonStruct.IsPossible_UnlockNow( cs_Props.GradeLimit, c_GameLogicData_LoadSave.m_S_Rank ) )
 				{
 						   m_UnlockNow_Btn.SetActive( true );
-						   m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}", cs_Props.value );
+						   m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format( "{0:n0}", cs_Props.DestoryCost );
 				}
 			}
 			else
 			{
-				m_Chair_Sprite.GetComponent<UISprite>().color		= GameCommonStruct.unlock_color2;
+				m_Chair_Sprite.GetComponent<UISprite>().color		= GameCommonStruct.COLOR_UNLOCK;
 			}
 			
 			cs_TEMP_STRING = string.Format( "Room_ChairName_{0:D2}",  (int)Selected_Chair_Num );
@@ -265,8 +264,8 @@ namespace GameLogic
 			}
 			else
 			{
-				m_FeelUPRate_Label.GetComponent<UILabel>().text 		= string.Format( "▲{0:F2}%", cs_Props.feeling_up );
-				m_ConfortableUPRate_Label.GetComponent<UILabel>().text 	= string.Format( "{0}%", cs_Props.comfortable_up );
+				m_FeelUPRate_Label.GetComponent<UILabel>().text 		= string.Format( "▲{0:F2}%", cs_Props.Condition );
+				m_ConfortableUPRate_Label.GetComponent<UILabel>().text 	= string.Format( "{0}%", cs_Props.PS_Wee_Yield );
 			}
 		}
 
@@ -336,7 +335,7 @@ namespace GameLogic
 			if( 0 > l_SelectedSlotID ) return;
 
 
-			GameConstData_Props cs_Props= GameConstData.Instance.m_Const_lstProps_Chair[ Selected_Chair_Num ];
+			GameConstData_Props cs_Props= GameConstData.dul.m_Const_lstProps_Chair[ Selected_Chair_Num ];
 
 
 

@@ -123,7 +123,7 @@ public class X_Window_Room_Inventory_Common_Client_Info : MonoBehaviour
 		// Only unlocked customers clear their "new" badge. A locked customer keeps its notify
 		// state, so it can still show as new once unlocked.
 		if(b_unlock){
-			if(eNewNotify.NewComing == mGAMEDATA.m_vS_WD_Client_NewNotify[mi_Focus_CLIENT_ABS]){
+			if(eNewNotify.Not_Confirm == mGAMEDATA.m_vS_WD_Client_NewNotify[mi_Focus_CLIENT_ABS]){
 				mX_Window_Common.m_vItems_NewX[ai_focus_item].SetActive(false);
 				m_Info_New.SetActive(false);
 			}
@@ -166,10 +166,10 @@ public class X_Window_Room_Inventory_Common_Client_Info : MonoBehaviour
 		// Draws the countdown at once, so it does not wait up to a second for Update.
 		RefreshUI_ClientTimeLeft();
 		 
-		GameConstData_Client l_Client = GameConstData.Ins.m_Const_lstClients[mi_Focus_CLIENT_ABS];
-		GameCommonStruct.SetSprite_WeedType(l_Client.m_WeedType, ref m_Favor_Type_Sprite);
-		GameCommonStruct.SetSprite_WeedBuff(l_Client.m_WeedBuff, ref m_Favor_Buff_Sprite);
-		GameCommonStruct.SetSprite_WeedFlavor(l_Client.m_WeedFlavor, ref m_Favor_Flavor_Sprite);
+		GameConstData_Client l_Client = GameConstData.dul.m_Const_lstClients[mi_Focus_CLIENT_ABS];
+		GameCommonStruct.SetSprite_WeedType(l_Client.m_eTypeWeed, ref m_Favor_Type_Sprite);
+		GameCommonStruct.SetSprite_WeedBuff(l_Client.m_eUseEffect, ref m_Favor_Buff_Sprite);
+		GameCommonStruct.SetSprite_WeedFlavor(l_Client.m_eTaste, ref m_Favor_Flavor_Sprite);
 		 
 		int li_clientid = (int)mGAMEDATA.m_vS_WD_Client_FriendShipLv_0_19[mi_Focus_CLIENT_ABS];
 		// At level 20 the bar is full and no rank threshold is read. Other levels index
@@ -179,7 +179,7 @@ public class X_Window_Room_Inventory_Common_Client_Info : MonoBehaviour
 			m_Info_FriendShip_Value_Label.GetComponent<UILabel>().text = string.Format("MAX");
 		} else {
 			long ll_friendship_exp = mGAMEDATA.m_vS_WD_Client_FriendShipExp_Current[mi_Focus_CLIENT_ABS];
-			long ll_friendship_exp_max = GameConstData.Ins.m_Const_lstRank[li_clientid].usExp;
+			long ll_friendship_exp_max = (long)GameConstData.dul.m_Const_lstRank[li_clientid].Bonus_BaseUnlock_Room_Exact;
 			// Fraction of the current rank's experience. Example: 30/120 gives 0.25. Excess
 			// experience clamps the bar at 1 and shows MAX.
 			float lf_bar_val = (float)ll_friendship_exp / (float)ll_friendship_exp_max;
@@ -213,15 +213,15 @@ public class X_Window_Room_Inventory_Common_Client_Info : MonoBehaviour
 		 
 		GameCommonStruct.SetSprite_Client(mi_Focus_CLIENT_ABS, ref m_Info_Face_Sprite);
 		if(-1 >= (int)mGAMEDATA.m_vS_WD_Client_Value[mi_Focus_CLIENT_ABS]){
-			m_Info_Face_Sprite.GetComponent<UISprite>().SpriteName = GameCommonStruct.gs_PROPS____________Lock;
+			m_Info_Face_Sprite.GetComponent<UISprite>().spriteName = GameCommonStruct.gs_PROPS____________Lock;
 		} else {
-			m_Info_Face_Sprite.GetComponent<UISprite>().SpriteName = GameCommonStruct.gs_PROPS____________Full;
+			m_Info_Face_Sprite.GetComponent<UISprite>().spriteName = GameCommonStruct.gs_PROPS____________Full;
 		}
 		 
 		// Region IDs 0 and 255 hide the flag sprite.
-		if((0 != l_Client.m_RegionID) && (255 != l_Client.m_RegionID)){
+		if((0 != l_Client.m_bIllustration) && (255 != l_Client.m_bIllustration)){
 			m_Info_Flag_Sprite.SetActive(true);
-			RegionDataSingleton.GetFlagInfo_From_RegionID(ref RegionDataSingleton.m_strArray_RegionID, l_Client.m_RegionID);
+			RegionDataSingleton.GetFlagInfo_From_RegionID(ref RegionDataSingleton.m_strArray_RegionID, l_Client.m_bIllustration);
 			m_Info_Flag_Sprite.GetComponent<UISprite>().spriteName = RegionDataSingleton.m_strArray_RegionID[0];
 		} else {
 			m_Info_Flag_Sprite.SetActive(false);
@@ -236,11 +236,11 @@ public class X_Window_Room_Inventory_Common_Client_Info : MonoBehaviour
 		 
 		// Resets the shared builder before the description text is assembled.
 		m_strBuilder.Length = 0;
-		ms_LocalizeKey = string.Format("ClientJob_{0:D2}", (int)l_Client.m_ClientJob);
+		ms_LocalizeKey = string.Format("ClientJob_{0:D2}", (int)l_Client.m_eWork);
 		m_Info_Desc_Label.GetComponent<Custom_UILocalize>().key = ms_LocalizeKey;
 		m_Info_Desc_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref ms_LocalizeKey);
 		m_strBuilder.Append(ms_LocalizeKey);	m_strBuilder.Append("\n");
-		ms_LocalizeKey = string.Format("Client_Disease_{0:D2}", (int)l_Client.m_Disease);
+		ms_LocalizeKey = string.Format("Client_Disease_{0:D2}", (int)l_Client.m_eUsePurposeType);
 		m_Info_Desc_Label.GetComponent<Custom_UILocalize>().key = ms_LocalizeKey;
 		m_Info_Desc_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref ms_LocalizeKey);
 		m_Info_Desc_Label.GetComponent<UILabel>().text = m_strBuilder.ToString();
@@ -281,26 +281,26 @@ public class X_Window_Room_Inventory_Common_Client_Info : MonoBehaviour
 		int li_item_cnt = 0;
 		bool lb_found_new = false;
 		for(int i=0; i<58; i++){
-			GameConstData_Client l_Client = GameConstData.Ins.m_Const_lstClients[i];
+			GameConstData_Client l_Client = GameConstData.dul.m_Const_lstClients[i];
 			// Every customer gets a slot in index order, so slot i maps to customer i.
 			mX_Window_Common.Item_Show(li_item_cnt);
 			mX_Window_Common.m_vItemIndexX[li_item_cnt] = i;
-			lb_found_new = (eNewNotify.NewComing == mGAMEDATA.m_vS_WD_Client_NewNotify[i]);
+			lb_found_new = (eNewNotify.Not_Confirm == mGAMEDATA.m_vS_WD_Client_NewNotify[i]);
 			 
 			// A locked customer becomes NotHave once the player's rank reaches its unlock rank.
 			// This check runs every time the list is rebuilt.
-			if(eHaveStatus.LOCK == mGAMEDATA.m_vS_WD_Client_Value[i] && mGAMEDATA.m_S_Rank >= l_Client.i_UnlockRank){
+			if(eHaveStatus.LOCK == mGAMEDATA.m_vS_WD_Client_Value[i] && mGAMEDATA.m_S_Rank >= l_Client.m_bActiveClient){
 				mGAMEDATA.m_vS_WD_Client_Value[i] = eHaveStatus.NotHave;
 			}
 			 
 			if(eHaveStatus.LOCK == mGAMEDATA.m_vS_WD_Client_Value[i]){
-				mX_Window_Common.m_vItems_1_Full_UISpriteX[li_item_cnt].GetComponent<UISprite>().SpriteName = GameCommonStruct.gs_PROPS____________Lock;
+				mX_Window_Common.m_vItems_1_Full_UISpriteX[li_item_cnt].GetComponent<UISprite>().spriteName = GameCommonStruct.gs_PROPS____________Lock;
 				mX_Window_Common.m_vItems_Lock_SpriteX[li_item_cnt].SetActive(true);
 				mX_Window_Common.m_vItems_UnLock_Level_LabelX[li_item_cnt].SetActive(false);
 				// Locked customers never show the new badge.
 				lb_found_new = false;
 			} else {
-				mX_Window_Common.m_vItems_1_Full_UISpriteX[li_item_cnt].GetComponent<UISprite>().SpriteName = GameCommonStruct.gs_PROPS____________Full;
+				mX_Window_Common.m_vItems_1_Full_UISpriteX[li_item_cnt].GetComponent<UISprite>().spriteName = GameCommonStruct.gs_PROPS____________Full;
 				mX_Window_Common.m_vItems_Lock_SpriteX[li_item_cnt].SetActive(false);
 				mX_Window_Common.m_vItems_UnLock_Level_LabelX[li_item_cnt].SetActive(false);
 			}

@@ -97,13 +97,13 @@ public class X_Window_Room_Inventory_Common_Door_Info : MonoBehaviour
 		 
 		// Opening an unlocked door's details marks it as seen.
 		if(lb_unlock){
-			if((int)mGAMEDATA.m_vS_WD_DOOR_NewNotify[mi_Focus_DOOR_ID_0_9___ABS] == (int)eNewNotify.NewComing){
+			if((int)mGAMEDATA.m_vS_WD_DOOR_NewNotify[mi_Focus_DOOR_ID_0_9___ABS] == (int)eNewNotify.Not_Confirm){
 				mGAMEDATA.m_vS_WD_DOOR_NewNotify[mi_Focus_DOOR_ID_0_9___ABS] = eNewNotify.Confirm;
 			}
 		} else {
 		}
 		 
-		GameConstData_Props li_Door = GameConstData.Ins.m_Const_lstProps_Door[mi_Focus_DOOR_ID_0_9___ABS];
+		GameConstData_Props li_Door = GameConstData.dul.m_Const_lstProps_Door[mi_Focus_DOOR_ID_0_9___ABS];
 		m_Buy_Lock_Icon_Sprite.SetActive(true);
 		m_Buy_Lock_Full_Label.SetActive(false);
 		// HaveNum counts spare stock only. The door fitted at the entrance is not counted, so one
@@ -119,15 +119,15 @@ public class X_Window_Room_Inventory_Common_Door_Info : MonoBehaviour
 			ref m_Stock_Num_Label,
 			ref m_Buy_Btn, ref m_Buy_Lock, ref m_Buy_Lock_Full_Label, ref m_Buy_Lock_Icon_Sprite);
 		// Cash takes priority over HIGH. A door with neither cost is shown as free in HIGH.
-		if(0 == li_Door.m_uwCash && 0 == li_Door.m_uwHigh){
+		if(0 == li_Door.LockCost && 0 == li_Door.UnlockCost){
 			GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
 			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("0 (FREE)");
-		} else if(0 == li_Door.m_uwCash){
+		} else if(0 == li_Door.LockCost){
 			GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
-			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", li_Door.m_uwHigh);
+			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", li_Door.UnlockCost);
 		} else {
 			GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref m_Buy_CostType_Sprite);
-			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", li_Door.m_uwCash);
+			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", li_Door.LockCost);
 		}
 		// Fit is offered only in door operation mode, only with spare stock, and never for the
 		// door already fitted.
@@ -146,14 +146,14 @@ public class X_Window_Room_Inventory_Common_Door_Info : MonoBehaviour
 		m_UnlockNow_Btn.SetActive(false);
 		GameCommonStruct.SetSprite_Door(mi_Focus_DOOR_ID_0_9___ABS, ref m_Door_Sprite);
 		if(eHaveStatus.LOCK == mGAMEDATA.m_vS_WD_DOOR_Value[mi_Focus_DOOR_ID_0_9___ABS]){
-			m_Door_Sprite.GetComponent<UISprite>().SpriteName = GameCommonStruct.gs_PROPS____________Lock;
+			m_Door_Sprite.GetComponent<UISprite>().spriteName = GameCommonStruct.gs_PROPS____________Lock;
 			// Unlock-now depends on the unlock cost and the player's rank.
-			if(true == GameCommonStruct.IsPossible_UnlockNow(li_Door.m_wUnlockNowCostCASH, mGAMEDATA.m_S_Rank)){
+			if(true == GameCommonStruct.IsPossible_UnlockNow(li_Door.GradeLimit, mGAMEDATA.m_S_Rank)){
 				m_UnlockNow_Btn.SetActive(true);
-				m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", li_Door.m_UnlockNowNowCash);
+				m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", li_Door.DestoryCost);
 			}
 		} else {
-			m_Door_Sprite.GetComponent<UISprite>().SpriteName = GameCommonStruct.gs_PROPS____________Full;
+			m_Door_Sprite.GetComponent<UISprite>().spriteName = GameCommonStruct.gs_PROPS____________Full;
 		}
 		 
 		// Name key uses the door index, for example "Room_DoorName_03".
@@ -167,8 +167,8 @@ public class X_Window_Room_Inventory_Common_Door_Info : MonoBehaviour
 			m_PeopleVisitUPRate_Label.GetComponent<UILabel>().text = string.Format("▲?%");
 			m_PeopleSlotNum_Label    .GetComponent<UILabel>().text = string.Format("?");
 		} else {
-			m_PeopleVisitUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", li_Door.m_PeopleVisitUPRate);
-			m_PeopleSlotNum_Label    .GetComponent<UILabel>().text = string.Format("{0}", li_Door.m_PeopleSlotNum);
+			m_PeopleVisitUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", li_Door.Condition);
+			m_PeopleSlotNum_Label    .GetComponent<UILabel>().text = string.Format("{0}", li_Door.EL_Volume);
 		}
 	}
 	 
@@ -210,21 +210,21 @@ public class X_Window_Room_Inventory_Common_Door_Info : MonoBehaviour
 		if(0 >= mGAMEDATA.m_vS_WD_DOOR_HaveNum[mi_Focus_DOOR_ID_0_9___ABS]){
 			return;
 		}
-		GameConstData_Props l_Door = GameConstData.Ins.m_Const_lstProps_Door[mi_Focus_DOOR_ID_0_9___ABS];
+		GameConstData_Props l_Door = GameConstData.dul.m_Const_lstProps_Door[mi_Focus_DOOR_ID_0_9___ABS];
 		 
 		// Puts the previously fitted door back into stock, if a door was fitted.
 		if(0 <= mGAMEDATA.m_S_WD_ALLOC___ENTRANCE_DoorID){
 			mGAMEDATA.m_vS_WD_DOOR_HaveNum[mGAMEDATA.m_S_WD_ALLOC___ENTRANCE_DoorID] ++;
 		}
 		mGAMEDATA.m_S_WD_ALLOC___ENTRANCE_DoorID       = (sbyte)mi_Focus_DOOR_ID_0_9___ABS;
-		mGAMEDATA.m_S_WD_ALLOC___ENTRANCE_DOOR_SLOT_NUM = l_Door.m_PeopleSlotNum;
+		mGAMEDATA.m_S_WD_ALLOC___ENTRANCE_DOOR_SLOT_NUM = l_Door.EL_Volume;
 		if(0 < mGAMEDATA.m_vS_WD_DOOR_HaveNum[mi_Focus_DOOR_ID_0_9___ABS]){
 			mGAMEDATA.m_vS_WD_DOOR_HaveNum[mi_Focus_DOOR_ID_0_9___ABS] --;
 		}
 		 
 		// Customers in entrance slots at or above the new door's slot count, up to slot 6, are
 		// sent out. Example: a door with 4 slots empties slots 4 and 5.
-		for(int i=l_Door.m_PeopleSlotNum; i<6; i++){
+		for(int i=l_Door.EL_Volume; i<6; i++){
 			if(0 <= mGAMEDATA.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[i]){
 				mX_Window_Common.c_Room_Lobby.Do_Exit_Client(mGAMEDATA.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[i]);
 			}

@@ -117,7 +117,7 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 		{
 			// Viewing the item marks its New as seen. The marker is shown this time and hidden on
 			// the next focus.
-			if (c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_NewNotify[c_Focus_ItemIndexX] == eNewNotify.None)
+			if (c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_NewNotify[c_Focus_ItemIndexX] == eNewNotify.Not_Confirm)
 			{
 				c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_NewNotify[c_Focus_ItemIndexX] = eNewNotify.Confirm;
 			}
@@ -154,20 +154,20 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 
 		// With no Diamond price the cost is shown in HIGH. With both prices at zero it is shown as
 		// free.
-		if (Props.buy == 0 && Props.buyHigh == 0)
+		if (Props.LockCost == 0 && Props.UnlockCost == 0)
 		{
 			GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
 			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("0 (" + "" + "FREE" + ")");
 		}
-		else if (Props.buy == 0)
+		else if (Props.LockCost == 0)
 		{
 			GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
-			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", Props.buyHigh );
+			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", Props.UnlockCost );
 		}
 		else
 		{
 			GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref m_Buy_CostType_Sprite);
-			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", Props.buy );
+			m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", Props.LockCost );
 		}
 
 		if (c_GameLogicData.m_Room_Operation_Type == eGameRoom_Operation.Fan_Select)
@@ -193,7 +193,7 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 			m_Select_Btn.SetActive(false);
 		}
 
-		if (c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[c_Focus_ItemIndexX] >= (int)Props.durability)
+		if (c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[c_Focus_ItemIndexX] >= (int)Props.ST_Volume)
 		{
 			m_Select_Btn.SetActive(false);		// 수명이 없으면 장착 못하도록
 		}
@@ -206,19 +206,19 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 
 		if (c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_Value[c_Focus_ItemIndexX] == eHaveStatus.LOCK)
 		{
-			m_Fan_Sprite.GetComponent<UISprite>().color				= GameCommonStruct.cg_ColorLock;
-			m_FanAnimation_Sprite.GetComponent<UISprite>().color	= GameCommonStruct.cg_ColorLock;
+			m_Fan_Sprite.GetComponent<UISprite>().color				= GameCommonStruct.COLOR_LOCK;
+			m_FanAnimation_Sprite.GetComponent<UISprite>().color	= GameCommonStruct.COLOR_LOCK;
 
-			if ( GameCommonStruct.IsPossible_UnlockNow ( Props.unlock, c_GameLogicData.m_S_Rank ) )
+			if ( GameCommonStruct.IsPossible_UnlockNow ( Props.GradeLimit, c_GameLogicData.m_S_Rank ) )
 			{
 				m_UnlockNow_Btn.SetActive(true);
-				m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", Props.unlockValue);
+				m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", Props.DestoryCost);
 			}
 		}
 		else
 		{
-			m_Fan_Sprite.GetComponent<UISprite>().color				= GameCommonStruct.cg_ColorUnLock;
-			m_FanAnimation_Sprite.GetComponent<UISprite>().color	= GameCommonStruct.cg_ColorUnLock;
+			m_Fan_Sprite.GetComponent<UISprite>().color				= GameCommonStruct.COLOR_UNLOCK;
+			m_FanAnimation_Sprite.GetComponent<UISprite>().color	= GameCommonStruct.COLOR_UNLOCK;
 		}
 
 		//171121
@@ -235,8 +235,8 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 		}
 		else
 		{
-			m_QualityUPRate_Label.GetComponent<UILabel>().text					= string.Format("▲{0:F2}%", Props.durabilityHeart_Quality);
-			m_ReduceCultivationTimeValue_Label.GetComponent<UILabel>().text		= string.Format("{0}%", Props.time );
+			m_QualityUPRate_Label.GetComponent<UILabel>().text					= string.Format("▲{0:F2}%", Props.Condition);
+			m_ReduceCultivationTimeValue_Label.GetComponent<UILabel>().text		= string.Format("{0}%", Props.PS_Wee_Yield );
 		}
 
 
@@ -268,14 +268,14 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 		//	구매 비용을 줄인다.
 		//	남은 시간이 많을수록 가격은 저렴해진다. (최대 1/5)
 
-		int				MaxDurability_Value				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].durability;
+		int				MaxDurability_Value				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].ST_Volume;
 		// Remaining life as a percent of durability. Example: durability 1000 and 250 seconds used
 		// gives (1000 - 250) / 1000 * 100 = 75. The label and price below both depend on it.
 		float			HaveDurability_PercentageValue	= ((float)(MaxDurability_Value - c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[FocusItemIndexX]) / (float)MaxDurability_Value) * 100.0f;		// HaveDurability Percentage
 
 		// Initialize
-		long			Repair_Diamond			= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].buy;
-		long			Repair_HIGH				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].buyHigh;
+		long			Repair_Diamond			= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].LockCost;
+		long			Repair_HIGH				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].UnlockCost;
 
 		// Once used time reaches durability the percent would be zero or negative, so the label
 		// shows a fixed 0.0% and the full buy price is kept without any discount.
@@ -373,15 +373,15 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 		//	만약 사용 시간이 많이 남아있다면
 		//	구매 비용을 줄인다.
 		//	남은 시간이 많을수록 가격은 저렴해진다. (최대 1/5)
-		int				MaxDurability_Value				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].durability;
+		int				MaxDurability_Value				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].ST_Volume;
 		// Same percent as in Refresh_RepairBtn, but there is no clamp here. A fan used past its
 		// durability gets a negative percent, which pushes the factor above 1 and the charge above
 		// the buy price, while the panel displays the plain buy price.
 		float			HaveDurability_PercentageValue	= ((float)(MaxDurability_Value - c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[FocusItemIndexX]) / (float)MaxDurability_Value) * 100.0f;		// HaveDurability Percentage
 
 		// Initialize
-		long			Repair_Diamond			= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].buy;
-		long			Repair_HIGH				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].buyHigh;
+		long			Repair_Diamond			= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].LockCost;
+		long			Repair_HIGH				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].UnlockCost;
 
 		// CalculateRepair
 		if (Repair_Diamond > 0)
@@ -470,7 +470,7 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 		// Rotation
 		if (-1 < (int)c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_Value[c_Focus_ItemIndexX])
 		{
-			m_FanAnimation_Sprite.GetComponent<UISprite>().color	= GameCommonStruct.cg_ColorUnLock;
+			m_FanAnimation_Sprite.GetComponent<UISprite>().color	= GameCommonStruct.COLOR_UNLOCK;
 		}
 
 		//-----------------------------------

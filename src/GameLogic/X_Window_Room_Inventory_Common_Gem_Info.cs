@@ -67,7 +67,7 @@ namespace GameLogic
             // "not seen" to "not owned", which makes them count as new in the loop below.
             for (int i = 0; i < 0x24; i++)
             {
-                if (this.m_LoadSave.m_S_Rank >= GameConstData.dul.m_Const_lstCEOItems[i].ࣉ)
+                if (this.m_LoadSave.m_S_Rank >= GameConstData.dul.m_Const_lstCEOItems[i].m_bEnabled)
                 {
                     if (this.m_LoadSave.m_vS_CEOItems_Value[i] == eHaveStatus.NotHave_NotSee)
                     {
@@ -80,7 +80,7 @@ namespace GameLogic
             {
                 // An item counts as new only if it has been seen, its notice was not yet handled,
                 // and it is not locked.
-                if (((this.m_LoadSave.m_vS_CEOItems_Value[j] != eHaveStatus.NotHave_NotSee) && (this.m_LoadSave.m_vS_CEOItems_NewNotify[j] == eNewNotify.Not_Process)) && (this.m_LoadSave.m_vS_CEOItems_Value[j] != eHaveStatus.LOCK))
+                if (((this.m_LoadSave.m_vS_CEOItems_Value[j] != eHaveStatus.NotHave_NotSee) && (this.m_LoadSave.m_vS_CEOItems_NewNotify[j] == eNewNotify.Not_Confirm)) && (this.m_LoadSave.m_vS_CEOItems_Value[j] != eHaveStatus.LOCK))
                 {
                     return true;
                 }
@@ -355,7 +355,7 @@ namespace GameLogic
             // the notice unprocessed, so it can still show once they are unlocked.
             if (visible)
             {
-                if (this.m_LoadSave.m_vS_WD_JEWEL_NewNotify[this.m_JewelIndex] == eNewNotify.Not_Process)
+                if (this.m_LoadSave.m_vS_WD_JEWEL_NewNotify[this.m_JewelIndex] == eNewNotify.Not_Confirm)
                 {
                     this.m_LoadSave.m_vS_WD_JEWEL_NewNotify[this.m_JewelIndex] = eNewNotify.Confirm;
                 }
@@ -386,20 +386,20 @@ namespace GameLogic
             }
             // When both prices are zero, the label reads "0 (FREE)" with the HIGH cost icon. A
             // nonzero buy price always takes priority and is shown as Diamond.
-            if ((props.buy == 0L) && (props.ࢴ == 0L))
+            if ((props.LockCost == 0L) && (props.UnlockCost == 0L))
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref this.m_Buy_CostType_Sprite);
                 this.m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("0 (FREE)", new object[0]);
             }
-            else if (props.buy == 0L)
+            else if (props.LockCost == 0L)
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref this.m_Buy_CostType_Sprite);
-                this.m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", props.ࢴ);
+                this.m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", props.UnlockCost);
             }
             else
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref this.m_Buy_CostType_Sprite);
-                this.m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", props.buy);
+                this.m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", props.LockCost);
             }
             // Select is offered only while the room is picking a gem for a slot, and only if at
             // least one is in stock.
@@ -421,16 +421,16 @@ namespace GameLogic
             GameCommonStruct.SetSprite_Jewel(this.m_JewelIndex, ref this.m_Gem_Sprite);
             if (this.m_LoadSave.m_vS_WD_JEWEL_Value[this.m_JewelIndex] == eHaveStatus.LOCK)
             {
-                this.m_Gem_Sprite.GetComponent<UISprite>().color = GameCommonStruct.cgf;
-                if (GameCommonStruct.IsPossible_UnlockNow(props.bux, this.m_LoadSave.m_S_Rank))
+                this.m_Gem_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
+                if (GameCommonStruct.IsPossible_UnlockNow(props.GradeLimit, this.m_LoadSave.m_S_Rank))
                 {
                     this.m_UnlockNow_Btn.SetActive(true);
-                    this.m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", props.ࢇ);
+                    this.m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", props.DestoryCost);
                 }
             }
             else
             {
-                this.m_Gem_Sprite.GetComponent<UISprite>().color = GameCommonStruct.cgg;
+                this.m_Gem_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
             }
             // The localization key is built from the gem ID padded to two digits; for example, gem
             // 7 gives "Room_JewelName_07".
@@ -445,7 +445,7 @@ namespace GameLogic
             }
             else
             {
-                this.m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", props.bvd);
+                this.m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", props.Condition);
             }
             if (this.m_ShowSimpleInfo)
             {
@@ -467,18 +467,18 @@ namespace GameLogic
             // The simple view shows the sum of all twelve stat boosts. For example, boosts of 3
             // and 5 with the rest at zero show "+8".
             int num3 = 0;
-            num3 += props.ࢀ;
-            num3 += props.bvf;
-            num3 += props.bvg;
-            num3 += props.ࢉ;
-            num3 += props.bvh;
-            num3 += props.ࡘ;
-            num3 += props.bvi;
-            num3 += props.bvj;
-            num3 += props.ࡾ;
-            num3 += props.bvk;
-            num3 += props.bvl;
-            num3 += props.ࢫ;
+            num3 += props.Master_Lv_0;
+            num3 += props.Master_Lv_1;
+            num3 += props.Master_Lv_2;
+            num3 += props.Master_Lv_3;
+            num3 += props.Master_Lv_4;
+            num3 += props.Master_Lv_5;
+            num3 += props.Master_Lv_6;
+            num3 += props.Master_Lv_7;
+            num3 += props.Master_Lv_8;
+            num3 += props.Master_Lv_9;
+            num3 += props.Type;
+            num3 += props.Master_Lv_Choose;
             // When every boost is zero, both stat panels are hidden and the labels keep their
             // earlier text.
             if (0 == num3)
@@ -491,101 +491,101 @@ namespace GameLogic
                 this.m_BuffInfo_Simple_Label.GetComponent<UILabel>().text = string.Format("+{0}", num3);
                 // A zero boost leaves its detail label blank, so only the stats the gem raises are
                 // listed.
-                if (props.ࢀ == 0)
+                if (props.Master_Lv_0 == 0)
                 {
                     this.m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.ࢀ);
+                    this.m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_0);
                 }
-                if (props.bvf == 0)
+                if (props.Master_Lv_1 == 0)
                 {
                     this.m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.bvf);
+                    this.m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_1);
                 }
-                if (props.bvg == 0)
+                if (props.Master_Lv_2 == 0)
                 {
                     this.m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.bvg);
+                    this.m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_2);
                 }
-                if (props.ࢉ == 0)
+                if (props.Master_Lv_3 == 0)
                 {
                     this.m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.ࢉ);
+                    this.m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_3);
                 }
-                if (props.bvh == 0)
+                if (props.Master_Lv_4 == 0)
                 {
                     this.m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.bvh);
+                    this.m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_4);
                 }
-                if (props.ࡘ == 0)
+                if (props.Master_Lv_5 == 0)
                 {
                     this.m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.ࡘ);
+                    this.m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_5);
                 }
-                if (props.bvi == 0)
+                if (props.Master_Lv_6 == 0)
                 {
                     this.m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.bvi);
+                    this.m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_6);
                 }
-                if (props.bvj == 0)
+                if (props.Master_Lv_7 == 0)
                 {
                     this.m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.bvj);
+                    this.m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_7);
                 }
-                if (props.ࡾ == 0)
+                if (props.Master_Lv_8 == 0)
                 {
                     this.m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.ࡾ);
+                    this.m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_8);
                 }
-                if (props.bvk == 0)
+                if (props.Master_Lv_9 == 0)
                 {
                     this.m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.bvk);
+                    this.m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_9);
                 }
-                if (props.bvl == 0)
+                if (props.Type == 0)
                 {
                     this.m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.bvl);
+                    this.m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Type);
                 }
-                if (props.ࢫ == 0)
+                if (props.Master_Lv_Choose == 0)
                 {
                     this.m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    this.m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.ࢫ);
+                    this.m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Format("+{0}", props.Master_Lv_Choose);
                 }
             }
             // The craft button is refreshed last because it reads the Unlock Now state set above.

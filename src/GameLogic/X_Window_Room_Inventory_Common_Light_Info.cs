@@ -168,7 +168,7 @@ namespace GameLogic
             }
 
 
-            GameConstData_Props constData = GameConstData.Instance.m_Const_lstProps_Light[m_vOld_DataIndex];
+            GameConstData_Props constData = GameConstData.dul.m_Const_lstProps_Light[m_vOld_DataIndex];
 
 
             m_Buy_Lock_Icon_Sprite.SetActive(true);
@@ -192,20 +192,20 @@ namespace GameLogic
             // If both buy and sell are 0, the light is shown as free. If only buy is 0, the sell
             // value is shown with the HIGH cost icon. Any other light is priced by buy, in
             // Diamond.
-            if (0 == constData.buy && 0 == constData.sell)
+            if (0 == constData.LockCost && 0 == constData.UnlockCost)
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
                 m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("0 (FREE)");
             }
-            else if (0 == constData.buy)
+            else if (0 == constData.LockCost)
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
-                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", constData.sell);
+                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", constData.UnlockCost);
             }
             else
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref m_Buy_CostType_Sprite);
-                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", constData.buy);
+                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", constData.LockCost);
             }
 
 
@@ -246,17 +246,17 @@ namespace GameLogic
             {
                 // A locked light is drawn with the half green tint. An unlocked light goes back to
                 // the normal color.
-                m_Light_Sprite.GetComponent<UISprite>().color = GameCommonStruct.color_GreenHalf;
+                m_Light_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
 
-                if (GameCommonStruct.IsPossible_UnlockNow(constData.bux, m_pGameData_LoadSave.m_S_Rank))
+                if (GameCommonStruct.IsPossible_UnlockNow(constData.GradeLimit, m_pGameData_LoadSave.m_S_Rank))
                 {
                     m_UnlockNow_Btn.SetActive(true);
-                    m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", constData.bux_price);
+                    m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", constData.DestoryCost);
                 }
             }
             else
             {
-                m_Light_Sprite.GetComponent<UISprite>().color = GameCommonStruct.color_NormalDefault;
+                m_Light_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
             }
 
 
@@ -279,8 +279,8 @@ namespace GameLogic
             else
             {
                 // For example, chance 1.5 shows as "▲1.50%", and time 1200 shows as "1,200%".
-                m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", constData.chance);
-                m_ReduceCultivationTimeValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}%", constData.time);
+                m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", constData.Condition);
+                m_ReduceCultivationTimeValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}%", constData.PS_Wee_Yield);
             }
 
 
@@ -309,18 +309,18 @@ namespace GameLogic
             // The simple panel shows the sum of all twelve stats. For example, Food 2 and Hand 3
             // with the rest at 0 show "+5".
             int nSum = 0;
-            nSum += constData.Food;
-            nSum += constData.Leg;
-            nSum += constData.Body;
-            nSum += constData.Helmet;
-            nSum += constData.Hand;
-            nSum += constData.Weapon;
-            nSum += constData.Earrings_1;
-            nSum += constData.Earrings_2;
-            nSum += constData.Ring_1;
-            nSum += constData.Ring_2;
-            nSum += constData.Buff;
-            nSum += constData.TP;
+            nSum += constData.Master_Lv_0;
+            nSum += constData.Master_Lv_1;
+            nSum += constData.Master_Lv_2;
+            nSum += constData.Master_Lv_3;
+            nSum += constData.Master_Lv_4;
+            nSum += constData.Master_Lv_5;
+            nSum += constData.Master_Lv_6;
+            nSum += constData.Master_Lv_7;
+            nSum += constData.Master_Lv_8;
+            nSum += constData.Master_Lv_9;
+            nSum += constData.Type;
+            nSum += constData.Master_Lv_Choose;
             // A light with no stat bonuses shows neither buff panel.
             if (0 == nSum)
             {
@@ -334,112 +334,112 @@ namespace GameLogic
 
                 // Each detail label stays blank when its stat is 0, so only the stats the light
                 // actually raises appear.
-                if (0 == constData.Food)
+                if (0 == constData.Master_Lv_0)
                 {
                     m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Food);
+                    m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_0);
                 }
 
-                if (0 == constData.Leg)
+                if (0 == constData.Master_Lv_1)
                 {
                     m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Leg);
+                    m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_1);
                 }
 
-                if (0 == constData.Body)
+                if (0 == constData.Master_Lv_2)
                 {
                     m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Body);
+                    m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_2);
                 }
 
-                if (0 == constData.Helmet)
+                if (0 == constData.Master_Lv_3)
                 {
                     m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Helmet);
+                    m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_3);
                 }
 
-                if (0 == constData.Hand)
+                if (0 == constData.Master_Lv_4)
                 {
                     m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Hand);
+                    m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_4);
                 }
 
-                if (0 == constData.Weapon)
+                if (0 == constData.Master_Lv_5)
                 {
                     m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Weapon);
+                    m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_5);
                 }
 
-                if (0 == constData.Earrings_1)
+                if (0 == constData.Master_Lv_6)
                 {
                     m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Earrings_1);
+                    m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_6);
                 }
 
-                if (0 == constData.Earrings_2)
+                if (0 == constData.Master_Lv_7)
                 {
                     m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Earrings_2);
+                    m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_7);
                 }
 
-                if (0 == constData.Ring_1)
+                if (0 == constData.Master_Lv_8)
                 {
                     m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Ring_1);
+                    m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_8);
                 }
 
-                if (0 == constData.Ring_2)
+                if (0 == constData.Master_Lv_9)
                 {
                     m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Ring_2);
+                    m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_9);
                 }
 
-                if (0 == constData.Buff)
+                if (0 == constData.Type)
                 {
                     m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Buff);
+                    m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Type);
                 }
 
-                if (0 == constData.TP)
+                if (0 == constData.Master_Lv_Choose)
                 {
                     m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Empty;
                 }
                 else
                 {
-                    m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.TP);
+                    m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Format("+{0}", constData.Master_Lv_Choose);
                 }
             }
         }
@@ -527,7 +527,7 @@ namespace GameLogic
 
 
 
-            GameConstData_Props dataConst = GameConstData.Instance.m_Const_lstProps_Light[m_vOld_DataIndex];
+            GameConstData_Props dataConst = GameConstData.dul.m_Const_lstProps_Light[m_vOld_DataIndex];
 
 
             // The slot takes the new light with its use time reset to zero. Because of this,

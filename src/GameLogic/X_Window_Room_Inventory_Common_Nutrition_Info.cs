@@ -154,14 +154,14 @@ namespace GameLogic
             if (_X.True(isUnlocked))
             {// 컨펌시킴
                 // Only None becomes Confirm. Any other state is left as it is.
-                if (eNewNotify.None == m_MyData_LoadSave.m_vS_WD_NUTRITIONAL_SUPPLEMENT_NewNotify[m_FocusItemIndexX])
+                if (eNewNotify.Not_Confirm == m_MyData_LoadSave.m_vS_WD_NUTRITIONAL_SUPPLEMENT_NewNotify[m_FocusItemIndexX])
                 {//None인넘만 Write
                     m_MyData_LoadSave.m_vS_WD_NUTRITIONAL_SUPPLEMENT_NewNotify[m_FocusItemIndexX] = eNewNotify.Confirm;
                 }
             }
 
 
-            GameConstData_Props m_Data = GameConstData.instance.m_Const_lstProps_Nutrition[m_FocusItemIndexX];
+            GameConstData_Props m_Data = GameConstData.dul.m_Const_lstProps_Nutrition[m_FocusItemIndexX];
 
             m_Buy_Lock_Icon_Sprite.SetActive(true);
             m_Buy_Lock_Full_Label.SetActive(false);
@@ -186,7 +186,7 @@ namespace GameLogic
 
             // The expert marker shows when at least one SpecialDIY_Nutritional expert item is
             // owned.
-            if (_X.True(1 <= m_MyData_LoadSave.m_vS_ExpertItems_Value[(int)eExpertItemsType.SpecialDIY_Nutritional]))
+            if (_X.True(1 <= (int)m_MyData_LoadSave.m_vS_ExpertItems_Value[(int)eGameExpert.pesticides_scientist]))
             {
                 m_Buy_Exist_Expert.SetActive(true);
             }
@@ -198,20 +198,20 @@ namespace GameLogic
             // Price rule: if both prices are 0 the item shows as FREE. If only buy is 0, the coin
             // price shows. Otherwise the diamond price shows, even when a coin price is also set.
             // Example: buy=0, coin_Buy=1500 shows "1,500" with the HIGH sprite.
-            if (_X.True(0 == m_Data.buy && 0 == m_Data.coin_Buy))
+            if (_X.True(0 == m_Data.LockCost && 0 == m_Data.UnlockCost))
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
                 m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("0 (FREE)");
             }
-            else if (_X.True(0 == m_Data.buy))
+            else if (_X.True(0 == m_Data.LockCost))
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
-                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.coin_Buy);
+                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.UnlockCost);
             }
             else
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref m_Buy_CostType_Sprite);
-                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.buy);
+                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.LockCost);
             }
 
             // The apply button appears only in Nutrition_Select mode, and only while at least one
@@ -240,10 +240,10 @@ namespace GameLogic
             {// 잠겨있을때
                 m_Nutrition_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 
-                if (GameCommonStruct.IsPossible_UnlockNow(m_Data.bux, m_MyData_LoadSave.m_S_Rank))
+                if (GameCommonStruct.IsPossible_UnlockNow(m_Data.GradeLimit, m_MyData_LoadSave.m_S_Rank))
                 {
                     m_UnlockNow_Btn.SetActive(true);
-                    m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.coin_Unlock);
+                    m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.DestoryCost);
                 }
             }
             else
@@ -266,15 +266,15 @@ namespace GameLogic
             if (_X.True(eHaveStatus.LOCK == m_MyData_LoadSave.m_vS_WD_NUTRITIONAL_SUPPLEMENT_Value[m_FocusItemIndexX]))
             {
                 m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲?%");
-                int _rc = m_Data.energy_fill_up_by_growth_stage * m_Data.growth_step_end;
+                int _rc = m_Data.NP_CO2 * m_Data.Water_Volume;
                 m_EnergyUPValue_Label.GetComponent<UILabel>().text = string.Format("?");
             }
             else
             {
-                m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", m_Data.bux_qaulity_up_rate);
+                m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", m_Data.Condition);
                 // Total energy is the fill per growth stage times the number of stages. Example: 5
                 // per stage with growth_step_end 10 shows "50".
-                int _rc = m_Data.energy_fill_up_by_growth_stage * m_Data.growth_step_end;
+                int _rc = m_Data.NP_CO2 * m_Data.Water_Volume;
                 m_EnergyUPValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", _rc);
             }
 
@@ -306,29 +306,29 @@ namespace GameLogic
             // "+5".
             int _value = 0;
             // ☆ 주입 UP
-            _value += m_Data.buxInit;
+            _value += m_Data.Master_Lv_0;
             // ☆ 보호율 UP
-            _value += m_Data.preservation;
+            _value += m_Data.Master_Lv_1;
             // ☆ Exp UP
-            _value += m_Data.exp;
+            _value += m_Data.Master_Lv_2;
             // ☆ 구윤성 시간
-            _value += m_Data.growth_step_time_ms;
+            _value += m_Data.Master_Lv_3;
             // ☆ 구윤성  최대
-            _value += m_Data.growth_step_end_buff;
+            _value += m_Data.Master_Lv_4;
             // ☆ 구윤성 단계별 게이지 자동 충전량
-            _value += m_Data.energy_fill_up_by_growth_stage_buff;
+            _value += m_Data.Master_Lv_5;
             // ☆ VIP수문주(PP)
-            _value += m_Data.bux_vipprice;
+            _value += m_Data.Master_Lv_6;
             // ☆ VIP 보호율(PP)
-            _value += m_Data.preservation_vipprice;
+            _value += m_Data.Master_Lv_7;
             // ☆ Lvup(PP)
-            _value += m_Data.exp_vipprice;
+            _value += m_Data.Master_Lv_8;
             // ☆ VIP구윤성 최대
-            _value += m_Data.growth_step_time_ms_vipprice;
+            _value += m_Data.Master_Lv_9;
             // ☆ VIP배설물치우기
-            _value += m_Data.growth_step_end_vipprice;
+            _value += m_Data.Type;
             // ☆ VIP키우기포화도
-            _value += m_Data.energy_fill_up_by_growth_stage_vipprice;
+            _value += m_Data.Master_Lv_Choose;
             // No buffs at all hides both panels, overriding the checks above. Detail labels are
             // left with their earlier text.
             if (_X.True(0 == _value))
@@ -341,60 +341,60 @@ namespace GameLogic
                 m_BuffInfo_Simple_Label.GetComponent<UILabel>().text = string.Format("+{0}", _value);
 
                 // A zero field leaves its detail row blank instead of showing "+0".
-                if (_X.True(0 == m_Data.buxInit))
+                if (_X.True(0 == m_Data.Master_Lv_0))
                     m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.buxInit);
+                    m_BuffInfo_Detail_1_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_0);
 
-                if (_X.True(0 == m_Data.preservation))
+                if (_X.True(0 == m_Data.Master_Lv_1))
                     m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.preservation);
+                    m_BuffInfo_Detail_2_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_1);
 
-                if (_X.True(0 == m_Data.exp))
+                if (_X.True(0 == m_Data.Master_Lv_2))
                     m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.exp);
+                    m_BuffInfo_Detail_3_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_2);
 
-                if (_X.True(0 == m_Data.growth_step_time_ms))
+                if (_X.True(0 == m_Data.Master_Lv_3))
                     m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.growth_step_time_ms);
+                    m_BuffInfo_Detail_4_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_3);
 
-                if (_X.True(0 == m_Data.growth_step_end_buff))
+                if (_X.True(0 == m_Data.Master_Lv_4))
                     m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.growth_step_end_buff);
+                    m_BuffInfo_Detail_5_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_4);
 
-                if (_X.True(0 == m_Data.energy_fill_up_by_growth_stage_buff))
+                if (_X.True(0 == m_Data.Master_Lv_5))
                     m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.energy_fill_up_by_growth_stage_buff);
+                    m_BuffInfo_Detail_6_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_5);
 
-                if (_X.True(0 == m_Data.bux_vipprice))
+                if (_X.True(0 == m_Data.Master_Lv_6))
                     m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.bux_vipprice);
-                if (_X.True(0 == m_Data.preservation_vipprice))
+                    m_BuffInfo_Detail_7_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_6);
+                if (_X.True(0 == m_Data.Master_Lv_7))
                     m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.preservation_vipprice);
-                if (_X.True(0 == m_Data.exp_vipprice))
+                    m_BuffInfo_Detail_8_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_7);
+                if (_X.True(0 == m_Data.Master_Lv_8))
                     m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.exp_vipprice);
-                if (_X.True(0 == m_Data.growth_step_time_ms_vipprice))
+                    m_BuffInfo_Detail_9_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_8);
+                if (_X.True(0 == m_Data.Master_Lv_9))
                     m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.growth_step_time_ms_vipprice);
-                if (_X.True(0 == m_Data.growth_step_end_vipprice))
+                    m_BuffInfo_Detail_10_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_9);
+                if (_X.True(0 == m_Data.Type))
                     m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.growth_step_end_vipprice);
-                if (_X.True(0 == m_Data.energy_fill_up_by_growth_stage_vipprice))
+                    m_BuffInfo_Detail_11_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Type);
+                if (_X.True(0 == m_Data.Master_Lv_Choose))
                     m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Format("");
                 else
-                    m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.energy_fill_up_by_growth_stage_vipprice);
+                    m_BuffInfo_Detail_12_Label.GetComponent<UILabel>().text = string.Format("+{0}", m_Data.Master_Lv_Choose);
             }
         }
 
@@ -468,7 +468,7 @@ namespace GameLogic
                 return;
             }
 
-            GameConstData_Props _Data = GameConstData.instance.m_Const_lstProps_Nutrition[m_FocusItemIndexX];
+            GameConstData_Props _Data = GameConstData.dul.m_Const_lstProps_Nutrition[m_FocusItemIndexX];
 
 
             /***************************

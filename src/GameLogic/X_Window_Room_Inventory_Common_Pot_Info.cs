@@ -124,14 +124,14 @@ namespace GameLogic
             // badge and the next one does not.
             if (_X.True(isUnlocked))
             {// 컨펌시킴
-                if (eNewNotify.None == m_MyData_LoadSave.m_vS_WD_POT_NewNotify[m_FocusItemIndexX])
+                if (eNewNotify.Not_Confirm == m_MyData_LoadSave.m_vS_WD_POT_NewNotify[m_FocusItemIndexX])
                 {//None인넘만 Write
                     m_MyData_LoadSave.m_vS_WD_POT_NewNotify[m_FocusItemIndexX] = eNewNotify.Confirm;
                 }
             }
 
 
-            GameConstData_Props m_Data = GameConstData.instance.m_Const_lstProps_Pot[m_FocusItemIndexX];
+            GameConstData_Props m_Data = GameConstData.dul.m_Const_lstProps_Pot[m_FocusItemIndexX];
 
             m_Buy_Lock_Icon_Sprite.SetActive(true);
             m_Buy_Lock_Full_Label.SetActive(false);
@@ -164,20 +164,20 @@ namespace GameLogic
 
             // If both prices are 0 it shows FREE. If buy is 0 it shows the coin price. Otherwise
             // the diamond price shows, even with a coin price set.
-            if (_X.True(0 == m_Data.buy && 0 == m_Data.coin_Buy))
+            if (_X.True(0 == m_Data.LockCost && 0 == m_Data.UnlockCost))
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
                 m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("0 (FREE)");
             }
-            else if (_X.True(0 == m_Data.buy))
+            else if (_X.True(0 == m_Data.LockCost))
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
-                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.coin_Buy);
+                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.UnlockCost);
             }
             else
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref m_Buy_CostType_Sprite);
-                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.buy);
+                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.LockCost);
             }
 
             // The fit button shows only in Pot_Select mode and while at least one is owned.
@@ -214,10 +214,10 @@ namespace GameLogic
             {// 잠겨있을때
                 m_Pot_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 
-                if (GameCommonStruct.IsPossible_UnlockNow(m_Data.bux, m_MyData_LoadSave.m_S_Rank))
+                if (GameCommonStruct.IsPossible_UnlockNow(m_Data.GradeLimit, m_MyData_LoadSave.m_S_Rank))
                 {
                     m_UnlockNow_Btn.SetActive(true);
-                    m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.coin_Unlock);
+                    m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.DestoryCost);
                 }
             }
             else
@@ -245,11 +245,11 @@ namespace GameLogic
             }
             else
             {
-                m_MAXWaterSize_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.waterSizeMax);
-                m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", m_Data.bux_qaulity_up_rate);
+                m_MAXWaterSize_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", m_Data.Water_Volume);
+                m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%", m_Data.Condition);
                 // The preservation rate is shown as given, with no fixed decimals, unlike the
                 // quality rate.
-                m_VitalPreservationUPRate_Label.GetComponent<UILabel>().text = string.Format("{0}%", m_Data.bux_preservation_rate);
+                m_VitalPreservationUPRate_Label.GetComponent<UILabel>().text = string.Format("{0}%", m_Data.PS_Wee_Yield);
             }
         }
 
@@ -311,7 +311,7 @@ namespace GameLogic
             }
             
 
-            GameConstData_Props _Data = GameConstData.instance.m_Const_lstProps_Pot[m_FocusItemIndexX];
+            GameConstData_Props _Data = GameConstData.dul.m_Const_lstProps_Pot[m_FocusItemIndexX];
 
 
             /***************************
@@ -321,7 +321,7 @@ namespace GameLogic
             //     ID
             m_MyData_LoadSave.m_vS_WD_ALLOC___Cultivation_PotID[_current_SelectedSlotID] = (sbyte)m_FocusItemIndexX;
             //     수반MAX값
-            m_MyData_LoadSave.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[_current_SelectedSlotID] = _Data.waterSizeMax;
+            m_MyData_LoadSave.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[_current_SelectedSlotID] = _Data.Water_Volume;
             //     수반값 초기화
             m_MyData_LoadSave.m_vS_WD_ALLOC___Cultivation_Pot_Water[_current_SelectedSlotID] = 0;
             //     수반사용시간초기화

@@ -145,7 +145,7 @@ namespace GameLogic
 				}
 			}
 			
-			var _value = GameConstData.Instance.m_Const_lstProps_StrongBox[_storageid];
+			var _value = GameConstData.dul.m_Const_lstProps_StrongBox[_storageid];
 			
 			//--左邊的顯示
 			m_Buy_Lock_Icon_Sprite.SetActive( true );
@@ -176,20 +176,20 @@ namespace GameLogic
 			// Price display rule: both prices zero shows "0 (FREE)"; a zero diamond price falls
 			// back to the buy_high price; otherwise the diamond price wins even if buy_high is
 			// also set.
-			if( _value.buy == 0 && _value.buy_high == 0  )
+			if( _value.LockCost == 0 && _value.UnlockCost == 0  )
 			{
 				GameCommonStruct.SetSprite_COSTTYPE( eGameCostType.HIGH, ref m_Buy_CostType_Sprite ); 			
 				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("0 (FREE)"); 
 			}
 			else
-			if( _value.buy == 0 )
+			if( _value.LockCost == 0 )
 			{
 				GameCommonStruct.SetSprite_COSTTYPE( eGameCostType.HIGH, ref m_Buy_CostType_Sprite ); 			
-				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}",_value.buy_high); 
+				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}",_value.UnlockCost); 
 				
 			}else{
 				GameCommonStruct.SetSprite_COSTTYPE( eGameCostType.Diamond, ref m_Buy_CostType_Sprite ); 			
-				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}",_value.buy); 
+				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}",_value.LockCost); 
 			}
 			
 			//--只有選完角色後, 才需要 按下 "選擇"按鈕 
@@ -222,16 +222,16 @@ namespace GameLogic
 			
 			if( m_LoadSave.m_vS_WD_STRONGBOX_Value[_storageid] == eHaveStatus.LOCK )
 			{
-				m_Safe_Sprite.GetComponent<UISprite>().color = GameCommonStruct.pcolor_lockshadow;
+				m_Safe_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
 				
-				if( GameCommonStruct.IsPossible_UnlockNow( _value.unlock_rank, m_LoadSave.m_S_Rank ) == true  ) 
+				if( GameCommonStruct.IsPossible_UnlockNow( _value.GradeLimit, m_LoadSave.m_S_Rank ) == true  ) 
 				{
 					m_UnlockNow_Btn.SetActive( true );
-					m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}",_value.unlock_cost);
+					m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}",_value.DestoryCost);
 				}
 				
 			}else{
-				m_Safe_Sprite.GetComponent<UISprite>().color = GameCommonStruct.pcolor_orgin;
+				m_Safe_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 			}
 			
 			
@@ -326,7 +326,7 @@ namespace GameLogic
 			}
 
 
-			var _value = GameConstData.Instance.m_Const_lstProps_StrongBox[m_SafeId];
+			var _value = GameConstData.dul.m_Const_lstProps_StrongBox[m_SafeId];
 
 			//--如果已經有 綁定物品,則還原該物品的庫存量
 			if (0 <= m_LoadSave.m_S_WD_ALLOC___StrongBox_ID)

@@ -514,7 +514,7 @@ namespace GameLogic
             // next focus or refresh.
             if (foundNew)
             {
-                if (c_GameLogicData_LoadSave.m_vS_WD_SEED_NewNotify[ItemData_CurrentItemIndex] == eNewNotify.None)
+                if (c_GameLogicData_LoadSave.m_vS_WD_SEED_NewNotify[ItemData_CurrentItemIndex] == eNewNotify.Not_Confirm)
                 {
                     c_GameLogicData_LoadSave.m_vS_WD_SEED_NewNotify[ItemData_CurrentItemIndex] = eNewNotify.Confirm;
                 }
@@ -547,7 +547,7 @@ namespace GameLogic
             }
 
             //info1
-            GameConstData_Seed dat = GameConstData.Instance.m_Const_lstSeeds[ItemData_CurrentItemIndex];
+            GameConstData_Seed dat = GameConstData.dul.m_Const_lstSeeds[ItemData_CurrentItemIndex];
 
             Refresh_HaveNum_BuyBtn(c_GameLogicData_LoadSave.m_vS_WD_SEED_HaveNum[ItemData_CurrentItemIndex],
                                     c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex]);         //refresh stock num (cur stock)
@@ -570,20 +570,20 @@ namespace GameLogic
             // When both prices are zero the seed is shown as free with the HIGH icon. The diamond
             // price decides the currency: any nonzero diamond cost shows diamonds, whatever the
             // HIGH cost is.
-            if (0 == dat.m_Cost_Diamond && 0 == dat.m_Cost_HIGH)
+            if (0 == dat.WaterandFertilizerConsumption && 0 == dat.FirstPrice)
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
                 m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0} (FREE)", 0);
             }
-            else if (0 == dat.m_Cost_Diamond)
+            else if (0 == dat.WaterandFertilizerConsumption)
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
-                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", dat.m_Cost_HIGH);
+                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", dat.FirstPrice);
             }
             else
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref m_Buy_CostType_Sprite);
-                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", dat.m_Cost_Diamond);
+                m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", dat.WaterandFertilizerConsumption);
             }            
             // The THC/CBD labels and detail labels are filled in Refresh_Value_UpgradeBtn, not
             // here, so this call must stay in the focus path.
@@ -616,21 +616,21 @@ namespace GameLogic
             }
             
             //info2
-            GameCommonStruct.SetSprite_Seed_BG(dat.m_CLIENT_Category, ref m_Selected_Seed_BG);
+            GameCommonStruct.SetSprite_Seed_BG(dat.Category, ref m_Selected_Seed_BG);
             GameCommonStruct.SetSprite_Seed(ItemData_CurrentItemIndex, ref m_Selected_Seed_Sprite);
             GameCommonStruct.SetSprite_Seed_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], ref m_Selected_Star_Sprite);
-            GameCommonStruct.SetSprite_Weed(dat.m_SEED_WeedTypeIndex, ref m_Selected_Weed_Sprite, ref dat.m_Gram_WeedTypeIndex);
+            GameCommonStruct.SetSprite_Weed(dat.ClassificationID, ref m_Selected_Weed_Sprite, ref dat.TextTemperatureColor_1);
             // Statuses ordered at or below LOCK are drawn gray. Everything above uses
             // COLOR_WHITE2.
             if ((int)eHaveStatus.LOCK >= (int)c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex])
             {
-                m_Selected_Seed_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
-                m_Selected_Weed_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
+                m_Selected_Seed_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
+                m_Selected_Weed_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
             }
             else
             {
-                m_Selected_Seed_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_WHITE2;
-                m_Selected_Weed_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_WHITE2;
+                m_Selected_Seed_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
+                m_Selected_Weed_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
             }
             
             //info3
@@ -640,12 +640,12 @@ namespace GameLogic
             m_Selected_SeedName_Label.GetComponent<UILabel>().text = m_tempString;
 
             //info4
-            GameCommonStruct.SetSprite_WeedType(dat.m_CLIENT_WeedType, ref m_Selected_Seed_Type_Sprite);
-            GameCommonStruct.SetSprite_WeedFlavor(dat.m_CLIENT_Flavor, ref m_Selected_Seed_Flavor_Sprite);
+            GameCommonStruct.SetSprite_WeedType(dat.WeedType, ref m_Selected_Seed_Type_Sprite);
+            GameCommonStruct.SetSprite_WeedFlavor(dat.tasteType, ref m_Selected_Seed_Flavor_Sprite);
             m_strBuilder.Length = 0;
-            m_strBuilder.Append(UI_Common_String.PLANT_NAME);
+            m_strBuilder.Append(UI_Common_String.CommonSting_Room_WeedType);
             m_strBuilder.Append(" : ");
-            eGameClientWeedType wt = dat.m_CLIENT_WeedType;  //2.1.7 wt to category
+            eGameClientWeedType wt = dat.WeedType;  //2.1.7 wt to category
             // The same label's key is set twice, once for type and once for flavor. The label text
             // is the built string that joins both lines, for example the plant name, " : ", the
             // localized type, a newline, then the flavor line.
@@ -655,9 +655,9 @@ namespace GameLogic
             m_strBuilder.Append(m_tempString);
             m_strBuilder.Append("\n");
 
-            m_strBuilder.Append(UI_Common_String.PLANT_FLAVOR);
+            m_strBuilder.Append(UI_Common_String.CommonSting_Room_Flavor);
             m_strBuilder.Append(" : ");
-            eGameClientPreference_Flavor wf = dat.m_CLIENT_Flavor;  //2.1.7 wf fix
+            eGameClientPreference_Flavor wf = dat.tasteType;  //2.1.7 wf fix
             // The flavor key pads to two digits, so flavor 3 gives ClientPreference_Flavor_03. The
             // type key above is not padded.
             m_tempString = string.Format("ClientPreference_Flavor_{0:D2}", (int)wf);
@@ -667,11 +667,11 @@ namespace GameLogic
             m_Selected_Seed_TypeFlavor_Label.GetComponent<UILabel>().text = m_strBuilder.ToString();
 
             //info 6
-            GameCommonStruct.SetSprite_Seed(dat.m_Houmason_Index, ref m_ViewImage_1_Seed);
-            GameCommonStruct.SetSprite_Plant_Bud(dat.m_Fractal_Bud_Index, ref m_ViewImage_2_Bud, ref dat.m_Fractal_Bud_Scale);
-            GameCommonStruct.SetSprite_Plant_Main_Mid(dat.m_Fractal_Main_Mid_Index, ref m_ViewImage_3_Mid, ref dat.m_Fractal_Main_Mid_Scale);
-            GameCommonStruct.SetSprite_Plant_Main_Com(dat.m_Fractal_Main_Com_Index, ref m_ViewImage_4_Com, ref dat.m_Fractal_Main_Com_Move);
-            GameCommonStruct.SetSprite_Plant_Sub_Com(dat.m_Fractal_Sub_Com_Index, ref m_ViewImage_5_Flower, ref dat.m_Fractal_Sub_Com_Scale);
+            GameCommonStruct.SetSprite_Seed(dat.ClassificationID, ref m_ViewImage_1_Seed);
+            GameCommonStruct.SetSprite_Plant_Bud(dat.m_Fractal_Bud_Index, ref m_ViewImage_2_Bud, ref dat.TextTemperatureColor_1);
+            GameCommonStruct.SetSprite_Plant_Main_Mid(dat.m_Fractal_Main_Mid_Index, ref m_ViewImage_3_Mid, ref dat.TextTemperatureColor_2);
+            GameCommonStruct.SetSprite_Plant_Main_Com(dat.m_Fractal_Main_Com_Index, ref m_ViewImage_4_Com, ref dat.TextTemperatureColor_3);
+            GameCommonStruct.SetSprite_Plant_Sub_Com(dat.m_Fractal_Sub_Com_Index, ref m_ViewImage_5_Flower, ref dat.TextTemperatureColor_4);
             // A negative accessory index means this seed has no extra flower layer, so that image
             // is hidden.
             if (0 <= dat.m_Fractal_Acc_Com_Index)
@@ -683,22 +683,22 @@ namespace GameLogic
             {
                 m_ViewImage_5_Flower_Add.SetActive(false);
             }            
-            GameCommonStruct.SetSprite_Weed(dat.m_SEED_WeedTypeIndex, ref m_ViewImage_6_Weed, ref dat.m_Gram_WeedTypeIndex);
+            GameCommonStruct.SetSprite_Weed(dat.ClassificationID, ref m_ViewImage_6_Weed, ref dat.TextTemperatureColor_1);
 
             //info 7
             if ((int)eHaveStatus.LOCK >= (int)c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex])
             {
-                m_ViewImage_1_Seed.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
-                m_ViewImage_2_Bud.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
-                m_ViewImage_3_Mid.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
-                m_ViewImage_4_Com.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
-                m_ViewImage_5_Flower.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
-                m_ViewImage_5_Flower_Add.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
-                m_ViewImage_6_Weed.GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;
+                m_ViewImage_1_Seed.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
+                m_ViewImage_2_Bud.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
+                m_ViewImage_3_Mid.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
+                m_ViewImage_4_Com.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
+                m_ViewImage_5_Flower.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
+                m_ViewImage_5_Flower_Add.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
+                m_ViewImage_6_Weed.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
             }
             else
             {
-                m_ViewImage_1_Seed.GetComponent<UISprite>().color = GameCommonStruct.COLOR_WHITE2;
+                m_ViewImage_1_Seed.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
             }
         }
         /// <summary>
@@ -707,7 +707,7 @@ namespace GameLogic
         /// </summary>
         private void Refresh_Value_UpgradeBtn()
         {
-            GameConstData_Seed dat = GameConstData.Instance.m_Const_lstSeeds[ItemData_CurrentItemIndex];
+            GameConstData_Seed dat = GameConstData.dul.m_Const_lstSeeds[ItemData_CurrentItemIndex];
 
             //Default visible
             bool bVisible = false;
@@ -744,43 +744,43 @@ namespace GameLogic
             {
                 case eHaveStatus.NotHave:
                 case eHaveStatus.Have:
-                    percent = dat.m_Upgrade_Probability0;
-                    thc = dat.m_THC;                         
-                    cbd = dat.m_CBD;                        
+                    percent = dat.HuangDu;
+                    thc = dat.THC_1;                         
+                    cbd = dat.CBD_1;                        
                     cost_diamond = dat.m_Upgrade_CostDiamond0;    
-                    cost_high = dat.m_Upgrade_CostHIGH0;     
+                    cost_high = dat.produceMinCost;     
                     break;
                 case eHaveStatus.Have_Star1:
-                    percent = dat.m_Upgrade_Probability1;
-                    thc = dat.m_THC_Star1;                   thc_add = thc - dat.m_THC;
-                    cbd = dat.m_CBD_Star1;                   cbd_add = cbd - dat.m_CBD;
+                    percent = dat.HDMIN;
+                    thc = dat.THC_2;                   thc_add = thc - dat.THC_1;
+                    cbd = dat.CBD_2;                   cbd_add = cbd - dat.CBD_1;
                     cost_diamond = dat.m_Upgrade_CostDiamond1;    
-                    cost_high = dat.m_Upgrade_CostHIGH1;    
+                    cost_high = dat.destroyCost;    
                     break;
                 case eHaveStatus.Have_Star2:
-                    percent = dat.m_Upgrade_Probability2;
-                    thc = dat.m_THC_Star2;                   thc_add = thc - dat.m_THC;
-                    cbd = dat.m_CBD_Star2;                   cbd_add = cbd - dat.m_CBD;
+                    percent = dat.HDMAX;
+                    thc = dat.THC_3;                   thc_add = thc - dat.THC_1;
+                    cbd = dat.CBD_3;                   cbd_add = cbd - dat.CBD_1;
                     cost_diamond = dat.m_Upgrade_CostDiamond2;    
-                    cost_high = dat.m_Upgrade_CostHIGH2;    
+                    cost_high = dat.addWater1;    
                     break;
                 case eHaveStatus.Have_Star3:
-                    percent = dat.m_Upgrade_Probability3;
-                    thc = dat.m_THC_Star3;                   thc_add = thc - dat.m_THC;
-                    cbd = dat.m_CBD_Star3;                   cbd_add = cbd - dat.m_CBD;
+                    percent = dat.Mucus;
+                    thc = dat.THC_4;                   thc_add = thc - dat.THC_1;
+                    cbd = dat.CBD_4;                   cbd_add = cbd - dat.CBD_1;
                     cost_diamond = dat.m_Upgrade_CostDiamond3;    
-                    cost_high = dat.m_Upgrade_CostHIGH3;    
+                    cost_high = dat.addWater2;    
                     break;
                 case eHaveStatus.Have_Star4:
-                    percent = dat.m_Upgrade_Probability4;
-                    thc = dat.m_THC_Star4;                   thc_add = thc - dat.m_THC;
-                    cbd = dat.m_CBD_Star4;                   cbd_add = cbd - dat.m_CBD;
+                    percent = dat.Growth_Rate_Normal;
+                    thc = dat.THC_5;                   thc_add = thc - dat.THC_1;
+                    cbd = dat.CBD_5;                   cbd_add = cbd - dat.CBD_1;
                     cost_diamond = dat.m_Upgrade_CostDiamond4;    
-                    cost_high = dat.m_Upgrade_CostHIGH4;    
+                    cost_high = dat.changeLandCost;    
                     break;
                 case eHaveStatus.Have_Star5:
-                    thc = dat.m_THC_Star5;                   thc_add = thc - dat.m_THC;
-                    cbd = dat.m_CBD_Star5;                   cbd_add = cbd - dat.m_CBD;
+                    thc = dat.tHCMaxValue;                   thc_add = thc - dat.THC_1;
+                    cbd = dat.cBDMaxValue;                   cbd_add = cbd - dat.CBD_1;
                     break;
             }
             if (bVisible)
@@ -788,7 +788,7 @@ namespace GameLogic
                 // The shown odds are the seed's odds plus a global bonus stored as a fraction. For
                 // example, 40 and 0.05 show "40.0% [+5.0%]". OnClick_Seed_Upgrade passes the same
                 // sum to the wish.
-                m_Upgrade_Probability_Value_Label.GetComponent<UILabel>().text = string.Format("{0:F1}% [+{1:F1}%]", percent, GameConstData.Instance.m_Const_Calculate_Total[0].m_Value_2_Double_Reward * 100f);
+                m_Upgrade_Probability_Value_Label.GetComponent<UILabel>().text = string.Format("{0:F1}% [+{1:F1}%]", percent, GameConstData.dul.m_Const_Calculate_Total[0].m_wLeadership_Per * 100f);
 
                 // Same currency rule as buying: a nonzero diamond cost is charged in diamonds,
                 // otherwise the HIGH cost is used.
@@ -847,12 +847,12 @@ namespace GameLogic
             }
             else
             {
-                m_CultivationTime_Value_Label.GetComponent<UILabel>().text = string.Format("{0}", dat.m_Cultivation_Day);
-                m_ExpirationTime_Value_Label.GetComponent<UILabel>().text = string.Format("{0}", dat.m_Expiration_Day);
-                long outputOri      = dat.Get_Weight_With_Grade(eHaveStatus.NotHave, dat.m_Weight);
-                long outputOri2     = dat.Get_Weight_With_Grade(eHaveStatus.NotHave, dat.m_Weight2);
-                long outputLevel    = dat.Get_Weight_With_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], dat.m_Weight);
-                long outputLevel2   = dat.Get_Weight_With_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], dat.m_Weight2);
+                m_CultivationTime_Value_Label.GetComponent<UILabel>().text = string.Format("{0}", dat.lockValue);
+                m_ExpirationTime_Value_Label.GetComponent<UILabel>().text = string.Format("{0}", dat.ripePrice);
+                long outputOri      = dat.Get_Weight_With_Grade(eHaveStatus.NotHave, dat.harvestNum);
+                long outputOri2     = dat.Get_Weight_With_Grade(eHaveStatus.NotHave, dat.plantPrice);
+                long outputLevel    = dat.Get_Weight_With_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], dat.harvestNum);
+                long outputLevel2   = dat.Get_Weight_With_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], dat.plantPrice);
                 // For Star1 and above, output and price show the base value on the first line and
                 // the grade bonus in green on the second. For example, base 1,000 and Star3 1,300
                 // show "1,000" then "+300". Only the second weight and price fields are displayed.
@@ -864,10 +864,10 @@ namespace GameLogic
                 {
                     m_Output_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", outputOri2);
                 }
-                long priceOri       = dat.Get_Price_Per_Gram_With_Grade(eHaveStatus.NotHave, dat.m_Price_Per_Gram);
-                long priceOri2      = dat.Get_Price_Per_Gram_With_Grade(eHaveStatus.NotHave, dat.m_Price_Per_Gram2);
-                long priceLevel     = dat.Get_Price_Per_Gram_With_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], dat.m_Price_Per_Gram);
-                long priceLevel2    = dat.Get_Price_Per_Gram_With_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], dat.m_Price_Per_Gram2);
+                long priceOri       = dat.Get_Price_Per_Gram_With_Grade(eHaveStatus.NotHave, dat.Price);
+                long priceOri2      = dat.Get_Price_Per_Gram_With_Grade(eHaveStatus.NotHave, dat.FirstCost);
+                long priceLevel     = dat.Get_Price_Per_Gram_With_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], dat.Price);
+                long priceLevel2    = dat.Get_Price_Per_Gram_With_Grade(c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex], dat.FirstCost);
                 if (eHaveStatus.Have_Star1 <= c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex])
                 {
                     m_Price_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}\n[00ff00]+{1:n0}[-]", priceOri2, priceLevel2 - priceOri2);
@@ -876,18 +876,18 @@ namespace GameLogic
                 {
                     m_Price_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", priceOri2);
                 }
-                m_Buff1_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_Method0);
-                m_Buff2_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodExA0);
-                m_Buff3_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_Method1);
-                m_Buff4_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_Method2);
-                m_Buff5_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodO0);
-                m_Buff6_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodExAO0);
-                m_Buff7_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodO1);
-                m_Buff8_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodO2);
-                m_Buff9_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodO3);
-                m_Buff10_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodO4);
-                m_Buff11_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodO5);
-                m_Buff12_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.m_MethodO6);
+                m_Buff1_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.mixType);
+                m_Buff2_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.tasteDegree);
+                m_Buff3_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.lockStatus);
+                m_Buff4_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.seedLevel);
+                m_Buff5_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.isPhotosensitive);
+                m_Buff6_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.isB052);
+                m_Buff7_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.isB053);
+                m_Buff8_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.isB054);
+                m_Buff9_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.isB055);
+                m_Buff10_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.isB056);
+                m_Buff11_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.isB057);
+                m_Buff12_Value_Label.GetComponent<UILabel>().text = string.Format("+ {0}", dat.GrowthStage);
             }
         }
         private void Refresh_HaveNum_BuyBtn(int num, eHaveStatus grade)
@@ -948,26 +948,26 @@ namespace GameLogic
             // unused slots stay -1.
             for (int i = 0; i < 180; ++i)
             {
-                GameConstData_Seed dat = GameConstData.Instance.m_Const_lstSeeds[i];
-                if (dat.m_CLIENT_Category != m_CurrentPage_1_Category) continue;        //2.1.6                
+                GameConstData_Seed dat = GameConstData.dul.m_Const_lstSeeds[i];
+                if (dat.Category != m_CurrentPage_1_Category) continue;        //2.1.6                
 
                 c_X_Window_Room_Inventory_Common.Item_Show(data_curlist_num);           //init
                 c_X_Window_Room_Inventory_Common.m_vItemIndexX[data_curlist_num] = i;
 
-                bNotify = (eNewNotify.None == c_GameLogicData_LoadSave.m_vS_WD_SEED_NewNotify[i]);
+                bNotify = (eNewNotify.Not_Confirm == c_GameLogicData_LoadSave.m_vS_WD_SEED_NewNotify[i]);
 
                 // A seed still at LOCK is moved to NotHave once the player's rank reaches its
                 // m_Rank_Request_Issued. This runs before the lock and not-have checks below, so a
                 // seed unlocked here is drawn unlocked on the same pass. It also writes to the
                 // save data.
-                if(eHaveStatus.LOCK == c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[i] && c_GameLogicData_LoadSave.m_S_Rank >= dat.m_Rank_Request_Issued)   //2.1.9.1b move here
+                if(eHaveStatus.LOCK == c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[i] && c_GameLogicData_LoadSave.m_S_Rank >= dat.Temperature_1)   //2.1.9.1b move here
                 {
                     c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[i] = eHaveStatus.NotHave;
                 }
 
                 if (eHaveStatus.LOCK == c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[i])
                 {
-                    c_X_Window_Room_Inventory_Common.m_vItems_2_Seed_UISpriteX[data_curlist_num].GetComponent<UISprite>().color = GameCommonStruct.COLOR_GRAY;                    
+                    c_X_Window_Room_Inventory_Common.m_vItems_2_Seed_UISpriteX[data_curlist_num].GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;                    
                     c_X_Window_Room_Inventory_Common.m_vItems_Lock_SpriteX[data_curlist_num].SetActive(true);                    
                     c_X_Window_Room_Inventory_Common.m_vItems_UnLock_Level_LabelX[data_curlist_num].SetActive(false);
                     // Locked seeds never show the new badge, even when their notify state is still
@@ -976,7 +976,7 @@ namespace GameLogic
                 }
                 else
                 {
-                    c_X_Window_Room_Inventory_Common.m_vItems_2_Seed_UISpriteX[data_curlist_num].GetComponent<UISprite>().color = GameCommonStruct.COLOR_WHITE2;
+                    c_X_Window_Room_Inventory_Common.m_vItems_2_Seed_UISpriteX[data_curlist_num].GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
                     c_X_Window_Room_Inventory_Common.m_vItems_Lock_SpriteX[data_curlist_num].SetActive(false);
                     c_X_Window_Room_Inventory_Common.m_vItems_UnLock_Level_LabelX[data_curlist_num].SetActive(false);
                 }
@@ -994,7 +994,7 @@ namespace GameLogic
 
                 c_X_Window_Room_Inventory_Common.m_vItems_1_Full_UISpriteX[data_curlist_num].SetActive(false);
                 c_X_Window_Room_Inventory_Common.m_vItems_2_Seed_BG_UISpriteX[data_curlist_num].SetActive(true);
-                GameCommonStruct.SetSprite_Seed_BG(dat.m_CLIENT_Category, ref c_X_Window_Room_Inventory_Common.m_vItems_2_Seed_BG_UISpriteX[data_curlist_num]);
+                GameCommonStruct.SetSprite_Seed_BG(dat.Category, ref c_X_Window_Room_Inventory_Common.m_vItems_2_Seed_BG_UISpriteX[data_curlist_num]);
                 GameCommonStruct.SetSprite_Seed(i, ref c_X_Window_Room_Inventory_Common.m_vItems_2_Seed_UISpriteX[data_curlist_num]);
                 int grade = 0;
                 switch (c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[i])
@@ -1077,7 +1077,7 @@ namespace GameLogic
             int count_have = 0;
             for (int i = 180 - 1; i >= 0; --i)
             {
-                if (m_CurrentPage_1_Category != GameConstData.Instance.m_Const_lstSeeds[i].m_CLIENT_Category) continue;
+                if (m_CurrentPage_1_Category != GameConstData.dul.m_Const_lstSeeds[i].Category) continue;
 
                 count_total++;
                 if (eHaveStatus.Have <= c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[i]) count_have++;
@@ -1095,20 +1095,20 @@ namespace GameLogic
             // and the click does nothing.
             if (0 > ItemData_CurrentItemIndex || 180 <= ItemData_CurrentItemIndex) return;
 
-            GameConstData_Seed dat = GameConstData.Instance.m_Const_lstSeeds[ItemData_CurrentItemIndex];
+            GameConstData_Seed dat = GameConstData.dul.m_Const_lstSeeds[ItemData_CurrentItemIndex];
             eGameCostType cost_type = eGameCostType.None;
             long cost = 0;
             // A nonzero diamond cost always wins, the same rule the buy label uses. When both
             // prices are zero, a HIGH cost of 0 passes the balance check, so the seed is free.
-            if (0 == dat.m_Cost_Diamond)
+            if (0 == dat.WaterandFertilizerConsumption)
             {
                 cost_type = eGameCostType.HIGH;
-                cost = dat.m_Cost_HIGH;
+                cost = dat.FirstPrice;
             }
             else
             {
                 cost_type = eGameCostType.Diamond;
-                cost = dat.m_Cost_Diamond;
+                cost = dat.WaterandFertilizerConsumption;
             }
 
             switch(cost_type)
@@ -1207,7 +1207,7 @@ namespace GameLogic
             if ((int)eHaveStatus.Have > (int)c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex]) return;
             if ((int)eHaveStatus.Have_Star5 <= (int)c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex]) return;
 
-            GameConstData_Seed dat = GameConstData.Instance.m_Const_lstSeeds[ItemData_CurrentItemIndex];
+            GameConstData_Seed dat = GameConstData.dul.m_Const_lstSeeds[ItemData_CurrentItemIndex];
             long cost_value         = 0;
             long cost_value2        = 0;
             float up_probability    = 0;
@@ -1215,29 +1215,29 @@ namespace GameLogic
             switch (c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex])
             {
                 case eHaveStatus.Have:
-                    cost_value = dat.m_Upgrade_CostHIGH0;
+                    cost_value = dat.produceMinCost;
                     cost_value2 = dat.m_Upgrade_CostDiamond0;
-                    up_probability = dat.m_Upgrade_Probability0;
+                    up_probability = dat.HuangDu;
                     break;
                 case eHaveStatus.Have_Star1:
-                    cost_value = dat.m_Upgrade_CostHIGH1;
+                    cost_value = dat.destroyCost;
                     cost_value2 = dat.m_Upgrade_CostDiamond1;
-                    up_probability = dat.m_Upgrade_Probability1;
+                    up_probability = dat.HDMIN;
                     break;
                 case eHaveStatus.Have_Star2:
-                    cost_value = dat.m_Upgrade_CostHIGH2;
+                    cost_value = dat.addWater1;
                     cost_value2 = dat.m_Upgrade_CostDiamond2;
-                    up_probability = dat.m_Upgrade_Probability2;
+                    up_probability = dat.HDMAX;
                     break;
                 case eHaveStatus.Have_Star3:
-                    cost_value = dat.m_Upgrade_CostHIGH3;
+                    cost_value = dat.addWater2;
                     cost_value2 = dat.m_Upgrade_CostDiamond3;
-                    up_probability = dat.m_Upgrade_Probability3;
+                    up_probability = dat.Mucus;
                     break;
                 case eHaveStatus.Have_Star4:
-                    cost_value = dat.m_Upgrade_CostHIGH4;
+                    cost_value = dat.changeLandCost;
                     cost_value2 = dat.m_Upgrade_CostDiamond4;
-                    up_probability = dat.m_Upgrade_Probability4;
+                    up_probability = dat.Growth_Rate_Normal;
                     break;
             }
 
@@ -1296,8 +1296,8 @@ namespace GameLogic
 
             // The probability sent includes the global bonus, the same sum the label shows. The
             // seed's failed-attempt count is also passed on.
-            m_GAMELOGIC.GetComponent<GameOnOffManager>().Event_Spawn_Zoltar(eGameZoltarWishType.Seed_Upgrade, ItemData_CurrentItemIndex, GameConstData.Instance.m_Const_lstSeeds[ItemData_CurrentItemIndex].GetLocalizationKey_Name(ItemData_CurrentItemIndex),
-                cost_type, cost, up_probability + GameConstData.Instance.m_Const_Calculate_Total[0].m_Value_2_Double_Reward * 100f, c_GameLogicData_LoadSave.m_vS_WD_SEED_DevAccCnt_For_Upgrade[ItemData_CurrentItemIndex], 0);
+            m_GAMELOGIC.GetComponent<GameOnOffManager>().Event_Spawn_Zoltar(eGameZoltarWishType.Seed_Upgrade, ItemData_CurrentItemIndex, GameConstData.dul.m_Const_lstSeeds[ItemData_CurrentItemIndex].GetLocalizationKey_Name(ItemData_CurrentItemIndex),
+                cost_type, cost, up_probability + GameConstData.dul.m_Const_Calculate_Total[0].m_wLeadership_Per * 100f, c_GameLogicData_LoadSave.m_vS_WD_SEED_DevAccCnt_For_Upgrade[ItemData_CurrentItemIndex], 0);
             
             //close camera
             c_X_Window_Room_Inventory_Common.m_Item_Camera.SetActive(false);
@@ -1414,8 +1414,8 @@ namespace GameLogic
                 //Exist?
                 if (0 <= c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[i])
                 {
-                    GameConstData_Seed dat = GameConstData.Instance.m_Const_lstSeeds[i];
-                    switch (dat.m_CLIENT_Category)
+                    GameConstData_Seed dat = GameConstData.dul.m_Const_lstSeeds[i];
+                    switch (dat.Category)
                     {
                         case eGameClientWeedCategory.Super: exist_super = true; break;
                         case eGameClientWeedCategory.Mega: exist_mega = true; break;

@@ -153,7 +153,7 @@ namespace GameLogic
 			if ( bItemIDInside )
 			{
 				// Confirm 상태이면 보여주지 않아도 된다.
-				if ( S.m_vS_WD_FERTILIZER_NewNotify[m_FocusItemInfo_FertilizerID] == eNewNotify.New )
+				if ( S.m_vS_WD_FERTILIZER_NewNotify[m_FocusItemInfo_FertilizerID] == eNewNotify.Not_Confirm )
 				{
 					S.m_vS_WD_FERTILIZER_NewNotify[m_FocusItemInfo_FertilizerID] = eNewNotify.Confirm;
 				}
@@ -162,7 +162,7 @@ namespace GameLogic
 
 			//---------------------- Lock용 Dic Weapon의 STAT 참조.------------------------//
 			// 토양 정보 Main Stat 세팅.
-			GameConstData_Props ref_Props_Const = GameConstData.INSTANCE.m_Const_lstProps_Fertilizer[m_FocusItemInfo_FertilizerID];
+			GameConstData_Props ref_Props_Const = GameConstData.dul.m_Const_lstProps_Fertilizer[m_FocusItemInfo_FertilizerID];
 			
 			
 			//>>>>>>>>> Unlock_Panel <<<<<<<<<<//
@@ -195,20 +195,20 @@ namespace GameLogic
 
 
 			//Main Buy Info Refresh
-			if( ref_Props_Const.f_buy == 0 && ref_Props_Const.f_buy_Gold == 0 )
+			if( ref_Props_Const.LockCost == 0 && ref_Props_Const.UnlockCost == 0 )
 			{
 				GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
 				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("0 (FREE)");
 			}
-			else if( ref_Props_Const.f_buy == 0 )
+			else if( ref_Props_Const.LockCost == 0 )
 			{
 				GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_Buy_CostType_Sprite);
-				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", ref_Props_Const.f_buy_Gold);
+				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", ref_Props_Const.UnlockCost);
 			}
 			else
 			{
 				GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref m_Buy_CostType_Sprite);
-				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", ref_Props_Const.f_buy);
+				m_Buy_CostValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", ref_Props_Const.LockCost);
 			}
 
 
@@ -258,18 +258,18 @@ namespace GameLogic
 
 			if ( S.m_vS_WD_FERTILIZER_Value[m_FocusItemInfo_FertilizerID] == eHaveStatus.LOCK )
 			{
-				m_Soil_Sprite.GetComponent<UISprite>().color = GameCommonStruct.col_LockedItemImage;
+				m_Soil_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_LOCK;
 
 				// 정찰 가능 여부..
-				if(  GameCommonStruct.IsPossible_UnlockNow( ref_Props_Const.f_buy_Exp, S.m_S_Rank ) == true )
+				if(  GameCommonStruct.IsPossible_UnlockNow( ref_Props_Const.GradeLimit, S.m_S_Rank ) == true )
 				{
 					m_UnlockNow_Btn.SetActive( true );
-					m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", ref_Props_Const.f_gold_opt);
+					m_UnlockNow_Value_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", ref_Props_Const.DestoryCost);
 				}
 			}
 			else
 			{
-				m_Soil_Sprite.GetComponent<UISprite>().color = GameCommonStruct.col_UnlockedItemImage;
+				m_Soil_Sprite.GetComponent<UISprite>().color = GameCommonStruct.COLOR_UNLOCK;
 			}
 			// The key is zero-padded to two digits, so ID 7 gives "Room_SoilName_07".
 			m_strLocalTemp = string.Format("Room_SoilName_{0:D2}", m_FocusItemInfo_FertilizerID );
@@ -291,8 +291,8 @@ namespace GameLogic
 			{
 				// Quality uses two decimals, so 3.5 shows "▲3.50%". Preservation uses default
 				// formatting.
-				m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%",	ref_Props_Const.f_Quality );
-				m_VitalPreservationUPRate_Label.GetComponent<UILabel>().text = string.Format(	"{0}%",		ref_Props_Const.f_VitalPreservation );
+				m_QualityUPRate_Label.GetComponent<UILabel>().text = string.Format("▲{0:F2}%",	ref_Props_Const.Condition );
+				m_VitalPreservationUPRate_Label.GetComponent<UILabel>().text = string.Format(	"{0}%",		ref_Props_Const.PS_Wee_Yield );
 			}
 
 
@@ -325,18 +325,18 @@ namespace GameLogic
 			
 			//비료 Buff
 			int ibuf_total = 0;
-			ibuf_total += ref_Props_Const.bub_01_attack_att;
-			ibuf_total += ref_Props_Const.bub_02_attack_att;
-			ibuf_total += ref_Props_Const.bub_03_attack_att;
-			ibuf_total += ref_Props_Const.bub_04_attack_att;
-			ibuf_total += ref_Props_Const.bub_05_attack_att;
-			ibuf_total += ref_Props_Const.bub_06_attack_att;
-			ibuf_total += ref_Props_Const.bub_07_attack_att;
-			ibuf_total += ref_Props_Const.bub_08_attack_att;
-			ibuf_total += ref_Props_Const.bub_09_attack_att;
-			ibuf_total += ref_Props_Const.bub_10_attack_att;
-			ibuf_total += ref_Props_Const.bub_11_attack_att;
-			ibuf_total += ref_Props_Const.bub_12_attack_att;
+			ibuf_total += ref_Props_Const.Master_Lv_0;
+			ibuf_total += ref_Props_Const.Master_Lv_1;
+			ibuf_total += ref_Props_Const.Master_Lv_2;
+			ibuf_total += ref_Props_Const.Master_Lv_3;
+			ibuf_total += ref_Props_Const.Master_Lv_4;
+			ibuf_total += ref_Props_Const.Master_Lv_5;
+			ibuf_total += ref_Props_Const.Master_Lv_6;
+			ibuf_total += ref_Props_Const.Master_Lv_7;
+			ibuf_total += ref_Props_Const.Master_Lv_8;
+			ibuf_total += ref_Props_Const.Master_Lv_9;
+			ibuf_total += ref_Props_Const.Type;
+			ibuf_total += ref_Props_Const.Master_Lv_Choose;
 
 			//============
 			if( ibuf_total == 0 )
@@ -350,101 +350,101 @@ namespace GameLogic
 
 				// A zero entry clears its label, so slots left over from a previously focused item
 				// do not keep showing their numbers.
-				if( ref_Props_Const.bub_01_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_0 == 0 )
 				{
 					m_BuffInfo_Detail_1_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_1_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_01_attack_att );
+					m_BuffInfo_Detail_1_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_0 );
 				}
-				if( ref_Props_Const.bub_02_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_1 == 0 )
 				{
 					m_BuffInfo_Detail_2_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_2_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_02_attack_att );
+					m_BuffInfo_Detail_2_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_1 );
 				}
-				if( ref_Props_Const.bub_03_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_2 == 0 )
 				{
 					m_BuffInfo_Detail_3_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_3_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_03_attack_att );
+					m_BuffInfo_Detail_3_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_2 );
 				}
-				if( ref_Props_Const.bub_04_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_3 == 0 )
 				{
 					m_BuffInfo_Detail_4_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_4_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_04_attack_att );
+					m_BuffInfo_Detail_4_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_3 );
 				}
-				if( ref_Props_Const.bub_05_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_4 == 0 )
 				{
 					m_BuffInfo_Detail_5_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_5_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_05_attack_att );
+					m_BuffInfo_Detail_5_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_4 );
 				}
-				if( ref_Props_Const.bub_06_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_5 == 0 )
 				{
 					m_BuffInfo_Detail_6_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_6_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_06_attack_att );
+					m_BuffInfo_Detail_6_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_5 );
 				}
-				if( ref_Props_Const.bub_07_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_6 == 0 )
 				{
 					m_BuffInfo_Detail_7_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_7_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_07_attack_att );
+					m_BuffInfo_Detail_7_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_6 );
 				}
-				if( ref_Props_Const.bub_08_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_7 == 0 )
 				{
 					m_BuffInfo_Detail_8_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_8_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_08_attack_att );
+					m_BuffInfo_Detail_8_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_7 );
 				}
-				if( ref_Props_Const.bub_09_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_8 == 0 )
 				{
 					m_BuffInfo_Detail_9_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_9_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_09_attack_att );
+					m_BuffInfo_Detail_9_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_8 );
 				}
-				if( ref_Props_Const.bub_10_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_9 == 0 )
 				{
 					m_BuffInfo_Detail_10_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_10_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_10_attack_att );
+					m_BuffInfo_Detail_10_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_9 );
 				}
-				if( ref_Props_Const.bub_11_attack_att == 0 )
+				if( ref_Props_Const.Type == 0 )
 				{
 					m_BuffInfo_Detail_11_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_11_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_11_attack_att );
+					m_BuffInfo_Detail_11_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Type );
 				}
-				if( ref_Props_Const.bub_12_attack_att == 0 )
+				if( ref_Props_Const.Master_Lv_Choose == 0 )
 				{
 					m_BuffInfo_Detail_12_Label.	GetComponent<UILabel>().text = string.Format( "" );
 				}
 				else
 				{
-					m_BuffInfo_Detail_12_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.bub_12_attack_att );
+					m_BuffInfo_Detail_12_Label.	GetComponent<UILabel>().text = string.Format( "+{0}", ref_Props_Const.Master_Lv_Choose );
 				}
 			}
 		} // end : SetFocus_Item
@@ -537,7 +537,7 @@ namespace GameLogic
 			// ID 변경
 			S.m_vS_WD_ALLOC___Cultivation_FertilizerID[iSlot] = ((System.SByte)m_FocusItemInfo_FertilizerID_Using);
 
-			GameConstData_Props ref_Props_Const = GameConstData.INSTANCE.m_Const_lstProps_Fertilizer[m_FocusItemInfo_FertilizerID_Using];
+			GameConstData_Props ref_Props_Const = GameConstData.dul.m_Const_lstProps_Fertilizer[m_FocusItemInfo_FertilizerID_Using];
 
 			// This runs after the previous fertilizer is returned. When the same fertilizer is
 			// chosen again, the count goes up by one and then down by one, so stock ends where it

@@ -136,7 +136,7 @@ namespace GameLogic
                 return;
 
 
-            if(eNewNotify.NotConfirm == m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_NewNotify[m_FocusShowcaseIndex])
+            if(eNewNotify.Not_Confirm == m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_NewNotify[m_FocusShowcaseIndex])
             {
                 m_New.SetActive(true);
                 m_InventoryCommon.m_vItems_NewX[itemSlot].SetActive(true);
@@ -158,12 +158,12 @@ namespace GameLogic
             {
                 return;
             }
-            GameConstData_Seed seed = GameConstData.Instance.m_Const_lstSeeds[seedID];
-            GameCommonStruct.SetSprite_Seed_BG(seed.m_SeedType, ref m_Selected_Seed_BG);
+            GameConstData_Seed seed = GameConstData.dul.m_Const_lstSeeds[seedID];
+            GameCommonStruct.SetSprite_Seed_BG(seed.Category, ref m_Selected_Seed_BG);
             GameCommonStruct.SetSprite_Seed(seedID, ref m_Selected_Seed_Sprite);
             GameCommonStruct.SetSprite_Seed_Grade((int)m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_SeedGrade[m_FocusShowcaseIndex], ref m_Selected_Seed_Grade_Sprite);
-            GameCommonStruct.SetString_Seed_Type_Name(seed.m_SeedType, ref m_Selected_Seed_Type_Label);
-            GameCommonStruct.SetSprite_Weed(seed.m_WeedSpriteIndex, ref m_Selected_Weed_Sprite, ref seed.m_WeedTransform);
+            GameCommonStruct.SetString_Seed_Type_Name(seed.Category, ref m_Selected_Seed_Type_Label);
+            GameCommonStruct.SetSprite_Weed(seed.ClassificationID, ref m_Selected_Weed_Sprite, ref seed.TextTemperatureColor_1);
 
 
             // This builds a localisation key with the seed ID padded to three digits. For example,
@@ -181,7 +181,7 @@ namespace GameLogic
             m_PricePerGram_Label.GetComponent<UILabel>().text = string.Format("[00ff00]{0}[-]", m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_Price_Per_Gram[m_FocusShowcaseIndex]);
             m_Stock_Num_Label.GetComponent<UILabel>().text = string.Format("{0} G", m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_Weight_Gram[m_FocusShowcaseIndex]);
             
-            GameCommonStruct.SetSprite_WeedType(seed.m_WeedType, ref m_Info1_Simpe_Type_Sprite);
+            GameCommonStruct.SetSprite_WeedType(seed.WeedType, ref m_Info1_Simpe_Type_Sprite);
             GameCommonStruct.SetSprite_WeedFlavor(m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_Flavor[m_FocusShowcaseIndex], ref m_Info1_Simpe_FlavorType_Sprite);
                 
             // The total adds all twelve effect values, including zero ones. For example, Happy 3
@@ -377,11 +377,11 @@ namespace GameLogic
                 int seedID = m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_SeedID[i];
                 if(0 > seedID)
                     continue;
-                GameConstData_Seed seed = GameConstData.Instance.m_Const_lstSeeds[seedID];
+                GameConstData_Seed seed = GameConstData.dul.m_Const_lstSeeds[seedID];
 
                 m_InventoryCommon.Item_Show(slot);
                 m_InventoryCommon.m_vItemIndexX[slot] = i;
-                if(eNewNotify.NotConfirm == m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_NewNotify[i])
+                if(eNewNotify.Not_Confirm == m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_NewNotify[i])
                     bNew = true;
                 else
                     bNew = false;
@@ -391,7 +391,7 @@ namespace GameLogic
                 m_InventoryCommon.m_vItems_UnLock_Level_LabelX[slot].SetActive(false);
                 m_InventoryCommon.m_vItems_1_Full_UISpriteX[slot].SetActive(true);
                 m_InventoryCommon.m_vItems_2_Seed_BG_UISpriteX[slot].SetActive(false);
-                GameCommonStruct.SetSprite_Weed(seed.m_WeedSpriteIndex, ref m_InventoryCommon.m_vItems_1_Full_UISpriteX[slot], ref seed.m_WeedTransform);
+                GameCommonStruct.SetSprite_Weed(seed.ClassificationID, ref m_InventoryCommon.m_vItems_1_Full_UISpriteX[slot], ref seed.TextTemperatureColor_1);
 
                 slot++;
             }

@@ -93,7 +93,7 @@ namespace GameLogic
                 {
                     // The friendship level indexes the gift table, so the same customer gives a
                     // different gift at each level.
-                    GameConstData_Client dSeedData = GameConstData.Instance.m_Const_lstClients[client_id];
+                    GameConstData_Client dSeedData = GameConstData.dul.m_Const_lstClients[client_id];
                     int friendlv = m_GameLogicData.m_vS_WD_Client_FriendShipLv_0_19[client_id];
                     eGameClientGiftType type = dSeedData.GetGiftType(friendlv);
                     int gift_id= dSeedData.GetGiftID(friendlv);
@@ -206,37 +206,37 @@ namespace GameLogic
                         case eGameClientGiftType.Seed_0:
                             m_Gift_Seed_Sprite.SetActive(true);
                             GameCommonStruct.SetSprite_Seed(gift_id, ref m_Gift_Seed_Sprite);
-                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.Instance.m_Const_lstSeeds[gift_id].m_UsePurpose_Type, ref m_Gift_Seed_BG);
+                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.dul.m_Const_lstSeeds[gift_id].Category, ref m_Gift_Seed_BG);
                             GameCommonStruct.SetSprite_Seed_Grade(eHaveStatus.Have, ref m_Gift_Seed_Star);
                             break;
                         case eGameClientGiftType.Seed_1:
                             m_Gift_Seed_Sprite.SetActive(true);
                             GameCommonStruct.SetSprite_Seed(gift_id, ref m_Gift_Seed_Sprite);
-                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.Instance.m_Const_lstSeeds[gift_id].m_UsePurpose_Type, ref m_Gift_Seed_BG);
+                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.dul.m_Const_lstSeeds[gift_id].Category, ref m_Gift_Seed_BG);
                             GameCommonStruct.SetSprite_Seed_Grade(eHaveStatus.Have_Star1, ref m_Gift_Seed_Star);
                             break;
                         case eGameClientGiftType.Seed_2:
                             m_Gift_Seed_Sprite.SetActive(true);
                             GameCommonStruct.SetSprite_Seed(gift_id, ref m_Gift_Seed_Sprite);
-                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.Instance.m_Const_lstSeeds[gift_id].m_UsePurpose_Type, ref m_Gift_Seed_BG);
+                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.dul.m_Const_lstSeeds[gift_id].Category, ref m_Gift_Seed_BG);
                             GameCommonStruct.SetSprite_Seed_Grade(eHaveStatus.Have_Star2, ref m_Gift_Seed_Star);
                             break;
                         case eGameClientGiftType.Seed_3:
                             m_Gift_Seed_Sprite.SetActive(true);
                             GameCommonStruct.SetSprite_Seed(gift_id, ref m_Gift_Seed_Sprite);
-                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.Instance.m_Const_lstSeeds[gift_id].m_UsePurpose_Type, ref m_Gift_Seed_BG);
+                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.dul.m_Const_lstSeeds[gift_id].Category, ref m_Gift_Seed_BG);
                             GameCommonStruct.SetSprite_Seed_Grade(eHaveStatus.Have_Star3, ref m_Gift_Seed_Star);
                             break;
                         case eGameClientGiftType.Seed_4:
                             m_Gift_Seed_Sprite.SetActive(true);
                             GameCommonStruct.SetSprite_Seed(gift_id, ref m_Gift_Seed_Sprite);
-                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.Instance.m_Const_lstSeeds[gift_id].m_UsePurpose_Type, ref m_Gift_Seed_BG);
+                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.dul.m_Const_lstSeeds[gift_id].Category, ref m_Gift_Seed_BG);
                             GameCommonStruct.SetSprite_Seed_Grade(eHaveStatus.Have_Star4, ref m_Gift_Seed_Star);
                             break;
                         case eGameClientGiftType.Seed_5:
                             m_Gift_Seed_Sprite.SetActive(true);
                             GameCommonStruct.SetSprite_Seed(gift_id, ref m_Gift_Seed_Sprite);
-                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.Instance.m_Const_lstSeeds[gift_id].m_UsePurpose_Type, ref m_Gift_Seed_BG);
+                            GameCommonStruct.SetSprite_Seed_BG(GameConstData.dul.m_Const_lstSeeds[gift_id].Category, ref m_Gift_Seed_BG);
                             GameCommonStruct.SetSprite_Seed_Grade(eHaveStatus.Have_Star5, ref m_Gift_Seed_Star);
                             break;
                         case eGameClientGiftType.Jewel:

@@ -47,19 +47,19 @@ namespace GameLogic
             m_Name_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_temp_str);
             m_Name_Label.GetComponent<UILabel>().text = m_temp_str;
 
-            eGameClientJobType client_job = GameConstData.Instance.m_Const_lstClients[m_GameLogicData.m_Current_New_ClientID].m_JobType;
+            eGameClientJobType client_job = GameConstData.dul.m_Const_lstClients[m_GameLogicData.m_Current_New_ClientID].m_eWork;
             m_temp_str = string.Format("ClientJob_{0:D2}", (int)client_job);
             m_Job_Label.GetComponent<Custom_UILocalize>().key = m_temp_str;
             m_Job_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_temp_str);
             m_Job_Label.GetComponent<UILabel>().text = m_temp_str;
 
-            eGameClient_UsePurposeType client_disease = GameConstData.Instance.m_Const_lstClients[m_GameLogicData.m_Current_New_ClientID].m_Disease_Type;
+            eGameClient_UsePurposeType client_disease = GameConstData.dul.m_Const_lstClients[m_GameLogicData.m_Current_New_ClientID].m_eUsePurposeType;
             m_temp_str = string.Format("Client_Disease_{0:D2}", (int)client_disease);
             m_Disease_Label.GetComponent<Custom_UILocalize>().key = m_temp_str;
             m_Disease_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_temp_str);
             m_Disease_Label.GetComponent<UILabel>().text = m_temp_str;
 
-            int actual_region_id = (int)GameConstData.Instance.m_Const_lstClients[m_GameLogicData.m_Current_New_ClientID].m_Original_REGION;
+            int actual_region_id = (int)GameConstData.dul.m_Const_lstClients[m_GameLogicData.m_Current_New_ClientID].m_bIllustration;
             // Region 0 and 0xff both mean no flag is shown.
             if (0 == actual_region_id || 0xff == actual_region_id)
             {// no display;

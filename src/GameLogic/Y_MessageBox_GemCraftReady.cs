@@ -60,19 +60,19 @@ namespace GameLogic
                 m_ADFREE_BLOCK_Sprite.SetActive(true);
             }
 
-            long high_cost = GameConstData.Instance.m_Const_lstProps_Jewel[m_Req_Gem_2].m_Cost;
-            long d_cost = GameConstData.Instance.m_Const_lstProps_Jewel[m_Req_Gem_2].buy;
+            long high_cost = GameConstData.dul.m_Const_lstProps_Jewel[m_Req_Gem_2].UpgradeCost;
+            long d_cost = GameConstData.dul.m_Const_lstProps_Jewel[m_Req_Gem_2].LockCost;
             // The price comes from the resulting gem. A HIGH cost takes priority over a diamond
             // cost, and "?" is shown when neither is positive.
             if (0 < high_cost)
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.HIGH, ref m_PaymentType_Sprite);
-                m_PaymentValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", GameConstData.Instance.m_Const_lstProps_Jewel[m_Req_Gem_2].m_Cost);
+                m_PaymentValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", GameConstData.dul.m_Const_lstProps_Jewel[m_Req_Gem_2].UpgradeCost);
             }
             else if (0 < d_cost)
             {
                 GameCommonStruct.SetSprite_COSTTYPE(eGameCostType.Diamond, ref m_PaymentType_Sprite);
-                m_PaymentValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", GameConstData.Instance.m_Const_lstProps_Jewel[m_Req_Gem_2].buy);
+                m_PaymentValue_Label.GetComponent<UILabel>().text = string.Format("{0:n0}", GameConstData.dul.m_Const_lstProps_Jewel[m_Req_Gem_2].LockCost);
             }
             else
             {
@@ -110,8 +110,8 @@ namespace GameLogic
             }
             long user_high = m_GameLogicData.Get_HIGH_UIValue();
             long user_d = m_GameLogicData.Get_Diamond_UIValue();
-            long high_cost = GameConstData.Instance.m_Const_lstProps_Jewel[m_Req_Gem_2].m_Cost;
-            long d_cost = GameConstData.Instance.m_Const_lstProps_Jewel[m_Req_Gem_2].buy;
+            long high_cost = GameConstData.dul.m_Const_lstProps_Jewel[m_Req_Gem_2].UpgradeCost;
+            long d_cost = GameConstData.dul.m_Const_lstProps_Jewel[m_Req_Gem_2].LockCost;
             if (0 < high_cost)
             {
                 if (user_high < high_cost)
@@ -158,10 +158,10 @@ namespace GameLogic
             m_GOOManager.SetOnOff_Y_MessageBox(eUIMessageBox_Y.Gem_Craft_Result, eUIMessageBox_Y_TypeValue.None, true, eGameCostType.None, eGamePrizeType.None, 0, 0, 0f);
 
             m_GameLogicData.m_vS_WD_JEWEL_Value[m_Req_Gem_2] = eHaveStatus.Have;
-            // The ushort casts wrap silently. If fewer than 3 of gem_1 are held, the count wraps
+            // The byte casts wrap silently. If fewer than 3 of gem_1 are held, the count wraps
             // to a large number instead of going negative.
-            m_GameLogicData.m_vS_WD_JEWEL_HaveNum[m_Req_Gem_2] = (ushort)(m_GameLogicData.m_vS_WD_JEWEL_HaveNum[m_Req_Gem_2] + 1);
-            m_GameLogicData.m_vS_WD_JEWEL_HaveNum[m_Req_Gem_1] = (ushort)(m_GameLogicData.m_vS_WD_JEWEL_HaveNum[m_Req_Gem_1] - 3);
+            m_GameLogicData.m_vS_WD_JEWEL_HaveNum[m_Req_Gem_2] = (byte)(m_GameLogicData.m_vS_WD_JEWEL_HaveNum[m_Req_Gem_2] + 1);
+            m_GameLogicData.m_vS_WD_JEWEL_HaveNum[m_Req_Gem_1] = (byte)(m_GameLogicData.m_vS_WD_JEWEL_HaveNum[m_Req_Gem_1] - 3);
             m_GOOManager.Spawn_SoundEffect(eGameSoundEffectType.Gem_Craft);
             // owned info refresh.
             m_X_Window_Room_Inventory.GetComponent<X_Window_Room_Inventory_Common_Gem_Info>().Refresh_UI();

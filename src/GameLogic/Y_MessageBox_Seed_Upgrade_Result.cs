@@ -88,9 +88,9 @@ namespace GameLogic
                 return;
 
             // The seed type is used directly as a list index, so it must be within the seed list.
-            GameConstData_Seed  seed_data = GameConstData.s_Instance.m_Const_lstSeeds[m_iTarget_Seed_Type];
+            GameConstData_Seed  seed_data = GameConstData.dul.m_Const_lstSeeds[m_iTarget_Seed_Type];
 
-            GameCommonStruct.SetSprite_Seed_BG(seed_data.m_Rare, ref m_1_BG);
+            GameCommonStruct.SetSprite_Seed_BG(seed_data.Category, ref m_1_BG);
             GameCommonStruct.SetSprite_Seed(m_iTarget_Seed_Type, ref m_1_Seed);
             // Left panel shows the grade before the upgrade; the right panel shows the target
             // grade with the same background and sprite.
@@ -103,7 +103,7 @@ namespace GameLogic
             m_1_Name_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref m_sName_Label);
             m_1_Name_Label.GetComponent<UILabel>().text = m_sName_Label;
 
-            GameCommonStruct.SetSprite_Seed_BG(seed_data.m_Rare, ref m_2_BG);
+            GameCommonStruct.SetSprite_Seed_BG(seed_data.Category, ref m_2_BG);
             GameCommonStruct.SetSprite_Seed(m_iTarget_Seed_Type, ref m_2_Seed);
             GameCommonStruct.SetSprite_Seed_Grade(m_iTarget_SeedGrade, ref m_2_Grade);
 

@@ -11,8 +11,8 @@ namespace GameLogic
         public GameObject m_UI_Event_Handler;
         public GameObject m_GAMELOGIC;
 
-        private eUIMessageBox_Y m_Type = eUIMessageBox_Y.NONE;
-        private eUIMessageBox_Y_TypeValue m_TypeValue = eUIMessageBox_Y_TypeValue.NONE;
+        private eUIMessageBox_Y m_Type = eUIMessageBox_Y.None;
+        private eUIMessageBox_Y_TypeValue m_TypeValue = eUIMessageBox_Y_TypeValue.None;
 
         public GameObject m_AppAD;
         bool m_bWaitAppLike = false;
