@@ -10,7 +10,7 @@ namespace GameLogic
 	///   Name         - the region's key: its flag sprite name and its localization key
 	///   TimeDiffSign - the time difference that puts the region's day in one of the 24 hours
 	///   PH_1         - the political head (eLeaderType: 0 President, 1 Prime minister, 2 Governor)
-	///   isSpecial    - non-zero where weed is already legal
+	///   Range_Temperature - non-zero where weed is already legal (isSpecial is the branch background)
 	/// The static string buffers are filled by GetFlagInfo_From_RegionID, one per caller.
 	/// </summary>
 	public class RegionDataSingleton : MonoBehaviour
@@ -128,7 +128,7 @@ namespace GameLogic
 				return false;
 			}
 
-			return 0 != GameConstData.dul.m_Const_lstRegions[iRegionID].isSpecial;
+			return 0 != GameConstData.dul.m_Const_lstRegions[iRegionID].Range_Temperature;
 		}
 
 		/// <summary>
