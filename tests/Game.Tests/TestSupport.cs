@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -9,25 +8,17 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>A fresh play session for each test: a clean engine, its own data folder, and the game's
-    /// once-per-session statics back at their start values, as Unity's domain reload leaves them.</summary>
+    /// <summary>A fresh launch for each test, through the host's own boot: a clean engine, its own data folder,
+    /// the game's statics back at their start values, and the scene builders registered.</summary>
     public abstract class GameTestBase : IDisposable
     {
         protected readonly string DataDir;
 
         protected GameTestBase()
         {
-            EnginePlayer.Reset();
             DataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
-            Application.persistentDataPath = DataDir;
-            SetStatic(typeof(GameLogic.GameConstData), "_first_awake", false);
-            SetStatic(typeof(GameLogic.GameConstData), "_GCD", null);
-        }
-
-        protected static void SetStatic(Type type, string name, object value)
-        {
-            type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, value);
+            Host.Boot(DataDir);
         }
 
         public virtual void Dispose()

@@ -1,0 +1,361 @@
+// Level 1, the world (see Scenes.cs): GAMELOGIC, the sound manager, the UI event handler, the game world and its HUD
+// layer, the spots, the event world, the panels, the windows, and the X, Y and Z roots with their windows and boxes.
+using System;
+using GameLogic;
+using UnityEngine;
+
+public static partial class Scenes
+{
+    // GOM's message boxes whose names differ from their component's (scene_map.md "Wired by hand").
+    static readonly string[,] s_GomBoxes =
+    {
+        { "m_Y_MessageBox_Rank_Up_Congratulation", "Y_MessageBox_RankUp" },
+        { "m_Y_MessageBox_Welcome_Back", "Y_MessageBox_WelcomeBack" },
+        { "m_Y_MessageBox_New_Client", "Y_MessageBox_Client_New" },
+        { "m_Y_MessageBox_Client_Friendship_Prize", "Y_MessageBox_Client_FriendShip_Prize" },
+        { "m_Y_MessageBox_Gem_Craft_Ready", "Y_MessageBox_GemCraftReady" },
+        { "m_Y_MessageBox_Yes_Or_No", "Y_MessageBox_YesOrNo" },
+    };
+
+    // Project helper components the scene held on content objects: owner class, field, component.
+    static readonly object[,] s_Helpers =
+    {
+        { typeof(InGame_NewsManager), "m_String_Object", typeof(Custom_UILocalize) },
+        { typeof(GameWorld_UIEventHandler), "m_String_Object", typeof(Custom_UILocalize) },
+        { typeof(Panel_Company), "m_Rank_Label", typeof(Custom_UILocalize) },
+        { typeof(Panel_Company), "m_Company_Label", typeof(Custom_UILocalize) },
+        { typeof(Panel_MainControl), "m_Move", typeof(ShowHideControl_Panel_MainControl) },
+        { typeof(Panel_MainControl), "m_Local_Region", typeof(GameRegionSprite_Control) },
+        { typeof(Panel_MainControl), "m_Local_Region_Summary_label", typeof(Custom_UILocalize) },
+        { typeof(Panel_Status), "m_Money_Label", typeof(SmoothNumberCounting_For_UILabel) },
+        { typeof(Panel_Status), "m_ExtraMoney_Label", typeof(SmoothNumberCounting_For_UILabel) },
+        { typeof(Panel_Status), "m_HIGH_Label", typeof(SmoothNumberCounting_For_UILabel) },
+        { typeof(Panel_Status), "m_Diamond_Label", typeof(SmoothNumberCounting_For_UILabel) },
+        { typeof(Panel_Task), "m_Move", typeof(ShowHideControl_Panel_Task) },
+        { typeof(Panel_Task), "m_Task_RegionName_Label", typeof(Custom_UILocalize) },
+        { typeof(Panel_Task), "m_Task_Content_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Company_Information), "m_InputCompanyName", typeof(InputComanyName) },
+        { typeof(Window_Company_ProductAll), "m_Category_Change_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Company_ProductAll), "m_Text_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Company_ProductAll), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(Window_Global_FL_Management), "m_FL_Conversation_L_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Global_FL_Management), "m_FL_Conversation_R_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Global_FL_Management), "m_FL_Title_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Global_FL_Management), "m_Desc_Info_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Global_Farm_Lab_Information), "m_Summary_Contents_L", typeof(Custom_UILocalize) },
+        { typeof(Window_Global_Inventory_CEOItem), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(Window_Global_Inventory_CEOItem), "m_Text_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Global_Inventory_CEOItem), "m_Desc_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Global_Inventory_Specialist), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(Window_Global_Inventory_Specialist), "m_Text_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Global_Inventory_Specialist), "m_Desc_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Local_Status), "m_Flags", typeof(GameFlagSprite_Control) },
+        { typeof(Window_Local_Status), "m_RegionBranchName", typeof(Custom_UILocalize) },
+        { typeof(Window_Local_Status_Branch), "m_Branch_Desc", typeof(Custom_UILocalize) },
+        { typeof(Window_Local_Status_Branch), "m_Seed_Hunter_Unlocked_Seed_Name_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Local_Status_Information), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(Window_Local_Status_Information), "m_MarketAdvance_Demo", typeof(Custom_UILocalize) },
+        { typeof(Window_Local_Status_Information), "m_Country_Info_Base", typeof(Custom_UILocalize) },
+        { typeof(Window_Local_Status_Product), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(Window_Local_Status_Product), "m_Text_Label", typeof(Custom_UILocalize) },
+        { typeof(Window_Room_Cultivation), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(Window_Room_Lobby), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(X_Window_Cash_Store), "m_Heart_Container", typeof(ItemContainerResetPosition) },
+        { typeof(X_Window_Cash_Store), "m_HIGH_Container", typeof(ItemContainerResetPosition) },
+        { typeof(X_Window_Cash_Store), "m_Diamond_Container", typeof(ItemContainerResetPosition) },
+        { typeof(X_Window_Cash_Store), "m_FREE_Container", typeof(ItemContainerResetPosition) },
+        { typeof(X_Window_Company_Detail), "m_CompanyName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Company_Detail), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(X_Window_Product_Sales_Detail), "m_LeftText_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Product_Sales_Detail), "m_Contents_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Recently_Sell_Info_Detail), "m_Background", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Recently_Sell_Info_Detail), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(X_Window_Room_Inventory_Common), "m_TitleBar_Title_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common), "m_ItemContainer", typeof(ItemTable_ResetPosition) },
+        { typeof(X_Window_Room_Inventory_Common_BGM_Info), "m_BGMName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Chair_Info), "m_ChairName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Client_Info), "m_Info_Name_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Client_Info), "m_Info_Desc_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Door_Info), "m_DoorName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Fan_Info), "m_FanName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Gem_Info), "m_GemName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Light_Info), "m_LightName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Nutrition_Info), "m_NutritionName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Pot_Info), "m_PotName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Safe_Info), "m_SafeName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Seed_Info), "m_Selected_SeedName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Seed_Info), "m_Selected_Seed_TypeFlavor_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Soil_Info), "m_SoilName_Label", typeof(Custom_UILocalize) },
+        { typeof(X_Window_Room_Inventory_Common_Weed_Info), "m_Selected_SeedName_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Client_FriendShip_Prize), "m_GiftName_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Client_FriendShip_Prize), "m_ClientMessage_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Client_New), "m_Name_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Client_New), "m_Job_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Client_New), "m_Disease_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Client_New), "m_Country_Flag_Name_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Client_New), "m_Message_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_GemCraftReady), "m_Y_MessageBox_CraftGem_Gem_Name_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Seed_Upgrade_Result), "m_1_Name_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Seed_Upgrade_Result), "m_2_Name_Label", typeof(Custom_UILocalize) },
+        { typeof(Y_MessageBox_Seed_Upgrade_Result), "m_Zoltar_Message_Label", typeof(Custom_UILocalize) },
+        { typeof(EventWorld_Rotary_Sphere), "m_Target_BG", typeof(EventWorld_Rotary_PlanBG) },
+    };
+
+    // A list's template item (scene content) renamed to the first item's name and put in the list's container, which also
+    // stands for the table offset the clones are parented to.
+    static GameObject ListTemplate(SceneWiring w, Type owner, string templateField, string offsetField, string firstItemName)
+    {
+        Component c = w.FindComponent(owner);
+        GameObject container = SceneWiring.FieldObject(c, "m_ItemContainer");
+        GameObject template = SceneWiring.FieldObject(c, templateField);
+        template.name = firstItemName;
+        template.transform.SetParent(container.transform, false);
+        GameObject offset = SceneWiring.FieldObject(c, offsetField);
+        if (offset != null && offset != container) UnityEngine.Object.DestroyImmediate(offset);
+        SceneWiring.SetField(c, offsetField, container);
+        return template;
+    }
+
+    /// <summary>Level 1: the world.</summary>
+    public static void BuildWorld()
+    {
+        SceneLoading.Begin();
+        try
+        {
+            SceneWiring w = new SceneWiring();
+            Current = w;
+
+            // Cameras and the UI root (GOM.Awake forces the root and the UI camera on).
+            GameObject mainCamera = w.Add("MainCamera", null, true);
+            w.AddComponent(mainCamera, typeof(Camera));
+            GameObject uiRoot = w.Add("UI_Root", null, true);
+            GameObject uiCamera = w.Add("UICamera", uiRoot.transform, true);
+            w.AddComponent(uiCamera, typeof(Camera));
+
+            // GAMELOGIC: GameLogicData_LoadSave first (its Awake builds the regions before GameLogicData's).
+            GameObject logic = w.Add("GAMELOGIC", null, true,
+                typeof(GameLogicData_LoadSave), typeof(GameLogicData), typeof(GameOnOffManager), typeof(GameUpdater),
+                typeof(InGame_NewsManager), typeof(InGame_RankManager), typeof(InGame_TaskManager), typeof(InGame_Tutorial),
+                typeof(MyHelpTipManager), typeof(MyADS_System), typeof(MyNativeShare), typeof(My_Leaderboard_Android));
+
+            w.Add("SoundManager", null, true, typeof(GameWorld_CustomSoundManager));
+            GameObject uiEvents = w.Add("UIEventHandler", null, true, typeof(GameWorld_UIEventHandler));
+
+            // The game world, its HUD layer and its other two layers.
+            GameObject world = w.Add("GameWorld", null, true, typeof(WorldViewControl), typeof(WorldSetup), typeof(RegionDataSingleton));
+            GameObject hud = w.Add("WorldHud", world.transform, true, typeof(HudSetup), typeof(BorderMask));
+            GameObject land = SceneWiring.NewContent("WorldLayer2_Land", world.transform);
+            GameObject night = SceneWiring.NewContent("WorldLayer3_Night", world.transform);
+            GameObject spot = w.Add("Spot", null, true, typeof(SpotManager));
+
+            // The event world: Zoltar, the rotary and its sphere are reached through EventWorldManager.
+            GameObject eventWorld = w.Add("EventWorld", null, true, typeof(EventWorldManager));
+            w.Add("UI_Event_Zoltar", eventWorld.transform, true, typeof(UI_Event_Zoltar));
+            w.Add("UI_Event_Rotary", eventWorld.transform, true, typeof(UI_Event_Rotary));
+            w.Add("EventWorld_Rotary_Sphere", eventWorld.transform, true, typeof(EventWorld_Rotary_Sphere));
+
+            // The panels.
+            GameObject panel = w.Add("Panel", uiRoot.transform, true);
+            w.Add("Panel_Company", panel.transform, true, typeof(Panel_Company));
+            GameObject mainControl = w.Add("Panel_MainControl", panel.transform, true, typeof(Panel_MainControl));
+            w.Add("Panel_Status", panel.transform, true, typeof(Panel_Status));
+            w.Add("Panel_Task", panel.transform, true, typeof(Panel_Task));
+            w.Add("Panel_News", panel.transform, true, typeof(Panel_News));
+
+            // The windows, built inactive (Event_OnGameInit turns them off too).
+            GameObject window = w.Add("Window", uiRoot.transform, true);
+            GameObject wCompany = w.Add("Window_Company", window.transform, false, typeof(Window_Company),
+                typeof(Window_Company_Information), typeof(Window_Company_ProductAll), typeof(Window_Company_Setup));
+            GameObject wFarmLab = w.Add("Window_Global_Farm_Lab", window.transform, false, typeof(Window_Global_Farm_Lab),
+                typeof(Window_Global_Farm_Lab_Information), typeof(Window_Global_FL_Management), typeof(Window_Global_FL_Management));
+            Window_Global_FL_Management[] fl = wFarmLab.GetComponents<Window_Global_FL_Management>();
+            fl[0].m_FL_Type = eGame_FL_Type.Farm;
+            fl[1].m_FL_Type = eGame_FL_Type.Lab;
+            w.Add("Window_Global_Inventory", window.transform, false, typeof(Window_Global_Inventory),
+                typeof(Window_Global_Inventory_Ability), typeof(Window_Global_Inventory_CEOItem), typeof(Window_Global_Inventory_Specialist));
+            w.Add("Window_Local_Status", window.transform, false, typeof(Window_Local_Status),
+                typeof(Window_Local_Status_Information), typeof(Window_Local_Status_Branch), typeof(Window_Local_Status_Product));
+            GameObject wRoom = w.Add("Window_Room", window.transform, false, typeof(Window_Room),
+                typeof(Window_Room_Lobby), typeof(Window_Room_Lobby_OnClick), typeof(Window_Room_Cultivation), typeof(Window_Room_Cultivation_OnClick));
+            // The atlas holders that load a window's art while it is shown.
+            w.Add("Atlas_Resource", wCompany.transform, true, typeof(Atlas_Resource_Company_ProductAll));
+            w.Add("Atlas_Resource", wFarmLab.transform, true, typeof(Atlas_Resource_Global_Farm_Lab));
+            w.Add("Atlas_Resource", wRoom.transform, true, typeof(Atlas_Resource_Room));
+
+            // The X root and its windows.
+            GameObject xRoot = w.Add("X_Window", uiRoot.transform, false, typeof(X_Window_Logic));
+            w.Add("X_Window_Company_Detail", xRoot.transform, false, typeof(X_Window_Company_Detail));
+            w.Add("X_Window_Product_Sales_Detail", xRoot.transform, false, typeof(X_Window_Product_Sales_Detail));
+            w.Add("X_Window_Monthly_Detail", xRoot.transform, false, typeof(X_Window_Monthly_Detail));
+            w.Add("X_Window_Recently_Sell_Info_Detail", xRoot.transform, false, typeof(X_Window_Recently_Sell_Info_Detail));
+            w.Add("X_Window_Cash_Store", xRoot.transform, false, typeof(X_Window_Cash_Store), typeof(My_IAP_Android));
+            w.Add("X_Window_Room_Inventory", xRoot.transform, false, typeof(X_Window_Room_Inventory), typeof(X_Window_Room_Inventory_Common),
+                typeof(X_Window_Room_Inventory_Common_BGM_Info), typeof(X_Window_Room_Inventory_Common_Chair_Info),
+                typeof(X_Window_Room_Inventory_Common_Client_Info), typeof(X_Window_Room_Inventory_Common_Door_Info),
+                typeof(X_Window_Room_Inventory_Common_Fan_Info), typeof(X_Window_Room_Inventory_Common_Gem_Info),
+                typeof(X_Window_Room_Inventory_Common_Light_Info), typeof(X_Window_Room_Inventory_Common_Nutrition_Info),
+                typeof(X_Window_Room_Inventory_Common_Pot_Info), typeof(X_Window_Room_Inventory_Common_Safe_Info),
+                typeof(X_Window_Room_Inventory_Common_Seed_Info), typeof(X_Window_Room_Inventory_Common_Soil_Info),
+                typeof(X_Window_Room_Inventory_Common_Weed_Info));
+
+            // The Y root and its boxes (each box starts hidden; GOM shows one at a time).
+            GameObject yRoot = w.Add("Y_MessageBox", uiRoot.transform, false, typeof(Y_Window_Logic));
+            foreach (Type box in new Type[] { typeof(Y_MessageBox_Client_FriendShip_Prize), typeof(Y_MessageBox_Client_New),
+                typeof(Y_MessageBox_GemCraftReady), typeof(Y_MessageBox_Purchase), typeof(Y_MessageBox_RankUp),
+                typeof(Y_MessageBox_Seed_Unknown_StoreBox), typeof(Y_MessageBox_Seed_Upgrade_Result),
+                typeof(Y_MessageBox_WelcomeBack), typeof(Y_MessageBox_YesOrNo) })
+                w.Add(box.Name, yRoot.transform, false, box);
+
+            // The Z root.
+            GameObject zRoot = w.Add("Z_MessageBox", uiRoot.transform, false, typeof(Z_Window_Logic));
+
+            // Small objects: effects, the zoom fade, the window fade screen and the auto-block panel.
+            w.Add("CustomEffectSystem", uiRoot.transform, true, typeof(CustomEffectSystem));
+            w.Add("ZFade", uiRoot.transform, true, typeof(ZFade));
+            GameObject fade = w.Add("Screen_Fade", uiRoot.transform, false, typeof(BugPatch_Tween_CallBack));
+            w.AddComponent(fade, typeof(UIWidget));
+            w.AddComponent(fade, typeof(TweenAlpha));
+            w.Add("Auto_Block_Time_Panel", uiRoot.transform, false, typeof(AutoBlockTime));
+
+            // ---- hand list (fields whose names do not say their target) ----
+            Type gom = typeof(GameOnOffManager);
+            w.Hand(gom, "m_UI_Camera", uiCamera);
+            w.Hand(gom, "m_X_Window_Root", xRoot);
+            w.Hand(gom, "m_Window_Fade_Screen", fade);
+            w.Hand(gom, "m_Y_Window_Root", yRoot);
+            w.Hand(gom, "m_Z_Window_Root", zRoot);
+            w.Hand(gom, "m_X_Window_CashStore", () => w.FindObject("X_Window_Cash_Store"));
+            w.Hand(gom, "m_X_Window_Monthly_Reports", () => w.FindObject("X_Window_Monthly_Detail"));
+            w.Hand(gom, "m_WorldLayer1_Hud", hud);
+            w.Hand(gom, "m_WorldLayer2_Land", land);
+            w.Hand(gom, "m_WorldLayer3_Night", night);
+            w.Hand(gom, "m_Hud_GameWorld", hud);
+            for (int i = 0; i < s_GomBoxes.GetLength(0); i++)
+            {
+                string target = s_GomBoxes[i, 1];
+                w.Hand(gom, s_GomBoxes[i, 0], () => w.FindObject(target));
+            }
+            w.Hand(typeof(GameUpdater), "m_SpotManager", spot);
+            w.Hand(typeof(WorldViewControl), "m_objUIEventHandler", uiEvents);
+            w.Hand(typeof(WorldViewControl), "m_objWorld_Layer1_Hud", hud);
+            w.Hand(typeof(WorldViewControl), "m_objWorld_Layer2_Land", land);
+            w.Hand(typeof(WorldViewControl), "m_objWorld_Layer3_Night", night);
+            w.Hand(typeof(WorldViewControl), "m_objMainCamera", mainCamera);
+            w.Hand(typeof(WorldSetup), "m_WorldHud", hud);
+            w.Hand(typeof(Panel_MainControl), "m_WorldHud", hud);
+            w.Hand(typeof(InGame_NewsManager), "m_GameObject_Panel_News", () => w.FindObject("Panel_News"));
+            w.Hand(typeof(InGame_TaskManager), "m_GameObject_Panel_Task", () => w.FindObject("Panel_Task"));
+            w.Hand(typeof(BugPatch_Tween_CallBack), "m_GameLogic_CallBack", logic);
+            foreach (Type t in new Type[] { typeof(GameWorld_UIEventHandler), typeof(Panel_Company), typeof(Panel_MainControl),
+                typeof(Panel_Status), typeof(Panel_Task), typeof(Window_Company), typeof(Window_Company_Information),
+                typeof(Window_Company_Setup), typeof(Window_Global_Farm_Lab), typeof(Window_Global_Inventory), typeof(Window_Local_Status),
+                typeof(Window_Room), typeof(X_Window_Cash_Store), typeof(X_Window_Logic), typeof(Y_Window_Logic) })
+                w.Hand(t, "m_UI_Event_Handler", uiEvents);
+            foreach (Type t in new Type[] { typeof(GameOnOffManager), typeof(GameWorld_UIEventHandler), typeof(Window_Company_Setup),
+                typeof(Window_Room_Lobby) })
+            {
+                w.Hand(t, "m_CustomSoundManager", () => w.FindObject("SoundManager"));
+                w.Hand(t, "m_SoundManager", () => w.FindObject("SoundManager"));
+                w.Hand(t, "m_UI_CustomSoundManager", () => w.FindObject("SoundManager"));
+            }
+            foreach (Type t in new Type[] { typeof(X_Window_Company_Detail), typeof(X_Window_Product_Sales_Detail),
+                typeof(X_Window_Monthly_Detail), typeof(X_Window_Recently_Sell_Info_Detail), typeof(X_Window_Cash_Store),
+                typeof(X_Window_Room_Inventory), typeof(X_Window_Room_Inventory_Common) })
+                w.Hand(t, "m_X_Window_Root", xRoot);
+            w.Hand(typeof(Atlas_Resource_Company_ProductAll), "m_Window", wCompany);
+            w.Hand(typeof(Atlas_Resource_Global_Farm_Lab), "m_Window", wFarmLab);
+            w.Hand(typeof(Atlas_Resource_Room), "m_Window", wRoom);
+            w.Hand(typeof(Y_MessageBox_GemCraftReady), "m_X_Window_Room_Inventory", () => w.FindObject("X_Window_Room_Inventory"));
+            w.Hand(typeof(Y_MessageBox_GemCraftReady), "m_MyGameObject", () => w.FindObject("Y_MessageBox_GemCraftReady"));
+            w.Hand(typeof(X_Window_Room_Inventory_Common_Gem_Info), "m_Y_MessageBox_CraftGemReady", () => w.FindObject("Y_MessageBox_GemCraftReady"));
+            w.Hand(typeof(X_Window_Room_Inventory_Common), "m_Window_Room", wRoom);
+            w.Hand(typeof(X_Window_Room_Inventory_Common_Client_Info), "m_Window_Room", wRoom);
+            w.Hand(typeof(InputComanyName), "m_EventRecv", wCompany);
+            w.Hand(typeof(Y_MessageBox_YesOrNo), "m_Title_Label", () => w.Content(gom, "m_Y_MessageBox_Label_Yes_Or_No_ToolBar"));
+            w.Hand(typeof(Y_MessageBox_YesOrNo), "m_Desc_Label", () => w.Content(gom, "m_Y_MessageBox_Label_Yes_Or_No_Desc"));
+
+            w.Wire();
+
+            // ---- layout: where GOM's own content sits ----
+            w.MoveUnder(gom, mainControl, "m_Panel_MainControl_");
+            w.MoveUnder(gom, window, "m_Window_Block_Panel");
+            w.MoveUnder(gom, zRoot, "m_Z_MessageBox_");
+            w.MoveUnder(gom, w.Content(gom, "m_Y_MessageBox_OK"), "m_Y_MessageBox_Label_OK_", "m_Y_MessageBox_Btn_OK_Store");
+            w.MoveUnder(gom, w.Content(gom, "m_Y_MessageBox_Help"), "m_Y_MessageBox_Label_Help_");
+            w.MoveUnder(gom, w.FindObject("Y_MessageBox_YesOrNo"), "m_Y_MessageBox_Label_Yes_Or_No_");
+            w.MoveUnder(gom, w.FindObject("Y_MessageBox_RankUp"), "m_Y_MessageBox_Label_Rank_Up_");
+            w.MoveUnder(gom, w.Content(gom, "m_Y_MessageBox_Global_Farm_OutputStatus"),
+                "m_Y_MessageBox_Label_Global_Farm_OutputStatus_", "m_Y_MessageBox_Icon_Global_Farm_OutputStatus_");
+            foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, GameObject>>(w.ContentByField))
+            {
+                if (!kv.Key.StartsWith("GameOnOffManager.m_Y_MessageBox_")) continue;
+                if (kv.Value.transform.parent != logic.transform) continue;
+                kv.Value.transform.SetParent(yRoot.transform, false);
+                kv.Value.SetActive(false);
+                w.Sections.Add(kv.Value);
+            }
+            w.Sections.Add(w.Content(gom, "m_Z_MessageBox_Exit"));
+
+            // Each tab component's widgets sit on its tab page.
+            w.MoveContentOf(w.Get<Window_Company_Information>(), w.Content(typeof(Window_Company), "m_Content_Information"));
+            w.MoveContentOf(w.Get<Window_Company_ProductAll>(), w.Content(typeof(Window_Company), "m_Content_ProductAll"));
+            w.MoveContentOf(w.Get<Window_Company_Setup>(), w.Content(typeof(Window_Company), "m_Content_Setup"));
+            w.MoveContentOf(w.Get<Window_Local_Status_Information>(), w.Content(typeof(Window_Local_Status), "m_Content_Information"));
+            w.MoveContentOf(w.Get<Window_Local_Status_Branch>(), w.Content(typeof(Window_Local_Status), "m_Content_Branch"));
+            w.MoveContentOf(w.Get<Window_Local_Status_Product>(), w.Content(typeof(Window_Local_Status), "m_Content_Product"));
+            w.MoveContentOf(fl[0], w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Farm_Content"));
+            w.MoveContentOf(fl[1], w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Lab_Content"));
+            w.MoveContentOf(w.Get<Window_Room_Lobby>(), w.Content(typeof(Window_Room), "m_Content1_Lobby"));
+            w.MoveContentOf(w.Get<Window_Room_Lobby_OnClick>(), w.Content(typeof(Window_Room), "m_Content1_Lobby"));
+            w.MoveContentOf(w.Get<Window_Room_Cultivation>(), w.Content(typeof(Window_Room), "m_Content2_Cultivation"));
+            w.MoveContentOf(w.Get<Window_Room_Cultivation_OnClick>(), w.Content(typeof(Window_Room), "m_Content2_Cultivation"));
+
+            // The farm/lab window opens on its farm page.
+            w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Lab_Content").SetActive(false);
+
+            // List templates: the scene's item 00 sits in its container, the clones go there too (the code finds them there).
+            ListTemplate(w, typeof(Window_Company_ProductAll), "m_Product_Item_InstantObject", "m_Product_ItemTable_Offset", "Products Item 00");
+            ListTemplate(w, typeof(Window_Local_Status_Product), "m_Product_Item_InstantObject", "m_Product_ItemTable_Offset", "Products Item 00");
+            ListTemplate(w, typeof(X_Window_Recently_Sell_Info_Detail), "m_SellList_Item_InstantObject", "m_SellList_ItemTable_Offset", "Sell Detail Info List Item 00");
+            ListTemplate(w, typeof(X_Window_Room_Inventory_Common), "m_RoomInventory_Item_InstantObject", "m_RoomInventory_ItemTable_Offset", "Room Inventory Item 00");
+            GameObject regionItem = ListTemplate(w, typeof(X_Window_Company_Detail), "m_RegionList_Item_InstantObject", "m_RegionList_ItemTable_Offset", "Company Detail Region List Item 00");
+            w.HelperOn(regionItem.transform.Find("Item/2_Region_UILabel").gameObject, typeof(Custom_UILocalize));
+
+            // ---- helper components on content ----
+            for (int i = 0; i < s_Helpers.GetLength(0); i++)
+            {
+                Type owner = (Type)s_Helpers[i, 0];
+                string field = (string)s_Helpers[i, 1];
+                Type comp = (Type)s_Helpers[i, 2];
+                if (w.FindComponent(owner) == null) continue;
+                w.Helper(owner, field, comp);
+            }
+            // The totals on the status panel show plain numbers; the extra-money label keeps its sign and arrow.
+            foreach (string s in new string[] { "m_Money_Label", "m_HIGH_Label", "m_Diamond_Label" })
+            {
+                SmoothNumberCounting_For_UILabel counter = (SmoothNumberCounting_For_UILabel)w.Helper(typeof(Panel_Status), s, typeof(SmoothNumberCounting_For_UILabel));
+                if (counter == null) continue;
+                counter.m_bShow_Symbol_Plus_Minus = false;
+                counter.m_bShow_Symbol_UpDn = false;
+            }
+            for (int i = 0; i < 6; i++)
+                w.Helper(typeof(Window_Room_Lobby), "m_vChair_Client_Emotion_Sprite_" + i.ToString("00"), typeof(MyLobbyClientIconMesg));
+            // Panel_Status money, heart, HIGH and diamond sprites carry two TweenScale each.
+            foreach (string s in new string[] { "m_Money_Sprite", "m_Heart_Sprite", "m_HIGH_Sprite", "m_Diamond_Sprite" })
+            {
+                GameObject go = w.Content(typeof(Panel_Status), s);
+                if (go != null && go.GetComponents<TweenScale>().Length < 2)
+                {
+                    if (go.GetComponents<TweenScale>().Length == 0) go.AddComponent<TweenScale>();
+                    go.AddComponent<TweenScale>();
+                }
+            }
+            w.Wire();
+            WriteLog(w, "world");
+        }
+        finally
+        {
+            SceneLoading.End();
+        }
+    }
+}
