@@ -9,8 +9,8 @@ namespace GameLogic
 	/// (GameConstData.dul.m_Const_lstRegions, indexed by region id):
 	///   Name         - the region's key: its flag sprite name and its localization key
 	///   TimeDiffSign - the time difference that puts the region's day in one of the 24 hours
-	///   PH_1         - the political head (eLeaderType: 0 President, 1 Prime minister, 2 Governor)
-	///   Range_Temperature - non-zero where weed is already legal (isSpecial is the branch background)
+	///   Rate_WO_Power - the political head (eLeaderType: 0 President, 1 Prime minister, 2 Governor)
+	///   Range_Temperature - non-zero where weed is already legal
 	/// The static string buffers are filled by GetFlagInfo_From_RegionID, one per caller.
 	/// </summary>
 	public class RegionDataSingleton : MonoBehaviour
@@ -112,7 +112,7 @@ namespace GameLogic
 				return eLeaderType.President;
 			}
 
-			byte yHead = GameConstData.dul.m_Const_lstRegions[iRegionID].PH_1;
+			byte yHead = (byte)GameConstData.dul.m_Const_lstRegions[iRegionID].Rate_WO_Power;
 			if (yHead > (byte)eLeaderType.Governor)
 			{
 				return eLeaderType.President;
