@@ -62,6 +62,7 @@ public static partial class Scenes
             w.MoveUnder(gs, w.Content(gs, "m_AGREE_MessageBox"), "m_AGREE_CheckMark", "m_AGREE_ContinueBtn");
             w.MoveUnder(typeof(GameCustomStory), w.Content(gs, "m_Panel_4Story"), "m_");
             w.MoveUnder(typeof(GameCustomLoadingMesg), w.Content(gs, "m_Panel_Loading"), "m_");
+            w.MoveUnder(typeof(GameCustomLoadingMesg), w.Content(typeof(GameCustomLoadingMesg), "m_0_Text_Contents"), "m_0_Text_Contents_Label");
 
             // The screens a player sees, even those showing only pictures.
             foreach (string panel in new string[] { "m_Panel_1Warning", "m_Panel_2Title", "m_Panel_3Credit", "m_Panel_4Story", "m_Panel_Loading", "m_AGREE_MessageBox" })

@@ -150,9 +150,11 @@ public static partial class Scenes
 
             // The event world: Zoltar, the rotary and its sphere are reached through EventWorldManager.
             GameObject eventWorld = w.Add("EventWorld", null, true, typeof(EventWorldManager));
-            w.Add("UI_Event_Zoltar", eventWorld.transform, true, typeof(UI_Event_Zoltar));
+            w.Add("UI_Event_Zoltar", eventWorld.transform, true, typeof(UI_Event_Zoltar), typeof(Custom_UILocalize)); // Set_Q1Mode/Set_Q2Mode localize through their own object
             w.Add("UI_Event_Rotary", eventWorld.transform, true, typeof(UI_Event_Rotary));
-            w.Add("EventWorld_Rotary_Sphere", eventWorld.transform, true, typeof(EventWorld_Rotary_Sphere));
+            GameObject sphere = w.Add("EventWorld_Rotary_Sphere", eventWorld.transform, true, typeof(EventWorld_Rotary_Sphere));
+            w.AddComponent(sphere, typeof(MeshRenderer)); // the shot is drawn and pinned to the wheel's joint by its body
+            w.AddComponent(sphere, typeof(Rigidbody));
 
             // The panels.
             GameObject panel = w.Add("Panel", uiRoot.transform, true);
@@ -245,6 +247,11 @@ public static partial class Scenes
             w.Hand(typeof(Panel_MainControl), "m_WorldHud", hud);
             w.Hand(typeof(InGame_NewsManager), "m_GameObject_Panel_News", () => w.FindObject("Panel_News"));
             w.Hand(typeof(InGame_TaskManager), "m_GameObject_Panel_Task", () => w.FindObject("Panel_Task"));
+            // The task board slides its BG (Panel_Task.IsShow reads it) with the task on it, shown and hidden by the panel's buttons.
+            w.Hand(typeof(ShowHideControl_Panel_Task), "m_ShowHideTarget", () => w.Content(typeof(Panel_Task), "m_Task_BG"));
+            w.Hand(typeof(ShowHideControl_Panel_Task), "m_ShowHideTarget_Content", () => w.Content(typeof(Panel_Task), "m_Task"));
+            w.Hand(typeof(ShowHideControl_Panel_Task), "m_ShowBtn", () => w.Content(typeof(Panel_Task), "m_Move_Show_Btn"));
+            w.Hand(typeof(ShowHideControl_Panel_Task), "m_HideBtn", () => w.Content(typeof(Panel_Task), "m_Move_Hide_Btn"));
             w.Hand(typeof(BugPatch_Tween_CallBack), "m_GameLogic_CallBack", logic);
             foreach (Type t in new Type[] { typeof(GameWorld_UIEventHandler), typeof(Panel_Company), typeof(Panel_MainControl),
                 typeof(Panel_Status), typeof(Panel_Task), typeof(Window_Company), typeof(Window_Company_Information),
@@ -252,7 +259,7 @@ public static partial class Scenes
                 typeof(Window_Room), typeof(X_Window_Cash_Store), typeof(X_Window_Logic), typeof(Y_Window_Logic) })
                 w.Hand(t, "m_UI_Event_Handler", uiEvents);
             foreach (Type t in new Type[] { typeof(GameOnOffManager), typeof(GameWorld_UIEventHandler), typeof(Window_Company_Setup),
-                typeof(Window_Room_Lobby) })
+                typeof(Window_Room_Lobby), typeof(X_Window_Room_Inventory_Common_BGM_Info) })
             {
                 w.Hand(t, "m_CustomSoundManager", () => w.FindObject("SoundManager"));
                 w.Hand(t, "m_SoundManager", () => w.FindObject("SoundManager"));
@@ -271,6 +278,7 @@ public static partial class Scenes
             w.Hand(typeof(X_Window_Room_Inventory_Common), "m_Window_Room", wRoom);
             w.Hand(typeof(X_Window_Room_Inventory_Common_Client_Info), "m_Window_Room", wRoom);
             w.Hand(typeof(InputComanyName), "m_EventRecv", wCompany);
+            w.Hand(typeof(InputComanyName), "m_TargetLabel", () => w.Content(typeof(Window_Company_Information), "m_CompanyName_Label"));
             w.Hand(typeof(Y_MessageBox_YesOrNo), "m_Title_Label", () => w.Content(gom, "m_Y_MessageBox_Label_Yes_Or_No_ToolBar"));
             w.Hand(typeof(Y_MessageBox_YesOrNo), "m_Desc_Label", () => w.Content(gom, "m_Y_MessageBox_Label_Yes_Or_No_Desc"));
 
@@ -351,6 +359,13 @@ public static partial class Scenes
                 }
             }
             w.Wire();
+            // Inspector values the scene held: the company-name field submits to InputComanyName and shows its hint while unnamed;
+            // the setup tab offers the three languages of Localization.txt.
+            InputComanyName companyName = w.Get<InputComanyName>();
+            companyName.m_Input.onSubmit.Add(new EventDelegate(companyName, "OnSubmit"));
+            companyName.m_strLocalizeID = "UI_MyCompanyName_NotSet";
+            Window_Company_Setup setup = w.Get<Window_Company_Setup>();
+            setup.m_bEnable_English = setup.m_bEnable_Japanese = setup.m_bEnable_Korean = true;
             WriteLog(w, "world");
         }
         finally

@@ -1381,7 +1381,7 @@ namespace GameLogic
 	        int checkDiamond4 = 0;
 	        int checkDiamond5_Only = 0;
 	
-	        for ( int i = 0; i < ePurchaseItem_Count; i++ ) {
+	        for ( int i = 0; i < m_Loader.m_vS_Buy_1_4_ItemArrary.Length; i++ ) {
 	            m_Loader.m_vS_Buy_1_4_ItemArrary[i] = My_IAP_Android.cIsPurchased[i];
 	            if ( My_IAP_Android.cIsPurchased[i] ) {
 	                ePurchaseItem itemValue = GetUIItemValue_From_PurchaseID( i );

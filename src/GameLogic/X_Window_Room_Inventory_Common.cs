@@ -2168,6 +2168,7 @@ namespace GameLogic
 				return;
 			}
 
+			c_GameOnOffManager.Apply_Value_Diamond( -nCost, eSpecialPayType.None );
 			c_GameOnOffManager.Spawn_SoundEffect( eGameSoundEffectType.Cash_Register );
 
 			// Reading the status also marks the item as seen, so its "New" badge will not come

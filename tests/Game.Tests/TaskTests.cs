@@ -1,0 +1,211 @@
+using GameLogic;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Tasks (Panel_Task, InGame_TaskManager, the GameStart/GameEnd boxes), the tutorial (InGame_Tutorial)
+    /// and the help tips and help boxes (MyHelpTipManager through GOM.HelpTip_*, OnClick_HELP*).</summary>
+    public class TaskTests : GameTestBase
+    {
+        GameLogicData_LoadSave data;
+        GameOnOffManager gom;
+        Panel_Task panel;
+
+        // A new game in the world (its GameStart box still up).
+        void World()
+        {
+            Application.LoadLevel(1);
+            EnginePlayer.RunFrame();
+            data = Host.Find<GameLogicData_LoadSave>();
+            gom = Host.Find<GameOnOffManager>();
+            panel = Host.Find<Panel_Task>();
+        }
+
+        static void Click(string target)
+        {
+            Assert.Equal("", Host.RunCommand("click " + target));
+        }
+
+        // A saved game standing on task <index>, not yet looked at; the hourly check (GameUpdater.Check_Task) shows it.
+        void StandOnTask(int index)
+        {
+            data.m_S_Task_CurrentIndex = (ushort)index;
+            data.m_S_Task_Value = eTask_Value.NotSee;
+            EnginePlayer.RunSeconds(1.5f);
+            Assert.Equal(eTask_Value.See, data.m_S_Task_Value);
+        }
+
+        // ---- 31 tasks -------------------------------------------------------------------------------
+
+        // Task 6 (c_task): charisma 10, paid with 100 HIGH; CEO item 00 gives the missing 5 charisma.
+        [Fact]
+        public void A_met_task_pays_its_reward_once_and_the_next_task_follows()
+        {
+            World();
+            Assert.Equal(eUIMessageBox_Y.GameStart, gom.m_CurrentMessageBox_Y);
+            Click("Y_Window_Logic.OnClick_OK");
+            Assert.Equal((int)eGame_Status.Playing, (int)data.m_S_Game_Status);
+            StandOnTask(6);
+            Assert.False(panel.m_Task_Get_Btn.activeSelf);
+
+            data.m_vS_CEOItems_Value[0] = eHaveStatus.Have;
+            GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Ability_Value(ref data);
+            EnginePlayer.RunSeconds(1.5f);
+            Assert.Equal(eTask_Value.Complete, data.m_S_Task_Value);
+            Assert.True(panel.m_Task_Get_Btn.activeSelf);
+            Assert.True(panel.m_ShowButton_CompleteTask_Icon.activeSelf);
+
+            long high = data.Get_HIGH_UIValue();
+            string save = System.IO.Path.Combine(DataDir, "WR_SaveFile_Main.dat");
+            System.IO.File.Delete(save);
+            Click("Panel_Task.OnClick_Show_Btn");
+            Click("ShowHideControl_Panel_Task.ShowTarget");
+            Assert.True(panel.IsShow());
+            Click("Panel_Task.OnClick_Reward_Btn");
+            Click("Panel_Task.OnClick_Reward_Btn");
+            Assert.Equal(high + 100, data.Get_HIGH_UIValue());
+            Assert.Equal(eTask_Value.AlreadyGet, data.m_S_Task_Value);
+            Assert.True(System.IO.File.Exists(save));
+
+            // The board slides away; the next hourly check moves on to task 7 (8,000 money).
+            EnginePlayer.RunSeconds(3f);
+            Assert.False(panel.IsShow());
+            Assert.Equal(7, (int)data.m_S_Task_CurrentIndex);
+            Assert.Equal(eTask_Value.See, data.m_S_Task_Value);
+            Assert.Equal(high + 100, data.Get_HIGH_UIValue());
+            Assert.Contains("Task_Reward_Value_Label: 8,000", Host.Screen());
+            Assert.Empty(Debug.Exceptions);
+        }
+
+        // Task 0 is the tutorial task: enter the market of Australia (InGame_Tutorial.TUTORIAL_REGION, 79).
+        [Fact]
+        public void The_task_region_button_costs_500_hearts_and_an_unmet_task_pays_nothing()
+        {
+            World();
+            Click("Y_Window_Logic.OnClick_OK");
+            Assert.True(panel.m_Task_icon_Region.activeSelf);
+            Assert.Equal(InGame_Tutorial.TUTORIAL_REGION, panel.Get_Task_RegionID());
+            Assert.Contains("Task_RegionName_Label: Australia", Host.Screen());
+
+            long money = data.Get_Money_UIValue();
+            Click("Panel_Task.OnClick_Reward_Btn");
+            Assert.Equal(money, data.Get_Money_UIValue());
+            Assert.Equal(0, (int)data.m_S_Task_CurrentIndex);
+
+            gom.Apply_Value_Heart(-(data.Get_Heart_UIValue() - 499));
+            Click("Panel_Task.OnClick_Auto_Selection_Btn");
+            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart, gom.m_CurrentMessageBox_Y_Value);
+            Click("Y_Window_Logic.OnClick_OK");
+            Assert.NotEqual(InGame_Tutorial.TUTORIAL_REGION, (int)data.m_S_CurrentFocus_Region);
+            Assert.Equal(499, data.Get_Heart_UIValue());
+
+            gom.Apply_Value_Heart(1);
+            Click("Panel_Task.OnClick_Auto_Selection_Btn");
+            Assert.Equal(InGame_Tutorial.TUTORIAL_REGION, (int)data.m_S_CurrentFocus_Region);
+            Assert.Equal(0, data.Get_Heart_UIValue());
+            Assert.False(panel.m_Task_Region_AutoSelection_Btn.activeSelf);
+            Assert.Empty(Debug.Exceptions);
+        }
+
+        // The chain ends after task 112; a finished mission raises the GameEnd box, whose OK records the ending.
+        [Fact]
+        public void After_the_last_task_nothing_more_is_paid_and_a_finished_mission_shows_the_ending()
+        {
+            World();
+            Click("Y_Window_Logic.OnClick_OK");
+            StandOnTask(112);                               // rank 18, paid with 113,000 money
+            data.m_S_Rank = 18;
+            EnginePlayer.RunSeconds(1.5f);
+            Assert.Equal(eTask_Value.Complete, data.m_S_Task_Value);
+            long money = data.Get_Money_UIValue();
+            Click("Panel_Task.OnClick_Reward_Btn");
+            Assert.Equal(money + 113000, data.Get_Money_UIValue());
+            EnginePlayer.RunSeconds(3f);
+            Assert.Equal(113, (int)data.m_S_Task_CurrentIndex);
+            Assert.Contains("Task_Content_Label: All tasks are done. Well played!", Host.Screen());
+            data.m_S_Task_Value = eTask_Value.Complete;
+            Click("Panel_Task.OnClick_Reward_Btn");
+            Assert.Equal(money + 113000, data.Get_Money_UIValue());
+
+            data.m_S_Game_Status = (byte)eGame_Status.MissionComplete;
+            EnginePlayer.RunSeconds(1.5f);
+            Assert.Equal(eUIMessageBox_Y.GameEnd, gom.m_CurrentMessageBox_Y);
+            Click("Y_Window_Logic.OnClick_OK");
+            Assert.Equal((int)eGame_Status.KeepGoing, (int)data.m_S_Game_Status);
+            Assert.Equal(eHaveStatus.Have, data.m_vS_Product_Value[230]);
+            Assert.Empty(Debug.Exceptions);
+        }
+
+        // ---- 34 tutorial and help ---------------------------------------------------------------------
+
+        // A game saved at the tutorial's first step: each step waits for its own event on the task board.
+        [Fact]
+        public void The_tutorial_advances_one_step_per_awaited_event_and_its_end_box_finishes_it()
+        {
+            World();
+            Click("Y_Window_Logic.OnClick_OK");
+            data.m_S_Tutorial_Seq = (int)eTutorialSeq.Open_Task_Panel;
+            InGame_Tutorial tutorial = Host.Find<InGame_Tutorial>();
+
+            Click("Panel_Task.OnClick_Show_Btn");
+            Assert.Equal((int)eTutorialSeq.Press_Task_Panel, data.m_S_Tutorial_Seq);
+            Assert.True(tutorial.m_Task_Task_Press.activeSelf);
+            Click("Panel_Task.OnClick_Hide_Btn");          // not the awaited event
+            Assert.Equal((int)eTutorialSeq.Press_Task_Panel, data.m_S_Tutorial_Seq);
+            Click("Panel_Task.OnPress_BG");
+            Assert.Equal((int)eTutorialSeq.Close_Task_Panel, data.m_S_Tutorial_Seq);
+            Assert.False(tutorial.m_Task_Task_Press.activeSelf);
+            Assert.True(tutorial.m_Task_Close.activeSelf);
+            Click("Panel_Task.OnClick_Hide_Btn");
+            Assert.Equal((int)eTutorialSeq.Select_Region, data.m_S_Tutorial_Seq);
+
+            // The last step: taking the reward ends the tutorial with its closing box.
+            data.m_S_Tutorial_Seq = (int)eTutorialSeq.Reward_Click_Btn;
+            Click("Panel_Task.OnClick_Reward_Btn");
+            Assert.Equal((int)eTutorialSeq.END, data.m_S_Tutorial_Seq);
+            Assert.False(data.IsTutorialStatus());
+            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_Tutorial_End, gom.m_CurrentMessageBox_Y_Value);
+            Click("Y_Window_Logic.OnClick_OK");
+            Assert.Equal(eUIMessageBox_Y.None, gom.m_CurrentMessageBox_Y);
+            Assert.Empty(Debug.Exceptions);
+        }
+
+        // Above rank 3 a help tip is shown at most 20 times (MyHelpTipManager.IsShowHelpTipCondition); hiding it by
+        // using its button counts 5 for the farm tips. The help buttons open the help box of the page on show.
+        [Fact]
+        public void A_help_tip_points_to_a_new_farm_until_used_up_and_the_help_button_explains_the_page()
+        {
+            World();
+            Click("Y_Window_Logic.OnClick_OK");
+            MyHelpTipManager tips = Host.Find<MyHelpTipManager>();
+            int next = (int)eMyHelpTip.WFL_Next_Farm;
+            data.m_S_Rank = 7;                              // farm 2 comes into view
+            Click("Panel_MainControl.Clicked_Global_Farm_Lab");
+            Assert.True(tips.m_WFL_Next_Farm.activeSelf);
+            Assert.Equal(1, data.m_vS_HelpTip_ShowCnt[next]);
+            Click("Window_Global_Farm_Lab.OnClick_Next_Farm");
+            Assert.False(tips.m_WFL_Next_Farm.activeSelf);
+            Assert.Equal(6, data.m_vS_HelpTip_ShowCnt[next]);
+
+            data.m_vS_GlobalFarm_NewNotify[1] = eNewNotify.Not_Confirm;
+            data.m_vS_HelpTip_ShowCnt[next] = 20;
+            Click("Window_Global_Farm_Lab.OnClick_Prev_Farm");
+            Assert.False(tips.m_WFL_Next_Farm.activeSelf);
+            Assert.Equal(20, data.m_vS_HelpTip_ShowCnt[next]);
+
+            Click("Window_Global_Farm_Lab.OnClick_HELP_FL");
+            Assert.Equal(eUIMessageBox_Y.HELP_FL_FARM, gom.m_CurrentMessageBox_Y);
+            Click("Y_Window_Logic.OnClick_OK");
+            Window_Global_Farm_Lab w = Host.Find<Window_Global_Farm_Lab>();
+            w.m_FL_Farm_Content.SetActive(false);
+            w.m_FL_Lab_Content.SetActive(true);
+            Click("Window_Global_Farm_Lab.OnClick_Tab_Lab");
+            Click("Window_Global_Farm_Lab.OnClick_HELP_FL");
+            Assert.Equal(eUIMessageBox_Y.HELP_FL_LAB, gom.m_CurrentMessageBox_Y);
+            Click("Y_Window_Logic.OnClick_OK");
+            Assert.Equal(eUIMessageBox_Y.None, gom.m_CurrentMessageBox_Y);
+            Assert.Empty(Debug.Exceptions);
+        }
+    }
+}
