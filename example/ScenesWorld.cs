@@ -311,6 +311,11 @@ public static partial class Scenes
             w.MoveContentOf(w.Get<Window_Local_Status_Information>(), w.Content(typeof(Window_Local_Status), "m_Content_Information"));
             w.MoveContentOf(w.Get<Window_Local_Status_Branch>(), w.Content(typeof(Window_Local_Status), "m_Content_Branch"));
             w.MoveContentOf(w.Get<Window_Local_Status_Product>(), w.Content(typeof(Window_Local_Status), "m_Content_Product"));
+            // The region window's pages carry the holders that enable their tab while the page shows.
+            GameObject wLocal = w.Get<Window_Local_Status>().gameObject;
+            ((Atlas_Resource_Local_Status_Information)w.HelperOn(w.Content(typeof(Window_Local_Status), "m_Content_Information"), typeof(Atlas_Resource_Local_Status_Information))).m_Window = wLocal;
+            ((Atlas_Resource_Local_Status_Branch)w.HelperOn(w.Content(typeof(Window_Local_Status), "m_Content_Branch"), typeof(Atlas_Resource_Local_Status_Branch))).m_Window = wLocal;
+            ((Atlas_Resource_Local_Status_Product)w.HelperOn(w.Content(typeof(Window_Local_Status), "m_Content_Product"), typeof(Atlas_Resource_Local_Status_Product))).m_Window = wLocal;
             w.MoveContentOf(fl[0], w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Farm_Content"));
             w.MoveContentOf(fl[1], w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Lab_Content"));
             w.MoveContentOf(w.Get<Window_Room_Lobby>(), w.Content(typeof(Window_Room), "m_Content1_Lobby"));

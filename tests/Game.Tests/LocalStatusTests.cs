@@ -308,9 +308,6 @@ namespace Game.Tests
         {
             OpenMarket("OnClick_Tab3");
             Window_Local_Status_Product products = Host.Find<Window_Local_Status_Product>();
-            // Nothing in src/ fills the list when the tab opens: the scene's atlas component of this tab (an
-            // Atlas_Resource_* calling Tab_Enable, like the company list's) is missing. Its call stands in here.
-            products.Tab_Enable();
             Assert.False(products.m_ItemContainer.transform.Find("Products Item 03").gameObject.activeSelf);
             GameConstData_Region rc = GameConstData.dul.m_Const_lstRegions[USA];
             int p0 = rc.localSeedStoreList[0];
