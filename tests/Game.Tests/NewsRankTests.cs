@@ -39,13 +39,13 @@ namespace Game.Tests
             EnterWorld();
             Assert.Equal(1u, ls.m_S_Rank);
             long need = WeedForNextRank(1);
-            ls.m_S_WD_WEEDSELL_FOR_RANK = need + 500;
+            ls.m_S_WD_WEEDSELL_FOR_RANK = need + 25;
 
             EnginePlayer.RunSeconds(23f);
             Assert.Equal(1u, ls.m_S_Rank);
             EnginePlayer.RunSeconds(1f);
             Assert.Equal(2u, ls.m_S_Rank);
-            Assert.Equal(500, ls.m_S_WD_WEEDSELL_FOR_RANK);
+            Assert.Equal(25, ls.m_S_WD_WEEDSELL_FOR_RANK);
             Assert.Equal(eUIMessageBox_Y.Rank_Up_Congratulation, gom.m_CurrentMessageBox_Y);
             Y_MessageBox_RankUp box = Host.Find<Y_MessageBox_RankUp>();
             Assert.True(box.gameObject.activeInHierarchy);
@@ -61,7 +61,7 @@ namespace Game.Tests
             RunToMidnight();
             Assert.Equal(2u, ls.m_S_Rank);
             Assert.False(gom.IsVisible_Y_MessageBox());
-            int percent = (int)(500f / WeedForNextRank(2) * 100f);
+            int percent = (int)(25f / WeedForNextRank(2) * 100f);
             Assert.Equal(percent, ls.m_EXP_Percentage);
             Assert.Equal(percent / 100f, Host.Find<Panel_Company>().m_Exp_ScrollBar.GetComponent<UIScrollBar>().value, 3);
             Assert.Empty(Debug.Exceptions);

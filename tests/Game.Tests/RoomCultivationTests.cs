@@ -204,15 +204,13 @@ namespace Game.Tests
             RoomPlay.Wait(1f);
             Assert.True(D.m_vS_WD_ALLOC___Cultivation_RemainTimeSec[Slot0] < remain);
 
-            // A dry pot stops the clock until the next watering.
-            for (int s = 0; s < 10 && 0 < D.m_vS_WD_ALLOC___Cultivation_Pot_Water[Slot0] && !D.IsCompletion_Cultivation(Slot0); s++)
-                RoomPlay.Wait(1f);
-            if (!D.IsCompletion_Cultivation(Slot0))
-            {
-                remain = D.m_vS_WD_ALLOC___Cultivation_RemainTimeSec[Slot0];
-                RoomPlay.Wait(2f);
-                Assert.Equal(remain, D.m_vS_WD_ALLOC___Cultivation_RemainTimeSec[Slot0]);
-            }
+            // A dry pot stops the clock until the next watering (a quarter pot lasts minutes, longer than this first
+            // 3-second plant: the pot is emptied as if it had run dry).
+            Assert.False(D.IsCompletion_Cultivation(Slot0));
+            D.m_vS_WD_ALLOC___Cultivation_Pot_Water[Slot0] = 0f;
+            remain = D.m_vS_WD_ALLOC___Cultivation_RemainTimeSec[Slot0];
+            RoomPlay.Wait(2f);
+            Assert.Equal(remain, D.m_vS_WD_ALLOC___Cultivation_RemainTimeSec[Slot0]);
             RoomPlay.GrowSlot0ToHarvest();
 
             hearts = D.Get_Heart_UIValue();

@@ -38,7 +38,8 @@ namespace Game.Tests
 
         // ---- 31 tasks -------------------------------------------------------------------------------
 
-        // Task 6 (c_task): charisma 10, paid with 100 HIGH; CEO item 00 gives the missing 5 charisma.
+        // Every task is the market entry (condition 70) of one region: task 6 (c_task) is Panama (248), paid with 700
+        // HIGH; the market is opened as the region window's paid entry opens it (GET_Market).
         [Fact]
         public void A_met_task_pays_its_reward_once_and_the_next_task_follows()
         {
@@ -48,9 +49,9 @@ namespace Game.Tests
             Assert.Equal((int)eGame_Status.Playing, (int)data.m_S_Game_Status);
             StandOnTask(6);
             Assert.False(panel.m_Task_Get_Btn.activeSelf);
+            Assert.Equal(248, panel.Get_Task_RegionID());
 
-            data.m_vS_CEOItems_Value[0] = eHaveStatus.Have;
-            GameConstData.dul.m_Const_Calculate_Total[0].Calculate_Ability_Value(ref data);
+            gom.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 248);
             EnginePlayer.RunSeconds(1.5f);
             Assert.Equal(eTask_Value.Complete, data.m_S_Task_Value);
             Assert.True(panel.m_Task_Get_Btn.activeSelf);
@@ -64,16 +65,17 @@ namespace Game.Tests
             Assert.True(panel.IsShow());
             Click("Panel_Task.OnClick_Reward_Btn");
             Click("Panel_Task.OnClick_Reward_Btn");
-            Assert.Equal(high + 100, data.Get_HIGH_UIValue());
+            Assert.Equal(high + 700, data.Get_HIGH_UIValue());
             Assert.Equal(eTask_Value.AlreadyGet, data.m_S_Task_Value);
             Assert.True(System.IO.File.Exists(save));
 
-            // The board slides away; the next hourly check moves on to task 7 (8,000 money).
+            // The board slides away; the next hourly check moves on to task 7 (Colombia, 247; 8,000 money).
             EnginePlayer.RunSeconds(3f);
             Assert.False(panel.IsShow());
             Assert.Equal(7, (int)data.m_S_Task_CurrentIndex);
             Assert.Equal(eTask_Value.See, data.m_S_Task_Value);
-            Assert.Equal(high + 100, data.Get_HIGH_UIValue());
+            Assert.Equal(247, panel.Get_Task_RegionID());
+            Assert.Equal(high + 700, data.Get_HIGH_UIValue());
             Assert.Contains("Task_Reward_Value_Label: 8,000", Host.Screen());
             Assert.Empty(Debug.Exceptions);
         }
@@ -114,8 +116,8 @@ namespace Game.Tests
         {
             World();
             Click("Y_Window_Logic.OnClick_OK");
-            StandOnTask(112);                               // rank 18, paid with 113,000 money
-            data.m_S_Rank = 18;
+            StandOnTask(112);                               // the market of Russia (61), paid with 113,000 money
+            gom.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 61);
             EnginePlayer.RunSeconds(1.5f);
             Assert.Equal(eTask_Value.Complete, data.m_S_Task_Value);
             long money = data.Get_Money_UIValue();
