@@ -94,8 +94,7 @@ namespace GameLogic
         public float								Calculate_GlobalUpdate01		= 0;					// global update factor (world point spawn)
         public float								Const_Calculate_LogisticsCurveRate_By_Special_event	= 0;	// special-event logistics rate (0 = off)
         public long									m_NumProduce					= 0;					// products made per day, all regions
-        public long									m_nProfit						= 0;					// company information
-        public long									m_nNetProfit					= 0;
+        public long									m_nNetProfit					= 0;					// company information: net profit per day
         public long									m_nTotal_Cash					= 0;
         public long									m_nTotal_Earn					= 0;
         public long									m_nTotal_expenditure			= 0;
@@ -175,6 +174,7 @@ namespace GameLogic
             m_fGlobal_Smoking_Rate              = 0f;	// 총 역내 흡연율(잠재적 흡연자 기준)
 			m_fGlobal_Smoking_Sales_Rate		= 0f;	// 총 판매량 기준, 시장 점유율
             m_lMyCompany_TotalPersonnel         = 0;    // 역내 인원
+            m_nNetProfit                        = 0;    // 역내 순이익(일)
            
 			// Every region that is not null adds to population, sales and demand. Only regions
 			// with a local start add to the company's own totals.
@@ -207,6 +207,9 @@ namespace GameLogic
 					{
                         // 총 판매량
 						m_lMyCompany_TotalSales				+= a_GameLogicData_LoadSave.m_lstRegions[i].GetMyCompany_Sales();
+
+                        // 순이익(일)
+                        m_nNetProfit						+= a_GameLogicData_LoadSave.m_lstRegions[i].Get_Profit_Per_Day();
 
                         //총 인원
                         m_lMyCompany_TotalPersonnel			+= a_GameLogicData_LoadSave.m_lstRegions[i].Get_Total_PersonNum();

@@ -513,7 +513,7 @@ namespace GameLogic
 {
 	/// <summary>
 	/// Members after Warning_Alarm = 9 count on from it: SilverSnow_Good_Morning is 10 and
-	/// Happy_Melody is 17; 8 has no name.
+	/// Happy_Melody is 17; 7 and 8 have no name.
 	/// </summary>
 	public enum eGameBGMType
 	{
@@ -543,10 +543,6 @@ namespace GameLogic
 		/// 대박의 신, 조타
 		/// </summary>
 		Zoltar = 6,
-		/// <summary>
-		/// 방 (the room theme)
-		/// </summary>
-		Room = 7,
 		/// <summary>
 		/// 게임 시작전 경보 사이렌
 		/// </summary>

@@ -1864,10 +1864,10 @@ namespace GameLogic
 		public void On_Window_Room_Click_CLOSE (GameObject kButton)
 		{
 			// Leaving the room counts toward the ad counter. Music goes back to the main theme
-			// only if the room theme is still playing.
+			// only if the room is still silent (entering it stopped the music).
 			Show_ADMOB ();
 			//
-			if( Get_Current_BGMType() == eGameBGMType.Room )
+			if( Get_Current_BGMType() == eGameBGMType.None )
 			{
 				Spawn_BGM (eGameBGMType.GameMain);
 			}

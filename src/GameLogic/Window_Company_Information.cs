@@ -149,18 +149,18 @@ namespace GameLogic
 			sb_LabelContents.Append( string.Format( " {0:F3} %", m_Calculate_Total.m_fStoreService_Satisfaction ) );
 				sb_LabelContents.Append( "\n" );
 
-			// Profit lines are left out when daily profit is zero or negative; the value is
+			// Sales lines are left out when daily sales are zero or negative; the value is
 			// treated as per day, so a year is 365 times and a week 7 times it.
-			if( 0 < m_Calculate_Total.m_nProfit )
+			if( 0 < m_Calculate_Total.m_lMyCompany_TotalSales )
 			{
 				m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_EstimateSalesPerYear;
 				sb_LabelContents.Append( m_sTemp_String );
-				sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_nProfit *365 ) );
+				sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_lMyCompany_TotalSales *365 ) );
 				sb_LabelContents.Append( "\n" );
 				
 				m_sTemp_String = UI_Common_String.UI_WI_GLOBALSTATUS_String_SalesPerWeek;
 				sb_LabelContents.Append( m_sTemp_String );
-					sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_nProfit*7 ) );
+					sb_LabelContents.Append( string.Format( " {0:n0}", m_Calculate_Total.m_lMyCompany_TotalSales*7 ) );
 					sb_LabelContents.Append( "\n" );
 			}
 			

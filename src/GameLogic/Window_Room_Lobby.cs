@@ -897,6 +897,7 @@ namespace GameLogic
                 {
                     m_OnOffManager.Spawn_SoundEffect(eGameSoundEffectType.UFO);
                     m_UFO_1_Btn.SetActive(true);
+                    m_LoadSave.m_Current_Selected_UFO_ClientID = m_UFO_1_ClientID;
                     m_LoadSave.m_S_WD_UFO_ShowCnt_Acc += 1;
                 }
             }
@@ -915,6 +916,7 @@ namespace GameLogic
                 {
                     m_OnOffManager.Spawn_SoundEffect(eGameSoundEffectType.UFO);
                     m_UFO_2_Btn.SetActive(true);
+                    m_LoadSave.m_Current_Selected_UFO_ClientID = m_UFO_2_ClientID;
                     m_LoadSave.m_S_WD_UFO_ShowCnt_Acc += 1;
                 }
             }

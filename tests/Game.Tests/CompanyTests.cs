@@ -83,6 +83,9 @@ namespace Game.Tests
             Assert.False(gom.m_MainCamera.activeSelf);
             Assert.Contains("RankValue_Label: 1", Host.Screen());
             Assert.Contains("Total products 242", Host.Screen());
+            // No net profit yet: the two report buttons are hidden.
+            Window_Company_Information info = Host.Find<Window_Company_Information>();
+            Assert.False(info.m_Show_Company_Info.activeSelf || info.m_Show_Monthly_Report.activeSelf);
 
             Click("Window_Company.OnClick_Tab2");
             Assert.True(window.m_Content_ProductAll.activeSelf);
@@ -94,7 +97,16 @@ namespace Game.Tests
             Click("Window_Company.OnClick_Tab1");
             Assert.True(window.m_Content_Information.activeSelf);
 
-            // The two report buttons show only with a net profit; the windows behind them open over the company window.
+            // A market that has paid its days brings a net profit: the page then shows the two report buttons.
+            Click("Window_Company.OnClick_CLOSE");
+            gom.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 255);     // USA
+            data.m_lstRegions[255].AddProductLine(0);
+            EnginePlayer.RunSeconds(72f);
+            OpenCompany();
+            Assert.True(info.m_Show_Company_Info.activeSelf && info.m_Show_Monthly_Report.activeSelf);
+            Assert.Contains("Net profit per week", Host.Screen());
+
+            // The windows behind the report buttons open over the company window.
             Click("Window_Company_Information.OnClick_Show_Company_Info");
             X_Window_Company_Detail detail = Host.Find<X_Window_Company_Detail>();
             Assert.True(detail.gameObject.activeInHierarchy);

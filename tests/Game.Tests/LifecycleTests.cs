@@ -218,6 +218,15 @@ namespace Game.Tests
             EnginePlayer.SendApplicationPause(false);
             Assert.True(sound.IsPlaying_BGM());
 
+            // The room is silent; leaving it brings the world music back.
+            Run("click Panel_MainControl.Clicked_Room");
+            Run("wait 2");
+            Assert.False(sound.IsPlaying_BGM());
+            Run("click Window_Room.OnClick_CLOSE");
+            Run("wait 4");
+            Assert.Equal(eGameBGMType.GameMain, sound.Get_Current_BGMType());
+            Assert.True(sound.IsPlaying_BGM());
+
             // Setup's music toggle, off then on again.
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("wait 1");

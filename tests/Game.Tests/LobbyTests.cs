@@ -269,6 +269,24 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
+        // Job 19, the UFO: five ranks past its still locked client's unlock rank the UFO lands at the minute's check;
+        // tapping it introduces that client in the new-client box.
+        [Fact]
+        public void The_UFO_lands_at_the_minute_check_and_tapping_it_introduces_its_client()
+        {
+            EnterLobby();
+            LS.m_S_Rank = (uint)GameConstData.dul.m_Const_lstClients[1].m_bActiveClient + 5;
+            LS.m_S_WD_UFO_CheckTimeSec = 59;
+            Assert.Equal(eHaveStatus.LOCK, LS.m_vS_WD_Client_Value[1]);
+            Assert.True(PlayUntil(() => Lobby.m_UFO_1_Btn.activeSelf, 2), "no UFO landed");
+
+            Click("Window_Room_Lobby_OnClick.OnClick_UFO");
+            Assert.Equal(eUIMessageBox_Y.New_Client, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(1, LS.m_Current_New_ClientID);
+            Assert.Equal(-1, LS.m_Current_Selected_UFO_ClientID);
+            Assert.Empty(Debug.Exceptions);
+        }
+
         // Job 19, shelf life: a product past its shelf life is tried but never bought, and the lobby tells the
         // player that the showcase holds only expired products.
         [Fact]
