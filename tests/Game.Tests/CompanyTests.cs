@@ -9,10 +9,8 @@ namespace Game.Tests
     /// page (reports, goal, rank, the company name), the product list and the setup page.</summary>
     public class CompanyTests : GameTestBase
     {
-        GameOnOffManager gom;
-        GameLogicData_LoadSave data;
-        Panel_Company hud;
-        Window_Company window;
+        static Panel_Company CompanyPanel { get { return Host.Find<Panel_Company>(); } }
+        static Window_Company CompanyWindow { get { return Host.Find<Window_Company>(); } }
 
         public CompanyTests()
         {
@@ -28,132 +26,114 @@ namespace Game.Tests
         // Into the world (a new game, or the save in DataDir); the panel unlocks with the first sale.
         void World(bool sold = true)
         {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            gom = Host.Find<GameOnOffManager>();
-            data = Host.Find<GameLogicData_LoadSave>();
-            hud = Host.Find<Panel_Company>();
-            window = Host.Find<Window_Company>();
-            // The goal box of a new game comes up once the clock runs; the player reads it and taps OK.
+            LoadWorld();
+            // The goal box of a new game comes up once the clock runs.
             EnginePlayer.RunSeconds(1f);
-            if (eUIMessageBox_Y.GameStart == gom.m_CurrentMessageBox_Y) Click("Y_Window_Logic.OnClick_OK");
-            Assert.False(gom.IsVisible_Y_MessageBox());
+            AnswerGameStartBox(0.5f);
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             if (sold)
             {
-                data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
-                gom.Refresh_Panel_Lock();
+                Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+                OnOffManager.Refresh_Panel_Lock();
             }
         }
 
         // A restart on the same data folder.
         void Restart()
         {
-            Host.Boot(DataDir);
+            Relaunch();
             World(false);
-        }
-
-        static void Click(string target, string field = null)
-        {
-            Assert.Equal("", Host.Click(target, field));
-            EnginePlayer.RunSeconds(0.5f);
         }
 
         void OpenCompany()
         {
-            Click("Panel_Company.Clicked_Panel_Company");
-            Assert.True(window.gameObject.activeInHierarchy);
+            ClickAndSettle("Panel_Company.Clicked_Panel_Company");
+            Assert.True(CompanyWindow.gameObject.activeInHierarchy);
         }
 
-        static string Label(GameObject go) { return Host.Plain(go.GetComponent<UILabel>().text); }
-
         // Job 23: the panel stays locked until the first sale; then it opens the window on the information tab, the tabs
-        // switch pages, the reports open over it, the goal box and the leaderboard come up, and CLOSE brings the map back.
+        // switch pages, the reports open over it, the goal box comes up, and CLOSE brings the map back. (The rank button's
+        // leaderboard: StoreTests.The_rank_buttons_sign_in_and_submit_the_HIGH_earned_only_with_a_connection.)
         [Fact]
-        public void The_company_window_opens_after_the_first_sale_switches_tabs_and_shows_reports_goal_and_rank()
+        public void The_company_window_opens_after_the_first_sale_switches_tabs_and_shows_reports_and_goal()
         {
             World(false);
-            Assert.True(hud.m_Lock_Icon.activeSelf);
-            Assert.False(hud.m_BG.GetComponent<BoxCollider>().enabled);
-            data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
-            gom.Refresh_Panel_Lock();
-            Assert.False(hud.m_Lock_Icon.activeSelf);
-            Assert.True(hud.m_BG.GetComponent<BoxCollider>().enabled);
+            Assert.True(CompanyPanel.m_Lock_Icon.activeSelf);
+            Assert.False(CompanyPanel.m_BG.GetComponent<BoxCollider>().enabled);
+            Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+            OnOffManager.Refresh_Panel_Lock();
+            Assert.False(CompanyPanel.m_Lock_Icon.activeSelf);
+            Assert.True(CompanyPanel.m_BG.GetComponent<BoxCollider>().enabled);
 
             OpenCompany();
-            Assert.False(gom.m_MainCamera.activeSelf);
+            Assert.False(OnOffManager.m_MainCamera.activeSelf);
             Assert.Contains("RankValue_Label: 1", Host.Screen());
             Assert.Contains("Total products 242", Host.Screen());
             // No net profit yet: the two report buttons are hidden.
             Window_Company_Information info = Host.Find<Window_Company_Information>();
             Assert.False(info.m_Show_Company_Info.activeSelf || info.m_Show_Monthly_Report.activeSelf);
 
-            Click("Window_Company.OnClick_Tab2");
-            Assert.True(window.m_Content_ProductAll.activeSelf);
-            Assert.False(window.m_Content_Information.activeSelf);
+            ClickAndSettle("Window_Company.OnClick_Tab2");
+            Assert.True(CompanyWindow.m_Content_ProductAll.activeSelf);
+            Assert.False(CompanyWindow.m_Content_Information.activeSelf);
             Assert.Contains("Title_Label: 0 / 13 products", Host.Screen());
-            Click("Window_Company.OnClick_Tab3");
-            Assert.True(window.m_Content_Setup.activeSelf);
-            Assert.False(window.m_Content_ProductAll.activeSelf);
-            Click("Window_Company.OnClick_Tab1");
-            Assert.True(window.m_Content_Information.activeSelf);
+            ClickAndSettle("Window_Company.OnClick_Tab3");
+            Assert.True(CompanyWindow.m_Content_Setup.activeSelf);
+            Assert.False(CompanyWindow.m_Content_ProductAll.activeSelf);
+            ClickAndSettle("Window_Company.OnClick_Tab1");
+            Assert.True(CompanyWindow.m_Content_Information.activeSelf);
 
             // A market that has paid its days brings a net profit: the page then shows the two report buttons.
-            Click("Window_Company.OnClick_CLOSE");
-            gom.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 255);     // USA
-            data.m_lstRegions[255].AddProductLine(0);
+            ClickAndSettle("Window_Company.OnClick_CLOSE");
+            OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 255);     // USA
+            Data.m_lstRegions[255].AddProductLine(0);
             EnginePlayer.RunSeconds(72f);
             OpenCompany();
             Assert.True(info.m_Show_Company_Info.activeSelf && info.m_Show_Monthly_Report.activeSelf);
             Assert.Contains("Net profit per week", Host.Screen());
 
-            // The windows behind the report buttons open over the company window.
-            Click("Window_Company_Information.OnClick_Show_Company_Info");
+            // The windows behind the report buttons open over the company CompanyWindow.
+            ClickAndSettle("Window_Company_Information.OnClick_Show_Company_Info");
             X_Window_Company_Detail detail = Host.Find<X_Window_Company_Detail>();
             Assert.True(detail.gameObject.activeInHierarchy);
             Assert.Contains("2_Region_UILabel: USA", Host.Screen());
-            Click("X_Window_Company_Detail.OnClick_CLOSE");
+            ClickAndSettle("X_Window_Company_Detail.OnClick_CLOSE");
             Assert.False(detail.gameObject.activeInHierarchy);
 
-            Click("Window_Company_Information.OnClick_Show_Monthly_Report");
+            ClickAndSettle("Window_Company_Information.OnClick_Show_Monthly_Report");
             X_Window_Monthly_Detail monthly = Host.Find<X_Window_Monthly_Detail>();
             Assert.True(monthly.gameObject.activeInHierarchy);
             Assert.Contains("Date_Label: 2026 - 12", Host.Screen());
-            gom.SetOff_Current_X_Window();
+            OnOffManager.SetOff_Current_X_Window();
             Assert.False(monthly.gameObject.activeInHierarchy);
 
-            Click("Window_Company_Information.OnClick_Show_Goal");
-            Assert.True(gom.IsVisible_Y_MessageBox());
-            Assert.Equal(eUIMessageBox_Y.GameStart, gom.m_CurrentMessageBox_Y);
-            gom.SetOff_Current_Y_MessageBox();
+            ClickAndSettle("Window_Company_Information.OnClick_Show_Goal");
+            Assert.True(OnOffManager.IsVisible_Y_MessageBox());
+            Assert.Equal(eUIMessageBox_Y.GameStart, OnOffManager.m_CurrentMessageBox_Y);
+            OnOffManager.SetOff_Current_Y_MessageBox();
 
-            data.m_S_WD_HIGH_Acc = 1234;
-            Click("Window_Company_Information.OnClick_Rank_Show");
-            GPLeaderBoard board = SA_Singleton<GooglePlayManager>.instance.GetLeaderBoard("leaderboard_world_best_high");
-            Assert.NotNull(board);
-            Assert.Equal(1234, board.scores[board.scores.Count - 1].score);
-
-            Click("Window_Company.OnClick_CLOSE");
-            Assert.False(window.gameObject.activeInHierarchy);
-            Assert.True(gom.m_MainCamera.activeSelf);
-            Assert.False(gom.IsVisible_Window());
+            ClickAndSettle("Window_Company.OnClick_CLOSE");
+            Assert.False(CompanyWindow.gameObject.activeInHierarchy);
+            Assert.True(OnOffManager.m_MainCamera.activeSelf);
+            Assert.False(OnOffManager.IsVisible_Window());
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Panel_Company.Clicked_Panel_Company: nothing opens during the tutorial or over another window.
+        // Panel_Company.Clicked_Panel_Company: nothing opens during the tutorial or over another CompanyWindow.
         [Fact]
         public void The_company_panel_opens_nothing_during_the_tutorial_or_over_another_window()
         {
             World();
-            data.m_S_Tutorial_Seq = 3;
-            Click("Panel_Company.Clicked_Panel_Company");
-            Assert.False(window.gameObject.activeInHierarchy);
+            Data.m_S_Tutorial_Seq = 3;
+            ClickAndSettle("Panel_Company.Clicked_Panel_Company");
+            Assert.False(CompanyWindow.gameObject.activeInHierarchy);
 
-            data.m_S_Tutorial_Seq = -1;
-            data.m_S_CurrentFocus_Region = 255;
-            Click("Panel_MainControl.Clicked_Local_Region");
+            Data.m_S_Tutorial_Seq = -1;
+            Data.m_S_CurrentFocus_Region = 255;
+            ClickAndSettle("Panel_MainControl.Clicked_Local_Region");
             Assert.True(Host.Find<Window_Local_Status>().gameObject.activeInHierarchy);
-            Click("Panel_Company.Clicked_Panel_Company");
-            Assert.False(window.gameObject.activeInHierarchy);
+            ClickAndSettle("Panel_Company.Clicked_Panel_Company");
+            Assert.False(CompanyWindow.gameObject.activeInHierarchy);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -176,28 +156,28 @@ namespace Game.Tests
         public void A_submitted_company_name_is_kept_shown_and_read_back_after_a_restart()
         {
             World();
-            Assert.True(hud.m_Company_Label_Default.activeSelf);
-            Assert.False(hud.m_Company_Label.activeSelf);
+            Assert.True(CompanyPanel.m_Company_Label_Default.activeSelf);
+            Assert.False(CompanyPanel.m_Company_Label.activeSelf);
             OpenCompany();
             Window_Company_Information info = Host.Find<Window_Company_Information>();
-            Assert.Equal("Tap to name your company", Label(info.m_CompanyName_Label));
+            Assert.Equal("Tap to name your company", LabelText(info.m_CompanyName_Label));
 
             TypeName("Green Leaf Inc");
 
-            Assert.Equal("Green Leaf Inc", data.m_S_CompnayName);
-            Assert.True(data.m_S_CompanyName_Changed);
-            Assert.Equal(14, data.m_S_CompanyName_Length);
-            Assert.Equal("Green Leaf Inc", Label(info.m_CompanyName_Label));
-            Assert.True(hud.m_Company_Label.activeSelf);
-            Assert.False(hud.m_Company_Label_Default.activeSelf);
+            Assert.Equal("Green Leaf Inc", Data.m_S_CompnayName);
+            Assert.True(Data.m_S_CompanyName_Changed);
+            Assert.Equal(14, Data.m_S_CompanyName_Length);
+            Assert.Equal("Green Leaf Inc", LabelText(info.m_CompanyName_Label));
+            Assert.True(CompanyPanel.m_Company_Label.activeSelf);
+            Assert.False(CompanyPanel.m_Company_Label_Default.activeSelf);
 
-            Click("Window_Company.OnClick_CLOSE");
+            ClickAndSettle("Window_Company.OnClick_CLOSE");
             Host.Find<GameLogicData>().GameSaveFile(false);    // the next autosave
             Restart();
-            Assert.Equal("Green Leaf Inc", data.m_S_CompnayName);
+            Assert.Equal("Green Leaf Inc", Data.m_S_CompnayName);
             Assert.Equal("Green Leaf Inc", NameInput().value);
-            Assert.True(hud.m_Company_Label.activeSelf);
-            Assert.False(hud.m_Company_Label_Default.activeSelf);
+            Assert.True(CompanyPanel.m_Company_Label.activeSelf);
+            Assert.False(CompanyPanel.m_Company_Label_Default.activeSelf);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -210,19 +190,19 @@ namespace Game.Tests
             OpenCompany();
 
             TypeName("[ff0000][-]");
-            Assert.False(data.m_S_CompanyName_Changed);
-            Assert.Equal("", data.m_S_CompnayName ?? "");
+            Assert.False(Data.m_S_CompanyName_Changed);
+            Assert.Equal("", Data.m_S_CompnayName ?? "");
 
             string longName = new string('x', 60);
             TypeName(longName);
-            Assert.Equal(longName.Substring(0, 48), data.m_S_CompnayName);
-            Assert.Equal(48, data.m_S_CompanyName_Length);
+            Assert.Equal(longName.Substring(0, 48), Data.m_S_CompnayName);
+            Assert.Equal(48, Data.m_S_CompanyName_Length);
 
-            long diamonds = data.Get_Diamond_UIValue();
+            long diamonds = Data.Get_Diamond_UIValue();
             TypeName("BugReport Farms");
-            Assert.Equal(diamonds + 200, data.Get_Diamond_UIValue());
+            Assert.Equal(diamonds + 200, Data.Get_Diamond_UIValue());
             TypeName("bugreport again");
-            Assert.Equal(diamonds + 200, data.Get_Diamond_UIValue());
+            Assert.Equal(diamonds + 200, Data.Get_Diamond_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -233,41 +213,41 @@ namespace Game.Tests
         {
             World();
             OpenCompany();
-            Click("Window_Company.OnClick_Tab3");
+            ClickAndSettle("Window_Company.OnClick_Tab3");
             Window_Company_Setup setup = Host.Find<Window_Company_Setup>();
             Assert.True(setup.m_Lang_Japanese_Btn.GetComponent<BoxCollider>().enabled);
 
             // A toggle flips its value before it reports the click.
             setup.m_objBGM_Control.GetComponent<UIToggle>().value = false;
-            Click("Window_Company_Setup.OnClick_BGM");
-            Assert.False(data.m_S_UseBGMSound);
+            ClickAndSettle("Window_Company_Setup.OnClick_BGM");
+            Assert.False(Data.m_S_UseBGMSound);
             Assert.NotEmpty(Playing());
             Assert.DoesNotContain(Playing(), s => s);
             setup.m_objBGM_Control.GetComponent<UIToggle>().value = true;
-            Click("Window_Company_Setup.OnClick_BGM");
-            Assert.True(data.m_S_UseBGMSound);
+            ClickAndSettle("Window_Company_Setup.OnClick_BGM");
+            Assert.True(Data.m_S_UseBGMSound);
             Assert.Contains(Playing(), s => s);
 
             setup.m_objScreenOptimization_Control.GetComponent<UIToggle>().value = true;
-            Click("Window_Company_Setup.OnClick_ScrollSpeed");
-            Assert.True(data.m_S_UseScrollSpeed);
+            ClickAndSettle("Window_Company_Setup.OnClick_ScrollSpeed");
+            Assert.True(Data.m_S_UseScrollSpeed);
             Assert.True(setup.m_objScreenOptimization_Check.activeSelf);
             Assert.True(StaticDataSingleton.bScrollView_HideUnLock);
 
-            Click("Window_Company_Setup.OnChangeLocalization_Japanese");
-            Assert.Equal((int)eGameLanguage.Japanese, data.m_S_Language);
+            ClickAndSettle("Window_Company_Setup.OnChangeLocalization_Japanese");
+            Assert.Equal((int)eGameLanguage.Japanese, Data.m_S_Language);
             Assert.Equal("Lang_Japanese", Localization.instance.language);
             Assert.Equal(GameCommonStruct.m_sButton_Enable, setup.m_Lang_Japanese_Btn.GetComponent<UISprite>().spriteName);
             Assert.Equal(GameCommonStruct.m_sButton_Disable, setup.m_Lang_English_Btn.GetComponent<UISprite>().spriteName);
 
-            Click("Window_Company_Setup.OnClick_SELTETIA_WEB");
-            Click("Window_Company_Setup.OnClick_SELTETIA_FACEBOOKPAGE");
+            ClickAndSettle("Window_Company_Setup.OnClick_SELTETIA_WEB");
+            ClickAndSettle("Window_Company_Setup.OnClick_SELTETIA_FACEBOOKPAGE");
             Assert.Equal(2, Application.OpenedURLs.Count);
 
             // The language click saved the game: a restart in English comes back in Japanese.
             Localization.instance.currentLanguage = "Lang_English";
             Restart();
-            Assert.Equal((int)eGameLanguage.Japanese, data.m_S_Language);
+            Assert.Equal((int)eGameLanguage.Japanese, Data.m_S_Language);
             Assert.Equal("Lang_Japanese", Localization.instance.language);
             Assert.Empty(Debug.Exceptions);
         }
@@ -287,49 +267,49 @@ namespace Game.Tests
         {
             World();
             OpenCompany();
-            Click("Window_Company.OnClick_Tab2");
+            ClickAndSettle("Window_Company.OnClick_Tab2");
             Window_Company_ProductAll list = Host.Find<Window_Company_ProductAll>();
 
             // Without a focused product the detail button opens nothing.
-            Click("Window_Company_ProductAll.OnItem_Click_ShowProductDetail");
+            ClickAndSettle("Window_Company_ProductAll.OnItem_Click_ShowProductDetail");
             X_Window_Product_Sales_Detail detail = Host.Find<X_Window_Product_Sales_Detail>();
             Assert.False(detail.gameObject.activeInHierarchy);
 
             // Category 7 (the 7th from the first) holds products 6, 26, ... 226: product 226 is its 12th item.
-            for (int i = 0; i < 6; i++) Click("Window_Company_ProductAll.OnSelectCategoryChange");
+            for (int i = 0; i < 6; i++) ClickAndSettle("Window_Company_ProductAll.OnSelectCategoryChange");
             Assert.Contains("Title_Label: 0 / 12 products", Host.Screen());
             GameObject item = list.m_ItemContainer.transform.Find("Products Item 11").gameObject;
             Assert.True(item.activeSelf);
             Assert.False(list.m_ItemContainer.transform.Find("Products Item 12").gameObject.activeSelf);
             list.gameObject.SendMessage("OnItem_Press_Product", item);
             EnginePlayer.RunFrame();
-            Assert.Equal(226, data.m_S_LastFocus_Product);
-            Assert.Equal(Localization.instance.Get("Product_226"), Label(list.m_Text_Label));
+            Assert.Equal(226, Data.m_S_LastFocus_Product);
+            Assert.Equal(Localization.instance.Get("Product_226"), LabelText(list.m_Text_Label));
 
             // Product 226 sells in 8 regions: pages of three.
-            Click("Window_Company_ProductAll.OnItem_Click_ShowProductDetail");
+            ClickAndSettle("Window_Company_ProductAll.OnItem_Click_ShowProductDetail");
             Assert.True(detail.gameObject.activeInHierarchy);
-            Assert.Equal("1 / 3", Label(detail.m_Page_Label));
+            Assert.Equal("1 / 3", LabelText(detail.m_Page_Label));
             Assert.True(detail.m_NextPage_Btn.activeSelf);
             Assert.False(detail.m_PrevPage_Btn.activeSelf);
-            Click("X_Window_Product_Sales_Detail.OnClick_Next");
-            Click("X_Window_Product_Sales_Detail.OnClick_Next");
-            Assert.Equal("3 / 3", Label(detail.m_Page_Label));
+            ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_Next");
+            ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_Next");
+            Assert.Equal("3 / 3", LabelText(detail.m_Page_Label));
             Assert.False(detail.m_NextPage_Btn.activeSelf);
-            Click("X_Window_Product_Sales_Detail.OnClick_Next");
-            Assert.Equal("3 / 3", Label(detail.m_Page_Label));
-            Click("X_Window_Product_Sales_Detail.OnClick_Prev");
-            Assert.Equal("2 / 3", Label(detail.m_Page_Label));
+            ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_Next");
+            Assert.Equal("3 / 3", LabelText(detail.m_Page_Label));
+            ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_Prev");
+            Assert.Equal("2 / 3", LabelText(detail.m_Page_Label));
             Assert.True(detail.m_PrevPage_Btn.activeSelf);
 
-            Click("X_Window_Product_Sales_Detail.OnClick_CLOSE");
+            ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_CLOSE");
             Assert.False(detail.gameObject.activeInHierarchy);
-            Assert.True(window.gameObject.activeInHierarchy);
+            Assert.True(CompanyWindow.gameObject.activeInHierarchy);
 
             // A double tap opens the same window straight on the product's photo.
             list.gameObject.SendMessage("OnItem_DoubleClick_Product", list.m_ItemContainer.transform.Find("Products Item 00").gameObject);
             EnginePlayer.RunFrame();
-            Assert.Equal(6, data.m_S_LastFocus_Product);
+            Assert.Equal(6, Data.m_S_LastFocus_Product);
             Assert.True(detail.gameObject.activeInHierarchy);
             Assert.True(detail.m_Float.activeSelf);
             Assert.Empty(Debug.Exceptions);

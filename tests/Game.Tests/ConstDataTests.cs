@@ -51,18 +51,5 @@ namespace Game.Tests
             Assert.Equal((ushort)10, baseWeight);
             Assert.True(seed.Get_Weight_With_Grade(eHaveStatus.Have_Star5, (ushort)10) > seed.Get_Weight_With_Grade(eHaveStatus.Have_Star1, (ushort)10));
         }
-
-        [Fact]
-        public void Seed_THC_and_CBD_rates_follow_the_grade_and_are_zero_past_the_top()
-        {
-            GameConstData_Seed seed = GameConstData.dul.m_Const_lstSeeds[0];
-
-            Assert.Equal(seed.THC_1, seed.Get_THC_Rate(0));
-            Assert.Equal(seed.tHCMaxValue, seed.Get_THC_Rate(5));
-            Assert.True(seed.Get_THC_Rate(5) > seed.Get_THC_Rate(0));
-            Assert.Equal(seed.CBD_1, seed.Get_CBD_Rate(0));
-            Assert.Equal(0f, seed.Get_THC_Rate(6));
-            Assert.Equal(0f, seed.Get_CBD_Rate(6));
-        }
     }
 }

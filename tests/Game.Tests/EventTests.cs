@@ -10,32 +10,10 @@ namespace Game.Tests
     /// and windows are hidden and the clock stands; at its end they come back as they were.</summary>
     public class EventTests : GameTestBase
     {
-        GameLogicData_LoadSave LS;
-        GameOnOffManager GOM;
-        EventWorldManager Events;
+        static EventWorldManager Events { get { return Host.Find<EventWorldManager>(); } }
 
-        public EventTests()
-        {
-            // Costs and wishes are rolled: one fixed seed gives the same run each time.
-            UnityEngine.Random.InitState(35);
-        }
-
-        void Click(string target, string field = null)
-        {
-            Assert.Equal("", Host.Click(target, field));
-        }
-
-        // The world, from the save when there is one; the box the company opens with is closed.
-        void EnterWorld()
-        {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            LS = Host.Find<GameLogicData_LoadSave>();
-            GOM = Host.Find<GameOnOffManager>();
-            Events = Host.Find<EventWorldManager>();
-            if (GOM.IsVisible_Y_MessageBox()) Click("Y_Window_Logic.OnClick_OK");
-            Assert.False(GOM.IsVisible_Y_MessageBox());
-        }
+        // Costs and wishes are rolled: one fixed seed gives the same run each time.
+        public EventTests() : base(randomSeed: 35) { }
 
         // GameUpdater's clock: the hour and the time gathered toward the next one.
         float Clock()
@@ -54,21 +32,18 @@ namespace Game.Tests
 
         void PressSeed0()
         {
-            X_Window_Room_Inventory_Common common = Host.Find<X_Window_Room_Inventory_Common>();
-            common.gameObject.SendMessage("OnItem_Press_Item", common.m_ItemContainer.transform.Find("Room Inventory Item 00").gameObject);
-            Assert.Equal(0, common.m_vItemIndexX[0]);
+            PressRoomInventoryItem(0);
+            Assert.Equal(0, Host.Find<X_Window_Room_Inventory_Common>().m_vItemIndexX[0]);
         }
 
         // The room's seed safe open on seed 0 (owned from the start), at rank 3 where seeds may be upgraded.
         X_Window_Room_Inventory_Common_Seed_Info OpenSeedSafe()
         {
             EnterWorld();
-            LS.m_S_Rank = 3;
+            Data.m_S_Rank = 3;
             Click("Panel_MainControl.Clicked_Room");
             EnginePlayer.RunFrame();
-            Click("Window_Room_Lobby_OnClick.OnClick_Entrance_Cultivation");
-            EnginePlayer.RunSeconds(1f);
-            Click("Window_Room_Cultivation_OnClick.OnClick_Safe_Seed");
+            OpenGrowRoomSafe("OnClick_Safe_Seed");
             PressSeed0();
             X_Window_Room_Inventory_Common_Seed_Info seedInfo = Host.Find<X_Window_Room_Inventory_Common_Seed_Info>();
             Assert.True(seedInfo.m_Upgrade_Btn.activeInHierarchy);
@@ -85,26 +60,26 @@ namespace Game.Tests
             GameConstData_Seed seed0 = GameConstData.dul.m_Const_lstSeeds[0];
             Assert.Equal(0, seed0.m_Upgrade_CostDiamond0);
             long price = seed0.produceMinCost;
-            GOM.Apply_Value_HIGH(100 * price, eSpecialPayType.None);
+            OnOffManager.Apply_Value_HIGH(100 * price, eSpecialPayType.None);
             UI_Event_Zoltar zoltar = Events.m_UI_Event_Zoltar.GetComponent<UI_Event_Zoltar>();
-            GameObject room = GOM.m_Window_Room;
-            Assert.Equal(eHaveStatus.Have, LS.m_vS_WD_SEED_Value[0]);
+            GameObject room = OnOffManager.m_Window_Room;
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_WD_SEED_Value[0]);
 
             bool cameTrue = false;
             for (int attempt = 0; attempt < 25 && !cameTrue; attempt++)
             {
-                long high = LS.Get_HIGH_UIValue();
+                long high = Data.Get_HIGH_UIValue();
                 Click("X_Window_Room_Inventory_Common_Seed_Info.OnClick_Seed_Upgrade");
                 EnginePlayer.RunFrame();
                 Assert.True(Events.IsEventStatus());
                 Assert.True(zoltar.m_Q1.activeInHierarchy);
                 Assert.False(room.activeInHierarchy);
-                Assert.False(GOM.m_Panel.activeInHierarchy);
-                Assert.False(GOM.m_X_Window_Root.activeInHierarchy);
-                Assert.Equal(high, LS.Get_HIGH_UIValue());
+                Assert.False(OnOffManager.m_Panel.activeInHierarchy);
+                Assert.False(OnOffManager.m_X_Window_Root.activeInHierarchy);
+                Assert.Equal(high, Data.Get_HIGH_UIValue());
 
                 Click("UI_Event_Zoltar.OnClick_Q1_Yes");
-                Assert.Equal(high - price, LS.Get_HIGH_UIValue());
+                Assert.Equal(high - price, Data.Get_HIGH_UIValue());
                 Assert.True(zoltar.m_Q2.activeInHierarchy);
                 Click("UI_Event_Zoltar.OnClick_Q2_Execute");
                 float clock = Clock();
@@ -117,22 +92,22 @@ namespace Game.Tests
                 Assert.False(Events.IsEventStatus());
                 Assert.False(zoltar.gameObject.activeInHierarchy);
                 Assert.True(room.activeInHierarchy);
-                Assert.True(GOM.m_Panel.activeInHierarchy);
-                Assert.True(GOM.m_X_Window_Root.activeInHierarchy);
-                Assert.Equal(eUIWindowType_X.Room_Inventory, GOM.m_CurrentWindowType_X);
+                Assert.True(OnOffManager.m_Panel.activeInHierarchy);
+                Assert.True(OnOffManager.m_X_Window_Root.activeInHierarchy);
+                Assert.Equal(eUIWindowType_X.Room_Inventory, OnOffManager.m_CurrentWindowType_X);
                 if (!cameTrue)
                 {
-                    Assert.Equal(eHaveStatus.Have, LS.m_vS_WD_SEED_Value[0]);
-                    Assert.Equal(attempt + 1, LS.m_vS_WD_SEED_DevAccCnt_For_Upgrade[0]);
+                    Assert.Equal(eHaveStatus.Have, Data.m_vS_WD_SEED_Value[0]);
+                    Assert.Equal(attempt + 1, Data.m_vS_WD_SEED_DevAccCnt_For_Upgrade[0]);
                     Assert.True(seedInfo.m_Upgrade_Btn.activeInHierarchy);
-                    Assert.False(GOM.IsVisible_Y_MessageBox());
+                    Assert.False(OnOffManager.IsVisible_Y_MessageBox());
                 }
             }
             Assert.True(cameTrue, "no wish came true in 25 tries");
-            Assert.Equal(eHaveStatus.Have_Star1, LS.m_vS_WD_SEED_Value[0]);
-            Assert.Equal(0, LS.m_vS_WD_SEED_DevAccCnt_For_Upgrade[0]);
-            Assert.Equal(eUIMessageBox_Y.Seed_Upgrade_Result, GOM.m_CurrentMessageBox_Y);
-            Assert.True(GOM.m_Y_Window_Root.activeInHierarchy);
+            Assert.Equal(eHaveStatus.Have_Star1, Data.m_vS_WD_SEED_Value[0]);
+            Assert.Equal(0, Data.m_vS_WD_SEED_DevAccCnt_For_Upgrade[0]);
+            Assert.Equal(eUIMessageBox_Y.Seed_Upgrade_Result, OnOffManager.m_CurrentMessageBox_Y);
+            Assert.True(OnOffManager.m_Y_Window_Root.activeInHierarchy);
             Assert.Contains("[Y_MessageBox_Seed_Upgrade_Result]", Host.Screen());
 
             // Time runs again once the boxes are closed.
@@ -152,20 +127,20 @@ namespace Game.Tests
             X_Window_Room_Inventory_Common_Seed_Info seedInfo = OpenSeedSafe();
             long price = GameConstData.dul.m_Const_lstSeeds[0].produceMinCost;
             UI_Event_Zoltar zoltar = Events.m_UI_Event_Zoltar.GetComponent<UI_Event_Zoltar>();
-            LS.m_S_Rank = 2;
+            Data.m_S_Rank = 2;
             PressSeed0();
             Assert.False(seedInfo.m_Upgrade_Btn.activeInHierarchy);
-            LS.m_S_Rank = 3;
+            Data.m_S_Rank = 3;
             PressSeed0();
             Assert.True(seedInfo.m_Upgrade_Btn.activeInHierarchy);
 
-            GOM.Apply_Value_HIGH(price - 1 - LS.Get_HIGH_UIValue(), eSpecialPayType.None);
+            OnOffManager.Apply_Value_HIGH(price - 1 - Data.Get_HIGH_UIValue(), eSpecialPayType.None);
             Click("X_Window_Room_Inventory_Common_Seed_Info.OnClick_Seed_Upgrade");
             Assert.False(Events.IsEventStatus());
-            Assert.Equal(eUIMessageBox_Y.OK, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.OK, OnOffManager.m_CurrentMessageBox_Y);
             Click("Y_Window_Logic.OnClick_OK");
-            GOM.Apply_Value_HIGH(10 * price, eSpecialPayType.None);
-            long high = LS.Get_HIGH_UIValue();
+            OnOffManager.Apply_Value_HIGH(10 * price, eSpecialPayType.None);
+            long high = Data.Get_HIGH_UIValue();
 
             Click("X_Window_Room_Inventory_Common_Seed_Info.OnClick_Seed_Upgrade");
             EnginePlayer.RunFrame();
@@ -173,25 +148,25 @@ namespace Game.Tests
             Click("UI_Event_Zoltar.OnClick_Q1_No");
             EnginePlayer.RunFrame();
             Assert.False(Events.IsEventStatus());
-            Assert.True(GOM.m_Window_Room.activeInHierarchy);
+            Assert.True(OnOffManager.m_Window_Room.activeInHierarchy);
             Assert.True(seedInfo.m_Upgrade_Btn.activeInHierarchy);
 
-            Assert.Equal(high, LS.Get_HIGH_UIValue());
-            Assert.Equal(0, LS.m_vS_WD_SEED_DevAccCnt_For_Upgrade[0]);
-            Assert.Equal(eHaveStatus.Have, LS.m_vS_WD_SEED_Value[0]);
+            Assert.Equal(high, Data.Get_HIGH_UIValue());
+            Assert.Equal(0, Data.m_vS_WD_SEED_DevAccCnt_For_Upgrade[0]);
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_WD_SEED_Value[0]);
 
             // Tickets: none held, the ticket mode cannot be chosen; with one, the wish goes straight to judgment.
             Click("X_Window_Room_Inventory_Common_Seed_Info.OnClick_Seed_Upgrade");
             EnginePlayer.RunFrame();
-            LS.m_S_Ticket_Zoltar = 0;
+            Data.m_S_Ticket_Zoltar = 0;
             Click("UI_Event_Zoltar.OnClick_Q1_ChangeUseTicketMode");
             Click("UI_Event_Zoltar.OnClick_Q1_Ticket_Yes");
             Assert.True(zoltar.m_Q1_Ticket.activeInHierarchy);
-            LS.m_S_Ticket_Zoltar = 1;
+            Data.m_S_Ticket_Zoltar = 1;
             Click("UI_Event_Zoltar.OnClick_Q1_Ticket_Yes");
             Assert.True(zoltar.m_Q1_Money.activeInHierarchy);
             Click("UI_Event_Zoltar.OnClick_Q1_Yes");
-            Assert.Equal(0, LS.m_S_Ticket_Zoltar);
+            Assert.Equal(0, Data.m_S_Ticket_Zoltar);
             Assert.False(zoltar.m_Q2.activeInHierarchy);
             EnginePlayer.RunSeconds(4f);
             Assert.True(zoltar.m_Result.activeInHierarchy);
@@ -200,24 +175,22 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        const int USA = 255;
-
         // A casino point in the USA (as a save may hold one): it shows on the map when the world points are next
         // refreshed, at 8:00 or 20:00 once the company has sold something.
         GameObject WaitForCasinoPoint(eGameLocalGameType casino)
         {
             EnterWorld();
-            LS.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
-            LS.m_S_WD_SELL_WEED_Cnt_Acc = 1;
-            LS.m_lstRegions[USA].m_S_WD_WorldMap_LocalGameType = (int)casino;
+            Data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
+            Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+            Data.m_lstRegions[USA].m_S_WD_WorldMap_LocalGameType = (int)casino;
             GameObject point = Host.Find<SpotManager>().transform.Find("Region Spot 255/Game Point 255").gameObject;
             for (int s = 0; s < 60 && !point.activeInHierarchy; s++)
             {
-                if (GOM.IsVisible_Y_MessageBox()) Click("Y_Window_Logic.OnClick_OK");
+                CloseAnyMessageBox();
                 EnginePlayer.RunSeconds(1f);
             }
             Assert.True(point.activeInHierarchy, "the casino point never showed");
-            if (GOM.IsVisible_Y_MessageBox()) Click("Y_Window_Logic.OnClick_OK");
+            CloseAnyMessageBox();
             return point;
         }
 
@@ -234,29 +207,29 @@ namespace Game.Tests
         {
             GameObject point = WaitForCasinoPoint(eGameLocalGameType.Casino_USA);
             UI_Event_Rotary wheel = Events.m_UI_Event_Rotary.GetComponent<UI_Event_Rotary>();
-            Assert.True(GOM.m_Panel.activeInHierarchy);
-            Assert.True(GOM.m_Hud_GameWorld.activeInHierarchy);
+            Assert.True(OnOffManager.m_Panel.activeInHierarchy);
+            Assert.True(OnOffManager.m_Hud_GameWorld.activeInHierarchy);
 
             PressPoint(point);
             EnginePlayer.RunFrame();
             Assert.True(Events.IsEventStatus());
             Assert.True(wheel.m_Question.activeInHierarchy);
-            Assert.False(GOM.m_Panel.activeInHierarchy);
-            Assert.False(GOM.m_Hud_GameWorld.activeInHierarchy);
-            Assert.False(GOM.m_Spot.activeInHierarchy);
-            Assert.Equal(0, LS.m_lstRegions[USA].m_S_WD_WorldMap_LocalGameType);
+            Assert.False(OnOffManager.m_Panel.activeInHierarchy);
+            Assert.False(OnOffManager.m_Hud_GameWorld.activeInHierarchy);
+            Assert.False(OnOffManager.m_Spot.activeInHierarchy);
+            Assert.Equal(0, Data.m_lstRegions[USA].m_S_WD_WorldMap_LocalGameType);
             Assert.False(point.activeSelf);
             float clock = Clock();
             EnginePlayer.RunSeconds(2f);
             Assert.Equal(clock, Clock());
 
-            long money = LS.Get_Money_UIValue();
-            long high = LS.Get_HIGH_UIValue();
-            long diamonds = LS.Get_Diamond_UIValue();
-            int tickets = LS.m_S_Ticket_Zoltar;
-            long stake = long.Parse(Host.Plain(wheel.m_SpendMoneyValue_Label.GetComponent<UILabel>().text).Replace(",", ""));
+            long money = Data.Get_Money_UIValue();
+            long high = Data.Get_HIGH_UIValue();
+            long diamonds = Data.Get_Diamond_UIValue();
+            int tickets = Data.m_S_Ticket_Zoltar;
+            long stake = long.Parse(LabelText(wheel.m_SpendMoneyValue_Label).Replace(",", ""));
             Click("UI_Event_Rotary.OnClick_Yes");
-            Assert.Equal(money - stake, LS.Get_Money_UIValue());
+            Assert.Equal(money - stake, Data.Get_Money_UIValue());
             for (int f = 0; f < 30 * 10 && !wheel.m_Tab_The_Screen.activeInHierarchy; f++) EnginePlayer.RunFrame();
             Assert.True(wheel.m_Tab_The_Screen.activeInHierarchy, "the wheel never got up to speed");
             Tap();
@@ -270,15 +243,15 @@ namespace Game.Tests
             Tap();
             Assert.False(Events.IsEventStatus());
             Assert.False(wheel.gameObject.activeInHierarchy);
-            Assert.True(GOM.m_Panel.activeInHierarchy);
-            Assert.True(GOM.m_Hud_GameWorld.activeInHierarchy);
-            Assert.True(GOM.m_Spot.activeInHierarchy);
-            Assert.False(GOM.m_Window_Room.activeInHierarchy);
+            Assert.True(OnOffManager.m_Panel.activeInHierarchy);
+            Assert.True(OnOffManager.m_Hud_GameWorld.activeInHierarchy);
+            Assert.True(OnOffManager.m_Spot.activeInHierarchy);
+            Assert.False(OnOffManager.m_Window_Room.activeInHierarchy);
             Assert.False(point.activeSelf);
-            Assert.Equal(money - stake + (prize == eGamePrizeType.Money ? value : 0), LS.Get_Money_UIValue());
-            Assert.Equal(high + (prize == eGamePrizeType.HIGH ? value : 0), LS.Get_HIGH_UIValue());
-            Assert.Equal(diamonds + (prize == eGamePrizeType.Diamond ? value : 0), LS.Get_Diamond_UIValue());
-            Assert.Equal(tickets + (prize == eGamePrizeType.TICKET_zoltar ? value : 0), LS.m_S_Ticket_Zoltar);
+            Assert.Equal(money - stake + (prize == eGamePrizeType.Money ? value : 0), Data.Get_Money_UIValue());
+            Assert.Equal(high + (prize == eGamePrizeType.HIGH ? value : 0), Data.Get_HIGH_UIValue());
+            Assert.Equal(diamonds + (prize == eGamePrizeType.Diamond ? value : 0), Data.Get_Diamond_UIValue());
+            Assert.Equal(tickets + (prize == eGamePrizeType.TICKET_zoltar ? value : 0), Data.m_S_Ticket_Zoltar);
             EnginePlayer.RunSeconds(2f);
             Assert.NotEqual(clock, Clock());
             Assert.Empty(Debug.Exceptions);
@@ -291,25 +264,25 @@ namespace Game.Tests
         {
             GameObject point = WaitForCasinoPoint(eGameLocalGameType.Casino_Japan);
             UI_Event_Rotary wheel = Events.m_UI_Event_Rotary.GetComponent<UI_Event_Rotary>();
-            GOM.Apply_Value_Money(-LS.Get_Money_UIValue());
-            long high = LS.Get_HIGH_UIValue();
-            long diamonds = LS.Get_Diamond_UIValue();
+            OnOffManager.Apply_Value_Money(-Data.Get_Money_UIValue());
+            long high = Data.Get_HIGH_UIValue();
+            long diamonds = Data.Get_Diamond_UIValue();
 
             PressPoint(point);
             EnginePlayer.RunFrame();
             Assert.True(Events.IsEventStatus());
             Click("UI_Event_Rotary.OnClick_Yes");
-            Assert.Equal(eUIMessageBox_Y.OK, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.OK, OnOffManager.m_CurrentMessageBox_Y);
             Assert.True(wheel.m_Question.activeInHierarchy);
-            Assert.Equal(0L, LS.Get_Money_UIValue());
+            Assert.Equal(0L, Data.Get_Money_UIValue());
             Click("Y_Window_Logic.OnClick_OK");
 
             Click("UI_Event_Rotary.OnClick_No");
             Assert.False(Events.IsEventStatus());
-            Assert.True(GOM.m_Panel.activeInHierarchy);
-            Assert.Equal(0L, LS.Get_Money_UIValue());
-            Assert.Equal(high, LS.Get_HIGH_UIValue());
-            Assert.Equal(diamonds, LS.Get_Diamond_UIValue());
+            Assert.True(OnOffManager.m_Panel.activeInHierarchy);
+            Assert.Equal(0L, Data.Get_Money_UIValue());
+            Assert.Equal(high, Data.Get_HIGH_UIValue());
+            Assert.Equal(diamonds, Data.Get_Diamond_UIValue());
 
             // The point was used up: pressing where it was starts nothing.
             PressPoint(point);

@@ -9,41 +9,12 @@ namespace Game.Tests
     /// inventory (abilities, CEO items, specialists), played through their buttons on a new game.</summary>
     public class GlobalTests : GameTestBase
     {
-        GameLogicData_LoadSave data;
-        GameOnOffManager gom;
-        GameConstData_Calculate_Total ct;
-
-        // A new game in the world, its GameStart box answered.
-        void World()
-        {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            data = Host.Find<GameLogicData_LoadSave>();
-            gom = Host.Find<GameOnOffManager>();
-            ct = GameConstData.dul.m_Const_Calculate_Total[0];
-            Click("Y_Window_Logic.OnClick_OK");
-            Assert.Equal(eUIMessageBox_Y.None, gom.m_CurrentMessageBox_Y);
-        }
-
-        static void Click(string target)
-        {
-            Assert.Equal("", Host.RunCommand("click " + target));
-        }
-
-        // The page NGUI's tab toggle shows before the tab's button message arrives.
-        void FarmLabTab(bool lab)
-        {
-            Window_Global_Farm_Lab w = Host.Find<Window_Global_Farm_Lab>();
-            w.m_FL_Farm_Content.SetActive(!lab);
-            w.m_FL_Lab_Content.SetActive(lab);
-            Click(lab ? "Window_Global_Farm_Lab.OnClick_Tab_Lab" : "Window_Global_Farm_Lab.OnClick_Tab_Farm");
-        }
+        static GameConstData_Calculate_Total Totals { get { return GameConstData.dul.m_Const_Calculate_Total[0]; } }
 
         void AssertBox(eUIMessageBox_Y_TypeValue value)
         {
-            Assert.Equal(eUIMessageBox_Y.OK, gom.m_CurrentMessageBox_Y);
-            Assert.Equal(value, gom.m_CurrentMessageBox_Y_Value);
-            Click("Y_Window_Logic.OnClick_OK");
+            AssertMessageBox(eUIMessageBox_Y.OK, value);
+            CloseMessageBox();
         }
 
         // ---- 29 farm & lab --------------------------------------------------------------------------
@@ -51,7 +22,7 @@ namespace Game.Tests
         [Fact]
         public void Farm_and_lab_window_upgrades_and_staffs_farm_1_then_buys_and_staffs_lab_1()
         {
-            World();
+            EnterNewGame();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
             string screen = Host.Screen();
             Assert.Contains("FL_Title_Label: Farm 1", screen);
@@ -59,19 +30,19 @@ namespace Game.Tests
             Assert.Contains("FL_Workers_Value_Label: 5/5", screen);
             Assert.Contains("FL_Upgrade_Money_Label: 20,000", screen);
 
-            long money = data.Get_Money_UIValue();
-            long heart = data.Get_Heart_UIValue();
+            long money = Data.Get_Money_UIValue();
+            long heart = Data.Get_Heart_UIValue();
             // c_farm row 0: level 2 costs 20,000 and 10 hearts, holds 10 workers; 5 more cost 1,000 and 5 hearts.
             Click("Window_Global_Farm_Lab.OnClick_Upgrade_Farm");
-            Assert.Equal(2, (int)data.m_vS_GlobalFarm_Value[0]);
-            Assert.Equal(money - 20000, data.Get_Money_UIValue());
-            Assert.Equal(heart - 10, data.Get_Heart_UIValue());
+            Assert.Equal(2, (int)Data.m_vS_GlobalFarm_Value[0]);
+            Assert.Equal(money - 20000, Data.Get_Money_UIValue());
+            Assert.Equal(heart - 10, Data.Get_Heart_UIValue());
             Click("Window_Global_Farm_Lab.OnClick_Hire_Farm");
-            Assert.Equal(10, data.m_vS_GlobalFarmWorkerNum[0]);
-            Assert.Equal(money - 21000, data.Get_Money_UIValue());
-            Assert.Equal(heart - 15, data.Get_Heart_UIValue());
+            Assert.Equal(10, Data.m_vS_GlobalFarmWorkerNum[0]);
+            Assert.Equal(money - 21000, Data.Get_Money_UIValue());
+            Assert.Equal(heart - 15, Data.Get_Heart_UIValue());
             // Calculate_Facility_Value_Farm: 3 per worker at level 2, plus the popularity bonus.
-            Assert.Equal(30 + (long)(30.0 * ct.m_wPopularity_Per), ct.m_lLeafProduction);
+            Assert.Equal(30 + (long)(30.0 * Totals.m_wPopularity_Per), Totals.m_lLeafProduction);
             EnginePlayer.RunSeconds(2f);    // the money label counts to its new value
             screen = Host.Screen();
             Assert.Contains("FL_Lv_Label: LV.2", screen);
@@ -79,18 +50,18 @@ namespace Game.Tests
             Assert.Contains("Money_Label: " + (money - 21000).ToString("n0"), screen);
 
             // Lab 1 is on show from rank 1, not yet owned.
-            FarmLabTab(true);
-            Assert.Equal(eHaveStatus.NotHave, data.m_vS_GlobalLab_Value[0]);
+            ShowFarmLabTab(true);
+            Assert.Equal(eHaveStatus.NotHave, Data.m_vS_GlobalLab_Value[0]);
             screen = Host.Screen();
             Assert.Contains("FL_Title_Label: Lab 1", screen);
             Assert.Contains("Buy_Money_Label: 10,000", screen);
             Click("Window_Global_Farm_Lab.OnClick_Buy_Lab");
-            Assert.Equal(eHaveStatus.Have, data.m_vS_GlobalLab_Value[0]);
-            Assert.Equal(money - 31000, data.Get_Money_UIValue());
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_GlobalLab_Value[0]);
+            Assert.Equal(money - 31000, Data.Get_Money_UIValue());
             Click("Window_Global_Farm_Lab.OnClick_Hire_Lab");
-            Assert.Equal(5, data.m_vS_GlobalLabWorkerNum[0]);
-            Assert.Equal(money - 32000, data.Get_Money_UIValue());
-            Assert.Equal(heart - 20, data.Get_Heart_UIValue());
+            Assert.Equal(5, Data.m_vS_GlobalLabWorkerNum[0]);
+            Assert.Equal(money - 32000, Data.Get_Money_UIValue());
+            Assert.Equal(heart - 20, Data.Get_Heart_UIValue());
             Assert.Contains("FL_Workers_Value_Label: 5/5", Host.Screen());
             Assert.Empty(Debug.Exceptions);
         }
@@ -98,38 +69,38 @@ namespace Game.Tests
         [Fact]
         public void Facility_payments_refuse_short_hearts_before_money_short_money_full_staff_and_max_level()
         {
-            World();
+            EnterNewGame();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
-            long money = data.Get_Money_UIValue();
+            long money = Data.Get_Money_UIValue();
 
             // Hearts short: the upgrade is refused before any money is taken.
-            gom.Apply_Value_Heart(-data.Get_Heart_UIValue());
+            OnOffManager.Apply_Value_Heart(-Data.Get_Heart_UIValue());
             Click("Window_Global_Farm_Lab.OnClick_Upgrade_Farm");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart);
-            Assert.Equal(eHaveStatus.Have, data.m_vS_GlobalFarm_Value[0]);
-            Assert.Equal(money, data.Get_Money_UIValue());
-            gom.Apply_Value_Heart(1000);
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_GlobalFarm_Value[0]);
+            Assert.Equal(money, Data.Get_Money_UIValue());
+            OnOffManager.Apply_Value_Heart(1000);
 
             // Level 1 holds 5 workers: a sixth is not hired and nothing is charged.
             Click("Window_Global_Farm_Lab.OnClick_Hire_Farm");
-            Assert.Equal(5, data.m_vS_GlobalFarmWorkerNum[0]);
-            Assert.Equal(money, data.Get_Money_UIValue());
+            Assert.Equal(5, Data.m_vS_GlobalFarmWorkerNum[0]);
+            Assert.Equal(money, Data.Get_Money_UIValue());
 
             // Level 9 is the last: no upgrade, no charge.
-            data.m_vS_GlobalFarm_Value[0] = (eHaveStatus)9;
-            FarmLabTab(false);
+            Data.m_vS_GlobalFarm_Value[0] = (eHaveStatus)9;
+            ShowFarmLabTab(false);
             Assert.Contains("FL_Lv_Label: LV.9 / MAX", Host.Screen());
             Click("Window_Global_Farm_Lab.OnClick_Upgrade_Farm");
-            Assert.Equal(9, (int)data.m_vS_GlobalFarm_Value[0]);
-            Assert.Equal(money, data.Get_Money_UIValue());
+            Assert.Equal(9, (int)Data.m_vS_GlobalFarm_Value[0]);
+            Assert.Equal(money, Data.Get_Money_UIValue());
 
             // Money short: lab 1 (10,000) is not bought.
-            gom.Apply_Value_Money(-(money - 9999), eSpecialPayType.None);
-            FarmLabTab(true);
+            OnOffManager.Apply_Value_Money(-(money - 9999), eSpecialPayType.None);
+            ShowFarmLabTab(true);
             Click("Window_Global_Farm_Lab.OnClick_Buy_Lab");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_GameMoney);
-            Assert.Equal(eHaveStatus.NotHave, data.m_vS_GlobalLab_Value[0]);
-            Assert.Equal(9999, data.Get_Money_UIValue());
+            Assert.Equal(eHaveStatus.NotHave, Data.m_vS_GlobalLab_Value[0]);
+            Assert.Equal(9999, Data.Get_Money_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -137,35 +108,35 @@ namespace Game.Tests
         [Fact]
         public void A_facility_shows_from_its_unlock_rank_and_the_lab_specialist_halves_lab_prices()
         {
-            World();
+            EnterNewGame();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
             Click("Window_Global_Farm_Lab.OnClick_Next_Farm");
-            Assert.Equal(0, data.m_nCurrent_FocusIndex_GlobalFarm);
-            Assert.Equal(eHaveStatus.NotHave_NotSee, data.m_vS_GlobalFarm_Value[1]);
+            Assert.Equal(0, Data.m_nCurrent_FocusIndex_GlobalFarm);
+            Assert.Equal(eHaveStatus.NotHave_NotSee, Data.m_vS_GlobalFarm_Value[1]);
 
-            data.m_S_Rank = 7;
+            Data.m_S_Rank = 7;
             Click("Window_Global_Farm_Lab.OnClick_Tab_Farm");
-            Assert.Equal(eHaveStatus.NotHave, data.m_vS_GlobalFarm_Value[1]);
-            Assert.Equal(eNewNotify.Not_Confirm, data.m_vS_GlobalFarm_NewNotify[1]);
-            long money = data.Get_Money_UIValue();
+            Assert.Equal(eHaveStatus.NotHave, Data.m_vS_GlobalFarm_Value[1]);
+            Assert.Equal(eNewNotify.Not_Confirm, Data.m_vS_GlobalFarm_NewNotify[1]);
+            long money = Data.Get_Money_UIValue();
             Click("Window_Global_Farm_Lab.OnClick_Next_Farm");
-            Assert.Equal(1, data.m_nCurrent_FocusIndex_GlobalFarm);
+            Assert.Equal(1, Data.m_nCurrent_FocusIndex_GlobalFarm);
             Assert.Contains("FL_Title_Label: Farm 2", Host.Screen());
             Click("Window_Global_Farm_Lab.OnClick_Buy_Farm");
-            Assert.Equal(eHaveStatus.Have, data.m_vS_GlobalFarm_Value[1]);
-            Assert.Equal(money - 20000, data.Get_Money_UIValue());
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_GlobalFarm_Value[1]);
+            Assert.Equal(money - 20000, Data.Get_Money_UIValue());
             Click("Window_Global_Farm_Lab.OnClick_Prev_Farm");
-            Assert.Equal(0, data.m_nCurrent_FocusIndex_GlobalFarm);
+            Assert.Equal(0, Data.m_nCurrent_FocusIndex_GlobalFarm);
 
-            data.m_vS_ExpertItems_Value[8] = eHaveStatus.Have;
-            FarmLabTab(true);
+            Data.m_vS_ExpertItems_Value[8] = eHaveStatus.Have;
+            ShowFarmLabTab(true);
             Click("Window_Global_Farm_Lab.OnClick_Buy_Lab");
-            money = data.Get_Money_UIValue();
+            money = Data.Get_Money_UIValue();
             Click("Window_Global_Farm_Lab.OnClick_Hire_Lab");
-            Assert.Equal(money - 500, data.Get_Money_UIValue());
+            Assert.Equal(money - 500, Data.Get_Money_UIValue());
             Click("Window_Global_Farm_Lab.OnClick_Upgrade_Lab");
-            Assert.Equal(2, (int)data.m_vS_GlobalLab_Value[0]);
-            Assert.Equal(money - 500 - 10000, data.Get_Money_UIValue());
+            Assert.Equal(2, (int)Data.m_vS_GlobalLab_Value[0]);
+            Assert.Equal(money - 500 - 10000, Data.Get_Money_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -174,13 +145,13 @@ namespace Game.Tests
         [Fact]
         public void Short_farm_output_warns_and_points_to_the_farm_until_the_farm_produces_enough()
         {
-            World();
+            EnterNewGame();
             Panel_MainControl main = Host.Find<Panel_MainControl>();
             MyHelpTipManager tips = Host.Find<MyHelpTipManager>();
-            ct.m_lMyCompany_TotalAdvertise = 2000;      // a demand of 20; farm 1 gives 10
-            gom.Check_Farm_Insufficient();
+            Totals.m_lMyCompany_TotalAdvertise = 2000;      // a demand of 20; farm 1 gives 10
+            OnOffManager.Check_Farm_Insufficient();
             Assert.True(main.m_Global_Cultivation_Insufficient_Warning.activeSelf);
-            Assert.Equal(eUIMessageBox_Y.Global_Farm_OutputStatus, gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.Global_Farm_OutputStatus, OnOffManager.m_CurrentMessageBox_Y);
             Assert.True(tips.m_P_Open_Farm.activeSelf);
             Click("Y_Window_Logic.OnClick_OK");
 
@@ -193,10 +164,10 @@ namespace Game.Tests
             Click("Window_Global_Farm_Lab.OnClick_CLOSE");
             EnginePlayer.RunSeconds(1f);
 
-            ct.m_lMyCompany_TotalAdvertise = 2000;
-            gom.Check_Farm_Insufficient();
+            Totals.m_lMyCompany_TotalAdvertise = 2000;
+            OnOffManager.Check_Farm_Insufficient();
             Assert.False(main.m_Global_Cultivation_Insufficient_Warning.activeSelf);
-            Assert.Equal(eUIMessageBox_Y.None, gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.None, OnOffManager.m_CurrentMessageBox_Y);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -205,35 +176,35 @@ namespace Game.Tests
         [Fact]
         public void Buying_a_CEO_item_and_a_specialist_raises_the_ability_they_name()
         {
-            World();
+            EnterNewGame();
             Click("Panel_MainControl.Clicked_Global_Inventory");
             Click("Window_Global_Inventory_Ability.Tab_Enable");
             Assert.Contains("Ability_Charisma_Label: 5", Host.Screen());
 
             // CEO item 00 (c_item_ab: rank 1, 500 HIGH, charisma +5, max hearts +10).
             Click("Window_Global_Inventory_CEOItem.OnSelectCategory_1_Document");
-            Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO m_Items[0]");
+            Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO", "m_Items[0]");
             Assert.Contains("BuyValue_Label: 500", Host.Screen());
-            string save = Path.Combine(DataDir, "WR_SaveFile_Main.dat");
+            string save = MainSaveFile;
             File.Delete(save);
             Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");
-            Assert.Equal(eHaveStatus.Have, data.m_vS_CEOItems_Value[0]);
-            Assert.Equal(0, data.Get_HIGH_UIValue());
-            Assert.Equal(10, ct.m_wProductivity);
-            Assert.Equal(1010, data.m_Current_MAX_HEART_VALUE);
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_CEOItems_Value[0]);
+            Assert.Equal(0, Data.Get_HIGH_UIValue());
+            Assert.Equal(10, Totals.m_wProductivity);
+            Assert.Equal(1010, Data.m_Current_MAX_HEART_VALUE);
             Assert.True(File.Exists(save));
 
             // Specialist 00 (c_expert_ab: rank 3, within reach of unlock-now for 20 diamonds; 1,000 HIGH, charisma +10).
-            Click("Window_Global_Inventory_Specialist.OnItem_Press_Expert m_Items[0]");
-            Assert.Equal(eHaveStatus.LOCK, data.m_vS_ExpertItems_Value[0]);
+            Click("Window_Global_Inventory_Specialist.OnItem_Press_Expert", "m_Items[0]");
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_ExpertItems_Value[0]);
             Click("Window_Global_Inventory_Specialist.OnClick_ExpertItem_Unlock_Now");
-            Assert.Equal(eHaveStatus.NotHave, data.m_vS_ExpertItems_Value[0]);
-            Assert.Equal(80, data.Get_Diamond_UIValue());
-            gom.Apply_Value_HIGH(1000, eSpecialPayType.None);
+            Assert.Equal(eHaveStatus.NotHave, Data.m_vS_ExpertItems_Value[0]);
+            Assert.Equal(80, Data.Get_Diamond_UIValue());
+            OnOffManager.Apply_Value_HIGH(1000, eSpecialPayType.None);
             Click("Window_Global_Inventory_Specialist.OnClick_ExpertItem_Buy");
-            Assert.Equal(eHaveStatus.Have, data.m_vS_ExpertItems_Value[0]);
-            Assert.Equal(0, data.Get_HIGH_UIValue());
-            Assert.Equal(20, ct.m_wProductivity);
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_ExpertItems_Value[0]);
+            Assert.Equal(0, Data.Get_HIGH_UIValue());
+            Assert.Equal(20, Totals.m_wProductivity);
 
             Click("Window_Global_Inventory_Ability.Tab_Enable");
             string screen = Host.Screen();
@@ -245,44 +216,44 @@ namespace Game.Tests
         [Fact]
         public void Inventory_refuses_locked_and_owned_items_short_HIGH_and_short_diamonds()
         {
-            World();
+            EnterNewGame();
             Click("Panel_MainControl.Clicked_Global_Inventory");
             Window_Global_Inventory_CEOItem ceo = Host.Find<Window_Global_Inventory_CEOItem>();
-            long diamond = data.Get_Diamond_UIValue();
+            long diamond = Data.Get_Diamond_UIValue();
 
             // Short of HIGH: CEO item 00 (500 HIGH) is not bought.
-            gom.Apply_Value_HIGH(-400, eSpecialPayType.None);
+            OnOffManager.Apply_Value_HIGH(-400, eSpecialPayType.None);
             Click("Window_Global_Inventory_CEOItem.OnSelectCategory_1_Document");
-            Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO m_Items[0]");
+            Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO", "m_Items[0]");
             Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_HIGH);
-            Assert.Equal(eHaveStatus.NotHave, data.m_vS_CEOItems_Value[0]);
-            Assert.Equal(100, data.Get_HIGH_UIValue());
+            Assert.Equal(eHaveStatus.NotHave, Data.m_vS_CEOItems_Value[0]);
+            Assert.Equal(100, Data.Get_HIGH_UIValue());
 
             // Bought once, never charged again.
-            gom.Apply_Value_HIGH(900, eSpecialPayType.None);
+            OnOffManager.Apply_Value_HIGH(900, eSpecialPayType.None);
             Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");
             Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");
-            Assert.Equal(eHaveStatus.Have, data.m_vS_CEOItems_Value[0]);
-            Assert.Equal(500, data.Get_HIGH_UIValue());
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_CEOItems_Value[0]);
+            Assert.Equal(500, Data.Get_HIGH_UIValue());
 
             // The next Document item (CEO item 05) opens at rank 7: too far for unlock-now, and a locked item is not sold.
-            Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO m_Items[1]");
-            Assert.Equal(eHaveStatus.LOCK, data.m_vS_CEOItems_Value[5]);
+            Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO", "m_Items[1]");
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_CEOItems_Value[5]);
             Assert.False(ceo.m_Unlock_Now_Btn.activeSelf);
             Assert.False(ceo.m_Buy_Btn.activeSelf);
             Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");
-            Assert.Equal(500, data.Get_HIGH_UIValue());
+            Assert.Equal(500, Data.Get_HIGH_UIValue());
 
             // CEO item 01 opens at rank 2, in reach of unlock-now (11 diamonds), but 10 diamonds are not enough.
-            gom.Apply_Value_Diamond(-(diamond - 10), eSpecialPayType.None);
+            OnOffManager.Apply_Value_Diamond(-(diamond - 10), eSpecialPayType.None);
             Click("Window_Global_Inventory_CEOItem.OnSelectCategory_2_Computer");
-            Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO m_Items[0]");
+            Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO", "m_Items[0]");
             Assert.True(ceo.m_Unlock_Now_Btn.activeSelf);
             Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Unlock_Now");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond);
-            Assert.Equal(eHaveStatus.LOCK, data.m_vS_CEOItems_Value[1]);
-            Assert.Equal(10, data.Get_Diamond_UIValue());
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_CEOItems_Value[1]);
+            Assert.Equal(10, Data.Get_Diamond_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
     }

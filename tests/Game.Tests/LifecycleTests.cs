@@ -10,29 +10,6 @@ namespace Game.Tests
     /// game starts with 100 diamonds, 500 HIGH, 500,000,000 money and 1,000 of 1,000 hearts (100 a regeneration step).</summary>
     public class LifecycleTests : GameTestBase
     {
-        static GameLogicData_LoadSave Data { get { return Host.Find<GameLogicData_LoadSave>(); } }
-        static GameOnOffManager Gom { get { return Host.Find<GameOnOffManager>(); } }
-
-        string SaveFile { get { return Path.Combine(DataDir, "WR_SaveFile_Main.dat"); } }
-
-        static void Run(string line)
-        {
-            Assert.Equal("", Host.RunCommand(line));
-        }
-
-        /// <summary>A new game in the world, its opening goal box read and closed.</summary>
-        static void EnterWorld()
-        {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            if (Gom.m_CurrentMessageBox_Y == eUIMessageBox_Y.GameStart)
-            {
-                Run("click Y_Window_Logic.OnClick_OK");
-                Run("wait 1");
-            }
-            Assert.False(Gom.IsVisible_Y_MessageBox());
-        }
-
         /// <summary>The last play time the game stamped, moved so it lies that many seconds before now (the device
         /// clock moved on while the app was in the background).</summary>
         static void StampAway(int seconds)
@@ -57,19 +34,19 @@ namespace Game.Tests
         [Fact]
         public void Going_to_the_background_saves_and_coming_back_after_20_minutes_welcomes_back_with_4_heart_steps()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             Data.AddSub_Heart(-500);
-            Assert.False(File.Exists(SaveFile));
+            Assert.False(File.Exists(MainSaveFile));
 
             EnginePlayer.SendApplicationPause(true);
-            Assert.True(File.Exists(SaveFile), "pausing did not save");
+            Assert.True(File.Exists(MainSaveFile), "pausing did not save");
             Assert.InRange(Data.Get_Diff_Seconds_For_WelcomeBack(), 0, 2);
 
             StampAway(20 * 60);
             EnginePlayer.SendApplicationPause(false);
             Run("wait 1");
             Assert.Equal(900, Data.Get_Heart_UIValue());
-            Assert.Equal(eUIMessageBox_Y.Welcome_Back, Gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.Welcome_Back, OnOffManager.m_CurrentMessageBox_Y);
             Assert.True(Host.Find<Y_MessageBox_WelcomeBack>().gameObject.activeInHierarchy);
             Assert.Empty(Debug.Exceptions);
         }
@@ -77,22 +54,22 @@ namespace Game.Tests
         [Fact]
         public void Welcome_back_needs_3_minutes_fills_the_hearts_after_30_and_gives_nothing_when_the_clock_went_back()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             Data.AddSub_Heart(-500);
 
             PauseFor(2 * 60);
-            Assert.False(Gom.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.Equal(500, Data.Get_Heart_UIValue());
 
             // Away 6 minutes with a window open: one heart step, the window closed, the box shown.
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("wait 1");
-            Assert.True(Gom.IsVisible_Window());
+            Assert.True(OnOffManager.IsVisible_Window());
             PauseFor(6 * 60);
             Assert.Equal(600, Data.Get_Heart_UIValue());
-            Assert.Equal(eUIMessageBox_Y.Welcome_Back, Gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.Welcome_Back, OnOffManager.m_CurrentMessageBox_Y);
             Run("wait 1");
-            Assert.False(Gom.IsVisible_Window());
+            Assert.False(OnOffManager.IsVisible_Window());
             Run("click Y_Window_Logic.OnClick_OK");
             Run("wait 1");
 
@@ -104,7 +81,7 @@ namespace Game.Tests
             Data.AddSub_Heart(-500);
             PauseFor(-60 * 60);
             Assert.Equal(500, Data.Get_Heart_UIValue());
-            Assert.False(Gom.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -112,77 +89,44 @@ namespace Game.Tests
         [Fact]
         public void The_back_key_closes_windows_then_asks_to_exit_and_a_confirmed_exit_saves_and_quits()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             Run("click Panel_Status.Clicked_Panel_Status");
             Run("wait 1");
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_1");
             Run("key escape");
             Run("wait 1");
-            Assert.False(Gom.IsVisible_X_Window());
+            Assert.False(OnOffManager.IsVisible_X_Window());
 
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("wait 1");
             Run("key escape");
             Run("wait 1");
-            Assert.False(Gom.IsVisible_Window());
-            Assert.False(Gom.IsVisible_Z_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Window());
+            Assert.False(OnOffManager.IsVisible_Z_MessageBox());
 
             // The exit box shows none of the developer's test buttons; cancel keeps playing.
             Run("key escape");
             Run("wait 1");
-            Assert.Equal(eUIMessageBox_Z.Exit, Gom.m_CurrentMessageBox_Z);
+            Assert.Equal(eUIMessageBox_Z.Exit, OnOffManager.m_CurrentMessageBox_Z);
             Z_Window_Logic z = Host.Find<Z_Window_Logic>();
             Assert.False(z.m_TEST_DeleteSaveFile_Btn.activeSelf || z.m_TEST_DeleteAllCashInfo_Btn.activeSelf
                 || z.m_TEST_RechargeCashIno_Btn.activeSelf || z.m_TEST_StatusLog_Btn.activeSelf || z.m_TEST_LoadMainTitle_Btn.activeSelf);
             Run("click Z_Window_Logic.OnClick_CANCEL");
             Run("wait 1");
-            Assert.False(Gom.IsVisible_Z_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Z_MessageBox());
             Assert.False(Application.QuitRequested);
-            Assert.False(File.Exists(SaveFile));
+            Assert.False(File.Exists(MainSaveFile));
 
             Run("key escape");
             Run("wait 1");
             Run("key escape");
             Assert.True(Application.QuitRequested);
-            Assert.True(File.Exists(SaveFile));
-            Assert.Empty(Debug.Exceptions);
+            Assert.True(File.Exists(MainSaveFile));
 
-            Host.Boot(DataDir);
-            EnterWorld();
+            Relaunch();
+            EnterWorld(settleSeconds: 1f);
             Assert.Equal(98, Data.Get_Diamond_UIValue());
             Assert.Equal(800, Data.Get_HIGH_UIValue());
-            Assert.Empty(Debug.Exceptions);
-        }
-
-        [Fact]
-        public void The_status_panel_floats_each_change_and_counts_up_to_the_new_total()
-        {
-            EnterWorld();
-            Run("click Panel_Status.Clicked_Panel_Status");
-            Run("wait 1");
-            Run("click X_Window_Cash_Store.OnClick_BuyGameMoney_1");
-            EnginePlayer.RunFrames(3);
-            string screen = Host.Screen();
-            Assert.Contains("Money_Hud_Label: + 2,000,000", screen);
-            Assert.Contains("Diamond_Hud_Label: - 5", screen);
-            string counting = Host.Find<Panel_Status>().m_Money_Label.GetComponent<UILabel>().text;
-            Assert.NotEqual("500,000,000", counting);
-            Assert.NotEqual("502,000,000", counting);
-            Run("wait 1");
-            screen = Host.Screen();
-            Assert.Contains("Money_Label: 502,000,000\n", screen);
-            Assert.Contains("Diamond_Label: 95\n", screen);
-            Assert.Empty(Debug.Exceptions);
-        }
-
-        [Fact]
-        public void The_date_moves_on_a_day_each_24_seconds_of_play()
-        {
-            EnterWorld();
-            UILabel date = Host.Find<Panel_Company>().m_Date_Label.GetComponent<UILabel>();
-            DateTime start = DateTime.ParseExact(date.text, "yyyy-MM-dd", null);
-            Run("wait 25");
-            Assert.Equal(start.AddDays(1).ToString("yyyy-MM-dd"), date.text);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -190,7 +134,7 @@ namespace Game.Tests
         [Fact]
         public void The_global_buttons_unlock_after_the_first_sale()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             Panel_MainControl main = Host.Find<Panel_MainControl>();
             Assert.True(main.m_Global_Region_Lock.activeSelf && main.m_Global_Chart_Lock.activeSelf
                 && main.m_Global_Cultivation_Lock.activeSelf && main.m_Global_Inventory_Lock.activeSelf);
@@ -205,10 +149,11 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
+        // The music setting (off, then on again) is played through in CompanyTests' setup test.
         [Fact]
-        public void The_world_music_pauses_with_the_app_and_follows_the_music_setting()
+        public void The_world_music_pauses_with_the_app_stops_in_the_room_and_comes_back_after_it()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             GameWorld_CustomSoundManager sound = Host.Find<GameWorld_CustomSoundManager>();
             Assert.Equal(eGameBGMType.GameMain, sound.Get_Current_BGMType());
             Assert.True(sound.IsPlaying_BGM());
@@ -225,22 +170,6 @@ namespace Game.Tests
             Run("click Window_Room.OnClick_CLOSE");
             Run("wait 4");
             Assert.Equal(eGameBGMType.GameMain, sound.Get_Current_BGMType());
-            Assert.True(sound.IsPlaying_BGM());
-
-            // Setup's music toggle, off then on again.
-            Run("click Panel_Company.Clicked_Panel_Company");
-            Run("wait 1");
-            Run("click Window_Company.OnClick_Tab3");
-            Run("wait 1");
-            UIToggle toggle = Host.Find<Window_Company_Setup>().m_objBGM_Control.GetComponent<UIToggle>();
-            toggle.value = false;
-            Run("click Window_Company_Setup.OnClick_BGM");
-            Assert.False(Data.m_S_UseBGMSound);
-            Assert.False(sound.IsPlaying_BGM());
-            toggle.value = true;
-            Run("click Window_Company_Setup.OnClick_BGM");
-            Run("wait 1");
-            Assert.True(Data.m_S_UseBGMSound);
             Assert.True(sound.IsPlaying_BGM());
             Assert.Empty(Debug.Exceptions);
         }

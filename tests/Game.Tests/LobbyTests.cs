@@ -12,40 +12,17 @@ namespace Game.Tests
     /// region; gem craft. Everything runs in the world scene from the player's buttons.</summary>
     public class LobbyTests : GameTestBase
     {
-        GameLogicData_LoadSave LS;
-        GameOnOffManager GOM;
-        Window_Room_Lobby Lobby;
+        static Window_Room_Lobby Lobby { get { return Host.Find<Window_Room_Lobby>(); } }
         readonly List<eUIMessageBox_Y> m_BoxesSeen = new List<eUIMessageBox_Y>();
 
-        public LobbyTests()
-        {
-            // Clients, samples and leaving are rolled: one fixed seed gives the same visits each run.
-            UnityEngine.Random.InitState(19);
-        }
-
-        void Click(string target, string field = null)
-        {
-            Assert.Equal("", Host.Click(target, field));
-        }
-
-        // A new game in the world; the company's start box is closed as the player would.
-        void EnterWorld()
-        {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            LS = Host.Find<GameLogicData_LoadSave>();
-            GOM = Host.Find<GameOnOffManager>();
-            Assert.Equal(eUIMessageBox_Y.GameStart, GOM.m_CurrentMessageBox_Y);
-            Click("Y_Window_Logic.OnClick_OK");
-            Assert.False(GOM.IsVisible_Y_MessageBox());
-        }
+        // Clients, samples and leaving are rolled: one fixed seed gives the same visits each run.
+        public LobbyTests() : base(randomSeed: 19) { }
 
         void EnterLobby()
         {
-            EnterWorld();
+            EnterNewGame();
             Click("Panel_MainControl.Clicked_Room");
             EnginePlayer.RunFrame();
-            Lobby = Host.Find<Window_Room_Lobby>();
             Assert.True(Lobby.gameObject.activeInHierarchy);
         }
 
@@ -53,15 +30,15 @@ namespace Game.Tests
         // something was harvested.
         void StockShowcase(int grams, int shelfLifeSec)
         {
-            LS.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
-            LS.Add_WD_Showcase_Product(0, 0, 0f, 0, shelfLifeSec, 20f, 5f, eGameClientPreference_Flavor.Unknown, grams, 10,
+            Data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
+            Data.Add_WD_Showcase_Product(0, 0, 0f, 0, shelfLifeSec, 20f, 5f, eGameClientPreference_Flavor.Unknown, grams, 10,
                 eGameWeed_SaleType.None, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
         }
 
         bool FreeChair()
         {
             for (int i = 0; i < 6; i++)
-                if (0 <= LS.m_vS_WD_ALLOC___SIT_CHAIR_ChairID[i] && 0 > LS.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[i]) return true;
+                if (0 <= Data.m_vS_WD_ALLOC___SIT_CHAIR_ChairID[i] && 0 > Data.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[i]) return true;
             return false;
         }
 
@@ -72,13 +49,13 @@ namespace Game.Tests
             for (int s = 0; s < seconds; s++)
             {
                 if (done()) return true;
-                if (GOM.IsVisible_Y_MessageBox())
+                if (OnOffManager.IsVisible_Y_MessageBox())
                 {
-                    m_BoxesSeen.Add(GOM.m_CurrentMessageBox_Y);
+                    m_BoxesSeen.Add(OnOffManager.m_CurrentMessageBox_Y);
                     Click("Y_Window_Logic.OnClick_OK");
                 }
-                for (int d = 0; d < LS.m_S_WD_ALLOC___ENTRANCE_DOOR_SLOT_NUM; d++)
-                    if (0 <= LS.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[d] && FreeChair() && !GOM.IsVisible_Y_MessageBox())
+                for (int d = 0; d < Data.m_S_WD_ALLOC___ENTRANCE_DOOR_SLOT_NUM; d++)
+                    if (0 <= Data.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[d] && FreeChair() && !OnOffManager.IsVisible_Y_MessageBox())
                         Click("Window_Room_Lobby_OnClick.OnClick_Door_Visitor_" + (d + 1));
                 EnginePlayer.RunSeconds(1f);
             }
@@ -87,8 +64,8 @@ namespace Game.Tests
 
         int WaitAtDoor(int slot)
         {
-            Assert.True(PlayUntil(() => 0 <= LS.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[slot], 180), "no client came to door slot " + slot);
-            return LS.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[slot];
+            Assert.True(PlayUntil(() => 0 <= Data.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[slot], 180), "no client came to door slot " + slot);
+            return Data.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[slot];
         }
 
         // Job 19: a client knocks, the player lets them in; they try a gram as a sample, then buy with a tip;
@@ -98,49 +75,49 @@ namespace Game.Tests
         {
             EnterLobby();
             StockShowcase(50, 100000);
-            long high = LS.Get_HIGH_UIValue();
+            long high = Data.Get_HIGH_UIValue();
 
             int c = WaitAtDoor(0);
-            Assert.Equal(eUIMessageBox_Y.New_Client_In_Door, GOM.m_CurrentMessageBox_Y);
-            Assert.Equal(eGameClient_PositionType.Entrance, LS.m_S_WD_Client_PositionType[c]);
+            Assert.Equal(eUIMessageBox_Y.New_Client_In_Door, OnOffManager.m_CurrentMessageBox_Y);
+            Assert.Equal(eGameClient_PositionType.Entrance, Data.m_S_WD_Client_PositionType[c]);
             Click("Y_Window_Logic.OnClick_OK");
 
             Click("Window_Room_Lobby_OnClick.OnClick_Door_Visitor_1");
-            Assert.Equal(c, LS.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0]);
-            Assert.Equal(eGameClient_PositionType.Chair_00, LS.m_S_WD_Client_PositionType[c]);
-            Assert.Equal(-1, LS.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[0]);
-            Assert.Equal(1, LS.m_S_WD_TotalClient_VisitNum_Acc);
+            Assert.Equal(c, Data.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0]);
+            Assert.Equal(eGameClient_PositionType.Chair_00, Data.m_S_WD_Client_PositionType[c]);
+            Assert.Equal(-1, Data.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[0]);
+            Assert.Equal(1, Data.m_S_WD_TotalClient_VisitNum_Acc);
             // A client never met before introduces themself; OK marks them known.
-            Assert.Equal(eUIMessageBox_Y.New_Client, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.New_Client, OnOffManager.m_CurrentMessageBox_Y);
             Click("Y_Window_Logic.OnClick_OK");
-            Assert.Equal(eNewNotify.Confirm, LS.m_vS_WD_Client_NewNotify[c]);
+            Assert.Equal(eNewNotify.Confirm, Data.m_vS_WD_Client_NewNotify[c]);
 
-            Assert.True(PlayUntil(() => 0 < LS.m_S_WD_SELL_WEED_Cnt_Acc, 120), "the seated client never bought");
+            Assert.True(PlayUntil(() => 0 < Data.m_S_WD_SELL_WEED_Cnt_Acc, 120), "the seated client never bought");
             EnginePlayer.RunSeconds(2f);
 
-            long paid = LS.m_VS_WD_Lastest_Sell_Weed___Payment[0];
-            int bought = LS.m_VS_WD_Lastest_Sell_Weed___Weight[0];
+            long paid = Data.m_VS_WD_Lastest_Sell_Weed___Payment[0];
+            int bought = Data.m_VS_WD_Lastest_Sell_Weed___Weight[0];
             Assert.True(0 < paid);
-            Assert.Equal(high + paid, LS.Get_HIGH_UIValue());
-            Assert.Equal(paid, LS.m_S_WD_HIGH_Acc);
-            Assert.Equal(paid, LS.m_vS_WD_Client_TotalSales_Acc[c]);
-            Assert.Equal(bought, LS.m_vS_WD_Client_TotalWeight_Acc[c]);
-            Assert.Equal(1, LS.m_vS_WD_Client_BuyProductCnt_Acc[c]);
-            Assert.Equal(1, LS.m_vS_WD_Client_GetSampleProductCnt_Acc[c]);
-            Assert.Equal(1L, LS.m_vS_WD_Client_FriendShipExp_Current[c]);
-            Assert.Equal(1, LS.m_S_WD_WEEDSELL_FOR_RANK);
+            Assert.Equal(high + paid, Data.Get_HIGH_UIValue());
+            Assert.Equal(paid, Data.m_S_WD_HIGH_Acc);
+            Assert.Equal(paid, Data.m_vS_WD_Client_TotalSales_Acc[c]);
+            Assert.Equal(bought, Data.m_vS_WD_Client_TotalWeight_Acc[c]);
+            Assert.Equal(1, Data.m_vS_WD_Client_BuyProductCnt_Acc[c]);
+            Assert.Equal(1, Data.m_vS_WD_Client_GetSampleProductCnt_Acc[c]);
+            Assert.Equal(1L, Data.m_vS_WD_Client_FriendShipExp_Current[c]);
+            Assert.Equal(1, Data.m_S_WD_WEEDSELL_FOR_RANK);
             // The sample before it: one gram, nothing paid. Both came out of the showcase.
-            Assert.Equal(0, LS.m_VS_WD_Lastest_Sell_Weed___Payment[1]);
-            Assert.Equal(1, LS.m_VS_WD_Lastest_Sell_Weed___Weight[1]);
-            Assert.Equal(c, LS.m_vS_WD_Lastest_Sell_Weed___ClientID[0]);
-            Assert.Equal(50 - 1 - bought, LS.m_vS_WD_ALLOC___ShowcaseProduct_Weight_Gram[0]);
+            Assert.Equal(0, Data.m_VS_WD_Lastest_Sell_Weed___Payment[1]);
+            Assert.Equal(1, Data.m_VS_WD_Lastest_Sell_Weed___Weight[1]);
+            Assert.Equal(c, Data.m_vS_WD_Lastest_Sell_Weed___ClientID[0]);
+            Assert.Equal(50 - 1 - bought, Data.m_vS_WD_ALLOC___ShowcaseProduct_Weight_Gram[0]);
 
             string screen = Host.Screen();
             Assert.Contains("HIGH_Label: " + (high + paid).ToString("n0"), screen);
             Assert.Contains("vChair_Client_HIGH_Label_00: ", screen);
 
             Click("Window_Room_Lobby_OnClick.OnClick_Sales_Record");
-            Assert.Equal(eUIWindowType_X.Recently_Sell_Info_Detail, GOM.m_CurrentWindowType_X);
+            Assert.Equal(eUIWindowType_X.Recently_Sell_Info_Detail, OnOffManager.m_CurrentWindowType_X);
             screen = Host.Screen();
             Assert.Contains("[X_Window_Recently_Sell_Info_Detail]", screen);
             Assert.Contains(paid.ToString("n0") + " / HIGH", screen);
@@ -149,25 +126,15 @@ namespace Game.Tests
         }
 
         // Job 19, the door and the chairs: nobody is let in without a free chair (the box says so and the client
-        // waits), chair slots above the rank stay locked, and the sales record opens only once something was sold.
+        // waits), and the sales record opens only once something was sold. (A chair place above the rank stays
+        // locked: RoomInventoryTests' chair test.)
         [Fact]
-        public void The_door_keeps_clients_out_without_a_free_chair_and_locked_chairs_and_an_empty_record_do_not_open()
+        public void The_door_keeps_clients_out_without_a_free_chair_and_an_empty_record_does_not_open()
         {
             EnterLobby();
 
             Click("Window_Room_Lobby_OnClick.OnClick_Sales_Record");
-            Assert.False(GOM.IsVisible_X_Window());
-
-            Click("Window_Room_Lobby_OnClick.OnClick_Chair_1_Empty");
-            Assert.False(GOM.IsVisible_X_Window());
-            LS.m_S_Rank = 2;
-            Click("Window_Room_Lobby_OnClick.OnClick_Chair_1_Empty");
-            Assert.Equal(eUIWindowType_X.Room_Inventory, GOM.m_CurrentWindowType_X);
-            Assert.Equal(eGameRoom_Operation.Chair, LS.m_Room_Operation_Type);
-            Assert.Equal(1, LS.m_Current_Selected_Lobby_SlotID);
-            Click("X_Window_Room_Inventory.OnClick_CLOSE");
-            Assert.False(GOM.IsVisible_X_Window());
-            LS.m_S_Rank = 1;
+            Assert.False(OnOffManager.IsVisible_X_Window());
 
             // Two clients at the two door slots while the one chair is free; the first takes the chair.
             StockShowcase(50, 100000);
@@ -175,27 +142,27 @@ namespace Game.Tests
             int second = -1;
             for (int s = 0; s < 180 && second < 0; s++)
             {
-                if (GOM.IsVisible_Y_MessageBox()) Click("Y_Window_Logic.OnClick_OK");
+                CloseAnyMessageBox();
                 EnginePlayer.RunSeconds(1f);
-                second = LS.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[1];
+                second = Data.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[1];
             }
             Assert.True(0 <= second, "no second client came while the chair was free");
-            if (GOM.IsVisible_Y_MessageBox()) Click("Y_Window_Logic.OnClick_OK");
-            Assert.Equal(first, LS.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[0]);
+            CloseAnyMessageBox();
+            Assert.Equal(first, Data.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[0]);
             Click("Window_Room_Lobby_OnClick.OnClick_Door_Visitor_1");
-            Assert.Equal(first, LS.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0]);
-            if (GOM.IsVisible_Y_MessageBox()) Click("Y_Window_Logic.OnClick_OK");
+            Assert.Equal(first, Data.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0]);
+            CloseAnyMessageBox();
 
             Click("Window_Room_Lobby_OnClick.OnClick_Door_Visitor_2");
-            Assert.Equal(eUIMessageBox_Y.OK, GOM.m_CurrentMessageBox_Y);
-            Assert.Equal(second, LS.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[1]);
-            Assert.Equal(eGameClient_PositionType.Entrance, LS.m_S_WD_Client_PositionType[second]);
-            Assert.Equal(1, LS.m_S_WD_TotalClient_VisitNum_Acc);
+            Assert.Equal(eUIMessageBox_Y.OK, OnOffManager.m_CurrentMessageBox_Y);
+            Assert.Equal(second, Data.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[1]);
+            Assert.Equal(eGameClient_PositionType.Entrance, Data.m_S_WD_Client_PositionType[second]);
+            Assert.Equal(1, Data.m_S_WD_TotalClient_VisitNum_Acc);
             Click("Y_Window_Logic.OnClick_OK");
 
             // An empty door slot does nothing.
             Click("Window_Room_Lobby_OnClick.OnClick_Door_Visitor_3");
-            Assert.False(GOM.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -210,31 +177,31 @@ namespace Game.Tests
             Assert.True(0 < full);
             for (int i = 0; i < 58; i++)
             {
-                LS.m_vS_WD_Client_NewNotify[i] = eNewNotify.Confirm;
-                LS.m_vS_WD_Client_FriendShipExp_Current[i] = full;
+                Data.m_vS_WD_Client_NewNotify[i] = eNewNotify.Confirm;
+                Data.m_vS_WD_Client_FriendShipExp_Current[i] = full;
             }
             int c = WaitAtDoor(0);
-            if (GOM.IsVisible_Y_MessageBox()) Click("Y_Window_Logic.OnClick_OK");
+            CloseAnyMessageBox();
             eGameClientGiftType gift = GameConstData.dul.m_Const_lstClients[c].GetGiftType(0);
             int giftID = GameConstData.dul.m_Const_lstClients[c].GetGiftID(0);
-            int tickets = LS.m_S_Ticket_Zoltar;
-            long diamonds = LS.Get_Diamond_UIValue();
-            string save = Path.Combine(DataDir, "WR_SaveFile_Main.dat");
+            int tickets = Data.m_S_Ticket_Zoltar;
+            long diamonds = Data.Get_Diamond_UIValue();
+            string save = MainSaveFile;
             if (File.Exists(save)) File.Delete(save);
 
             Click("Window_Room_Lobby_OnClick.OnClick_Door_Visitor_1");
-            Assert.Equal(eUIMessageBox_Y.Client_Friendship_Prize, GOM.m_CurrentMessageBox_Y);
-            Assert.Equal(c, LS.m_Current_LevelUP_ClientID);
+            Assert.Equal(eUIMessageBox_Y.Client_Friendship_Prize, OnOffManager.m_CurrentMessageBox_Y);
+            Assert.Equal(c, Data.m_Current_LevelUP_ClientID);
             Click("Y_Window_Logic.OnClick_OK");
 
-            Assert.False(GOM.IsVisible_Y_MessageBox());
-            Assert.Equal(1, LS.m_vS_WD_Client_FriendShipLv_0_19[c]);
-            Assert.Equal(0L, LS.m_vS_WD_Client_FriendShipExp_Current[c]);
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
+            Assert.Equal(1, Data.m_vS_WD_Client_FriendShipLv_0_19[c]);
+            Assert.Equal(0L, Data.m_vS_WD_Client_FriendShipExp_Current[c]);
             switch (gift)
             {
-                case eGameClientGiftType.Ticket: Assert.Equal(tickets + 1, LS.m_S_Ticket_Zoltar); break;
-                case eGameClientGiftType.Diamond: Assert.Equal(diamonds + giftID, LS.Get_Diamond_UIValue()); break;
-                case eGameClientGiftType.Seed_0: Assert.True(eHaveStatus.Have <= LS.m_vS_WD_SEED_Value[giftID]); break;
+                case eGameClientGiftType.Ticket: Assert.Equal(tickets + 1, Data.m_S_Ticket_Zoltar); break;
+                case eGameClientGiftType.Diamond: Assert.Equal(diamonds + giftID, Data.Get_Diamond_UIValue()); break;
+                case eGameClientGiftType.Seed_0: Assert.True(eHaveStatus.Have <= Data.m_vS_WD_SEED_Value[giftID]); break;
                 default: Assert.Fail("client " + c + " gives " + gift + ": extend the test"); break;
             }
             Assert.True(File.Exists(save), "the gift was not saved");
@@ -249,23 +216,23 @@ namespace Game.Tests
             EnterLobby();
             StockShowcase(50, 100000);
             int c = WaitAtDoor(0);
-            Assert.True(PlayUntil(() => c == LS.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0] && !GOM.IsVisible_Y_MessageBox(), 5));
-            LS.m_vS_WD_Client_FriendShipExp_Current[c] = 57;
+            Assert.True(PlayUntil(() => c == Data.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0] && !OnOffManager.IsVisible_Y_MessageBox(), 5));
+            Data.m_vS_WD_Client_FriendShipExp_Current[c] = 57;
 
             Click("Window_Room_Lobby_OnClick.OnClick_View_ClientList");
-            Assert.Equal(eUIWindowType_X.Room_Inventory, GOM.m_CurrentWindowType_X);
-            Assert.Equal(eGameRoom_Operation.Client, LS.m_Room_Operation_Type);
+            Assert.Equal(eUIWindowType_X.Room_Inventory, OnOffManager.m_CurrentWindowType_X);
+            Assert.Equal(eGameRoom_Operation.Client, Data.m_Room_Operation_Type);
             X_Window_Room_Inventory_Common_Client_Info info = Host.Find<X_Window_Room_Inventory_Common_Client_Info>();
             Assert.True(info.m_Info_Kick.activeInHierarchy);
             Assert.Contains("Info_FriendShip_Value_Label: 57/", Host.Screen());
 
             Click("X_Window_Room_Inventory_Common_Client_Info.OnClick_Client_Kick");
-            Assert.Equal(-1, LS.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0]);
-            Assert.Equal(eGameClient_PositionType.None, LS.m_S_WD_Client_PositionType[c]);
-            Assert.Equal(52L, LS.m_vS_WD_Client_FriendShipExp_Current[c]);
-            Assert.Equal(1, LS.m_vS_WD_Client_Kicked_Cnt_Acc[c]);
-            Assert.Equal(GameConstData.dul.m_Const_lstClients[c].m_nSpeed * 3, LS.m_vS_WD_Cilent_TimeLeftSec[c]);
-            Assert.False(GOM.IsVisible_X_Window());
+            Assert.Equal(-1, Data.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0]);
+            Assert.Equal(eGameClient_PositionType.None, Data.m_S_WD_Client_PositionType[c]);
+            Assert.Equal(52L, Data.m_vS_WD_Client_FriendShipExp_Current[c]);
+            Assert.Equal(1, Data.m_vS_WD_Client_Kicked_Cnt_Acc[c]);
+            Assert.Equal(GameConstData.dul.m_Const_lstClients[c].m_nSpeed * 3, Data.m_vS_WD_Cilent_TimeLeftSec[c]);
+            Assert.False(OnOffManager.IsVisible_X_Window());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -275,15 +242,15 @@ namespace Game.Tests
         public void The_UFO_lands_at_the_minute_check_and_tapping_it_introduces_its_client()
         {
             EnterLobby();
-            LS.m_S_Rank = (uint)GameConstData.dul.m_Const_lstClients[1].m_bActiveClient + 5;
-            LS.m_S_WD_UFO_CheckTimeSec = 59;
-            Assert.Equal(eHaveStatus.LOCK, LS.m_vS_WD_Client_Value[1]);
+            Data.m_S_Rank = (uint)GameConstData.dul.m_Const_lstClients[1].m_bActiveClient + 5;
+            Data.m_S_WD_UFO_CheckTimeSec = 59;
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_WD_Client_Value[1]);
             Assert.True(PlayUntil(() => Lobby.m_UFO_1_Btn.activeSelf, 2), "no UFO landed");
 
             Click("Window_Room_Lobby_OnClick.OnClick_UFO");
-            Assert.Equal(eUIMessageBox_Y.New_Client, GOM.m_CurrentMessageBox_Y);
-            Assert.Equal(1, LS.m_Current_New_ClientID);
-            Assert.Equal(-1, LS.m_Current_Selected_UFO_ClientID);
+            Assert.Equal(eUIMessageBox_Y.New_Client, OnOffManager.m_CurrentMessageBox_Y);
+            Assert.Equal(1, Data.m_Current_New_ClientID);
+            Assert.Equal(-1, Data.m_Current_Selected_UFO_ClientID);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -294,14 +261,14 @@ namespace Game.Tests
         {
             EnterLobby();
             StockShowcase(50, 0);
-            long high = LS.Get_HIGH_UIValue();
+            long high = Data.Get_HIGH_UIValue();
             int c = WaitAtDoor(0);
             PlayUntil(() => false, 90);
 
-            Assert.True(1 <= LS.m_vS_WD_Client_GetSampleProductCnt_Acc[c], "the client never tried the product");
-            Assert.Equal(0, LS.m_S_WD_SELL_WEED_Cnt_Acc);
-            Assert.Equal(high, LS.Get_HIGH_UIValue());
-            Assert.Equal(0L, LS.m_vS_WD_Client_TotalSales_Acc[c]);
+            Assert.True(1 <= Data.m_vS_WD_Client_GetSampleProductCnt_Acc[c], "the client never tried the product");
+            Assert.Equal(0, Data.m_S_WD_SELL_WEED_Cnt_Acc);
+            Assert.Equal(high, Data.Get_HIGH_UIValue());
+            Assert.Equal(0L, Data.m_vS_WD_Client_TotalSales_Acc[c]);
             Assert.Contains(eUIMessageBox_Y.Showcase_Is_Product_Expiration, m_BoxesSeen);
             Assert.Empty(Debug.Exceptions);
         }
@@ -309,17 +276,8 @@ namespace Game.Tests
         void OpenSafeInventory(string handler)
         {
             EnterLobby();
-            Click("Window_Room_Lobby_OnClick.OnClick_Entrance_Cultivation");
-            EnginePlayer.RunSeconds(1f);
-            Click("Window_Room_Cultivation_OnClick." + handler);
-            Assert.Equal(eUIWindowType_X.Room_Inventory, GOM.m_CurrentWindowType_X);
-        }
-
-        void PressInventoryItem(int index)
-        {
-            X_Window_Room_Inventory_Common common = Host.Find<X_Window_Room_Inventory_Common>();
-            GameObject item = common.m_ItemContainer.transform.Find("Room Inventory Item " + index.ToString("00")).gameObject;
-            common.gameObject.SendMessage("OnItem_Press_Item", item);
+            OpenGrowRoomSafe(handler);
+            Assert.Equal(eUIWindowType_X.Room_Inventory, OnOffManager.m_CurrentWindowType_X);
         }
 
         // Job 22: a new company holds three of gem 0; Craft asks to pay the price of gem 1, and paying turns the
@@ -328,29 +286,29 @@ namespace Game.Tests
         public void Three_gems_are_crafted_into_the_next_gem_for_its_price()
         {
             OpenSafeInventory("OnClick_Safe_Gem");
-            PressInventoryItem(0);
-            Assert.Equal(3, LS.m_vS_WD_JEWEL_HaveNum[0]);
+            PressRoomInventoryItem(0);
+            Assert.Equal(3, Data.m_vS_WD_JEWEL_HaveNum[0]);
             long price = GameConstData.dul.m_Const_lstProps_Jewel[1].UpgradeCost;
             Assert.True(0 < price);
-            long high = LS.Get_HIGH_UIValue();
+            long high = Data.Get_HIGH_UIValue();
 
             Click("X_Window_Room_Inventory_Common_Gem_Info.OnClick_Gem_Craft");
-            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Ready, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Ready, OnOffManager.m_CurrentMessageBox_Y);
             Assert.Equal(price.ToString("n0"), Host.Find<Y_MessageBox_GemCraftReady>().m_PaymentValue_Label.GetComponent<UILabel>().text);
             Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_Pay");
 
-            Assert.Equal(high - price, LS.Get_HIGH_UIValue());
-            Assert.Equal(0, LS.m_vS_WD_JEWEL_HaveNum[0]);
-            Assert.Equal(1, LS.m_vS_WD_JEWEL_HaveNum[1]);
-            Assert.Equal(eHaveStatus.Have, LS.m_vS_WD_JEWEL_Value[1]);
-            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Result, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(high - price, Data.Get_HIGH_UIValue());
+            Assert.Equal(0, Data.m_vS_WD_JEWEL_HaveNum[0]);
+            Assert.Equal(1, Data.m_vS_WD_JEWEL_HaveNum[1]);
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_WD_JEWEL_Value[1]);
+            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Result, OnOffManager.m_CurrentMessageBox_Y);
             Assert.Contains("[Y_MessageBox_Gem_Craft_Result]", Host.Screen());
             Click("Y_Window_Logic.OnClick_OK");
-            Assert.False(GOM.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
 
             Click("X_Window_Room_Inventory_Common_Gem_Info.OnClick_Gem_Craft");
-            Assert.False(GOM.IsVisible_Y_MessageBox());
-            Assert.Equal(1, LS.m_vS_WD_JEWEL_HaveNum[1]);
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
+            Assert.Equal(1, Data.m_vS_WD_JEWEL_HaveNum[1]);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -360,12 +318,12 @@ namespace Game.Tests
         public void Gem_craft_by_ad_needs_a_watched_ad_and_pay_needs_the_HIGH()
         {
             OpenSafeInventory("OnClick_Safe_Gem");
-            PressInventoryItem(0);
+            PressRoomInventoryItem(0);
             long price = GameConstData.dul.m_Const_lstProps_Jewel[1].UpgradeCost;
-            GOM.Apply_Value_HIGH(price - 1 - LS.Get_HIGH_UIValue(), eSpecialPayType.None);
-            long high = LS.Get_HIGH_UIValue();
+            OnOffManager.Apply_Value_HIGH(price - 1 - Data.Get_HIGH_UIValue(), eSpecialPayType.None);
+            long high = Data.Get_HIGH_UIValue();
             Click("X_Window_Room_Inventory_Common_Gem_Info.OnClick_Gem_Craft");
-            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Ready, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Ready, OnOffManager.m_CurrentMessageBox_Y);
 
             Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_Pay");
             Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_ADFREE");
@@ -373,18 +331,18 @@ namespace Game.Tests
             UnityEngine.Advertisements.Advertisement.SetReady();
             Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_ViewAd");
             UnityEngine.Advertisements.Advertisement.FinishShow(UnityEngine.Advertisements.ShowResult.Skipped);
-            Assert.Equal(3, LS.m_vS_WD_JEWEL_HaveNum[0]);
-            Assert.Equal(0, LS.m_vS_WD_JEWEL_HaveNum[1]);
-            Assert.Equal(high, LS.Get_HIGH_UIValue());
-            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Ready, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(3, Data.m_vS_WD_JEWEL_HaveNum[0]);
+            Assert.Equal(0, Data.m_vS_WD_JEWEL_HaveNum[1]);
+            Assert.Equal(high, Data.Get_HIGH_UIValue());
+            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Ready, OnOffManager.m_CurrentMessageBox_Y);
 
             UnityEngine.Advertisements.Advertisement.SetReady();
             Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_ViewAd");
             UnityEngine.Advertisements.Advertisement.FinishShow(UnityEngine.Advertisements.ShowResult.Finished);
-            Assert.Equal(0, LS.m_vS_WD_JEWEL_HaveNum[0]);
-            Assert.Equal(1, LS.m_vS_WD_JEWEL_HaveNum[1]);
-            Assert.Equal(high, LS.Get_HIGH_UIValue());
-            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Result, GOM.m_CurrentMessageBox_Y);
+            Assert.Equal(0, Data.m_vS_WD_JEWEL_HaveNum[0]);
+            Assert.Equal(1, Data.m_vS_WD_JEWEL_HaveNum[1]);
+            Assert.Equal(high, Data.Get_HIGH_UIValue());
+            Assert.Equal(eUIMessageBox_Y.Gem_Craft_Result, OnOffManager.m_CurrentMessageBox_Y);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -395,22 +353,22 @@ namespace Game.Tests
         public void The_Seed_Hunter_gives_the_region_seed_for_500_hearts_once_the_market_is_held()
         {
             const int Alaska = 254;
-            EnterWorld();
+            EnterNewGame();
             // The company has harvested and sold before (else the map sends the player to the dispensary first).
-            LS.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
-            LS.m_S_WD_SELL_WEED_Cnt_Acc = 1;
-            GOM.Apply_Value_HIGH(2000, eSpecialPayType.None);
-            GOM.OnSelected_Region_WorldMap(Alaska);
-            Assert.False(GOM.IsVisible_Y_MessageBox());
+            Data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
+            Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+            OnOffManager.Apply_Value_HIGH(2000, eSpecialPayType.None);
+            OnOffManager.OnSelected_Region_WorldMap(Alaska);
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Click("Panel_MainControl.Clicked_Local_Region");
             EnginePlayer.RunSeconds(0.5f);
             Click("Window_Local_Status_Information.OnSummary_MarketAdvance");
             EnginePlayer.RunSeconds(0.5f);
-            GameLogicData_LoadSave_Part___Region region = LS.m_lstRegions[Alaska];
+            GameLogicData_LoadSave_Part___Region region = Data.m_lstRegions[Alaska];
             Assert.True(region.IsLocalStart());
             int seed = GameConstData.dul.m_Const_lstRegions[Alaska].m_Seed_Index;
-            Assert.True(eHaveStatus.Have > LS.m_vS_WD_SEED_Value[seed], "the region's seed is owned from the start");
-            int haveNum = LS.m_vS_WD_SEED_HaveNum[seed];
+            Assert.True(eHaveStatus.Have > Data.m_vS_WD_SEED_Value[seed], "the region's seed is owned from the start");
+            int haveNum = Data.m_vS_WD_SEED_HaveNum[seed];
             Window_Local_Status_Branch branch = Host.Find<Window_Local_Status_Branch>();
 
             Click("Window_Local_Status.OnClick_Tab2");
@@ -426,20 +384,20 @@ namespace Game.Tests
             Click("Window_Local_Status_Branch.OnClick_BranchSubTab4");
             Assert.True(branch.m_Seed_Hunter_Locked_Seed_Key_Open_Btn.activeInHierarchy);
 
-            GOM.Apply_Value_Heart(499 - LS.Get_Heart_UIValue());
+            OnOffManager.Apply_Value_Heart(499 - Data.Get_Heart_UIValue());
             Click("Window_Local_Status_Branch.OnClick_SeedOpen");
-            Assert.Equal(eUIMessageBox_Y.OK, GOM.m_CurrentMessageBox_Y);
-            Assert.Equal(499, LS.Get_Heart_UIValue());
+            Assert.Equal(eUIMessageBox_Y.OK, OnOffManager.m_CurrentMessageBox_Y);
+            Assert.Equal(499, Data.Get_Heart_UIValue());
             Assert.Equal(0, region.m_isSeedout);
             Click("Y_Window_Logic.OnClick_OK");
 
-            GOM.Apply_Value_Heart(1);
-            string save = Path.Combine(DataDir, "WR_SaveFile_Main.dat");
+            OnOffManager.Apply_Value_Heart(1);
+            string save = MainSaveFile;
             if (File.Exists(save)) File.Delete(save);
             Click("Window_Local_Status_Branch.OnClick_SeedOpen");
-            Assert.Equal(0, LS.Get_Heart_UIValue());
-            Assert.Equal(eHaveStatus.Have, LS.m_vS_WD_SEED_Value[seed]);
-            Assert.Equal(haveNum + 1, LS.m_vS_WD_SEED_HaveNum[seed]);
+            Assert.Equal(0, Data.Get_Heart_UIValue());
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_WD_SEED_Value[seed]);
+            Assert.Equal(haveNum + 1, Data.m_vS_WD_SEED_HaveNum[seed]);
             Assert.Equal(1, region.m_isSeedout);
             Assert.True(File.Exists(save), "the new seed was not saved");
             EnginePlayer.RunSeconds(1.5f);

@@ -8,62 +8,44 @@ namespace Game.Tests
     /// region's products. The player focuses a region on the map first; USA (255) is the starting region.</summary>
     public class LocalStatusTests : GameTestBase
     {
-        const int USA = 255;
-        GameOnOffManager gom;
-        GameLogicData_LoadSave data;
-        Window_Local_Status window;
-        GameLogicData_LoadSave_Part___Region usa;
+        static Window_Local_Status RegionWindow { get { return Host.Find<Window_Local_Status>(); } }
+        static GameLogicData_LoadSave_Part___Region Usa { get { return Data.m_lstRegions[USA]; } }
 
         // A new game past its first harvest and sale, so focusing a region shows no "go to the dispensary first" box.
         void World()
         {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            gom = Host.Find<GameOnOffManager>();
-            data = Host.Find<GameLogicData_LoadSave>();
-            window = Host.Find<Window_Local_Status>();
-            data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
-            data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
-            usa = data.m_lstRegions[USA];
-            // The goal box of a new game comes up once the clock runs; the player reads it and taps OK.
+            LoadWorld();
+            Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+            Data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
+            // The goal box of a new game comes up once the clock runs.
             EnginePlayer.RunSeconds(1f);
-            if (eUIMessageBox_Y.GameStart == gom.m_CurrentMessageBox_Y) Click("Y_Window_Logic.OnClick_OK");
-            Assert.False(gom.IsVisible_Y_MessageBox());
-        }
-
-        static void Click(string target, string field = null)
-        {
-            Assert.Equal("", Host.Click(target, field));
-            EnginePlayer.RunSeconds(0.5f);
+            AnswerGameStartBox(0.5f);
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
         }
 
         void OpenRegion(int region)
         {
-            gom.OnSelected_Region_WorldMap(region);
-            Click("Panel_MainControl.Clicked_Local_Region");
-            Assert.True(window.gameObject.activeInHierarchy);
+            OnOffManager.OnSelected_Region_WorldMap(region);
+            ClickAndSettle("Panel_MainControl.Clicked_Local_Region");
+            Assert.True(RegionWindow.gameObject.activeInHierarchy);
         }
 
         // The market of USA opened by the player (1000 HIGH), with the window on the given tab.
         void OpenMarket(string tab)
         {
             World();
-            gom.Apply_Value_HIGH(1000, eSpecialPayType.None);
+            OnOffManager.Apply_Value_HIGH(1000, eSpecialPayType.None);
             OpenRegion(USA);
-            Click("Window_Local_Status_Information.OnSummary_MarketAdvance");
-            Assert.True(usa.IsLocalStart());
-            Click("Window_Local_Status." + tab);
+            ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
+            Assert.True(Usa.IsLocalStart());
+            ClickAndSettle("Window_Local_Status." + tab);
         }
 
         void AssertBox(eUIMessageBox_Y_TypeValue type)
         {
-            Assert.True(gom.IsVisible_Y_MessageBox());
-            Assert.Equal(eUIMessageBox_Y.OK, gom.m_CurrentMessageBox_Y);
-            Assert.Equal(type, gom.m_CurrentMessageBox_Y_Value);
-            gom.SetOff_Current_Y_MessageBox();
+            AssertMessageBox(eUIMessageBox_Y.OK, type);
+            OnOffManager.SetOff_Current_Y_MessageBox();
         }
-
-        static string Label(GameObject go) { return Host.Plain(go.GetComponent<UILabel>().text); }
 
         // Job 26: the region button opens the window of the focused region only; its tabs and help work; market entry
         // takes what HIGH the player has as an instalment (saved), and once the rest is paid the market opens: branch,
@@ -72,58 +54,58 @@ namespace Game.Tests
         public void Market_entry_is_paid_in_instalments_then_opens_the_market_with_flag_news_and_save()
         {
             World();
-            Click("Panel_MainControl.Clicked_Local_Region");
-            Assert.False(window.gameObject.activeInHierarchy);
+            ClickAndSettle("Panel_MainControl.Clicked_Local_Region");
+            Assert.False(RegionWindow.gameObject.activeInHierarchy);
 
             OpenRegion(USA);
-            Assert.Equal("USA", Label(window.m_RegionBranchName));
-            Click("Window_Local_Status.OnClick_Tab2");
-            Assert.True(window.m_Content_Branch.activeSelf);
-            Assert.False(window.m_Content_Information.activeSelf);
-            Click("Window_Local_Status.OnClick_Tab3");
-            Assert.True(window.m_Content_Product.activeSelf);
-            Click("Window_Local_Status.OnClick_Tab1");
-            Assert.True(window.m_Content_Information.activeSelf);
-            Click("Window_Local_Status.OnClick_HELP");
-            Assert.Equal(eUIMessageBox_Y.HELP_LOCAL_1INFO, gom.m_CurrentMessageBox_Y);
-            gom.SetOff_Current_Y_MessageBox();
+            Assert.Equal("USA", LabelText(RegionWindow.m_RegionBranchName));
+            ClickAndSettle("Window_Local_Status.OnClick_Tab2");
+            Assert.True(RegionWindow.m_Content_Branch.activeSelf);
+            Assert.False(RegionWindow.m_Content_Information.activeSelf);
+            ClickAndSettle("Window_Local_Status.OnClick_Tab3");
+            Assert.True(RegionWindow.m_Content_Product.activeSelf);
+            ClickAndSettle("Window_Local_Status.OnClick_Tab1");
+            Assert.True(RegionWindow.m_Content_Information.activeSelf);
+            ClickAndSettle("Window_Local_Status.OnClick_HELP");
+            Assert.Equal(eUIMessageBox_Y.HELP_LOCAL_1INFO, OnOffManager.m_CurrentMessageBox_Y);
+            OnOffManager.SetOff_Current_Y_MessageBox();
 
             // 500 HIGH of the 1000 needed: all of it goes in, the market stays closed.
-            long cost = GameConstData.dul.m_Const_lstRegions[USA].GetLocalBuildUpgrade_Cost(0, (byte)data.m_S_Rank);
-            Assert.Equal(500, data.Get_HIGH_UIValue());
+            long cost = GameConstData.dul.m_Const_lstRegions[USA].GetLocalBuildUpgrade_Cost(0, (byte)Data.m_S_Rank);
+            Assert.Equal(500, Data.Get_HIGH_UIValue());
             Assert.True(cost > 500);
-            Click("Window_Local_Status_Information.OnSummary_MarketAdvance");
-            Assert.Equal(0, data.Get_HIGH_UIValue());
-            Assert.Equal(500, usa.m_LocalStaff);
-            Assert.False(usa.IsLocalStart());
+            ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
+            Assert.Equal(0, Data.Get_HIGH_UIValue());
+            Assert.Equal(500, Usa.m_LocalStaff);
+            Assert.False(Usa.IsLocalStart());
             Window_Local_Status_Information info = Host.Find<Window_Local_Status_Information>();
-            Assert.Equal(string.Format("{0:n0} HIGH", cost - 500), Label(info.m_MarketAdvance_Label_Value));
+            Assert.Equal(string.Format("{0:n0} HIGH", cost - 500), LabelText(info.m_MarketAdvance_Label_Value));
 
-            gom.Apply_Value_HIGH(cost - 500 + 100, eSpecialPayType.None);
-            Click("Window_Local_Status_Information.OnSummary_MarketAdvance");
-            Assert.Equal(100, data.Get_HIGH_UIValue());
-            Assert.True(usa.IsLocalStart());
-            Assert.Equal(1, usa.m_LocalBranchLv);
-            Assert.Equal(5, usa.Get_Department_WO_People_UIValue());
+            OnOffManager.Apply_Value_HIGH(cost - 500 + 100, eSpecialPayType.None);
+            ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
+            Assert.Equal(100, Data.Get_HIGH_UIValue());
+            Assert.True(Usa.IsLocalStart());
+            Assert.Equal(1, Usa.m_LocalBranchLv);
+            Assert.Equal(5, Usa.Get_Department_WO_People_UIValue());
             GameObject[] flags = (GameObject[])typeof(SpotManager).GetField("m_vFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Host.Find<SpotManager>());
             Assert.True(flags[USA].activeSelf);
             // The news ticker takes the market news off the queue and shows it.
             Panel_News news = Host.Find<Panel_News>();
-            Assert.Equal(Localization.instance.Get("News_MarketAdvance"), Label(news.m_News_Label));
-            Assert.Equal("USA", Label(news.m_News_Region_Label));
-            Assert.Equal("USA " + UI_Common_String.WHERE_THE_BRANCH, Label(window.m_RegionBranchName));
-            Assert.Contains("MARKET OPEN DATE : 2026-12-13", Label(info.m_Legalized_Date_Label));
+            Assert.Equal(Localization.instance.Get("News_MarketAdvance"), LabelText(news.m_News_Label));
+            Assert.Equal("USA", LabelText(news.m_News_Region_Label));
+            Assert.Equal("USA " + UI_Common_String.WHERE_THE_BRANCH, LabelText(RegionWindow.m_RegionBranchName));
+            Assert.Contains("MARKET OPEN DATE : 2026-12-13", LabelText(info.m_Legalized_Date_Label));
 
-            Click("Window_Local_Status.OnClick_CLOSE");
-            Assert.False(window.gameObject.activeInHierarchy);
-            Assert.False(gom.IsVisible_Window());
+            ClickAndSettle("Window_Local_Status.OnClick_CLOSE");
+            Assert.False(RegionWindow.gameObject.activeInHierarchy);
+            Assert.False(OnOffManager.IsVisible_Window());
 
             // Saved by the click: a restart finds the market open.
-            Host.Boot(DataDir);
+            Relaunch();
             World();
-            Assert.True(usa.IsLocalStart());
-            Assert.Equal(500, usa.m_LocalStaff);
-            Assert.Equal(100, data.Get_HIGH_UIValue());
+            Assert.True(Usa.IsLocalStart());
+            Assert.Equal(500, Usa.m_LocalStaff);
+            Assert.Equal(100, Data.Get_HIGH_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -133,24 +115,24 @@ namespace Game.Tests
         public void Market_entry_without_HIGH_takes_nothing_and_a_legal_region_opens_for_free()
         {
             World();
-            gom.Apply_Value_HIGH(-data.Get_HIGH_UIValue(), eSpecialPayType.None);
+            OnOffManager.Apply_Value_HIGH(-Data.Get_HIGH_UIValue(), eSpecialPayType.None);
             OpenRegion(USA);
-            Click("Window_Local_Status_Information.OnSummary_MarketAdvance");
+            ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_HIGH);
-            Assert.Equal(0, usa.m_LocalStaff);
-            Assert.False(usa.IsLocalStart());
-            Assert.Equal(0, data.Get_HIGH_UIValue());
-            Click("Window_Local_Status.OnClick_CLOSE");
+            Assert.Equal(0, Usa.m_LocalStaff);
+            Assert.False(Usa.IsLocalStart());
+            Assert.Equal(0, Data.Get_HIGH_UIValue());
+            ClickAndSettle("Window_Local_Status.OnClick_CLOSE");
 
             int legal = 0;
             for (int id = 1; id < 256 && legal == 0; id++)
-                if (data.m_lstRegions[id].IsUseRegion() && RegionDataSingleton.IsAlreadyLegalizeWeed_From_RegionID(id)) legal = id;
+                if (Data.m_lstRegions[id].IsUseRegion() && RegionDataSingleton.IsAlreadyLegalizeWeed_From_RegionID(id)) legal = id;
             Assert.NotEqual(0, legal);
             OpenRegion(legal);
-            Click("Window_Local_Status_Information.OnSummary_MarketAdvance");
-            Assert.False(gom.IsVisible_Y_MessageBox());
-            Assert.True(data.m_lstRegions[legal].IsLocalStart());
-            Assert.Equal(0, data.Get_HIGH_UIValue());
+            ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
+            Assert.True(Data.m_lstRegions[legal].IsLocalStart());
+            Assert.Equal(0, Data.Get_HIGH_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -168,50 +150,50 @@ namespace Game.Tests
         {
             OpenMarket("OnClick_Tab2");
             Window_Local_Status_Branch branch = Host.Find<Window_Local_Status_Branch>();
-            Click("Window_Local_Status_Branch.OnClick_BranchSubTab1");
+            ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab1");
             Assert.True(branch.m_SubTab_Info_Content.activeSelf);
-            Click("Window_Local_Status_Branch.OnClick_BranchSubTab3");
+            ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab3");
             Assert.True(branch.m_SubTab_L_Content.activeSelf);
-            Click("Window_Local_Status_Branch.OnClick_BranchSubTab4");
+            ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab4");
             Assert.True(branch.m_SubTab_SeedHunter_Content.activeSelf);
-            Click("Window_Local_Status_Branch.OnClick_BranchSubTab2");
+            ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab2");
             Assert.True(branch.m_SubTab_WM_Content.activeSelf);
             Assert.False(branch.m_SubTab_Info_Content.activeSelf);
 
             GameConstData_Region rc = GameConstData.dul.m_Const_lstRegions[USA];
             Assert.Equal(10u, rc.Get_Const_WO_MAX_Person(1));
-            long money = data.Get_Money_UIValue();
-            long hearts = data.Get_Heart_UIValue();
-            Click("Window_Local_Status_Branch.OnItem_Click_WO_Add");
-            Assert.Equal(10, usa.Get_Department_WO_People_UIValue());
-            Assert.Equal(money - HireCost(usa.Get_WO_HireMoney(), 5), data.Get_Money_UIValue());
-            Assert.Equal(hearts - 1, data.Get_Heart_UIValue());
-            Assert.Equal("10/10", Label(branch.m_Branch_FactoryWorker_Persons_Label));
+            long money = Data.Get_Money_UIValue();
+            long hearts = Data.Get_Heart_UIValue();
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_WO_Add");
+            Assert.Equal(10, Usa.Get_Department_WO_People_UIValue());
+            Assert.Equal(money - HireCost(Usa.Get_WO_HireMoney(), 5), Data.Get_Money_UIValue());
+            Assert.Equal(hearts - 1, Data.Get_Heart_UIValue());
+            Assert.Equal("10/10", LabelText(branch.m_Branch_FactoryWorker_Persons_Label));
 
             // At the maximum (workers 10 of 10, marketers 5 of 5) a hire charges nothing.
-            money = data.Get_Money_UIValue();
-            Click("Window_Local_Status_Branch.OnItem_Click_WO_Add");
-            Click("Window_Local_Status_Branch.OnItem_Click_MA_Add");
-            Assert.Equal(10, usa.Get_Department_WO_People_UIValue());
-            Assert.Equal(5, usa.Get_Department_MA_People_UIValue());
-            Assert.Equal(money, data.Get_Money_UIValue());
-            Assert.Equal(hearts - 1, data.Get_Heart_UIValue());
+            money = Data.Get_Money_UIValue();
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_WO_Add");
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_MA_Add");
+            Assert.Equal(10, Usa.Get_Department_WO_People_UIValue());
+            Assert.Equal(5, Usa.Get_Department_MA_People_UIValue());
+            Assert.Equal(money, Data.Get_Money_UIValue());
+            Assert.Equal(hearts - 1, Data.Get_Heart_UIValue());
 
-            Click("Window_Local_Status_Branch.OnItem_Click_MA_Remove");
-            Assert.Equal(0, usa.Get_Department_MA_People_UIValue());
-            Assert.Equal(hearts - 2, data.Get_Heart_UIValue());
-            Click("Window_Local_Status_Branch.OnItem_Click_MA_Add");
-            Assert.Equal(5, usa.Get_Department_MA_People_UIValue());
-            Assert.Equal(money - HireCost(usa.Get_MA_HireMoney(), 5), data.Get_Money_UIValue());
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_MA_Remove");
+            Assert.Equal(0, Usa.Get_Department_MA_People_UIValue());
+            Assert.Equal(hearts - 2, Data.Get_Heart_UIValue());
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_MA_Add");
+            Assert.Equal(5, Usa.Get_Department_MA_People_UIValue());
+            Assert.Equal(money - HireCost(Usa.Get_MA_HireMoney(), 5), Data.Get_Money_UIValue());
 
             // Lobbyists: three at level 1; the market opened with five, so a hire adds none and a fire takes all five.
-            Click("Window_Local_Status_Branch.OnClick_BranchSubTab3");
-            Click("Window_Local_Status_Branch.OnItem_Click_LO_Remove");
-            Assert.Equal(0, usa.Get_Department_LO_People_UIValue());
-            money = data.Get_Money_UIValue();
-            Click("Window_Local_Status_Branch.OnItem_Click_LO_Add");
-            Assert.Equal(3, usa.Get_Department_LO_People_UIValue());
-            Assert.Equal(money - HireCost(usa.Get_LO_HireMoney(), 3), data.Get_Money_UIValue());
+            ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab3");
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_LO_Remove");
+            Assert.Equal(0, Usa.Get_Department_LO_People_UIValue());
+            money = Data.Get_Money_UIValue();
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_LO_Add");
+            Assert.Equal(3, Usa.Get_Department_LO_People_UIValue());
+            Assert.Equal(money - HireCost(Usa.Get_LO_HireMoney(), 3), Data.Get_Money_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -220,27 +202,27 @@ namespace Game.Tests
         public void Hiring_without_money_or_hearts_and_firing_without_hearts_change_nothing()
         {
             OpenMarket("OnClick_Tab2");
-            Click("Window_Local_Status_Branch.OnClick_BranchSubTab2");
-            Click("Window_Local_Status_Branch.OnItem_Click_WO_Remove");
-            Assert.Equal(0, usa.Get_Department_WO_People_UIValue());
+            ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab2");
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_WO_Remove");
+            Assert.Equal(0, Usa.Get_Department_WO_People_UIValue());
 
-            long money = data.Get_Money_UIValue();
-            gom.Apply_Value_Money(-(money - 10), eSpecialPayType.None);
-            Click("Window_Local_Status_Branch.OnItem_Click_WO_Add");
+            long money = Data.Get_Money_UIValue();
+            OnOffManager.Apply_Value_Money(-(money - 10), eSpecialPayType.None);
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_WO_Add");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_GameMoney);
-            Assert.Equal(0, usa.Get_Department_WO_People_UIValue());
-            Assert.Equal(10, data.Get_Money_UIValue());
+            Assert.Equal(0, Usa.Get_Department_WO_People_UIValue());
+            Assert.Equal(10, Data.Get_Money_UIValue());
 
-            gom.Apply_Value_Money(money, eSpecialPayType.None);
-            gom.Apply_Value_Heart(-data.Get_Heart_UIValue());
-            Assert.Equal(0, data.Get_Heart_UIValue());
-            Click("Window_Local_Status_Branch.OnItem_Click_WO_Add");
+            OnOffManager.Apply_Value_Money(money, eSpecialPayType.None);
+            OnOffManager.Apply_Value_Heart(-Data.Get_Heart_UIValue());
+            Assert.Equal(0, Data.Get_Heart_UIValue());
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_WO_Add");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart);
-            Assert.Equal(0, usa.Get_Department_WO_People_UIValue());
-            Click("Window_Local_Status_Branch.OnItem_Click_MA_Remove");
+            Assert.Equal(0, Usa.Get_Department_WO_People_UIValue());
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_MA_Remove");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart);
-            Assert.Equal(5, usa.Get_Department_MA_People_UIValue());
-            Assert.Equal(money + 10, data.Get_Money_UIValue());
+            Assert.Equal(5, Usa.Get_Department_MA_People_UIValue());
+            Assert.Equal(money + 10, Data.Get_Money_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -252,44 +234,44 @@ namespace Game.Tests
         {
             OpenMarket("OnClick_Tab2");
             Window_Local_Status_Branch branch = Host.Find<Window_Local_Status_Branch>();
-            Click("Window_Local_Status_Branch.OnClick_BranchSubTab1");
-            long cost = GameConstData.dul.m_Const_lstRegions[USA].GetLocalBuildUpgrade_Cost(1, (byte)data.m_S_Rank);
+            ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab1");
+            long cost = GameConstData.dul.m_Const_lstRegions[USA].GetLocalBuildUpgrade_Cost(1, (byte)Data.m_S_Rank);
             Assert.Equal(eGameCostType.HIGH, GameConstData.dul.m_Const_lstRegions[USA].LV_1_Cost_Type[1]);
 
-            gom.Apply_Value_HIGH(cost - 1 - data.Get_HIGH_UIValue(), eSpecialPayType.None);
-            long high = data.Get_HIGH_UIValue();
-            Click("Window_Local_Status_Branch.OnItem_Click_Branch_Upgrade");
+            OnOffManager.Apply_Value_HIGH(cost - 1 - Data.Get_HIGH_UIValue(), eSpecialPayType.None);
+            long high = Data.Get_HIGH_UIValue();
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_Branch_Upgrade");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_HIGH);
-            Assert.Equal(high, data.Get_HIGH_UIValue());
-            Assert.Equal(0, usa.m_LocalBranchLv_Lv2_Fail);
+            Assert.Equal(high, Data.Get_HIGH_UIValue());
+            Assert.Equal(0, Usa.m_LocalBranchLv_Lv2_Fail);
 
             // A success chance under 2 %: the seeded roll fails.
-            gom.Apply_Value_HIGH(3 * cost, eSpecialPayType.None);
-            high = data.Get_HIGH_UIValue();
+            OnOffManager.Apply_Value_HIGH(3 * cost, eSpecialPayType.None);
+            high = Data.Get_HIGH_UIValue();
             UnityEngine.Random.InitState(7);
-            Click("Window_Local_Status_Branch.OnItem_Click_Branch_Upgrade");
-            Assert.Equal(high - cost, data.Get_HIGH_UIValue());
-            Assert.Equal(1, usa.m_LocalBranchLv);
-            Assert.Equal(1, usa.m_LocalBranchLv_Lv2_Fail);
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_Branch_Upgrade");
+            Assert.Equal(high - cost, Data.Get_HIGH_UIValue());
+            Assert.Equal(1, Usa.m_LocalBranchLv);
+            Assert.Equal(1, Usa.m_LocalBranchLv_Lv2_Fail);
             Assert.True(branch.m_SImple_Fail.activeSelf);
 
             // 33 failures add 99 points: the next roll cannot fail.
-            usa.m_LocalBranchLv_Lv2_Fail = 33;
-            Click("Window_Local_Status_Branch.OnItem_Click_Branch_Upgrade");
-            Assert.Equal(high - 2 * cost, data.Get_HIGH_UIValue());
-            Assert.Equal(2, usa.m_LocalBranchLv);
+            Usa.m_LocalBranchLv_Lv2_Fail = 33;
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_Branch_Upgrade");
+            Assert.Equal(high - 2 * cost, Data.Get_HIGH_UIValue());
+            Assert.Equal(2, Usa.m_LocalBranchLv);
             Assert.True(branch.m_SImple_Success.activeSelf);
-            Assert.Equal("LV.2", Label(branch.m_Branch_Lv));
+            Assert.Equal("LV.2", LabelText(branch.m_Branch_Lv));
 
             // Level 2 allows 20 workers: a hire goes past the old maximum of 10.
-            Click("Window_Local_Status_Branch.OnClick_BranchSubTab2");
-            Click("Window_Local_Status_Branch.OnItem_Click_WO_Add");
-            Click("Window_Local_Status_Branch.OnItem_Click_WO_Add");
-            Assert.Equal(15, usa.Get_Department_WO_People_UIValue());
+            ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab2");
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_WO_Add");
+            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_WO_Add");
+            Assert.Equal(15, Usa.Get_Department_WO_People_UIValue());
 
-            Host.Boot(DataDir);
+            Relaunch();
             World();
-            Assert.Equal(2, usa.m_LocalBranchLv);
+            Assert.Equal(2, Usa.m_LocalBranchLv);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -315,53 +297,53 @@ namespace Game.Tests
             Assert.Equal(eGameCostType.Money, c0.LockCostType);
 
             Press(products, 0);
-            Assert.Equal(Localization.instance.Get("Product_" + p0), Label(products.m_Text_Label));
-            long money = data.Get_Money_UIValue();
-            gom.Apply_Value_Money(-(money - c0.LockCost + 1), eSpecialPayType.None);
-            Click("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
+            Assert.Equal(Localization.instance.Get("Product_" + p0), LabelText(products.m_Text_Label));
+            long money = Data.Get_Money_UIValue();
+            OnOffManager.Apply_Value_Money(-(money - c0.LockCost + 1), eSpecialPayType.None);
+            ClickAndSettle("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_GameMoney);
-            Assert.Equal(c0.LockCost - 1, data.Get_Money_UIValue());
-            Assert.True(1 > (int)data.m_vS_Product_Value[p0]);
+            Assert.Equal(c0.LockCost - 1, Data.Get_Money_UIValue());
+            Assert.True(1 > (int)Data.m_vS_Product_Value[p0]);
 
-            gom.Apply_Value_Money(money - c0.LockCost + 1, eSpecialPayType.None);
-            Click("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
-            Assert.Equal(money - c0.LockCost, data.Get_Money_UIValue());
-            Assert.Equal(eHaveStatus.Have, data.m_vS_Product_Value[p0]);
-            Assert.Equal(eHaveStatus.Have, usa.GameLogic_yRegion_LocalPlayerHaveProduct[0]);
+            OnOffManager.Apply_Value_Money(money - c0.LockCost + 1, eSpecialPayType.None);
+            ClickAndSettle("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
+            Assert.Equal(money - c0.LockCost, Data.Get_Money_UIValue());
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_Product_Value[p0]);
+            Assert.Equal(eHaveStatus.Have, Usa.GameLogic_yRegion_LocalPlayerHaveProduct[0]);
             Assert.True(HasNewsOf(eHardCodedNews.News_Develop_Product, p0));
 
-            Click("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
-            Assert.Equal(money - c0.LockCost - (long)(c0.LockCost * 0.1), data.Get_Money_UIValue());
+            ClickAndSettle("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
+            Assert.Equal(money - c0.LockCost - (long)(c0.LockCost * 0.1), Data.Get_Money_UIValue());
 
             // The region's third product needs rank 46: locked, unlocked now for its diamond price.
             int p2 = rc.localSeedStoreList[2];
-            Assert.Equal(eHaveStatus.LOCK, data.m_vS_Product_Value[p2]);
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_Product_Value[p2]);
             long price = GameConstData.dul.m_Const_lstProducts[p2].Price;
             Press(products, 2);
-            long diamonds = data.Get_Diamond_UIValue();
-            gom.Apply_Value_Diamond(-(diamonds - price + 1), eSpecialPayType.None);
-            Click("Window_Local_Status_Product.OnClick_Product_Unlock_Now");
+            long diamonds = Data.Get_Diamond_UIValue();
+            OnOffManager.Apply_Value_Diamond(-(diamonds - price + 1), eSpecialPayType.None);
+            ClickAndSettle("Window_Local_Status_Product.OnClick_Product_Unlock_Now");
             AssertBox(eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond);
-            Assert.Equal(eHaveStatus.LOCK, data.m_vS_Product_Value[p2]);
-            Assert.Equal(price - 1, data.Get_Diamond_UIValue());
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_Product_Value[p2]);
+            Assert.Equal(price - 1, Data.Get_Diamond_UIValue());
 
-            gom.Apply_Value_Diamond(1, eSpecialPayType.None);
-            Click("Window_Local_Status_Product.OnClick_Product_Unlock_Now");
-            Assert.Equal(0, data.Get_Diamond_UIValue());
-            Assert.Equal(eHaveStatus.NotHave, data.m_vS_Product_Value[p2]);
-            Click("Window_Local_Status_Product.OnClick_Product_Unlock_Now");
-            Assert.Equal(0, data.Get_Diamond_UIValue());
+            OnOffManager.Apply_Value_Diamond(1, eSpecialPayType.None);
+            ClickAndSettle("Window_Local_Status_Product.OnClick_Product_Unlock_Now");
+            Assert.Equal(0, Data.Get_Diamond_UIValue());
+            Assert.Equal(eHaveStatus.NotHave, Data.m_vS_Product_Value[p2]);
+            ClickAndSettle("Window_Local_Status_Product.OnClick_Product_Unlock_Now");
+            Assert.Equal(0, Data.Get_Diamond_UIValue());
 
-            Host.Boot(DataDir);
+            Relaunch();
             World();
-            Assert.Equal(eHaveStatus.Have, data.m_vS_Product_Value[p0]);
-            Assert.Equal(eHaveStatus.NotHave, data.m_vS_Product_Value[p2]);
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_Product_Value[p0]);
+            Assert.Equal(eHaveStatus.NotHave, Data.m_vS_Product_Value[p2]);
             Assert.Empty(Debug.Exceptions);
         }
 
         bool HasNewsOf(eHardCodedNews news, int product)
         {
-            return data.IsExist_News((ushort)news, 0, (short)product);
+            return Data.IsExist_News((ushort)news, 0, (short)product);
         }
     }
 }

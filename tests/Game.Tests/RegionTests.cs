@@ -8,8 +8,6 @@ namespace Game.Tests
 {
     public class RegionTests : GameTestBase
     {
-        const int USA = 255;        // eRegion.USA
-        const int Russia = 61;      // eRegion.Russia, the lowest region id
         const int Unused = 62;      // a gap in eRegion
 
         static List<int> UsedRegionIDs()

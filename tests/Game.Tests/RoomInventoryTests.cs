@@ -7,18 +7,12 @@ namespace Game.Tests
     /// <summary>Job 18, the room's inventory and prop shop (X_Window_Room_Inventory + _Common and its *_Info panels).</summary>
     public class RoomInventoryTests : GameTestBase
     {
-        static GameLogicData_LoadSave D { get { return RoomPlay.Data; } }
-        static X_Window_Room_Inventory_Common Inv { get { return Host.Find<X_Window_Room_Inventory_Common>(); } }
+        static X_Window_Room_Inventory_Common InventoryList { get { return Host.Find<X_Window_Room_Inventory_Common>(); } }
 
         static void Close()
         {
-            RoomPlay.Click("X_Window_Room_Inventory.OnClick_CLOSE");
-            Assert.False(RoomPlay.InventoryOpen);
-        }
-
-        static void PressItem(int position)
-        {
-            RoomPlay.Click("X_Window_Room_Inventory_Common.OnItem_Press_Item", "m_vItemsX[" + position + "]");
+            Click("X_Window_Room_Inventory.OnClick_CLOSE");
+            Assert.False(RoomInventoryOpen);
         }
 
         static bool BuyButtonLive(GameObject buy) { return buy.GetComponent<BoxCollider>().enabled; }
@@ -28,43 +22,43 @@ namespace Game.Tests
         [Fact]
         public void Each_room_button_opens_the_inventory_on_the_panel_of_its_operation()
         {
-            RoomPlay.Enter();
-            X_Window_Room_Inventory_Common inv = Inv;
+            EnterRoom();
+            X_Window_Room_Inventory_Common inventory = InventoryList;
             object[,] lobby =
             {
-                { "Window_Room_Lobby_OnClick.OnClick_View_ClientList", eGameRoom_Operation.Client, inv.m_Client_Info_Panel },
-                { "Window_Room_Lobby_OnClick.OnClick_BGM", eGameRoom_Operation.Music_Select, inv.m_BGM_Info_Panel },
-                { "Window_Room_Lobby_OnClick.OnClick_Door", eGameRoom_Operation.Door, inv.m_Door_Info_Panel },
-                { "Window_Room_Lobby_OnClick.OnClick_Sales_Counter", eGameRoom_Operation.Showcase, inv.m_WEED_NotExist_Info_Panel },
+                { "Window_Room_Lobby_OnClick.OnClick_View_ClientList", eGameRoom_Operation.Client, inventory.m_Client_Info_Panel },
+                { "Window_Room_Lobby_OnClick.OnClick_BGM", eGameRoom_Operation.Music_Select, inventory.m_BGM_Info_Panel },
+                { "Window_Room_Lobby_OnClick.OnClick_Door", eGameRoom_Operation.Door, inventory.m_Door_Info_Panel },
+                { "Window_Room_Lobby_OnClick.OnClick_Sales_Counter", eGameRoom_Operation.Showcase, inventory.m_WEED_NotExist_Info_Panel },
             };
             object[,] grow =
             {
-                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Seed", eGameRoom_Operation.Seed_Info, inv.m_Seed_Info_Panel },
-                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Pot", eGameRoom_Operation.Pot_Info, inv.m_Pot_Info_Panel },
-                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Soil", eGameRoom_Operation.Soil_Info, inv.m_Soil_Info_Panel },
-                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Light", eGameRoom_Operation.Light_Info, inv.m_Light_Info_Panel },
-                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Nutrition", eGameRoom_Operation.Nutrition_Info, inv.m_Nutrition_Info_Panel },
-                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Gem", eGameRoom_Operation.Gem_Info, inv.m_Gem_Info_Panel },
-                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Safe", eGameRoom_Operation.Safe_Select, inv.m_Safe_Info_Panel },
-                { "Window_Room_Cultivation_OnClick.OnClick_Ventilator", eGameRoom_Operation.Fan_Select, inv.m_Fan_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Seed", eGameRoom_Operation.Seed_Info, inventory.m_Seed_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Pot", eGameRoom_Operation.Pot_Info, inventory.m_Pot_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Soil", eGameRoom_Operation.Soil_Info, inventory.m_Soil_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Light", eGameRoom_Operation.Light_Info, inventory.m_Light_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Nutrition", eGameRoom_Operation.Nutrition_Info, inventory.m_Nutrition_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Gem", eGameRoom_Operation.Gem_Info, inventory.m_Gem_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Safe_Safe", eGameRoom_Operation.Safe_Select, inventory.m_Safe_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Ventilator", eGameRoom_Operation.Fan_Select, inventory.m_Fan_Info_Panel },
             };
-            GameObject[] panels = { inv.m_Client_Info_Panel, inv.m_BGM_Info_Panel, inv.m_Door_Info_Panel, inv.m_WEED_NotExist_Info_Panel,
-                inv.m_WEED_Info_Panel, inv.m_Chair_Info_Panel, inv.m_Seed_Info_Panel, inv.m_Pot_Info_Panel, inv.m_Soil_Info_Panel,
-                inv.m_Light_Info_Panel, inv.m_Nutrition_Info_Panel, inv.m_Gem_Info_Panel, inv.m_Safe_Info_Panel, inv.m_Fan_Info_Panel };
+            GameObject[] panels = { inventory.m_Client_Info_Panel, inventory.m_BGM_Info_Panel, inventory.m_Door_Info_Panel, inventory.m_WEED_NotExist_Info_Panel,
+                inventory.m_WEED_Info_Panel, inventory.m_Chair_Info_Panel, inventory.m_Seed_Info_Panel, inventory.m_Pot_Info_Panel, inventory.m_Soil_Info_Panel,
+                inventory.m_Light_Info_Panel, inventory.m_Nutrition_Info_Panel, inventory.m_Gem_Info_Panel, inventory.m_Safe_Info_Panel, inventory.m_Fan_Info_Panel };
             System.Collections.Generic.HashSet<string> titles = new System.Collections.Generic.HashSet<string>();
 
             foreach (object[,] page in new object[][,] { lobby, grow })
             {
-                if (page == grow) RoomPlay.Click("Window_Room_Lobby_OnClick.OnClick_Lobby_Go_Cultivation");
+                if (page == grow) Click("Window_Room_Lobby_OnClick.OnClick_Lobby_Go_Cultivation");
                 for (int i = 0; i < page.GetLength(0); i++)
                 {
                     string button = (string)page[i, 0];
-                    RoomPlay.Click(button);
-                    Assert.True(RoomPlay.InventoryOpen, button);
-                    Assert.Equal((eGameRoom_Operation)page[i, 1], D.m_Room_Operation_Type);
+                    Click(button);
+                    Assert.True(RoomInventoryOpen, button);
+                    Assert.Equal((eGameRoom_Operation)page[i, 1], Data.m_Room_Operation_Type);
                     foreach (GameObject p in panels)
                         Assert.True((p == (GameObject)page[i, 2]) == p.activeSelf, button + ": " + p.name);
-                    string title = inv.m_TitleBar_Title_Label.GetComponent<UILabel>().text;
+                    string title = inventory.m_TitleBar_Title_Label.GetComponent<UILabel>().text;
                     Assert.False(string.IsNullOrEmpty(title), button);
                     Assert.True(titles.Add(title), button + " shares the title " + title);
                     Close();
@@ -78,27 +72,27 @@ namespace Game.Tests
         [Fact]
         public void A_pot_bought_with_HIGH_for_an_empty_slot_and_selected_is_fitted_to_it()
         {
-            RoomPlay.EnterCultivation();
-            D.m_S_Rank = 2;
-            Assert.Equal(-1, D.m_vS_WD_ALLOC___Cultivation_PotID[1]);
-            long high = D.Get_HIGH_UIValue();
-            int pots = D.m_vS_WD_POT_HaveNum[0];
+            EnterGrowRoom();
+            Data.m_S_Rank = 2;
+            Assert.Equal(-1, Data.m_vS_WD_ALLOC___Cultivation_PotID[1]);
+            long high = Data.Get_HIGH_UIValue();
+            int pots = Data.m_vS_WD_POT_HaveNum[0];
 
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Slot_1_Empty");
-            Assert.True(Inv.m_Pot_Info_Panel.activeSelf);
-            PressItem(0);
+            Click("Window_Room_Cultivation_OnClick.OnClick_Slot_1_Empty");
+            Assert.True(InventoryList.m_Pot_Info_Panel.activeSelf);
+            PressRoomInventoryItem(0);
             X_Window_Room_Inventory_Common_Pot_Info pot = Host.Find<X_Window_Room_Inventory_Common_Pot_Info>();
             Assert.True(BuyButtonLive(pot.m_Buy_Btn));
             Assert.True(pot.m_Select_Btn.activeSelf);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Pot_Info.OnClick_Pot_Buy");
-            Assert.Equal(high - GameConstData.dul.m_Const_lstProps_Pot[0].UnlockCost, D.Get_HIGH_UIValue());
-            Assert.Equal(pots + 1, D.m_vS_WD_POT_HaveNum[0]);
+            Click("X_Window_Room_Inventory_Common_Pot_Info.OnClick_Pot_Buy");
+            Assert.Equal(high - GameConstData.dul.m_Const_lstProps_Pot[0].UnlockCost, Data.Get_HIGH_UIValue());
+            Assert.Equal(pots + 1, Data.m_vS_WD_POT_HaveNum[0]);
 
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Pot_Info.OnClick_Pot_Select");
-            Assert.Equal(0, D.m_vS_WD_ALLOC___Cultivation_PotID[1]);
-            Assert.Equal(GameConstData.dul.m_Const_lstProps_Pot[0].Water_Volume, D.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[1]);
-            Assert.Equal(pots, D.m_vS_WD_POT_HaveNum[0]);
-            Assert.False(RoomPlay.InventoryOpen);
+            Click("X_Window_Room_Inventory_Common_Pot_Info.OnClick_Pot_Select");
+            Assert.Equal(0, Data.m_vS_WD_ALLOC___Cultivation_PotID[1]);
+            Assert.Equal(GameConstData.dul.m_Const_lstProps_Pot[0].Water_Volume, Data.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[1]);
+            Assert.Equal(pots, Data.m_vS_WD_POT_HaveNum[0]);
+            Assert.False(RoomInventoryOpen);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -107,23 +101,24 @@ namespace Game.Tests
         [Fact]
         public void A_chair_bought_for_an_open_empty_place_and_selected_is_put_there()
         {
-            RoomPlay.Enter();
-            RoomPlay.Click("Window_Room_Lobby_OnClick.OnClick_Chair_1_Empty");
-            Assert.False(RoomPlay.InventoryOpen);
+            EnterRoom();
+            Click("Window_Room_Lobby_OnClick.OnClick_Chair_1_Empty");
+            Assert.False(RoomInventoryOpen);
 
-            D.m_S_Rank = 2;
-            long high = D.Get_HIGH_UIValue();
-            RoomPlay.Click("Window_Room_Lobby_OnClick.OnClick_Chair_1_Empty");
-            Assert.True(Inv.m_Chair_Info_Panel.activeSelf);
-            Assert.Equal(1, D.m_Current_Selected_Lobby_SlotID);
-            PressItem(0);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Chair_Info.OnClick_Chair_Buy");
-            Assert.Equal(high - GameConstData.dul.m_Const_lstProps_Chair[0].UnlockCost, D.Get_HIGH_UIValue());
-            Assert.Equal(1, D.m_vS_WD_CHAIR_HaveNum[0]);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Chair_Info.OnClick_Chair_Select");
-            Assert.Equal(0, D.m_vS_WD_ALLOC___SIT_CHAIR_ChairID[1]);
-            Assert.Equal(0, D.m_vS_WD_CHAIR_HaveNum[0]);
-            Assert.False(RoomPlay.InventoryOpen);
+            Data.m_S_Rank = 2;
+            long high = Data.Get_HIGH_UIValue();
+            Click("Window_Room_Lobby_OnClick.OnClick_Chair_1_Empty");
+            Assert.True(InventoryList.m_Chair_Info_Panel.activeSelf);
+            Assert.Equal(eGameRoom_Operation.Chair, Data.m_Room_Operation_Type);
+            Assert.Equal(1, Data.m_Current_Selected_Lobby_SlotID);
+            PressRoomInventoryItem(0);
+            Click("X_Window_Room_Inventory_Common_Chair_Info.OnClick_Chair_Buy");
+            Assert.Equal(high - GameConstData.dul.m_Const_lstProps_Chair[0].UnlockCost, Data.Get_HIGH_UIValue());
+            Assert.Equal(1, Data.m_vS_WD_CHAIR_HaveNum[0]);
+            Click("X_Window_Room_Inventory_Common_Chair_Info.OnClick_Chair_Select");
+            Assert.Equal(0, Data.m_vS_WD_ALLOC___SIT_CHAIR_ChairID[1]);
+            Assert.Equal(0, Data.m_vS_WD_CHAIR_HaveNum[0]);
+            Assert.False(RoomInventoryOpen);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -133,38 +128,38 @@ namespace Game.Tests
         [Fact]
         public void Short_of_HIGH_or_diamonds_the_shop_opens_the_insufficient_box_and_spends_nothing_and_locked_items_wait_for_the_rank()
         {
-            RoomPlay.EnterCultivation();
+            EnterGrowRoom();
             // Seeds have their own buy: short of HIGH, the box and no seed.
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Safe_Seed");
-            PressItem(0);
-            int seeds = D.m_vS_WD_SEED_HaveNum[0];
-            RoomPlay.SetHIGH(GameConstData.dul.m_Const_lstSeeds[0].FirstPrice - 1);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Seed_Info.OnClick_Seed_Buy");
-            RoomPlay.AssertBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_HIGH);
-            Assert.Equal(GameConstData.dul.m_Const_lstSeeds[0].FirstPrice - 1, D.Get_HIGH_UIValue());
-            Assert.Equal(seeds, D.m_vS_WD_SEED_HaveNum[0]);
-            RoomPlay.CloseBox();
+            Click("Window_Room_Cultivation_OnClick.OnClick_Safe_Seed");
+            PressRoomInventoryItem(0);
+            int seeds = Data.m_vS_WD_SEED_HaveNum[0];
+            SetHIGH(GameConstData.dul.m_Const_lstSeeds[0].FirstPrice - 1);
+            Click("X_Window_Room_Inventory_Common_Seed_Info.OnClick_Seed_Buy");
+            AssertMessageBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_HIGH);
+            Assert.Equal(GameConstData.dul.m_Const_lstSeeds[0].FirstPrice - 1, Data.Get_HIGH_UIValue());
+            Assert.Equal(seeds, Data.m_vS_WD_SEED_HaveNum[0]);
+            CloseMessageBox();
             Close();
 
             X_Window_Room_Inventory_Common_Pot_Info pot = Host.Find<X_Window_Room_Inventory_Common_Pot_Info>();
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Safe_Pot");
-            PressItem(0);
-            int pots = D.m_vS_WD_POT_HaveNum[0];
+            Click("Window_Room_Cultivation_OnClick.OnClick_Safe_Pot");
+            PressRoomInventoryItem(0);
+            int pots = Data.m_vS_WD_POT_HaveNum[0];
             long price = GameConstData.dul.m_Const_lstProps_Pot[0].UnlockCost;
-            RoomPlay.SetHIGH(price - 1);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Pot_Info.OnClick_Pot_Buy");
-            RoomPlay.AssertBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_HIGH);
-            Assert.Equal(price - 1, D.Get_HIGH_UIValue());
-            Assert.Equal(pots, D.m_vS_WD_POT_HaveNum[0]);
-            RoomPlay.CloseBox();
-            RoomPlay.SetHIGH(price);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Pot_Info.OnClick_Pot_Buy");
-            Assert.Equal(0, D.Get_HIGH_UIValue());
-            Assert.Equal(pots + 1, D.m_vS_WD_POT_HaveNum[0]);
+            SetHIGH(price - 1);
+            Click("X_Window_Room_Inventory_Common_Pot_Info.OnClick_Pot_Buy");
+            AssertMessageBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_HIGH);
+            Assert.Equal(price - 1, Data.Get_HIGH_UIValue());
+            Assert.Equal(pots, Data.m_vS_WD_POT_HaveNum[0]);
+            CloseMessageBox();
+            SetHIGH(price);
+            Click("X_Window_Room_Inventory_Common_Pot_Info.OnClick_Pot_Buy");
+            Assert.Equal(0, Data.Get_HIGH_UIValue());
+            Assert.Equal(pots + 1, Data.m_vS_WD_POT_HaveNum[0]);
 
             // Pot 9 opens at level 19: no buying, no early unlock at rank 1.
-            PressItem(9);
-            Assert.Equal(eHaveStatus.LOCK, D.m_vS_WD_POT_Value[9]);
+            PressRoomInventoryItem(9);
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_WD_POT_Value[9]);
             Assert.False(BuyButtonLive(pot.m_Buy_Btn));
             Assert.False(pot.m_UnlockNow_Btn.activeSelf);
             Close();
@@ -173,35 +168,35 @@ namespace Game.Tests
             X_Window_Room_Inventory_Common_Safe_Info safe = Host.Find<X_Window_Room_Inventory_Common_Safe_Info>();
             GameConstData_Props safe2 = GameConstData.dul.m_Const_lstProps_StrongBox[2];
             Assert.True(0 < safe2.LockCost);
-            D.m_S_Rank = 3;
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Safe_Safe");
-            PressItem(2);
-            Assert.Equal(eHaveStatus.LOCK, D.m_vS_WD_STRONGBOX_Value[2]);
+            Data.m_S_Rank = 3;
+            Click("Window_Room_Cultivation_OnClick.OnClick_Safe_Safe");
+            PressRoomInventoryItem(2);
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_WD_STRONGBOX_Value[2]);
             Assert.False(BuyButtonLive(safe.m_Buy_Btn));
             Assert.True(safe.m_UnlockNow_Btn.activeSelf);
 
-            RoomPlay.SetDiamonds(safe2.DestoryCost - 1);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Unlock");
-            RoomPlay.AssertBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond);
-            Assert.Equal(eHaveStatus.LOCK, D.m_vS_WD_STRONGBOX_Value[2]);
-            Assert.Equal(safe2.DestoryCost - 1, D.Get_Diamond_UIValue());
-            RoomPlay.CloseBox();
+            SetDiamonds(safe2.DestoryCost - 1);
+            Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Unlock");
+            AssertMessageBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond);
+            Assert.Equal(eHaveStatus.LOCK, Data.m_vS_WD_STRONGBOX_Value[2]);
+            Assert.Equal(safe2.DestoryCost - 1, Data.Get_Diamond_UIValue());
+            CloseMessageBox();
 
-            RoomPlay.SetDiamonds(safe2.DestoryCost + safe2.LockCost - 1);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Unlock");
-            Assert.Equal(eHaveStatus.NotHave, D.m_vS_WD_STRONGBOX_Value[2]);
-            Assert.Equal(safe2.LockCost - 1, D.Get_Diamond_UIValue());
+            SetDiamonds(safe2.DestoryCost + safe2.LockCost - 1);
+            Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Unlock");
+            Assert.Equal(eHaveStatus.NotHave, Data.m_vS_WD_STRONGBOX_Value[2]);
+            Assert.Equal(safe2.LockCost - 1, Data.Get_Diamond_UIValue());
             Assert.True(BuyButtonLive(safe.m_Buy_Btn));
 
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Buy");
-            RoomPlay.AssertBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond);
-            Assert.Equal(0, D.m_vS_WD_STRONGBOX_HaveNum[2]);
-            Assert.Equal(safe2.LockCost - 1, D.Get_Diamond_UIValue());
-            RoomPlay.CloseBox();
-            RoomPlay.SetDiamonds(safe2.LockCost);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Buy");
-            Assert.Equal(1, D.m_vS_WD_STRONGBOX_HaveNum[2]);
-            Assert.Equal(0, D.Get_Diamond_UIValue());
+            Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Buy");
+            AssertMessageBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond);
+            Assert.Equal(0, Data.m_vS_WD_STRONGBOX_HaveNum[2]);
+            Assert.Equal(safe2.LockCost - 1, Data.Get_Diamond_UIValue());
+            CloseMessageBox();
+            SetDiamonds(safe2.LockCost);
+            Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Buy");
+            Assert.Equal(1, Data.m_vS_WD_STRONGBOX_HaveNum[2]);
+            Assert.Equal(0, Data.Get_Diamond_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -210,42 +205,42 @@ namespace Game.Tests
         [Fact]
         public void A_fitted_fan_worn_out_is_repaired_for_hearts_and_its_price()
         {
-            RoomPlay.EnterCultivation();
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Ventilator");
-            PressItem(0);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Buy");
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Select");
-            Assert.Equal(0, D.m_S_WD_ALLOC___Air_Circulator_ID);
-            Assert.False(RoomPlay.InventoryOpen);
+            EnterGrowRoom();
+            Click("Window_Room_Cultivation_OnClick.OnClick_Ventilator");
+            PressRoomInventoryItem(0);
+            Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Buy");
+            Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Select");
+            Assert.Equal(0, Data.m_S_WD_ALLOC___Air_Circulator_ID);
+            Assert.False(RoomInventoryOpen);
             Window_Room_Cultivation grow = Host.Find<Window_Room_Cultivation>();
             Assert.False(grow.IsBroken_Fan());
 
             // It wears while the grow room runs.
-            RoomPlay.Wait(2f);
-            Assert.True(0 < D.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec);
+            EnginePlayer.RunSeconds(2f);
+            Assert.True(0 < Data.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec);
             int life = GameConstData.dul.m_Const_lstProps_Ventilator[0].ST_Volume;
-            D.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec = life;
-            D.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[0] = life;
+            Data.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec = life;
+            Data.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[0] = life;
             Assert.True(grow.IsBroken_Fan());
 
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Ventilator");
-            PressItem(0);
+            Click("Window_Room_Cultivation_OnClick.OnClick_Ventilator");
+            PressRoomInventoryItem(0);
             X_Window_Room_Inventory_Common_Fan_Info fan = Host.Find<X_Window_Room_Inventory_Common_Fan_Info>();
             Assert.True(fan.m_Repair_Btn.activeSelf);
-            RoomPlay.SetHearts(249);
-            long high = D.Get_HIGH_UIValue();
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Repair");
-            RoomPlay.AssertBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart);
-            Assert.Equal(high, D.Get_HIGH_UIValue());
+            SetHearts(249);
+            long high = Data.Get_HIGH_UIValue();
+            Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Repair");
+            AssertMessageBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart);
+            Assert.Equal(high, Data.Get_HIGH_UIValue());
             Assert.True(grow.IsBroken_Fan());
-            RoomPlay.CloseBox();
+            CloseMessageBox();
 
-            RoomPlay.SetHearts(600);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Repair");
-            Assert.Equal(350, D.Get_Heart_UIValue());
-            Assert.Equal(high - GameConstData.dul.m_Const_lstProps_Ventilator[0].UnlockCost, D.Get_HIGH_UIValue());
+            SetHearts(600);
+            Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Repair");
+            Assert.Equal(350, Data.Get_Heart_UIValue());
+            Assert.Equal(high - GameConstData.dul.m_Const_lstProps_Ventilator[0].UnlockCost, Data.Get_HIGH_UIValue());
             Assert.False(grow.IsBroken_Fan());
-            Assert.Equal(0, D.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[0]);
+            Assert.Equal(0, Data.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[0]);
             Assert.False(fan.m_Repair_Btn.activeSelf);
             Assert.Empty(Debug.Exceptions);
         }
@@ -254,22 +249,22 @@ namespace Game.Tests
         [Fact]
         public void Choosing_a_room_track_costs_fifty_hearts()
         {
-            RoomPlay.Enter();
-            RoomPlay.Click("Window_Room_Lobby_OnClick.OnClick_BGM");
-            PressItem(0);
-            Assert.True(1 <= (int)D.m_vS_WD_BGM_Value[0]);
-            RoomPlay.SetHearts(49);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_BGM_Info.OnClick_BGM_Select");
-            RoomPlay.AssertBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart);
-            Assert.Equal(49, D.Get_Heart_UIValue());
-            RoomPlay.CloseBox();
+            EnterRoom();
+            Click("Window_Room_Lobby_OnClick.OnClick_BGM");
+            PressRoomInventoryItem(0);
+            Assert.True(1 <= (int)Data.m_vS_WD_BGM_Value[0]);
+            SetHearts(49);
+            Click("X_Window_Room_Inventory_Common_BGM_Info.OnClick_BGM_Select");
+            AssertMessageBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart);
+            Assert.Equal(49, Data.Get_Heart_UIValue());
+            CloseMessageBox();
 
-            RoomPlay.SetHearts(100);
-            D.m_S_WD_ALLOC___Current_BGM_TimeSec = 30;
-            RoomPlay.Click("X_Window_Room_Inventory_Common_BGM_Info.OnClick_BGM_Select");
-            Assert.Equal(50, D.Get_Heart_UIValue());
-            Assert.Equal(0, D.m_S_WD_ALLOC___Current_BGM_ID);
-            Assert.Equal(0, D.m_S_WD_ALLOC___Current_BGM_TimeSec);
+            SetHearts(100);
+            Data.m_S_WD_ALLOC___Current_BGM_TimeSec = 30;
+            Click("X_Window_Room_Inventory_Common_BGM_Info.OnClick_BGM_Select");
+            Assert.Equal(50, Data.Get_Heart_UIValue());
+            Assert.Equal(0, Data.m_S_WD_ALLOC___Current_BGM_ID);
+            Assert.Equal(0, Data.m_S_WD_ALLOC___Current_BGM_TimeSec);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -277,20 +272,20 @@ namespace Game.Tests
         [Fact]
         public void A_product_in_the_showcase_is_listed_at_the_counter_and_discarded_from_there()
         {
-            RoomPlay.EnterCultivation();
-            RoomPlay.FitOutSlot0();
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering");
-            RoomPlay.GrowSlot0ToHarvest();
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0");
-            Assert.Equal(0, D.m_vS_WD_ALLOC___ShowcaseProduct_SeedID[0]);
-            RoomPlay.Click("Window_Room_Cultivation_OnClick.OnClick_Cultivation_Go_Lobby");
+            EnterGrowRoom();
+            FitOutSlot0();
+            Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering");
+            GrowSlot0ToHarvest();
+            Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0");
+            Assert.Equal(0, Data.m_vS_WD_ALLOC___ShowcaseProduct_SeedID[0]);
+            Click("Window_Room_Cultivation_OnClick.OnClick_Cultivation_Go_Lobby");
 
-            RoomPlay.Click("Window_Room_Lobby_OnClick.OnClick_Sales_Counter");
-            Assert.True(Inv.m_WEED_Info_Panel.activeSelf);
-            PressItem(0);
-            RoomPlay.Click("X_Window_Room_Inventory_Common_Weed_Info.OnClick_Weed_Discard");
-            Assert.Equal(-1, D.m_vS_WD_ALLOC___ShowcaseProduct_SeedID[0]);
-            Assert.False(D.IsExist_WEED_Showcase());
+            Click("Window_Room_Lobby_OnClick.OnClick_Sales_Counter");
+            Assert.True(InventoryList.m_WEED_Info_Panel.activeSelf);
+            PressRoomInventoryItem(0);
+            Click("X_Window_Room_Inventory_Common_Weed_Info.OnClick_Weed_Discard");
+            Assert.Equal(-1, Data.m_vS_WD_ALLOC___ShowcaseProduct_SeedID[0]);
+            Assert.False(Data.IsExist_WEED_Showcase());
             Assert.Empty(Debug.Exceptions);
         }
     }

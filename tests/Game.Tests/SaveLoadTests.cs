@@ -9,23 +9,14 @@ namespace Game.Tests
     /// loads it (GameLogicData.Awake -> Init), Continue on the title, and the reset in the company setup.</summary>
     public class SaveLoadTests : GameTestBase
     {
-        const string Main = "WR_SaveFile_Main.dat";
-        const string Bak = "WR_SaveFile_Bak.dat";
-        const string MesgInfo = "WR_SaveFile_LoadingMesgInfo.dat";
-        const int USA = 255;
-
-        string FileOf(string name) { return Path.Combine(DataDir, name); }
-
-        void Run(string command) { Assert.Equal("", Host.RunCommand(command)); }
+        string MesgInfoFile { get { return Path.Combine(DataDir, "WR_SaveFile_LoadingMesgInfo.dat"); } }
 
         // The world (level 1) of a new launch, as loaded from whatever save the data folder holds.
         GameLogicData_LoadSave BootWorld()
         {
-            Assert.Empty(Debug.Exceptions);
-            Host.Boot(DataDir);
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            return Host.Find<GameLogicData_LoadSave>();
+            Relaunch();
+            LoadWorld();
+            return Data;
         }
 
         // Values from the start, the middle (a region's block) and the end of the save stream, distinct per mark.
@@ -83,7 +74,7 @@ namespace Game.Tests
             Assert.Equal(1, data.m_S_Game_Status);
             Run("click Z_Window_Logic.OnClick_OK");
             Assert.True(Application.QuitRequested);
-            Assert.True(File.Exists(FileOf(Main)));
+            Assert.True(File.Exists(MainSaveFile));
             Assert.Empty(Debug.Exceptions);
 
             Host.Start(DataDir);
@@ -113,11 +104,11 @@ namespace Game.Tests
 
             Mark(data, 1);
             logic.GameSaveFile(true);
-            Assert.True(File.Exists(FileOf(Bak)));
-            Assert.False(File.Exists(FileOf(Main)));
+            Assert.True(File.Exists(BackupSaveFile));
+            Assert.False(File.Exists(MainSaveFile));
             Mark(data, 2);
             logic.GameSaveFile(false);
-            Assert.True(File.Exists(FileOf(Main)));
+            Assert.True(File.Exists(MainSaveFile));
             Mark(data, 3);
 
             Assert.True(logic.GameLoadFile());
@@ -136,24 +127,24 @@ namespace Game.Tests
             logic.GameSaveFile(true);
             Mark(data, 2);
             logic.GameSaveFile(false);
-            byte[] main = File.ReadAllBytes(FileOf(Main));
+            byte[] main = File.ReadAllBytes(MainSaveFile);
 
             AssertMarked(BootWorld(), 2);
 
             // Cut short, as by a write that did not finish.
-            File.WriteAllBytes(FileOf(Main), main[..(main.Length / 2)]);
+            File.WriteAllBytes(MainSaveFile, main[..(main.Length / 2)]);
             AssertMarked(BootWorld(), 1);
 
             // Another format's file under the same name.
-            File.WriteAllBytes(FileOf(Main), new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
+            File.WriteAllBytes(MainSaveFile, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
             AssertMarked(BootWorld(), 1);
 
-            File.Delete(FileOf(Main));
+            File.Delete(MainSaveFile);
             AssertMarked(BootWorld(), 1);
 
             // Neither loads: a new game's data.
-            File.WriteAllBytes(FileOf(Main), new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
-            File.WriteAllBytes(FileOf(Bak), new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
+            File.WriteAllBytes(MainSaveFile, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
+            File.WriteAllBytes(BackupSaveFile, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
             data = BootWorld();
             Assert.Equal(500000000L, data.Get_Money_UIValue());
             Assert.Equal(0UL, data.m_S_TurnCnt_Acc);
@@ -170,7 +161,7 @@ namespace Game.Tests
             GameLogicData logic = Host.Find<GameLogicData>();
             logic.GameSaveFile(false);
             logic.GameSaveFile(true);
-            Assert.True(File.Exists(FileOf(MesgInfo)));
+            Assert.True(File.Exists(MesgInfoFile));
 
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("click Window_Company.OnClick_Tab3");
@@ -178,14 +169,14 @@ namespace Game.Tests
             Assert.Contains("[Y_MessageBox_Delete_SaveFile]", Host.Screen());
             Run("click Y_Window_Logic.OnClick_CANCEL");
             Assert.DoesNotContain("[Y_MessageBox_Delete_SaveFile]", Host.Screen());
-            Assert.True(File.Exists(FileOf(Main)) && File.Exists(FileOf(Bak)) && File.Exists(FileOf(MesgInfo)));
+            Assert.True(File.Exists(MainSaveFile) && File.Exists(BackupSaveFile) && File.Exists(MesgInfoFile));
             Assert.False(Application.QuitRequested);
 
             Run("click Window_Company_Setup.OnClick_ResetGame");
             Run("click Y_Window_Logic.OnClick_OK");
-            Assert.False(File.Exists(FileOf(Main)));
-            Assert.False(File.Exists(FileOf(Bak)));
-            Assert.False(File.Exists(FileOf(MesgInfo)));
+            Assert.False(File.Exists(MainSaveFile));
+            Assert.False(File.Exists(BackupSaveFile));
+            Assert.False(File.Exists(MesgInfoFile));
             Assert.True(Application.QuitRequested);
             Assert.Empty(Debug.Exceptions);
 

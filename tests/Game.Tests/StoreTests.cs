@@ -10,22 +10,7 @@ namespace Game.Tests
     /// 500,000,000 money and 1,000 of 1,000 hearts.</summary>
     public class StoreTests : GameTestBase
     {
-        static GameLogicData_LoadSave Data { get { return Host.Find<GameLogicData_LoadSave>(); } }
-        static GameOnOffManager Gom { get { return Host.Find<GameOnOffManager>(); } }
         static X_Window_Cash_Store Store { get { return Host.Find<X_Window_Cash_Store>(); } }
-
-        static void Run(string line)
-        {
-            Assert.Equal("", Host.RunCommand(line));
-        }
-
-        /// <summary>A new game in the world, its opening goal box read and closed.</summary>
-        static void EnterWorld()
-        {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            if (Gom.m_CurrentMessageBox_Y == eUIMessageBox_Y.GameStart) CloseBox();
-        }
 
         /// <summary>The status panel clicked: the cash store is open.</summary>
         static void OpenStore()
@@ -35,11 +20,11 @@ namespace Game.Tests
             Assert.True(Store.gameObject.activeInHierarchy, "the cash store did not open");
         }
 
-        static void CloseBox()
+        static void CloseBoxThenWait()
         {
             Run("click Y_Window_Logic.OnClick_OK");
             Run("wait 1");
-            Assert.False(Gom.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
         }
 
         static void AssertWallet(long diamond, long high, long money, long heart)
@@ -53,7 +38,7 @@ namespace Game.Tests
         [Fact]
         public void Diamonds_buy_HIGH_money_and_hearts_and_the_store_reopens_on_the_last_tab()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             OpenStore();
 
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_1");
@@ -68,7 +53,7 @@ namespace Game.Tests
             Run("click X_Window_Cash_Store.OnClick_BuyHeart_3");
             Assert.Equal(58, Data.Get_Diamond_UIValue());
             Assert.Equal(180, Data.m_S_Heart_UNLIMITED_TIME_LEFT_Sec);
-            Assert.False(Gom.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
 
             // The HUD counts up to the new totals.
             Run("wait 1");
@@ -94,7 +79,7 @@ namespace Game.Tests
         [Fact]
         public void Without_enough_diamonds_or_with_full_hearts_nothing_is_bought()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             OpenStore();
 
             // Full hearts: neither heart pack is sold; the unlimited pack is, once.
@@ -111,14 +96,14 @@ namespace Game.Tests
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_2");
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_2");
             AssertWallet(0, 500 + 2 * 5000 + 2 * 1000, 500000000, 1000);
-            Assert.False(Gom.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
 
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_1");
             Assert.Contains("Not enough diamonds.", Host.Screen());
-            CloseBox();
+            CloseBoxThenWait();
             Run("click X_Window_Cash_Store.OnClick_BuyGameMoney_1");
             Assert.Contains("Not enough diamonds.", Host.Screen());
-            CloseBox();
+            CloseBoxThenWait();
             Data.m_S_Heart_UNLIMITED_TIME_LEFT_Sec = 0;
             Data.AddSub_Heart(-500);
             Run("click X_Window_Cash_Store.OnClick_BuyHeart_1");
@@ -130,7 +115,7 @@ namespace Game.Tests
         [Fact]
         public void A_diamond_pack_is_granted_once_only_when_billing_reports_it_paid_and_is_kept_in_the_save()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             OpenStore();
             Run("click X_Window_Cash_Store.OnClick_Tab3");
 
@@ -140,9 +125,9 @@ namespace Game.Tests
             Assert.Equal(100, Data.Get_Diamond_UIValue());
             Assert.Equal(0, Data.m_S_BuyDiamond1_Value);
             Run("click X_Window_Cash_Store.OnClick_BuyDiamond_Restore");
-            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_RestorePurchase_NoRecord, Gom.m_CurrentMessageBox_Y_Value);
+            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_RestorePurchase_NoRecord, OnOffManager.m_CurrentMessageBox_Y_Value);
             Assert.Equal(100, Data.Get_Diamond_UIValue());
-            CloseBox();
+            CloseBoxThenWait();
 
             // Paid: 500 diamonds and the pack's seed, once; the restore button is blocked; the purchase is saved.
             AndroidInAppPurchaseManager.instance.CompletePurchase("com.seltetia.weedrush.a.1");
@@ -152,12 +137,11 @@ namespace Game.Tests
             Assert.True(Data.m_vS_Buy_1_4_ItemArrary[0]);
             Assert.Equal(eHaveStatus.Have, Data.m_vS_WD_SEED_Value[60]);
             Assert.False(Store.m_RestoreItem_RestoreBtn.activeSelf);
-            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_IAP_Purchase_Success, Gom.m_CurrentMessageBox_Y_Value);
+            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_IAP_Purchase_Success, OnOffManager.m_CurrentMessageBox_Y_Value);
             Assert.Contains("Diamond_Label: 600\n", Host.Screen());
-            Assert.Empty(Debug.Exceptions);
 
-            Host.Boot(DataDir);
-            EnterWorld();
+            Relaunch();
+            EnterWorld(settleSeconds: 1f);
             Assert.Equal(600, Data.Get_Diamond_UIValue());
             Assert.Equal(1, Data.m_S_BuyDiamond1_Value);
             Assert.Empty(Debug.Exceptions);
@@ -166,7 +150,7 @@ namespace Game.Tests
         [Fact]
         public void A_rewarded_video_pays_ten_diamonds_only_when_watched_to_the_end()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             OpenStore();
             Run("click X_Window_Cash_Store.OnClick_Tab4");
 
@@ -176,21 +160,21 @@ namespace Game.Tests
             Advertisement.FinishShow(ShowResult.Skipped);
             Run("wait 1");
             Assert.Equal(100, Data.Get_Diamond_UIValue());
-            Assert.False(Gom.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
 
             Advertisement.SetReady();
             Run("click X_Window_Cash_Store.OnClick_BuyFREE_2");
             Advertisement.FinishShow(ShowResult.Finished);
             Run("wait 1");
             Assert.Equal(110, Data.Get_Diamond_UIValue());
-            Assert.Equal(eUIMessageBox_Y.AD_REWARD_SUCCESS, Gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.AD_REWARD_SUCCESS, OnOffManager.m_CurrentMessageBox_Y);
             Assert.Empty(Debug.Exceptions);
         }
 
         [Fact]
         public void Every_third_room_exit_from_rank_3_asks_for_an_interstitial_but_none_loads()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             Panel_MainControl main = Host.Find<Panel_MainControl>();
             for (int rank = 1; rank <= 3; rank += 2)
             {
@@ -219,7 +203,7 @@ namespace Game.Tests
         [Fact]
         public void The_rank_buttons_sign_in_and_submit_the_HIGH_earned_only_with_a_connection()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             Data.m_S_WD_HIGH_Acc = 4321;
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("wait 1");
@@ -263,7 +247,7 @@ namespace Game.Tests
         [Fact]
         public void Sharing_pays_three_times_a_day_and_each_social_link_pays_once()
         {
-            EnterWorld();
+            EnterWorld(settleSeconds: 1f);
             OpenStore();
             Run("click X_Window_Cash_Store.OnClick_Tab4");
             for (int share = 1; share <= 3; share++)
@@ -274,8 +258,8 @@ namespace Game.Tests
                 Assert.Equal(100 + 10 * (share - 1), Data.Get_Diamond_UIValue());
                 Run("wait 2");
                 Assert.Equal(100 + 10 * share, Data.Get_Diamond_UIValue());
-                Assert.Equal(eUIMessageBox_Y.Thank_You_For_Share, Gom.m_CurrentMessageBox_Y);
-                CloseBox();
+                Assert.Equal(eUIMessageBox_Y.Thank_You_For_Share, OnOffManager.m_CurrentMessageBox_Y);
+                CloseBoxThenWait();
             }
             Run("click X_Window_Cash_Store.OnClick_CLOSE");
             Run("wait 1");

@@ -8,32 +8,15 @@ namespace Game.Tests
     /// and the help tips and help boxes (MyHelpTipManager through GOM.HelpTip_*, OnClick_HELP*).</summary>
     public class TaskTests : GameTestBase
     {
-        GameLogicData_LoadSave data;
-        GameOnOffManager gom;
-        Panel_Task panel;
-
-        // A new game in the world (its GameStart box still up).
-        void World()
-        {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            data = Host.Find<GameLogicData_LoadSave>();
-            gom = Host.Find<GameOnOffManager>();
-            panel = Host.Find<Panel_Task>();
-        }
-
-        static void Click(string target)
-        {
-            Assert.Equal("", Host.RunCommand("click " + target));
-        }
+        static Panel_Task TaskPanel { get { return Host.Find<Panel_Task>(); } }
 
         // A saved game standing on task <index>, not yet looked at; the hourly check (GameUpdater.Check_Task) shows it.
         void StandOnTask(int index)
         {
-            data.m_S_Task_CurrentIndex = (ushort)index;
-            data.m_S_Task_Value = eTask_Value.NotSee;
+            Data.m_S_Task_CurrentIndex = (ushort)index;
+            Data.m_S_Task_Value = eTask_Value.NotSee;
             EnginePlayer.RunSeconds(1.5f);
-            Assert.Equal(eTask_Value.See, data.m_S_Task_Value);
+            Assert.Equal(eTask_Value.See, Data.m_S_Task_Value);
         }
 
         // ---- 31 tasks -------------------------------------------------------------------------------
@@ -43,39 +26,37 @@ namespace Game.Tests
         [Fact]
         public void A_met_task_pays_its_reward_once_and_the_next_task_follows()
         {
-            World();
-            Assert.Equal(eUIMessageBox_Y.GameStart, gom.m_CurrentMessageBox_Y);
-            Click("Y_Window_Logic.OnClick_OK");
-            Assert.Equal((int)eGame_Status.Playing, (int)data.m_S_Game_Status);
+            EnterNewGame();
+            Assert.Equal((int)eGame_Status.Playing, (int)Data.m_S_Game_Status);
             StandOnTask(6);
-            Assert.False(panel.m_Task_Get_Btn.activeSelf);
-            Assert.Equal(248, panel.Get_Task_RegionID());
+            Assert.False(TaskPanel.m_Task_Get_Btn.activeSelf);
+            Assert.Equal(248, TaskPanel.Get_Task_RegionID());
 
-            gom.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 248);
+            OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 248);
             EnginePlayer.RunSeconds(1.5f);
-            Assert.Equal(eTask_Value.Complete, data.m_S_Task_Value);
-            Assert.True(panel.m_Task_Get_Btn.activeSelf);
-            Assert.True(panel.m_ShowButton_CompleteTask_Icon.activeSelf);
+            Assert.Equal(eTask_Value.Complete, Data.m_S_Task_Value);
+            Assert.True(TaskPanel.m_Task_Get_Btn.activeSelf);
+            Assert.True(TaskPanel.m_ShowButton_CompleteTask_Icon.activeSelf);
 
-            long high = data.Get_HIGH_UIValue();
-            string save = System.IO.Path.Combine(DataDir, "WR_SaveFile_Main.dat");
+            long high = Data.Get_HIGH_UIValue();
+            string save = MainSaveFile;
             System.IO.File.Delete(save);
             Click("Panel_Task.OnClick_Show_Btn");
             Click("ShowHideControl_Panel_Task.ShowTarget");
-            Assert.True(panel.IsShow());
+            Assert.True(TaskPanel.IsShow());
             Click("Panel_Task.OnClick_Reward_Btn");
             Click("Panel_Task.OnClick_Reward_Btn");
-            Assert.Equal(high + 700, data.Get_HIGH_UIValue());
-            Assert.Equal(eTask_Value.AlreadyGet, data.m_S_Task_Value);
+            Assert.Equal(high + 700, Data.Get_HIGH_UIValue());
+            Assert.Equal(eTask_Value.AlreadyGet, Data.m_S_Task_Value);
             Assert.True(System.IO.File.Exists(save));
 
             // The board slides away; the next hourly check moves on to task 7 (Colombia, 247; 8,000 money).
             EnginePlayer.RunSeconds(3f);
-            Assert.False(panel.IsShow());
-            Assert.Equal(7, (int)data.m_S_Task_CurrentIndex);
-            Assert.Equal(eTask_Value.See, data.m_S_Task_Value);
-            Assert.Equal(247, panel.Get_Task_RegionID());
-            Assert.Equal(high + 700, data.Get_HIGH_UIValue());
+            Assert.False(TaskPanel.IsShow());
+            Assert.Equal(7, (int)Data.m_S_Task_CurrentIndex);
+            Assert.Equal(eTask_Value.See, Data.m_S_Task_Value);
+            Assert.Equal(247, TaskPanel.Get_Task_RegionID());
+            Assert.Equal(high + 700, Data.Get_HIGH_UIValue());
             Assert.Contains("Task_Reward_Value_Label: 8,000", Host.Screen());
             Assert.Empty(Debug.Exceptions);
         }
@@ -84,29 +65,28 @@ namespace Game.Tests
         [Fact]
         public void The_task_region_button_costs_500_hearts_and_an_unmet_task_pays_nothing()
         {
-            World();
-            Click("Y_Window_Logic.OnClick_OK");
-            Assert.True(panel.m_Task_icon_Region.activeSelf);
-            Assert.Equal(InGame_Tutorial.TUTORIAL_REGION, panel.Get_Task_RegionID());
+            EnterNewGame();
+            Assert.True(TaskPanel.m_Task_icon_Region.activeSelf);
+            Assert.Equal(InGame_Tutorial.TUTORIAL_REGION, TaskPanel.Get_Task_RegionID());
             Assert.Contains("Task_RegionName_Label: Australia", Host.Screen());
 
-            long money = data.Get_Money_UIValue();
+            long money = Data.Get_Money_UIValue();
             Click("Panel_Task.OnClick_Reward_Btn");
-            Assert.Equal(money, data.Get_Money_UIValue());
-            Assert.Equal(0, (int)data.m_S_Task_CurrentIndex);
+            Assert.Equal(money, Data.Get_Money_UIValue());
+            Assert.Equal(0, (int)Data.m_S_Task_CurrentIndex);
 
-            gom.Apply_Value_Heart(-(data.Get_Heart_UIValue() - 499));
+            OnOffManager.Apply_Value_Heart(-(Data.Get_Heart_UIValue() - 499));
             Click("Panel_Task.OnClick_Auto_Selection_Btn");
-            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart, gom.m_CurrentMessageBox_Y_Value);
+            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_Insufficient_Heart, OnOffManager.m_CurrentMessageBox_Y_Value);
             Click("Y_Window_Logic.OnClick_OK");
-            Assert.NotEqual(InGame_Tutorial.TUTORIAL_REGION, (int)data.m_S_CurrentFocus_Region);
-            Assert.Equal(499, data.Get_Heart_UIValue());
+            Assert.NotEqual(InGame_Tutorial.TUTORIAL_REGION, (int)Data.m_S_CurrentFocus_Region);
+            Assert.Equal(499, Data.Get_Heart_UIValue());
 
-            gom.Apply_Value_Heart(1);
+            OnOffManager.Apply_Value_Heart(1);
             Click("Panel_Task.OnClick_Auto_Selection_Btn");
-            Assert.Equal(InGame_Tutorial.TUTORIAL_REGION, (int)data.m_S_CurrentFocus_Region);
-            Assert.Equal(0, data.Get_Heart_UIValue());
-            Assert.False(panel.m_Task_Region_AutoSelection_Btn.activeSelf);
+            Assert.Equal(InGame_Tutorial.TUTORIAL_REGION, (int)Data.m_S_CurrentFocus_Region);
+            Assert.Equal(0, Data.Get_Heart_UIValue());
+            Assert.False(TaskPanel.m_Task_Region_AutoSelection_Btn.activeSelf);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -114,28 +94,27 @@ namespace Game.Tests
         [Fact]
         public void After_the_last_task_nothing_more_is_paid_and_a_finished_mission_shows_the_ending()
         {
-            World();
-            Click("Y_Window_Logic.OnClick_OK");
+            EnterNewGame();
             StandOnTask(112);                               // the market of Russia (61), paid with 113,000 money
-            gom.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 61);
+            OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 61);
             EnginePlayer.RunSeconds(1.5f);
-            Assert.Equal(eTask_Value.Complete, data.m_S_Task_Value);
-            long money = data.Get_Money_UIValue();
+            Assert.Equal(eTask_Value.Complete, Data.m_S_Task_Value);
+            long money = Data.Get_Money_UIValue();
             Click("Panel_Task.OnClick_Reward_Btn");
-            Assert.Equal(money + 113000, data.Get_Money_UIValue());
+            Assert.Equal(money + 113000, Data.Get_Money_UIValue());
             EnginePlayer.RunSeconds(3f);
-            Assert.Equal(113, (int)data.m_S_Task_CurrentIndex);
+            Assert.Equal(113, (int)Data.m_S_Task_CurrentIndex);
             Assert.Contains("Task_Content_Label: All tasks are done. Well played!", Host.Screen());
-            data.m_S_Task_Value = eTask_Value.Complete;
+            Data.m_S_Task_Value = eTask_Value.Complete;
             Click("Panel_Task.OnClick_Reward_Btn");
-            Assert.Equal(money + 113000, data.Get_Money_UIValue());
+            Assert.Equal(money + 113000, Data.Get_Money_UIValue());
 
-            data.m_S_Game_Status = (byte)eGame_Status.MissionComplete;
+            Data.m_S_Game_Status = (byte)eGame_Status.MissionComplete;
             EnginePlayer.RunSeconds(1.5f);
-            Assert.Equal(eUIMessageBox_Y.GameEnd, gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.GameEnd, OnOffManager.m_CurrentMessageBox_Y);
             Click("Y_Window_Logic.OnClick_OK");
-            Assert.Equal((int)eGame_Status.KeepGoing, (int)data.m_S_Game_Status);
-            Assert.Equal(eHaveStatus.Have, data.m_vS_Product_Value[230]);
+            Assert.Equal((int)eGame_Status.KeepGoing, (int)Data.m_S_Game_Status);
+            Assert.Equal(eHaveStatus.Have, Data.m_vS_Product_Value[230]);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -145,31 +124,30 @@ namespace Game.Tests
         [Fact]
         public void The_tutorial_advances_one_step_per_awaited_event_and_its_end_box_finishes_it()
         {
-            World();
-            Click("Y_Window_Logic.OnClick_OK");
-            data.m_S_Tutorial_Seq = (int)eTutorialSeq.Open_Task_Panel;
+            EnterNewGame();
+            Data.m_S_Tutorial_Seq = (int)eTutorialSeq.Open_Task_Panel;
             InGame_Tutorial tutorial = Host.Find<InGame_Tutorial>();
 
             Click("Panel_Task.OnClick_Show_Btn");
-            Assert.Equal((int)eTutorialSeq.Press_Task_Panel, data.m_S_Tutorial_Seq);
+            Assert.Equal((int)eTutorialSeq.Press_Task_Panel, Data.m_S_Tutorial_Seq);
             Assert.True(tutorial.m_Task_Task_Press.activeSelf);
             Click("Panel_Task.OnClick_Hide_Btn");          // not the awaited event
-            Assert.Equal((int)eTutorialSeq.Press_Task_Panel, data.m_S_Tutorial_Seq);
+            Assert.Equal((int)eTutorialSeq.Press_Task_Panel, Data.m_S_Tutorial_Seq);
             Click("Panel_Task.OnPress_BG");
-            Assert.Equal((int)eTutorialSeq.Close_Task_Panel, data.m_S_Tutorial_Seq);
+            Assert.Equal((int)eTutorialSeq.Close_Task_Panel, Data.m_S_Tutorial_Seq);
             Assert.False(tutorial.m_Task_Task_Press.activeSelf);
             Assert.True(tutorial.m_Task_Close.activeSelf);
             Click("Panel_Task.OnClick_Hide_Btn");
-            Assert.Equal((int)eTutorialSeq.Select_Region, data.m_S_Tutorial_Seq);
+            Assert.Equal((int)eTutorialSeq.Select_Region, Data.m_S_Tutorial_Seq);
 
             // The last step: taking the reward ends the tutorial with its closing box.
-            data.m_S_Tutorial_Seq = (int)eTutorialSeq.Reward_Click_Btn;
+            Data.m_S_Tutorial_Seq = (int)eTutorialSeq.Reward_Click_Btn;
             Click("Panel_Task.OnClick_Reward_Btn");
-            Assert.Equal((int)eTutorialSeq.END, data.m_S_Tutorial_Seq);
-            Assert.False(data.IsTutorialStatus());
-            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_Tutorial_End, gom.m_CurrentMessageBox_Y_Value);
+            Assert.Equal((int)eTutorialSeq.END, Data.m_S_Tutorial_Seq);
+            Assert.False(Data.IsTutorialStatus());
+            Assert.Equal(eUIMessageBox_Y_TypeValue.OK_Tutorial_End, OnOffManager.m_CurrentMessageBox_Y_Value);
             Click("Y_Window_Logic.OnClick_OK");
-            Assert.Equal(eUIMessageBox_Y.None, gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.None, OnOffManager.m_CurrentMessageBox_Y);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -178,35 +156,31 @@ namespace Game.Tests
         [Fact]
         public void A_help_tip_points_to_a_new_farm_until_used_up_and_the_help_button_explains_the_page()
         {
-            World();
-            Click("Y_Window_Logic.OnClick_OK");
+            EnterNewGame();
             MyHelpTipManager tips = Host.Find<MyHelpTipManager>();
             int next = (int)eMyHelpTip.WFL_Next_Farm;
-            data.m_S_Rank = 7;                              // farm 2 comes into view
+            Data.m_S_Rank = 7;                              // farm 2 comes into view
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
             Assert.True(tips.m_WFL_Next_Farm.activeSelf);
-            Assert.Equal(1, data.m_vS_HelpTip_ShowCnt[next]);
+            Assert.Equal(1, Data.m_vS_HelpTip_ShowCnt[next]);
             Click("Window_Global_Farm_Lab.OnClick_Next_Farm");
             Assert.False(tips.m_WFL_Next_Farm.activeSelf);
-            Assert.Equal(6, data.m_vS_HelpTip_ShowCnt[next]);
+            Assert.Equal(6, Data.m_vS_HelpTip_ShowCnt[next]);
 
-            data.m_vS_GlobalFarm_NewNotify[1] = eNewNotify.Not_Confirm;
-            data.m_vS_HelpTip_ShowCnt[next] = 20;
+            Data.m_vS_GlobalFarm_NewNotify[1] = eNewNotify.Not_Confirm;
+            Data.m_vS_HelpTip_ShowCnt[next] = 20;
             Click("Window_Global_Farm_Lab.OnClick_Prev_Farm");
             Assert.False(tips.m_WFL_Next_Farm.activeSelf);
-            Assert.Equal(20, data.m_vS_HelpTip_ShowCnt[next]);
+            Assert.Equal(20, Data.m_vS_HelpTip_ShowCnt[next]);
 
             Click("Window_Global_Farm_Lab.OnClick_HELP_FL");
-            Assert.Equal(eUIMessageBox_Y.HELP_FL_FARM, gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.HELP_FL_FARM, OnOffManager.m_CurrentMessageBox_Y);
             Click("Y_Window_Logic.OnClick_OK");
-            Window_Global_Farm_Lab w = Host.Find<Window_Global_Farm_Lab>();
-            w.m_FL_Farm_Content.SetActive(false);
-            w.m_FL_Lab_Content.SetActive(true);
-            Click("Window_Global_Farm_Lab.OnClick_Tab_Lab");
+            ShowFarmLabTab(true);
             Click("Window_Global_Farm_Lab.OnClick_HELP_FL");
-            Assert.Equal(eUIMessageBox_Y.HELP_FL_LAB, gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.HELP_FL_LAB, OnOffManager.m_CurrentMessageBox_Y);
             Click("Y_Window_Logic.OnClick_OK");
-            Assert.Equal(eUIMessageBox_Y.None, gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.None, OnOffManager.m_CurrentMessageBox_Y);
             Assert.Empty(Debug.Exceptions);
         }
     }

@@ -14,8 +14,7 @@ namespace Game.Tests
         // A launch of the app on the title, on the given platform (Application.platform is reset by each boot).
         void Launch(RuntimePlatform platform = RuntimePlatform.Android, string dir = null)
         {
-            Assert.Empty(Debug.Exceptions);     // what the launch before recorded is dropped by the boot
-            Host.Boot(dir ?? DataDir);
+            Relaunch(dir);
             Application.platform = platform;
             Application.LoadLevel(0);
             EnginePlayer.RunFrame();
@@ -24,15 +23,11 @@ namespace Game.Tests
         // A game saved by the world (level 1) to the main file or to the backup.
         void SaveGame(bool backup, string dir = null)
         {
-            Assert.Empty(Debug.Exceptions);
-            Host.Boot(dir ?? DataDir);
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
+            Relaunch(dir);
+            LoadWorld();
             Host.Find<GameLogicData>().GameSaveFile(backup);
             Assert.Empty(Debug.Exceptions);
         }
-
-        void Run(string command) { Assert.Equal("", Host.RunCommand(command)); }
 
         // ---- 1. warning & consent ----
 
@@ -368,8 +363,7 @@ namespace Game.Tests
             {
                 foreach (SystemLanguage lang in new SystemLanguage[] { SystemLanguage.Japanese, SystemLanguage.Korean, SystemLanguage.French })
                 {
-                    Assert.Empty(Debug.Exceptions);
-                    Host.Boot(DataDir);
+                    Relaunch();
                     Application.systemLanguage = lang;
                     Application.LoadLevel(0);
                     EnginePlayer.RunFrame();

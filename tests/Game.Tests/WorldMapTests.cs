@@ -10,32 +10,12 @@ namespace Game.Tests
     /// SpotManager, GameWorld_UIEventHandler.OnPress_RegionPointArea).</summary>
     public class WorldMapTests : GameTestBase
     {
-        const int USA = 255;
-        const int Russia = 61;
-
-        GameLogicData_LoadSave ls;
-        GameOnOffManager gom;
-        Panel_MainControl main;
-
-        void EnterWorld()
-        {
-            Application.LoadLevel(1);
-            EnginePlayer.RunFrame();
-            ls = Host.Find<GameLogicData_LoadSave>();
-            gom = Host.Find<GameOnOffManager>();
-            main = Host.Find<Panel_MainControl>();
-            if (eUIMessageBox_Y.GameStart == gom.m_CurrentMessageBox_Y) Click("Y_Window_Logic.OnClick_OK");
-            Assert.False(gom.IsVisible_Y_MessageBox());
-        }
-
-        static string Text(GameObject label) { return Host.Plain(label.GetComponent<UILabel>().text); }
-
-        void Click(string target, string field = null) { Assert.Equal("", Host.Click(target, field)); }
+        static Panel_MainControl MainPanel { get { return Host.Find<Panel_MainControl>(); } }
 
         // Clicks a Panel_MainControl button as a player can: only while its collider takes touches.
         void ClickMain(string handler, string field)
         {
-            GameObject button = (GameObject)typeof(Panel_MainControl).GetField(field).GetValue(main);
+            GameObject button = (GameObject)typeof(Panel_MainControl).GetField(field).GetValue(MainPanel);
             Assert.True(button.GetComponent<BoxCollider>().enabled, field + " is locked");
             Click("Panel_MainControl." + handler, field);
         }
@@ -43,12 +23,12 @@ namespace Game.Tests
         // The first sale and harvest happen in the room; leaving it rechecks the locks.
         void FirstSaleDone()
         {
-            ls.m_S_WD_SELL_WEED_Cnt_Acc = 1;
-            ls.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
+            Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+            Data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
             Click("Panel_MainControl.Clicked_Room");
             Click("Window_Room.OnClick_CLOSE");
             EnginePlayer.RunFrame();
-            Assert.False(gom.IsVisible_Window());
+            Assert.False(OnOffManager.IsVisible_Window());
         }
 
         HudSetup Hud { get { return Host.Find<HudSetup>(); } }
@@ -62,23 +42,23 @@ namespace Game.Tests
             WorldViewControl view = Host.Find<WorldViewControl>();
 
             view.Set_SelectRegion(USA);
-            Assert.Equal(USA, ls.m_S_CurrentFocus_Region);
-            Assert.Equal(USA, gom.GetSelected_RegionID());
+            Assert.Equal(USA, Data.m_S_CurrentFocus_Region);
+            Assert.Equal(USA, OnOffManager.GetSelected_RegionID());
             Assert.Equal(USA, Hud.m_SelectedRegionID);
             Assert.True(Hud.m_bVisible);
-            Assert.True(main.m_Local.activeSelf);
-            Assert.False(main.m_Global.activeSelf);
-            Assert.Equal("USA /  Not in this market yet", Text(main.m_Local_Region_Summary_label));
-            Assert.True(main.m_Local_AdvanceBranch_Icon.activeSelf);
+            Assert.True(MainPanel.m_Local.activeSelf);
+            Assert.False(MainPanel.m_Global.activeSelf);
+            Assert.Equal("USA /  Not in this market yet", LabelText(MainPanel.m_Local_Region_Summary_label));
+            Assert.True(MainPanel.m_Local_AdvanceBranch_Icon.activeSelf);
             // Before the first sale and harvest the player is sent to the dispensary first.
-            Assert.Equal(eUIMessageBox_Y.Go_Dispensary_First, gom.m_CurrentMessageBox_Y);
+            Assert.Equal(eUIMessageBox_Y.Go_Dispensary_First, OnOffManager.m_CurrentMessageBox_Y);
             Click("Y_Window_Logic.OnClick_OK");
-            Assert.False(gom.IsVisible_Y_MessageBox());
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
 
             ClickMain("Clicked_Local_Exit", "m_Local_Close_Btn");
-            Assert.Equal(0, ls.m_S_CurrentFocus_Region);
-            Assert.False(main.m_Local.activeSelf);
-            Assert.True(main.m_Global.activeSelf);
+            Assert.Equal(0, Data.m_S_CurrentFocus_Region);
+            Assert.False(MainPanel.m_Local.activeSelf);
+            Assert.True(MainPanel.m_Global.activeSelf);
             Assert.False(Hud.m_bVisible);
             Assert.Empty(Debug.Exceptions);
         }
@@ -89,27 +69,27 @@ namespace Game.Tests
             EnterWorld();
             FirstSaleDone();
             WorldViewControl view = Host.Find<WorldViewControl>();
-            gom.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, Russia);
+            OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, Russia);
 
             view.Set_SelectRegion(Russia);
-            Assert.False(gom.IsVisible_Y_MessageBox());
-            Assert.Equal(Russia, ls.m_S_CurrentFocus_Region);
-            Assert.Equal("Russia", Text(main.m_Local_Region_Summary_label).TrimEnd(' ', '/'));
-            Assert.True(main.m_Local_ExistBranch_Icon.activeSelf);
-            Assert.False(main.m_Local_AdvanceBranch_Icon.activeSelf);
+            Assert.False(OnOffManager.IsVisible_Y_MessageBox());
+            Assert.Equal(Russia, Data.m_S_CurrentFocus_Region);
+            Assert.Equal("Russia", LabelText(MainPanel.m_Local_Region_Summary_label).TrimEnd(' ', '/'));
+            Assert.True(MainPanel.m_Local_ExistBranch_Icon.activeSelf);
+            Assert.False(MainPanel.m_Local_AdvanceBranch_Icon.activeSelf);
 
             // A tap on no region (the sea) clears the focus.
             view.Set_SelectRegion(0);
-            Assert.Equal(0, ls.m_S_CurrentFocus_Region);
-            Assert.True(main.m_Global.activeSelf);
+            Assert.Equal(0, Data.m_S_CurrentFocus_Region);
+            Assert.True(MainPanel.m_Global.activeSelf);
             Assert.False(Hud.m_bVisible);
 
             // While the tutorial points at one region, taps on others are ignored.
             view.Set_Tutorial_Region_Lock(Russia);
             view.Set_SelectRegion(USA);
-            Assert.Equal(0, ls.m_S_CurrentFocus_Region);
+            Assert.Equal(0, Data.m_S_CurrentFocus_Region);
             view.Set_SelectRegion(Russia);
-            Assert.Equal(Russia, ls.m_S_CurrentFocus_Region);
+            Assert.Equal(Russia, Data.m_S_CurrentFocus_Region);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -118,50 +98,50 @@ namespace Game.Tests
         {
             EnterWorld();
             // Before the first sale the chart button is locked.
-            Assert.False(main.m_Global_Chart_Btn.GetComponent<BoxCollider>().enabled);
-            Assert.True(main.m_Global_Chart_Lock.activeSelf);
+            Assert.False(MainPanel.m_Global_Chart_Btn.GetComponent<BoxCollider>().enabled);
+            Assert.True(MainPanel.m_Global_Chart_Lock.activeSelf);
             FirstSaleDone();
-            gom.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, USA);
-            ls.m_lstRegions[USA].m_isSeedout = 1;
+            OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, USA);
+            Data.m_lstRegions[USA].m_isSeedout = 1;
             Color[] colors = Hud.m_AreaColor;
 
             ClickMain("Clicked_Statistics", "m_Global_Chart_Btn");
-            Assert.True(main.m_Global_VisualStatistics.activeSelf);
+            Assert.True(MainPanel.m_Global_VisualStatistics.activeSelf);
 
             // Smoking rate: every used region in green, the highest pure green; unused ids clear.
             ClickMain("Clicked_Statistics_SmokingRate", "m_Global_VisualStatistics_Type_SR");
-            Assert.Equal("Smoking Rate", Text(main.m_Global_VisualStatistics_Label));
+            Assert.Equal("Smoking Rate", LabelText(MainPanel.m_Global_VisualStatistics_Label));
             Assert.True(Hud.m_bVisible);
             double top = 0;
             int topId = 0;
             for (int i = 0; i < 256; i++)
-                if (ls.m_lstRegions[i].IsUseRegion() && ls.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate > top)
-                { top = ls.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate; topId = i; }
+                if (Data.m_lstRegions[i].IsUseRegion() && Data.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate > top)
+                { top = Data.m_lstRegions[i].GameLogic_lfRegion_LocalSmokingRate; topId = i; }
             Assert.Equal(new Color(0f, 1f, 0f, 1f), colors[topId]);
             Assert.Equal(0f, colors[62].a);
 
             // Market share: only regions with a market are tinted, the others darkened.
             ClickMain("Clicked_Statistics_MarketShare", "m_Global_VisualStatistics_Type_MS");
-            Assert.Equal("Market Share", Text(main.m_Global_VisualStatistics_Label));
+            Assert.Equal("Market Share", LabelText(MainPanel.m_Global_VisualStatistics_Label));
             Assert.Equal(1f, colors[USA].r);
             Assert.Equal(1f, colors[USA].a);
             Assert.Equal(new Color(0.1f, 0.1f, 0.1f, 0.8f), colors[Russia]);
 
             // Seed hunter: the count of regions whose seed was found.
             ClickMain("Clicked_Statistics_SeedHunter", "m_Global_VisualStatistics_Type_SH");
-            Assert.Equal("Seed Hunter : [1/113]", Text(main.m_Global_VisualStatistics_Label));
+            Assert.Equal("Seed Hunter : [1/113]", LabelText(MainPanel.m_Global_VisualStatistics_Label));
             Assert.Equal(new Color(0.35f, 0.65f, 0.35f, 1f), colors[USA]);
             Assert.Equal(new Color(0.1f, 0.1f, 0.1f, 0.8f), colors[Russia]);
 
             ClickMain("Clicked_Statistics_EarningRate", "m_Global_VisualStatistics_Type_ER");
-            Assert.Equal("Earning Rate", Text(main.m_Global_VisualStatistics_Label));
+            Assert.Equal("Earning Rate", LabelText(MainPanel.m_Global_VisualStatistics_Label));
             Assert.Equal(1f, colors[USA].a);
             Assert.Equal(new Color(0.1f, 0.1f, 0.1f, 0.8f), colors[Russia]);
 
             Click("Panel_MainControl.Clicked_Statistics_Close");
-            Assert.False(main.m_Global_VisualStatistics.activeSelf);
+            Assert.False(MainPanel.m_Global_VisualStatistics.activeSelf);
             Assert.False(Hud.m_bVisible);
-            Assert.Equal("World Map", Text(main.m_Global_VisualStatistics_Label));
+            Assert.Equal("World Map", LabelText(MainPanel.m_Global_VisualStatistics_Label));
 
             // Opened again, the same statistic tints the map again.
             ClickMain("Clicked_Statistics", "m_Global_Chart_Btn");
@@ -174,7 +154,7 @@ namespace Game.Tests
         {
             List<int> ids = new List<int>();
             for (int i = 0; i < 256; i++)
-                if ((int)eGameLocalEventType.Diamond == ls.m_lstRegions[i].m_S_WD_WorldMap_LocalEvent) ids.Add(i);
+                if ((int)eGameLocalEventType.Diamond == Data.m_lstRegions[i].m_S_WD_WorldMap_LocalEvent) ids.Add(i);
             return ids;
         }
 
@@ -197,26 +177,26 @@ namespace Game.Tests
             EnterWorld();
             FirstSaleDone();
 
-            gom.Spawn_WorldPoint(3 * 60 * 60);   // three hours away, as on a welcome back
+            OnOffManager.Spawn_WorldPoint(3 * 60 * 60);   // three hours away, as on a welcome back
             List<int> points = DiamondPoints();
             Assert.NotEmpty(points);
             int r = points[0];
             GameObject point = RegionPoint(r);
             Assert.True(point.activeSelf);
             Assert.Equal("Spot_Event_Diamond", point.GetComponent<UISprite>().spriteName);
-            long value = ls.m_lstRegions[r].m_S_WD_WorldMap_LocalEvent_Value;
+            long value = Data.m_lstRegions[r].m_S_WD_WorldMap_LocalEvent_Value;
             Assert.True(value > 0);
-            Assert.Equal(string.Format("{0:n0}", value), Text(point.transform.Find("Button").gameObject));
+            Assert.Equal(string.Format("{0:n0}", value), LabelText(point.transform.Find("Button").gameObject));
 
-            long diamonds = ls.Get_Diamond_UIValue();
+            long diamonds = Data.Get_Diamond_UIValue();
             Press(r);
-            Assert.Equal(diamonds + value, ls.Get_Diamond_UIValue());
-            Assert.Equal("+ " + value, Text(Host.Find<Panel_Status>().m_Diamond_Hud_Label));
+            Assert.Equal(diamonds + value, Data.Get_Diamond_UIValue());
+            Assert.Equal("+ " + value, LabelText(Host.Find<Panel_Status>().m_Diamond_Hud_Label));
             Assert.False(point.activeSelf);
-            Assert.Equal(0, ls.m_lstRegions[r].m_S_WD_WorldMap_LocalEvent);
+            Assert.Equal(0, Data.m_lstRegions[r].m_S_WD_WorldMap_LocalEvent);
 
             Press(r);
-            Assert.Equal(diamonds + value, ls.Get_Diamond_UIValue());
+            Assert.Equal(diamonds + value, Data.Get_Diamond_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -224,29 +204,29 @@ namespace Game.Tests
         public void Pickup_rules_none_before_the_first_sale_or_in_the_tutorial_at_most_ten_diamonds_and_money_or_HIGH_points_pay_their_value()
         {
             EnterWorld();
-            gom.Spawn_WorldPoint(3 * 60 * 60);
+            OnOffManager.Spawn_WorldPoint(3 * 60 * 60);
             Assert.Empty(DiamondPoints());
 
-            ls.m_S_WD_SELL_WEED_Cnt_Acc = 1;
-            ls.m_S_Tutorial_Seq = 2;
-            gom.Spawn_WorldPoint(3 * 60 * 60);
+            Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+            Data.m_S_Tutorial_Seq = 2;
+            OnOffManager.Spawn_WorldPoint(3 * 60 * 60);
             Assert.Empty(DiamondPoints());
-            ls.m_S_Tutorial_Seq = -1;
+            Data.m_S_Tutorial_Seq = -1;
 
-            for (int i = 0; i < 10; i++) gom.Spawn_WorldPoint(3 * 60 * 60);
+            for (int i = 0; i < 10; i++) OnOffManager.Spawn_WorldPoint(3 * 60 * 60);
             Assert.Equal(10, DiamondPoints().Count);
 
             // Points of money and HIGH pay their own currency.
-            ls.m_lstRegions[USA].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.Money;
-            ls.m_lstRegions[USA].m_S_WD_WorldMap_LocalEvent_Value = 5000;
-            ls.m_lstRegions[Russia].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.HIGH;
-            ls.m_lstRegions[Russia].m_S_WD_WorldMap_LocalEvent_Value = 30;
-            long money = ls.Get_Money_UIValue(), high = ls.Get_HIGH_UIValue();
+            Data.m_lstRegions[USA].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.Money;
+            Data.m_lstRegions[USA].m_S_WD_WorldMap_LocalEvent_Value = 5000;
+            Data.m_lstRegions[Russia].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.HIGH;
+            Data.m_lstRegions[Russia].m_S_WD_WorldMap_LocalEvent_Value = 30;
+            long money = Data.Get_Money_UIValue(), high = Data.Get_HIGH_UIValue();
             Press(USA);
             Press(Russia);
-            Assert.Equal(money + 5000, ls.Get_Money_UIValue());
-            Assert.Equal(high + 30, ls.Get_HIGH_UIValue());
-            Assert.Equal(0, ls.m_lstRegions[USA].m_S_WD_WorldMap_LocalEvent_Value);
+            Assert.Equal(money + 5000, Data.Get_Money_UIValue());
+            Assert.Equal(high + 30, Data.Get_HIGH_UIValue());
+            Assert.Equal(0, Data.m_lstRegions[USA].m_S_WD_WorldMap_LocalEvent_Value);
             Assert.Empty(Debug.Exceptions);
         }
     }
