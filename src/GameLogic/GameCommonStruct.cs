@@ -507,19 +507,16 @@ namespace GameLogic
         public static Color COLOR_GREEN = new Color( 0.3647059f, 1f, 0.3647059f, 1f );
         public static Color COLOR_BLACK05 = new Color( 0.5f, 0.5f, 0.5f, 1f );
         public static Color COLOR_BLACK2 = new Color( 0.2f, 0.2f, 0.2f, 1f );
-        public static Color COLOR_BLACK_ALPHA_ZERO = new Color( 0f, 0f, 0f, 0f );
-        public static Color COLOR_HIGHLIGHT_BUTTON = new Color( 0.1f, 1f, 0.1f, 0.5f );
         public static Color COLOR_MAINCONTROL_BTN = Color.white;
         public static Color COLOR_STATISTICS_NORMAL = Color.white;
         public static Color COLOR_STATISTICS_SELECTED = new Color( 0.3647059f, 1f, 0.3647059f, 1f );
         public static Color COLOR_STATISTICS_DISABLED = new Color( 0.5f, 0.5f, 0.5f, 0.5f );
+        // A tab's highlight tint when it is not and when it is the open tab, shared by every window with tabs.
         public static Color COLOR_TAB_NORMAL = new Color( 0f, 0f, 0f, 0f );
         public static Color COLOR_TAB_HIGHLIGHT = new Color( 0.1f, 1f, 0.1f, 0.5f );
         // Lock / unlock tint of an item sprite, shared by every inventory window.
         public static Color COLOR_LOCK = new Color( 0.3764706f, 0.3764706f, 0.3764706f, 1f );
         public static Color COLOR_UNLOCK = Color.white;
-        public static Color Color_EnableButton = new Color( 0.1f, 1f, 0.1f, 0.5f );
-        public static Color Color_DisableButton = new Color( 0f, 0f, 0f, 0f );
         public static Color Color_Item_Normal = new Color( 1f, 1f, 1f, 0.5f );
         public static Color Color_Item_Focus = Color.white;
         public static Color Color_Rank_00 = new Color( 0.5882353f, 0.5882353f, 0.5882353f, 1f );
@@ -540,13 +537,9 @@ namespace GameLogic
         public static Color Game_Color_abc7e9 = new Color( 0.67058825f, 0.78039217f, 0.9137255f, 1f );
         public static Color SET_WHITE = Color.white;
         public static Color SET_WHITE_1C = new Color( 0.5f, 0.5f, 0.5f, 1f );
-        public static Color UI_Show_Color = new Color( 0.1f, 1f, 0.1f, 0.5f );
-        public static Color UI_Hide_Color = new Color( 0f, 0f, 0f, 0f );
         public static Color g_RoomColor_Activated = Color.white;
         public static Color g_RoomColor_UnActivated = new Color( 0.5f, 0.5f, 0.5f, 1f );
-        public static Color m_LIVEColor = new Color( 0.1f, 1f, 0.1f, 0.5f );
         public static Color m_Branch_Highlight_Btn_On = new Color( 0.1f, 1f, 1f, 0.5f );
-        public static Color m_Branch_Highlight_SubTab_Off = new Color( 0f, 0f, 0f, 0f );
         public static Color m_Branch_Simple_Btn_On = Color.white;
         public static Color m_Branch_Simple_Btn_Off = new Color( 0.5f, 0.5f, 0.5f, 0.5f );
         public static Color m_NormalColor = Color.white;

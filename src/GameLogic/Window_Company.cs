@@ -109,26 +109,26 @@ namespace GameLogic
 	{
 		m_GAMELOGIC.GetComponent<GameOnOffManager>().Spawn_ZFade();
 		
-		m_Tab_Highlight_Information.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_BLACK_ALPHA_ZERO;
-		m_Tab_Highlight_ProductAll.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_BLACK_ALPHA_ZERO;
-		m_Tab_Highlight_Setup.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_BLACK_ALPHA_ZERO;
+		m_Tab_Highlight_Information.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
+		m_Tab_Highlight_ProductAll.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
+		m_Tab_Highlight_Setup.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
 
 		switch( p_nType )
 		{
 		case 0:
-			m_Tab_Highlight_Information.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_HIGHLIGHT_BUTTON;
+			m_Tab_Highlight_Information.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
 			m_Content_Information.SetActive( true );
 			m_Content_ProductAll.SetActive( false );
 			m_Content_Setup.SetActive( false );
 			break;
 		case 1:
-			m_Tab_Highlight_ProductAll.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_HIGHLIGHT_BUTTON;
+			m_Tab_Highlight_ProductAll.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
 			m_Content_Information.SetActive( false );
 			m_Content_ProductAll.SetActive( true );
 			m_Content_Setup.SetActive( false );
 			break;
 		case 2:
-			m_Tab_Highlight_Setup.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_HIGHLIGHT_BUTTON;
+			m_Tab_Highlight_Setup.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
 			m_Content_Information.SetActive( false );
 			m_Content_ProductAll.SetActive( false );
 			m_Content_Setup.SetActive( true );

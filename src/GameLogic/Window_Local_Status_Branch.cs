@@ -228,7 +228,7 @@ namespace GameLogic
                 int nTab = GetComponent<Window_Local_Status>().GetCurrrentTabIndex();
                 if( 1 == nTab )// Product
                 {
-                    m_Tab_Highlight_Btn.GetComponent<UIWidget>().color = GameCommonStruct.m_LIVEColor;
+                    m_Tab_Highlight_Btn.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
                 }
                 else
                 {
@@ -278,19 +278,19 @@ namespace GameLogic
 
             // All four highlights are reset first, so exactly one stays lit after the switch
             // below.
-            m_SubTab_Info_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.m_Branch_Highlight_SubTab_Off;
+            m_SubTab_Info_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
 
-            m_SubTab_WM_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.m_Branch_Highlight_SubTab_Off;
+            m_SubTab_WM_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
 
-            m_SubTab_L_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.m_Branch_Highlight_SubTab_Off;
+            m_SubTab_L_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
 
-            m_SubTab_SeedHunter_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.m_Branch_Highlight_SubTab_Off;
+            m_SubTab_SeedHunter_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
 
             switch( nIndex )
             {
                 case 0:// Info
                 {
-                    m_SubTab_Info_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.m_LIVEColor;
+                    m_SubTab_Info_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
 
                     m_SubTab_Info_Content.SetActive( true );
                     m_SubTab_WM_Content.SetActive( false );
@@ -301,7 +301,7 @@ namespace GameLogic
                 }
                 case 1:// Worker, Marketer
                 {
-                    m_SubTab_WM_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.m_LIVEColor;
+                    m_SubTab_WM_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
 
                     m_SubTab_Info_Content.SetActive( false );
                     m_SubTab_WM_Content.SetActive( true );
@@ -317,7 +317,7 @@ namespace GameLogic
                 }
                 case 2:// Lobbyist
                 {
-                    m_SubTab_L_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.m_LIVEColor;
+                    m_SubTab_L_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
 
                     m_SubTab_Info_Content.SetActive( false );
                     m_SubTab_WM_Content.SetActive( false );
@@ -328,7 +328,7 @@ namespace GameLogic
                 }
                 case 3:// Seed Hunter
                 {
-                    m_SubTab_SeedHunter_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.m_LIVEColor;
+                    m_SubTab_SeedHunter_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
 
                     m_SubTab_Info_Content.SetActive( false );
                     m_SubTab_WM_Content.SetActive( false );

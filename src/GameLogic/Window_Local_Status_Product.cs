@@ -817,9 +817,9 @@ namespace GameLogic
         m_Tab_LockIcon.SetActive(false);
         m_Tab.GetComponent<BoxCollider>().enabled=true;
         if(GetComponent<Window_Local_Status>().GetCurrrentTabIndex()==2)
-          m_Tab_Highlight_Btn.GetComponent<UIWidget>().color=GameCommonStruct.Color_EnableButton;
+          m_Tab_Highlight_Btn.GetComponent<UIWidget>().color=GameCommonStruct.COLOR_TAB_HIGHLIGHT;
         else
-          m_Tab_Highlight_Btn.GetComponent<UIWidget>().color=GameCommonStruct.Color_DisableButton;
+          m_Tab_Highlight_Btn.GetComponent<UIWidget>().color=GameCommonStruct.COLOR_TAB_NORMAL;
       }
     }
     public void Tab_Enable()

@@ -1727,13 +1727,13 @@ namespace GameLogic
         public void SetTabIndex( int Index, eUIWindowType_X restore_eUIWindowType = eUIWindowType_X.None ) {
             m_GameOnOffManager.Spawn_ZFade();
             Hide_X_Window( restore_eUIWindowType );
-            m_Tab_Highlight_Money.GetComponent<UIWidget>().color = GameCommonStruct.UI_Hide_Color;
-            m_Tab_Highlight_HIGH.GetComponent<UIWidget>().color = GameCommonStruct.UI_Hide_Color;
-            m_Tab_Highlight_Diamond.GetComponent<UIWidget>().color = GameCommonStruct.UI_Hide_Color;
-            m_Tab_Highlight_FREE.GetComponent<UIWidget>().color = GameCommonStruct.UI_Hide_Color;
+            m_Tab_Highlight_Money.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
+            m_Tab_Highlight_HIGH.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
+            m_Tab_Highlight_Diamond.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
+            m_Tab_Highlight_FREE.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
             switch ( Index ) {
                 case 0: {
-                        m_Tab_Highlight_Money.GetComponent<UIWidget>().color = GameCommonStruct.UI_Show_Color;
+                        m_Tab_Highlight_Money.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
                         m_Content_Money.SetActive( true );
                         m_Content_HIGH.SetActive( false );
                         m_Content_Diamond.SetActive( false );
@@ -1742,7 +1742,7 @@ namespace GameLogic
                         break;
                     }
                 case 1: {
-                        m_Tab_Highlight_HIGH.GetComponent<UIWidget>().color = GameCommonStruct.UI_Show_Color;
+                        m_Tab_Highlight_HIGH.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
                         m_Content_Money.SetActive( false );
                         m_Content_HIGH.SetActive( true );
                         m_Content_Diamond.SetActive( false );
@@ -1751,7 +1751,7 @@ namespace GameLogic
                         break;
                     }
                 case 2: {
-                        m_Tab_Highlight_Diamond.GetComponent<UIWidget>().color = GameCommonStruct.UI_Show_Color;
+                        m_Tab_Highlight_Diamond.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
                         m_Content_Money.SetActive( false );
                         m_Content_HIGH.SetActive( false );
                         m_Content_Diamond.SetActive( true );
@@ -1760,7 +1760,7 @@ namespace GameLogic
                         break;
                     }
                 case 3: {
-                        m_Tab_Highlight_FREE.GetComponent<UIWidget>().color = GameCommonStruct.UI_Show_Color;
+                        m_Tab_Highlight_FREE.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
                         m_Content_Money.SetActive( false );
                         m_Content_HIGH.SetActive( false );
                         m_Content_Diamond.SetActive( false );
