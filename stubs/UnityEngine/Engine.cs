@@ -70,7 +70,7 @@ namespace UnityEngine
             set { s_Language = value; }
         }
 
-        static T ParseEnv<T>(string variable, T fallback) where T : struct
+        internal static T ParseEnv<T>(string variable, T fallback) where T : struct
         {
             string v = Environment.GetEnvironmentVariable(variable);
             T parsed;

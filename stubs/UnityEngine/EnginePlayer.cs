@@ -481,8 +481,8 @@ namespace UnityEngine
             Application.loadedLevel = 0;
             Application.loadedLevelName = null;
             Application.ResetRecords();
-            Application.platform = ReadEnum("GAME_PLATFORM", RuntimePlatform.Android);
-            Application.systemLanguage = ReadEnum("GAME_LANGUAGE", SystemLanguage.English);
+            Application.platform = Application.ParseEnv("GAME_PLATFORM", RuntimePlatform.Android);
+            Application.systemLanguage = Application.ParseEnv("GAME_LANGUAGE", SystemLanguage.English);
             Application.persistentDataPath = null;
             Random.ResetFromEnvironment();
             Time.time = Time.unscaledTime = Time.realtimeSinceStartup = 0f;
@@ -494,14 +494,6 @@ namespace UnityEngine
             Input.s_Release.Clear();
             Debug.Errors.Clear();
             Debug.Exceptions.Clear();
-        }
-
-        static T ReadEnum<T>(string variable, T fallback) where T : struct
-        {
-            string v = Environment.GetEnvironmentVariable(variable);
-            T parsed;
-            if (!string.IsNullOrEmpty(v) && Enum.TryParse<T>(v.Trim(), true, out parsed)) return parsed;
-            return fallback;
         }
     }
 
