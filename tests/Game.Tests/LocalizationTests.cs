@@ -45,7 +45,7 @@ namespace Game.Tests
 
         // Window_Company_Setup's language buttons send ChangeLocalization_* to the world's UI event
         // handler: the language changes, every live label is localized again from its current key,
-        // and the shared strings (UI_Common_String) are read again.
+        // and the shared strings (UI_Common_String) are read again; English switches back.
         [Fact]
         public void A_language_change_relocalizes_live_labels_from_their_keys_and_refills_the_shared_strings()
         {
@@ -71,11 +71,18 @@ namespace Game.Tests
             world.SendMessage("ChangeLocalization_Japanese");
 
             Assert.Equal("Lang_Japanese", Localization.instance.language);
+            Assert.Equal("質問", title.GetComponent<UILabel>().text);
+            Assert.Equal("この地域の市場に参入します。", task.m_Task_Content_Label.GetComponent<UILabel>().text);
+            Assert.Equal("アメリカと周辺地域", task.m_Task_RegionName_Label.GetComponent<UILabel>().text);
+            Assert.Equal("お知らせ", UI_Common_String.UI_YWIN_TITLE_NOTIFICATION);
+            Assert.Equal("不明", UI_Common_String.str_UNKNOWN_STRING);
+
+            world.SendMessage("ChangeLocalization_Korean");
+            Assert.Equal("질문", title.GetComponent<UILabel>().text);
+            Assert.Equal("미국 및 주변 지역", task.m_Task_RegionName_Label.GetComponent<UILabel>().text);
+            Assert.Equal("알림", UI_Common_String.UI_YWIN_TITLE_NOTIFICATION);
+            world.SendMessage("ChangeLocalization_English");
             Assert.Equal("Question", title.GetComponent<UILabel>().text);
-            Assert.Equal("Enter the market of this region.", task.m_Task_Content_Label.GetComponent<UILabel>().text);
-            Assert.Equal("USA and neighbours", task.m_Task_RegionName_Label.GetComponent<UILabel>().text);
-            Assert.Equal("Notice", UI_Common_String.UI_YWIN_TITLE_NOTIFICATION);
-            Assert.Equal("Unknown", UI_Common_String.str_UNKNOWN_STRING);
 
             // Every shared string has its text: a key missing from Localization.txt would leave
             // the key itself, which for these fields is the field's own name.
