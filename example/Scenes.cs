@@ -71,6 +71,7 @@ public static partial class Scenes
             // Helper components the scene held on its content.
             w.Helper(typeof(GameCustomLoadingMesg), "m_0_Text_Contents_Label", typeof(Custom_UILocalize));
             w.Wire();
+            BuildTitleInput(w);
             WriteLog(w, "title");
         }
         finally

@@ -371,6 +371,7 @@ public static partial class Scenes
             companyName.m_strLocalizeID = "UI_MyCompanyName_NotSet";
             Window_Company_Setup setup = w.Get<Window_Company_Setup>();
             setup.m_bEnable_English = setup.m_bEnable_Japanese = setup.m_bEnable_Korean = true;
+            BuildWorldInput(w, mainCamera, hud, spot);
             WriteLog(w, "world");
         }
         finally

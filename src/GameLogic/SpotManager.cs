@@ -47,7 +47,9 @@ namespace GameLogic
 
 				string sIndex = id.ToString("D3");
 
-				GameObject kSpot = AddChild(gameObject, "Region Spot " + sIndex);
+				// The scene places a region's spot over its region; a region it has none for gets one at the origin.
+				Transform kPlaced = transform.FindChild("Region Spot " + sIndex);
+				GameObject kSpot = null != kPlaced ? kPlaced.gameObject : AddChild(gameObject, "Region Spot " + sIndex);
 				m_vSpot[id] = kSpot;
 				m_vBasePosition[id] = kSpot.transform.localPosition;
 
@@ -235,6 +237,8 @@ namespace GameLogic
 
 		void Update()
 		{
+			Update_SpotPostion(false);
+
 			for (int id = 0; id < kRegionNum; id++)
 			{
 				if (null == m_vHud[id] || false == m_vHud[id].activeSelf)

@@ -1,6 +1,8 @@
 // Stand-in for NGUI's controls, each keeping its state: UIButtonColor (a button's normal colour), UIInput (a text
 // field: value, placeholder text, submit), UIScrollBar and UISlider (a value 0..1 and the bar size), UIScrollView,
-// UITable, UIToggle (a check box) and UISpriteAnimation (a sprite's frame animation by name prefix).
+// UITable, UIToggle (a check box, or one of a group of tabs), UIToggledObjects (objects shown and hidden with a toggle),
+// UIDraggableCamera (a camera moved by a one-finger drag on the screen) and UISpriteAnimation (a sprite's frame animation by
+// name prefix).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -194,8 +196,19 @@ public class UITable : MonoBehaviour
 
 public class UIToggle : MonoBehaviour
 {
+    /// <summary>The toggle whose onChange callbacks are running.</summary>
+    public static UIToggle current;
+
+    static readonly List<UIToggle> s_List = new List<UIToggle>();
+
     /// <summary>The state the toggle takes when it starts.</summary>
     public bool startsActive = false;
+
+    /// <summary>Toggles of one group (not 0) are tabs: one on turns the others off, and the one on stays on when clicked.</summary>
+    public int group = 0;
+    public bool optionCanBeNone = false;
+
+    public List<EventDelegate> onChange = new List<EventDelegate>();
 
     bool mValue;
     bool mStarted;
@@ -205,9 +218,35 @@ public class UIToggle : MonoBehaviour
         get { return mStarted ? mValue : startsActive; }
         set
         {
-            mStarted = true;
-            mValue = value;
+            if (group != 0 && !value && !optionCanBeNone && this.value) return;
+            Set(value);
         }
+    }
+
+    void Set(bool state)
+    {
+        bool before = this.value;
+        mStarted = true;
+        mValue = state;
+        if (state && group != 0)
+            foreach (UIToggle other in s_List.ToArray())
+                if (other != null && other != this && other.group == group && other.value) other.Set(false);
+        if (before == state) return;
+        UIToggle previous = current;
+        current = this;
+        EventDelegate.Execute(onChange);
+        current = previous;
+    }
+
+    void Awake()
+    {
+        s_List.RemoveAll(t => t == null);
+        s_List.Add(this);
+    }
+
+    void OnDestroy()
+    {
+        s_List.Remove(this);
     }
 
     void Start()
@@ -223,6 +262,46 @@ public class UIToggle : MonoBehaviour
     void OnClick()
     {
         value = !value;
+    }
+}
+
+/// <summary>Shows the activate objects and hides the deactivate ones while the toggle on the same object is on, and the
+/// other way round while it is off.</summary>
+public class UIToggledObjects : MonoBehaviour
+{
+    public List<GameObject> activate = new List<GameObject>();
+    public List<GameObject> deactivate = new List<GameObject>();
+
+    void Awake()
+    {
+        UIToggle toggle = GetComponent<UIToggle>();
+        if (toggle != null) toggle.onChange.Add(new EventDelegate(Toggle));
+    }
+
+    public void Toggle()
+    {
+        bool on = UIToggle.current.value;
+        foreach (GameObject go in activate) if (go != null) go.SetActive(on);
+        foreach (GameObject go in deactivate) if (go != null) go.SetActive(!on);
+    }
+}
+
+/// <summary>The camera a drag on the screen scrolls (NGUI routes the drag of its drag area here): a one-finger move shifts the
+/// camera against the finger, scaled, as the content follows the finger.</summary>
+public class UIDraggableCamera : MonoBehaviour
+{
+    public Vector2 scale = Vector2.one;
+
+    void Update()
+    {
+        if (Input.touchCount != 1) return;
+        Touch touch = Input.GetTouch(0);
+        if (touch.phase == TouchPhase.Moved) Drag(touch.deltaPosition);
+    }
+
+    public void Drag(Vector2 delta)
+    {
+        transform.localPosition += new Vector3(-delta.x * scale.x, -delta.y * scale.y, 0f);
     }
 }
 

@@ -332,9 +332,13 @@ namespace UnityEngine
         public TouchPhase phase { get; set; }
     }
 
-    /// <summary>No touches ever; keys and mouse buttons are held down by the host for one frame (EnginePlayer.PressKey).</summary>
+    /// <summary>Keys and mouse buttons are held down by the host for one frame (EnginePlayer.PressKey); touches are the ones the
+    /// host queued for each frame (EnginePlayer.QueueTouches), none in a frame it queued nothing for.</summary>
     public static class Input
     {
+        internal static readonly Queue<Touch[]> s_TouchFrames = new Queue<Touch[]>();    // the touches of the coming frames
+        static Touch[] s_Touches = new Touch[0];                                         // this frame's
+
         internal static readonly HashSet<KeyCode> s_Down = new HashSet<KeyCode>();      // pressed this frame
         internal static readonly HashSet<KeyCode> s_Held = new HashSet<KeyCode>();      // held this frame
         internal static readonly HashSet<KeyCode> s_Up = new HashSet<KeyCode>();        // released this frame
@@ -347,9 +351,13 @@ namespace UnityEngine
         public static bool touchSupported { get { return Application.isMobilePlatform; } }
         public static bool anyKey { get { return s_Held.Count > 0; } }
         public static bool anyKeyDown { get { return s_Down.Count > 0; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch[] touches { get { return new Touch[0]; } }
-        public static Touch GetTouch(int index) { throw new ArgumentOutOfRangeException("index", "Index out of bounds."); }
+        public static int touchCount { get { return s_Touches.Length; } }
+        public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
+        public static Touch GetTouch(int index)
+        {
+            if (index < 0 || index >= s_Touches.Length) throw new ArgumentOutOfRangeException("index", "Index out of bounds.");
+            return s_Touches[index];
+        }
 
         public static bool GetKey(KeyCode key) { return s_Held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return s_Down.Contains(key); }
@@ -394,6 +402,7 @@ namespace UnityEngine
             s_Release.Clear();
             foreach (KeyCode k in s_Queued) { s_Held.Add(k); s_Down.Add(k); s_Release.Add(k); }
             s_Queued.Clear();
+            s_Touches = s_TouchFrames.Count > 0 ? s_TouchFrames.Dequeue() : new Touch[0];
         }
     }
 

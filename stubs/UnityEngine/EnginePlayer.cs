@@ -15,6 +15,7 @@
 //   EnginePlayer.SendApplicationPause(bool paused) / SendApplicationQuit()  OnApplicationPause / OnApplicationQuit to every
 //                                            active enabled behaviour.
 //   EnginePlayer.PressKey(KeyCode key)       the key is down (GetKey/GetKeyDown) during the next frame only, up after it.
+//   EnginePlayer.QueueTouches(Touch[] frame) the touches (Input.touchCount/GetTouch) of the next frame not yet given any.
 //   EnginePlayer.FrameRunning                true while RunFrame is running.
 //   EnginePlayer.Reset()                     destroys every object (kept ones too), drops invokes, coroutines, builders,
 //                                            recorded Quit/OpenURL/errors, zeroes Time, reloads env (GAME_*) values.
@@ -165,6 +166,9 @@ namespace UnityEngine
         }
 
         public static void PressKey(KeyCode key) { Input.s_Queued.Add(key); }
+
+        /// <summary>The touches of one coming frame (none: a frame without touches); each call queues the frame after.</summary>
+        public static void QueueTouches(params Touch[] frame) { Input.s_TouchFrames.Enqueue(frame); }
 
         public static void RunFrame()
         {
@@ -492,6 +496,7 @@ namespace UnityEngine
             Input.ResetInputAxes();
             Input.s_Queued.Clear();
             Input.s_Release.Clear();
+            Input.s_TouchFrames.Clear();
             Debug.Errors.Clear();
             Debug.Exceptions.Clear();
         }

@@ -31,11 +31,7 @@ namespace Game.Tests
             EnginePlayer.RunSeconds(1f);
             AnswerGameStartBox(0.5f);
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
-            if (sold)
-            {
-                Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
-                OnOffManager.Refresh_Panel_Lock();
-            }
+            if (sold) FirstSaleMade();
         }
 
         // A restart on the same data folder.
@@ -142,11 +138,10 @@ namespace Game.Tests
             return Host.Find<Window_Company_Information>().m_InputCompanyName.GetComponent<InputComanyName>().m_Input;
         }
 
+        // The name typed into the information tab's name field, then submitted.
         void TypeName(string name)
         {
-            UIInput input = NameInput();
-            input.value = name;
-            input.Submit();
+            Run("type InputComanyName.m_Input " + name);
             EnginePlayer.RunFrame();
         }
 
@@ -181,7 +176,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // The name rules: symbols only are refused, a long name is cut to 48 characters, and a community code in the name
+        // The name rules: an empty name or symbols only are refused, a long name is cut to 48 characters, and a community code in the name
         // pays 200 diamonds once.
         [Fact]
         public void A_company_name_of_symbols_is_refused_a_long_one_cut_to_48_and_a_code_pays_diamonds_once()
@@ -189,6 +184,8 @@ namespace Game.Tests
             World();
             OpenCompany();
 
+            TypeName("");
+            Assert.False(Data.m_S_CompanyName_Changed);
             TypeName("[ff0000][-]");
             Assert.False(Data.m_S_CompanyName_Changed);
             Assert.Equal("", Data.m_S_CompnayName ?? "");
@@ -217,19 +214,18 @@ namespace Game.Tests
             Window_Company_Setup setup = Host.Find<Window_Company_Setup>();
             Assert.True(setup.m_Lang_Japanese_Btn.GetComponent<BoxCollider>().enabled);
 
-            // A toggle flips its value before it reports the click.
-            setup.m_objBGM_Control.GetComponent<UIToggle>().value = false;
-            ClickAndSettle("Window_Company_Setup.OnClick_BGM");
+            // The music switch flips its toggle, then reports the click.
+            ClickAndSettle("Window_Company_Setup.OnClick_BGM", "m_objBGM_Control");
             Assert.False(Data.m_S_UseBGMSound);
             Assert.NotEmpty(Playing());
             Assert.DoesNotContain(Playing(), s => s);
-            setup.m_objBGM_Control.GetComponent<UIToggle>().value = true;
-            ClickAndSettle("Window_Company_Setup.OnClick_BGM");
+            ClickAndSettle("Window_Company_Setup.OnClick_BGM", "m_objBGM_Control");
             Assert.True(Data.m_S_UseBGMSound);
             Assert.Contains(Playing(), s => s);
+            ClickAndSettle("Window_Company_Setup.OnClick_BGM", "m_objBGM_Control");
+            Assert.False(Data.m_S_UseBGMSound);
 
-            setup.m_objScreenOptimization_Control.GetComponent<UIToggle>().value = true;
-            ClickAndSettle("Window_Company_Setup.OnClick_ScrollSpeed");
+            ClickAndSettle("Window_Company_Setup.OnClick_ScrollSpeed", "m_objScreenOptimization_Control");
             Assert.True(Data.m_S_UseScrollSpeed);
             Assert.True(setup.m_objScreenOptimization_Check.activeSelf);
             Assert.True(StaticDataSingleton.bScrollView_HideUnLock);
@@ -244,9 +240,10 @@ namespace Game.Tests
             ClickAndSettle("Window_Company_Setup.OnClick_SELTETIA_FACEBOOKPAGE");
             Assert.Equal(2, Application.OpenedURLs.Count);
 
-            // The language click saved the game: a restart in English comes back in Japanese.
+            // The language click saved the game: a restart in English comes back in Japanese, the music off.
             Localization.instance.currentLanguage = "Lang_English";
             Restart();
+            Assert.False(Data.m_S_UseBGMSound);
             Assert.Equal((int)eGameLanguage.Japanese, Data.m_S_Language);
             Assert.Equal("Lang_Japanese", Localization.instance.language);
             Assert.Empty(Debug.Exceptions);

@@ -196,7 +196,7 @@ namespace Game.Tests
 
         void PressPoint(GameObject point)
         {
-            Host.Find<GameWorld_UIEventHandler>().gameObject.SendMessage("OnPress_EventPointArea", point.transform.Find("Button").gameObject);
+            Run("tap game " + point.name.Substring(point.name.Length - 3));
         }
 
         // Job 36, issue 6: the casino point starts the wheel over the hidden map and panels with the clock stopped;
@@ -284,9 +284,8 @@ namespace Game.Tests
             Assert.Equal(high, Data.Get_HIGH_UIValue());
             Assert.Equal(diamonds, Data.Get_Diamond_UIValue());
 
-            // The point was used up: pressing where it was starts nothing.
-            PressPoint(point);
-            EnginePlayer.RunFrame();
+            // The point was used up: it is gone from the map, and no press reaches it.
+            Assert.Contains("no game shown", Host.RunCommand("tap game " + point.name.Substring(point.name.Length - 3)));
             Assert.False(Events.IsEventStatus());
             Assert.Empty(Debug.Exceptions);
         }

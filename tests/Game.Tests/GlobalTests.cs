@@ -23,6 +23,7 @@ namespace Game.Tests
         public void Farm_and_lab_window_upgrades_and_staffs_farm_1_then_buys_and_staffs_lab_1()
         {
             EnterNewGame();
+            FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
             string screen = Host.Screen();
             Assert.Contains("FL_Title_Label: Farm 1", screen);
@@ -51,6 +52,8 @@ namespace Game.Tests
 
             // Lab 1 is on show from rank 1, not yet owned.
             ShowFarmLabTab(true);
+            Assert.True(Host.Find<Window_Global_Farm_Lab>().m_FL_Lab_Content.activeSelf);
+            Assert.False(Host.Find<Window_Global_Farm_Lab>().m_FL_Farm_Content.activeSelf);
             Assert.Equal(eHaveStatus.NotHave, Data.m_vS_GlobalLab_Value[0]);
             screen = Host.Screen();
             Assert.Contains("FL_Title_Label: Lab 1", screen);
@@ -70,6 +73,7 @@ namespace Game.Tests
         public void Facility_payments_refuse_short_hearts_before_money_short_money_full_staff_and_max_level()
         {
             EnterNewGame();
+            FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
             long money = Data.Get_Money_UIValue();
 
@@ -81,8 +85,8 @@ namespace Game.Tests
             Assert.Equal(money, Data.Get_Money_UIValue());
             OnOffManager.Apply_Value_Heart(1000);
 
-            // Level 1 holds 5 workers: a sixth is not hired and nothing is charged.
-            Click("Window_Global_Farm_Lab.OnClick_Hire_Farm");
+            // Level 1 holds 5 workers: the hire button is gone, no sixth is hired and nothing is charged.
+            Assert.Contains("not on screen", Host.Click("Window_Global_Farm_Lab.OnClick_Hire_Farm"));
             Assert.Equal(5, Data.m_vS_GlobalFarmWorkerNum[0]);
             Assert.Equal(money, Data.Get_Money_UIValue());
 
@@ -90,7 +94,7 @@ namespace Game.Tests
             Data.m_vS_GlobalFarm_Value[0] = (eHaveStatus)9;
             ShowFarmLabTab(false);
             Assert.Contains("FL_Lv_Label: LV.9 / MAX", Host.Screen());
-            Click("Window_Global_Farm_Lab.OnClick_Upgrade_Farm");
+            Assert.Contains("not on screen", Host.Click("Window_Global_Farm_Lab.OnClick_Upgrade_Farm"));
             Assert.Equal(9, (int)Data.m_vS_GlobalFarm_Value[0]);
             Assert.Equal(money, Data.Get_Money_UIValue());
 
@@ -109,6 +113,7 @@ namespace Game.Tests
         public void A_facility_shows_from_its_unlock_rank_and_the_lab_specialist_halves_lab_prices()
         {
             EnterNewGame();
+            FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
             Click("Window_Global_Farm_Lab.OnClick_Next_Farm");
             Assert.Equal(0, Data.m_nCurrent_FocusIndex_GlobalFarm);
@@ -155,6 +160,8 @@ namespace Game.Tests
             Assert.True(tips.m_P_Open_Farm.activeSelf);
             Click("Y_Window_Logic.OnClick_OK");
 
+            FirstSaleMade();
+
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
             Assert.False(tips.m_P_Open_Farm.activeSelf);
             Click("Window_Global_Farm_Lab.OnClick_Upgrade_Farm");
@@ -177,6 +184,7 @@ namespace Game.Tests
         public void Buying_a_CEO_item_and_a_specialist_raises_the_ability_they_name()
         {
             EnterNewGame();
+            FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Inventory");
             Click("Window_Global_Inventory_Ability.Tab_Enable");
             Assert.Contains("Ability_Charisma_Label: 5", Host.Screen());
@@ -217,6 +225,7 @@ namespace Game.Tests
         public void Inventory_refuses_locked_and_owned_items_short_HIGH_and_short_diamonds()
         {
             EnterNewGame();
+            FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Inventory");
             Window_Global_Inventory_CEOItem ceo = Host.Find<Window_Global_Inventory_CEOItem>();
             long diamond = Data.Get_Diamond_UIValue();
@@ -230,10 +239,10 @@ namespace Game.Tests
             Assert.Equal(eHaveStatus.NotHave, Data.m_vS_CEOItems_Value[0]);
             Assert.Equal(100, Data.Get_HIGH_UIValue());
 
-            // Bought once, never charged again.
+            // Bought once, never charged again: the buy button is gone.
             OnOffManager.Apply_Value_HIGH(900, eSpecialPayType.None);
             Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");
-            Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");
+            Assert.Contains("not on screen", Host.Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy"));
             Assert.Equal(eHaveStatus.Have, Data.m_vS_CEOItems_Value[0]);
             Assert.Equal(500, Data.Get_HIGH_UIValue());
 
@@ -242,7 +251,7 @@ namespace Game.Tests
             Assert.Equal(eHaveStatus.LOCK, Data.m_vS_CEOItems_Value[5]);
             Assert.False(ceo.m_Unlock_Now_Btn.activeSelf);
             Assert.False(ceo.m_Buy_Btn.activeSelf);
-            Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");
+            Assert.Contains("not on screen", Host.Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy"));
             Assert.Equal(500, Data.Get_HIGH_UIValue());
 
             // CEO item 01 opens at rank 2, in reach of unlock-now (11 diamonds), but 10 diamonds are not enough.

@@ -25,9 +25,9 @@ namespace Game.Tests
 
         static void PauseFor(int seconds)
         {
-            EnginePlayer.SendApplicationPause(true);
+            Run("leave");
             StampAway(seconds);
-            EnginePlayer.SendApplicationPause(false);
+            Run("return");
             EnginePlayer.RunFrame();
         }
 
@@ -38,12 +38,12 @@ namespace Game.Tests
             Data.AddSub_Heart(-500);
             Assert.False(File.Exists(MainSaveFile));
 
-            EnginePlayer.SendApplicationPause(true);
+            Run("leave");
             Assert.True(File.Exists(MainSaveFile), "pausing did not save");
             Assert.InRange(Data.Get_Diff_Seconds_For_WelcomeBack(), 0, 2);
 
             StampAway(20 * 60);
-            EnginePlayer.SendApplicationPause(false);
+            Run("return");
             Run("wait 1");
             Assert.Equal(900, Data.Get_Heart_UIValue());
             Assert.Equal(eUIMessageBox_Y.Welcome_Back, OnOffManager.m_CurrentMessageBox_Y);
@@ -62,6 +62,7 @@ namespace Game.Tests
             Assert.Equal(500, Data.Get_Heart_UIValue());
 
             // Away 6 minutes with a window open: one heart step, the window closed, the box shown.
+            FirstSaleMade();
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("wait 1");
             Assert.True(OnOffManager.IsVisible_Window());
@@ -97,6 +98,8 @@ namespace Game.Tests
             Run("wait 1");
             Assert.False(OnOffManager.IsVisible_X_Window());
 
+            FirstSaleMade();
+
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("wait 1");
             Run("key escape");
@@ -111,6 +114,9 @@ namespace Game.Tests
             Z_Window_Logic z = Host.Find<Z_Window_Logic>();
             Assert.False(z.m_TEST_DeleteSaveFile_Btn.activeSelf || z.m_TEST_DeleteAllCashInfo_Btn.activeSelf
                 || z.m_TEST_RechargeCashIno_Btn.activeSelf || z.m_TEST_StatusLog_Btn.activeSelf || z.m_TEST_LoadMainTitle_Btn.activeSelf);
+            long diamonds = Data.Get_Diamond_UIValue();
+            Assert.Contains("not on screen", Host.Click("Z_Window_Logic.OnClick_RechargeAllCashInfo"));
+            Assert.Equal(diamonds, Data.Get_Diamond_UIValue());
             Run("click Z_Window_Logic.OnClick_CANCEL");
             Run("wait 1");
             Assert.False(OnOffManager.IsVisible_Z_MessageBox());
@@ -158,9 +164,9 @@ namespace Game.Tests
             Assert.Equal(eGameBGMType.GameMain, sound.Get_Current_BGMType());
             Assert.True(sound.IsPlaying_BGM());
 
-            EnginePlayer.SendApplicationPause(true);
+            Run("leave");
             Assert.False(sound.IsPlaying_BGM());
-            EnginePlayer.SendApplicationPause(false);
+            Run("return");
             Assert.True(sound.IsPlaying_BGM());
 
             // The room is silent; leaving it brings the world music back.

@@ -326,7 +326,7 @@ namespace Game.Tests
             Assert.Equal(eUIMessageBox_Y.Gem_Craft_Ready, OnOffManager.m_CurrentMessageBox_Y);
 
             Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_Pay");
-            Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_ADFREE");
+            Assert.Contains("locked", Host.Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_ADFREE"));
             Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_ViewAd");
             UnityEngine.Advertisements.Advertisement.SetReady();
             Click("Y_MessageBox_GemCraftReady.OnClick_GemCraftReady_ViewAd");
@@ -358,7 +358,7 @@ namespace Game.Tests
             Data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
             Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
             OnOffManager.Apply_Value_HIGH(2000, eSpecialPayType.None);
-            OnOffManager.OnSelected_Region_WorldMap(Alaska);
+            Run("tap region " + Alaska);
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Click("Panel_MainControl.Clicked_Local_Region");
             EnginePlayer.RunSeconds(0.5f);

@@ -23,9 +23,10 @@ namespace Game.Tests
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
         }
 
+        // A tap on the region on the map, then the main panel's region button.
         void OpenRegion(int region)
         {
-            OnOffManager.OnSelected_Region_WorldMap(region);
+            Run("tap region " + region);
             ClickAndSettle("Panel_MainControl.Clicked_Local_Region");
             Assert.True(RegionWindow.gameObject.activeInHierarchy);
         }
@@ -54,7 +55,7 @@ namespace Game.Tests
         public void Market_entry_is_paid_in_instalments_then_opens_the_market_with_flag_news_and_save()
         {
             World();
-            ClickAndSettle("Panel_MainControl.Clicked_Local_Region");
+            Assert.Contains("locked", Host.Click("Panel_MainControl.Clicked_Local_Region"));
             Assert.False(RegionWindow.gameObject.activeInHierarchy);
 
             OpenRegion(USA);
@@ -124,11 +125,17 @@ namespace Game.Tests
             Assert.Equal(0, Data.Get_HIGH_UIValue());
             ClickAndSettle("Window_Local_Status.OnClick_CLOSE");
 
+            // A legal region whose entry button shows (its rank and previous seed reached).
+            Data.m_S_Rank = 50;
             int legal = 0;
             for (int id = 1; id < 256 && legal == 0; id++)
-                if (Data.m_lstRegions[id].IsUseRegion() && RegionDataSingleton.IsAlreadyLegalizeWeed_From_RegionID(id)) legal = id;
+            {
+                if (!Data.m_lstRegions[id].IsUseRegion() || !RegionDataSingleton.IsAlreadyLegalizeWeed_From_RegionID(id)) continue;
+                OpenRegion(id);
+                if (Host.Find<Window_Local_Status_Information>().m_MarketAdvance.activeInHierarchy) legal = id;
+                else ClickAndSettle("Window_Local_Status.OnClick_CLOSE");
+            }
             Assert.NotEqual(0, legal);
-            OpenRegion(legal);
             ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.True(Data.m_lstRegions[legal].IsLocalStart());

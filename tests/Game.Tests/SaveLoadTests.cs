@@ -163,6 +163,8 @@ namespace Game.Tests
             logic.GameSaveFile(true);
             Assert.True(File.Exists(MesgInfoFile));
 
+            FirstSaleMade();
+
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("click Window_Company.OnClick_Tab3");
             Run("click Window_Company_Setup.OnClick_ResetGame");

@@ -205,6 +205,7 @@ namespace Game.Tests
         {
             EnterWorld(settleSeconds: 1f);
             Data.m_S_WD_HIGH_Acc = 4321;
+            FirstSaleMade();
             Run("click Panel_Company.Clicked_Panel_Company");
             Run("wait 1");
             Assert.True(Host.Find<Window_Company_Information>().gameObject.activeInHierarchy);

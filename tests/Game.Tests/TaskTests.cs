@@ -160,6 +160,7 @@ namespace Game.Tests
             MyHelpTipManager tips = Host.Find<MyHelpTipManager>();
             int next = (int)eMyHelpTip.WFL_Next_Farm;
             Data.m_S_Rank = 7;                              // farm 2 comes into view
+            FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
             Assert.True(tips.m_WFL_Next_Farm.activeSelf);
             Assert.Equal(1, Data.m_vS_HelpTip_ShowCnt[next]);

@@ -142,15 +142,20 @@ namespace Game.Tests
         protected static void SetHIGH(long value) { Data.AddSub_HIGH(value - Data.Get_HIGH_UIValue()); }
         protected static void SetDiamonds(long value) { Data.AddSub_Diamond(value - Data.Get_Diamond_UIValue()); }
 
+        /// <summary>The first sale counted (as the lobby counts it) and the panels' locks checked again: the main panel's
+        /// global buttons and the company panel take touches.</summary>
+        protected static void FirstSaleMade()
+        {
+            Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+            OnOffManager.Refresh_Panel_Lock();
+        }
+
         // ---- windows -----------------------------------------------------------------------------------
 
-        /// <summary>A tab of the farm & lab window: the page NGUI's tab toggle shows before the tab's button message arrives.</summary>
+        /// <summary>A tab of the farm & lab window: its tab button's toggle shows the page, then the tab's message arrives.</summary>
         protected static void ShowFarmLabTab(bool lab)
         {
-            Window_Global_Farm_Lab window = Host.Find<Window_Global_Farm_Lab>();
-            window.m_FL_Farm_Content.SetActive(!lab);
-            window.m_FL_Lab_Content.SetActive(lab);
-            Click(lab ? "Window_Global_Farm_Lab.OnClick_Tab_Lab" : "Window_Global_Farm_Lab.OnClick_Tab_Farm");
+            Click(lab ? "Window_Global_Farm_Lab.OnClick_Tab_Lab" : "Window_Global_Farm_Lab.OnClick_Tab_Farm", lab ? "m_Tab_Lab" : "m_Tab_Farm");
         }
 
         // ---- the room ----------------------------------------------------------------------------------

@@ -170,10 +170,11 @@ namespace Game.Tests
 
         // ---- 3. story ----
 
+        // A finger drawn up the screen scrolls the story's camera down to y.
         static void ScrollTo(GameCustomStory story, float y)
         {
-            story.m_Camera.transform.localPosition = new Vector3(2968f, y, 0f);
-            EnginePlayer.RunFrame();
+            float up = story.m_Camera.transform.localPosition.y - y;
+            Run("drag 640 60 640 " + (60f + up).ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         [Fact]

@@ -33,15 +33,12 @@ namespace Game.Tests
 
         HudSetup Hud { get { return Host.Find<HudSetup>(); } }
 
-        // A tap on the map ends in WorldViewControl.Set_SelectRegion with the region under it (CheckArea; the
-        // stand-in has no touches).
+        // A tap on the map ends in WorldViewControl.Set_SelectRegion with the region under it (CheckArea, BorderMask).
         [Fact]
         public void Tapping_a_region_focuses_it_shows_its_local_panel_and_Local_Exit_goes_back_to_the_world()
         {
             EnterWorld();
-            WorldViewControl view = Host.Find<WorldViewControl>();
-
-            view.Set_SelectRegion(USA);
+            Run("tap region " + USA);
             Assert.Equal(USA, Data.m_S_CurrentFocus_Region);
             Assert.Equal(USA, OnOffManager.GetSelected_RegionID());
             Assert.Equal(USA, Hud.m_SelectedRegionID);
@@ -60,6 +57,17 @@ namespace Game.Tests
             Assert.False(MainPanel.m_Local.activeSelf);
             Assert.True(MainPanel.m_Global.activeSelf);
             Assert.False(Hud.m_bVisible);
+
+            // A drag to the right pans the map and its spots with it; a tap then finds the region where it now shows.
+            WorldViewControl view = Host.Find<WorldViewControl>();
+            Transform spot = Host.Find<SpotManager>().transform.Find("Region Spot " + USA.ToString("D3"));
+            float offset = view.m_uvOffset.x, x = spot.position.x;
+            Run("drag 500 300 700 300");
+            Run("wait 1");
+            Assert.True(view.m_uvOffset.x < offset);
+            Assert.True(spot.position.x > x + 100f);
+            Run("tap region " + USA);
+            Assert.Equal(USA, Data.m_S_CurrentFocus_Region);
             Assert.Empty(Debug.Exceptions);
         }
 
@@ -71,24 +79,24 @@ namespace Game.Tests
             WorldViewControl view = Host.Find<WorldViewControl>();
             OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, Russia);
 
-            view.Set_SelectRegion(Russia);
+            Run("tap region " + Russia);
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.Equal(Russia, Data.m_S_CurrentFocus_Region);
             Assert.Equal("Russia", LabelText(MainPanel.m_Local_Region_Summary_label).TrimEnd(' ', '/'));
             Assert.True(MainPanel.m_Local_ExistBranch_Icon.activeSelf);
             Assert.False(MainPanel.m_Local_AdvanceBranch_Icon.activeSelf);
 
-            // A tap on no region (the sea) clears the focus.
-            view.Set_SelectRegion(0);
+            // A tap on no region (the sea, top right) clears the focus.
+            Run("tap 1200 700");
             Assert.Equal(0, Data.m_S_CurrentFocus_Region);
             Assert.True(MainPanel.m_Global.activeSelf);
             Assert.False(Hud.m_bVisible);
 
             // While the tutorial points at one region, taps on others are ignored.
             view.Set_Tutorial_Region_Lock(Russia);
-            view.Set_SelectRegion(USA);
+            Run("tap region " + USA);
             Assert.Equal(0, Data.m_S_CurrentFocus_Region);
-            view.Set_SelectRegion(Russia);
+            Run("tap region " + Russia);
             Assert.Equal(Russia, Data.m_S_CurrentFocus_Region);
             Assert.Empty(Debug.Exceptions);
         }
@@ -164,11 +172,10 @@ namespace Game.Tests
             return Host.Find<SpotManager>().transform.Find("Region Spot " + n + "/Region Point " + n).gameObject;
         }
 
-        // NGUI sends the press on a point's button to the UI event handler with the button.
+        // A press on the region's point on the map.
         void Press(int region)
         {
-            GameObject button = RegionPoint(region).transform.Find("Button").gameObject;
-            Host.Find<GameWorld_UIEventHandler>().gameObject.SendMessage("OnPress_RegionPointArea", button);
+            Run("tap point " + region);
         }
 
         [Fact]
@@ -195,7 +202,7 @@ namespace Game.Tests
             Assert.False(point.activeSelf);
             Assert.Equal(0, Data.m_lstRegions[r].m_S_WD_WorldMap_LocalEvent);
 
-            Press(r);
+            Assert.Contains("no point shown", Host.RunCommand("tap point " + r));
             Assert.Equal(diamonds + value, Data.Get_Diamond_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
@@ -221,6 +228,8 @@ namespace Game.Tests
             Data.m_lstRegions[USA].m_S_WD_WorldMap_LocalEvent_Value = 5000;
             Data.m_lstRegions[Russia].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.HIGH;
             Data.m_lstRegions[Russia].m_S_WD_WorldMap_LocalEvent_Value = 30;
+            Host.Find<SpotManager>().SetVisible_RegionPoint(USA, eGameLocalEventType.Money, 5000);
+            Host.Find<SpotManager>().SetVisible_RegionPoint(Russia, eGameLocalEventType.HIGH, 30);
             long money = Data.Get_Money_UIValue(), high = Data.Get_HIGH_UIValue();
             Press(USA);
             Press(Russia);
