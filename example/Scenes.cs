@@ -69,7 +69,8 @@ public static partial class Scenes
                 w.Sections.Add(w.Content(gs, panel));
 
             // Helper components the scene held on its content.
-            w.Helper(typeof(GameCustomLoadingMesg), "m_0_Text_Contents_Label", typeof(Custom_UILocalize));
+            // (a localizer the code only borrows to look its key up, held disabled)
+            ((Behaviour)w.Helper(typeof(GameCustomLoadingMesg), "m_0_Text_Contents_Label", typeof(Custom_UILocalize))).enabled = false;
             w.Wire();
             WriteLog(w, "title");
         }
