@@ -7,6 +7,7 @@ public static class Program
     public static int Main(string[] args)
     {
         Host.Start();
+        Console.Write(Host.PlatformShown());
         Host.ReportProblems(Console.Error);
         bool anyInput = false;
         string line;
@@ -18,11 +19,13 @@ public static class Program
             if (Console.IsInputRedirected) Console.WriteLine("> " + line.Trim());
             string output = Host.RunCommand(line);
             if (!string.IsNullOrEmpty(output)) Console.Write(output);
+            Console.Write(Host.PlatformShown());
             Host.ReportProblems(Console.Error);
         }
         if (!anyInput)
         {
             Console.Write(Host.RunCommand("wait 10"));
+            Console.Write(Host.PlatformShown());
             Console.Write(Host.RunCommand("screen"));
             Host.ReportProblems(Console.Error);
         }

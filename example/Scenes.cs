@@ -64,8 +64,9 @@ public static partial class Scenes
             w.MoveUnder(typeof(GameCustomLoadingMesg), w.Content(gs, "m_Panel_Loading"), "m_");
             w.MoveUnder(typeof(GameCustomLoadingMesg), w.Content(typeof(GameCustomLoadingMesg), "m_0_Text_Contents"), "m_0_Text_Contents_Label");
 
-            // The screens a player sees, even those showing only pictures.
-            foreach (string panel in new string[] { "m_Panel_1Warning", "m_Panel_2Title", "m_Panel_3Credit", "m_Panel_4Story", "m_Panel_Loading", "m_AGREE_MessageBox" })
+            // The screens a player sees, even those showing only pictures (the credit page shows the credits or the thanks).
+            foreach (string panel in new string[] { "m_Panel_1Warning", "m_Panel_2Title", "m_Panel_3Credit", "m_Panel_4Story", "m_Panel_Loading",
+                "m_AGREE_MessageBox", "m_3Credit_Credit_Object", "m_3Credit_SpecialThanks_Object" })
                 w.Sections.Add(w.Content(gs, panel));
 
             // Helper components the scene held on its content.

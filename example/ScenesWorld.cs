@@ -152,8 +152,10 @@ public static partial class Scenes
 
             // The event world: Zoltar, the rotary and its sphere are reached through EventWorldManager.
             GameObject eventWorld = w.Add("EventWorld", null, true, typeof(EventWorldManager));
-            w.Add("UI_Event_Zoltar", eventWorld.transform, true, typeof(UI_Event_Zoltar), typeof(Custom_UILocalize)); // Set_Q1Mode/Set_Q2Mode localize through their own object
-            w.Add("UI_Event_Rotary", eventWorld.transform, true, typeof(UI_Event_Rotary));
+            // Their screens show only while an event runs (EventWorldManager shows them on Spawn_*, hides them on End_Event).
+            GameObject zoltar = w.Add("UI_Event_Zoltar", eventWorld.transform, false, typeof(UI_Event_Zoltar), typeof(Custom_UILocalize));
+            zoltar.GetComponent<Custom_UILocalize>().enabled = false; // Set_Q1Mode/Set_Q2Mode only look keys up through their own object
+            w.Add("UI_Event_Rotary", eventWorld.transform, false, typeof(UI_Event_Rotary));
             GameObject sphere = w.Add("EventWorld_Rotary_Sphere", eventWorld.transform, true, typeof(EventWorld_Rotary_Sphere));
             w.AddComponent(sphere, typeof(MeshRenderer)); // the shot is drawn and pinned to the wheel's joint by its body
             w.AddComponent(sphere, typeof(Rigidbody));
@@ -279,6 +281,14 @@ public static partial class Scenes
             w.Hand(typeof(X_Window_Room_Inventory_Common_Gem_Info), "m_Y_MessageBox_CraftGemReady", () => w.FindObject("Y_MessageBox_GemCraftReady"));
             w.Hand(typeof(X_Window_Room_Inventory_Common), "m_Window_Room", wRoom);
             w.Hand(typeof(X_Window_Room_Inventory_Common_Client_Info), "m_Window_Room", wRoom);
+            // The seed and weed infos show and hide the inventory's own seed and weed panels.
+            Type inv = typeof(X_Window_Room_Inventory_Common);
+            w.Hand(typeof(X_Window_Room_Inventory_Common_Seed_Info), "m_Category_Panel", () => w.Content(inv, "m_Seed_Info_Category_Panel"));
+            w.Hand(typeof(X_Window_Room_Inventory_Common_Seed_Info), "m_Info_Panel", () => w.Content(inv, "m_Seed_Info_Panel"));
+            w.Hand(typeof(X_Window_Room_Inventory_Common_Seed_Info), "m_Info_Ex_Panel", () => w.Content(inv, "m_Seed_Info_Ex_Panel"));
+            w.Hand(typeof(X_Window_Room_Inventory_Common_Seed_Info), "m_Info_ViewImage_Panel", () => w.Content(inv, "m_Seed_Info_Image_Panel"));
+            w.Hand(typeof(X_Window_Room_Inventory_Common_Weed_Info), "m_Info_Panel", () => w.Content(inv, "m_WEED_Info_Panel"));
+            w.Hand(typeof(X_Window_Room_Inventory_Common_Weed_Info), "m_Info_Panel_NoWeed", () => w.Content(inv, "m_WEED_NotExist_Info_Panel"));
             w.Hand(typeof(InputComanyName), "m_EventRecv", wCompany);
             w.Hand(typeof(InputComanyName), "m_TargetLabel", () => w.Content(typeof(Window_Company_Information), "m_CompanyName_Label"));
             w.Hand(typeof(Y_MessageBox_YesOrNo), "m_Title_Label", () => w.Content(gom, "m_Y_MessageBox_Label_Yes_Or_No_ToolBar"));
@@ -324,6 +334,57 @@ public static partial class Scenes
             w.MoveContentOf(w.Get<Window_Room_Lobby_OnClick>(), w.Content(typeof(Window_Room), "m_Content1_Lobby"));
             w.MoveContentOf(w.Get<Window_Room_Cultivation>(), w.Content(typeof(Window_Room), "m_Content2_Cultivation"));
             w.MoveContentOf(w.Get<Window_Room_Cultivation_OnClick>(), w.Content(typeof(Window_Room), "m_Content2_Cultivation"));
+
+            // Each widget under the group, page or panel that the code shows and hides with it.
+            w.Nest(typeof(Panel_MainControl), "m_Global", "m_Global_VisualStatistics", "m_Local");
+            Type store = typeof(X_Window_Cash_Store);
+            w.MoveUnder(store, w.Content(store, "m_Content_Money"), "m_Heart");
+            w.MoveUnder(store, w.Content(store, "m_Content_HIGH"), "m_HIGH", "m_GAMEMONEY");
+            w.MoveUnder(store, w.Content(store, "m_Content_Diamond"), "m_Diamond", "m_RestoreItem", "m_RestoreDesc");
+            w.MoveUnder(store, w.Content(store, "m_Content_FREE"), "m_FREE");
+            foreach (string[] info in new string[][] { new[] { "Client", "m_Client_Info_Panel" }, new[] { "Door", "m_Door_Info_Panel" },
+                new[] { "Chair", "m_Chair_Info_Panel" }, new[] { "BGM", "m_BGM_Info_Panel" }, new[] { "Weed", "m_WEED_Info_Panel" },
+                new[] { "Safe", "m_Safe_Info_Panel" }, new[] { "Fan", "m_Fan_Info_Panel" }, new[] { "Pot", "m_Pot_Info_Panel" },
+                new[] { "Soil", "m_Soil_Info_Panel" }, new[] { "Nutrition", "m_Nutrition_Info_Panel" },
+                new[] { "Light", "m_Light_Info_Panel" }, new[] { "Gem", "m_Gem_Info_Panel" } })
+                w.MoveContentOf(w.FindComponent(Type.GetType("GameLogic.X_Window_Room_Inventory_Common_" + info[0] + "_Info, Game")), w.Content(inv, info[1]));
+            Type seed = typeof(X_Window_Room_Inventory_Common_Seed_Info);
+            w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Category_Panel"), "m_Category_0_Normal_Btn", "m_Category_8_Flag_Lock_Icon");
+            w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Panel"), "m_Buy_Btn", "m_Selected_Seed_TypeFlavor_Label");
+            w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Ex_Panel"), "m_View_Back_Btn", "m_Buff12_Value_Label");
+            w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Image_Panel"), "m_ViewImage_1_Seed", "m_ViewImage_6_Weed");
+            w.Nest(typeof(Window_Room_Cultivation), "m_Safe", "m_Safe_Control_Panel", "m_vSlot", "m_vSlot_Control_Panel",
+                "m_vSlot_Operation_Panel", "m_vSlot_Vital_Panel", "m_vSlot_Water_Panel", "m_vSlot_TimeLeft");
+            w.Nest(typeof(Window_Room_Lobby), "m_Door_2Size", "m_Door_4Size", "m_Door_6Size");
+            Type branch = typeof(Window_Local_Status_Branch);
+            w.MoveFields(branch, w.Content(branch, "m_SubTab_Info_Content"), "m_Branch_BG_Icon", "m_Branch_Next_L_MAX");
+            w.MoveFields(branch, w.Content(branch, "m_SubTab_WM_Content"), "m_Branch_WO_Icon", "m_Branch_Marketer_ExistExpert");
+            w.MoveFields(branch, w.Content(branch, "m_SubTab_L_Content"), "m_Branch_LO_Icon", "m_Branch_Enemy_MarketShare_Label");
+            w.MoveFields(branch, w.Content(branch, "m_SubTab_SeedHunter_Content"), "m_SubTab_SeedHunter_AlreadyGet", "m_Seed_Hunter_Unlocked_Seed_Type_Name_Label");
+            w.Nest(branch, "m_Seed_Hunter_Locked_Seed", "m_Seed_Hunter_Unlocked_Seed");
+            Type gi = typeof(Window_Global_Inventory);
+            w.MoveContentOf(w.Get<Window_Global_Inventory_Ability>(), w.Content(gi, "m_Contents1"));
+            w.MoveContentOf(w.Get<Window_Global_Inventory_CEOItem>(), w.Content(gi, "m_Contents2"));
+            w.MoveContentOf(w.Get<Window_Global_Inventory_Specialist>(), w.Content(gi, "m_Contents3"));
+            w.Nest(typeof(UI_Event_Zoltar), "m_Result", "m_Wait", "m_Q1", "m_Q1_Money", "m_Q1_Ticket", "m_Q2", "m_Q2_Add1_Root", "m_Q2_Add2_Root");
+            w.Nest(typeof(UI_Event_Rotary), "m_Tab_The_Screen");
+            // The help tips sit on the panels and windows they point at.
+            w.MoveUnder(typeof(MyHelpTipManager), panel, "m_P_");
+            w.MoveUnder(typeof(MyHelpTipManager), w.FindObject("Window_Local_Status"), "m_WL_");
+            w.MoveUnder(typeof(MyHelpTipManager), wFarmLab, "m_WFL_");
+            // Parts a player sees that hold no text: the events' screens, the map's spots, the tips, the fade.
+            w.Sections.Add(w.FindObject("UI_Event_Zoltar"));
+            w.Sections.Add(w.FindObject("UI_Event_Rotary"));
+            w.Sections.Add(spot);
+            w.Sections.Add(fade);
+            foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in w.ContentByField)
+                if (kv.Key.StartsWith("MyHelpTipManager.m_P_") || kv.Key.StartsWith("MyHelpTipManager.m_W")) w.Sections.Add(kv.Value);
+            // The door's waiting clients take a press.
+            foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in w.ContentByField)
+                if (kv.Key.StartsWith("Window_Room_Lobby.m_Door_") && kv.Key.Contains("_Visition_")) kv.Value.AddComponent<BoxCollider>();
+            // So do Zoltar's answers.
+            foreach (string s in new string[] { "m_Q1_Money_Yes", "m_Q1_Money_No", "m_Q1_Money_UseTickMode" })
+                w.Content(typeof(UI_Event_Zoltar), s).AddComponent<BoxCollider>();
 
             // The farm/lab window opens on its farm page.
             w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Lab_Content").SetActive(false);
@@ -377,6 +438,11 @@ public static partial class Scenes
             InputComanyName companyName = w.Get<InputComanyName>();
             companyName.m_Input.onSubmit.Add(new EventDelegate(companyName, "OnSubmit"));
             companyName.m_strLocalizeID = "UI_MyCompanyName_NotSet";
+            // The window fade screen fades out over half a second (GOM turns it off once its alpha reaches 0).
+            TweenAlpha fadeOut = fade.GetComponent<TweenAlpha>();
+            fadeOut.from = 1f;
+            fadeOut.to = 0f;
+            fadeOut.duration = 0.5f;
             Window_Company_Setup setup = w.Get<Window_Company_Setup>();
             setup.m_bEnable_English = setup.m_bEnable_Japanese = setup.m_bEnable_Korean = true;
             WriteLog(w, "world");

@@ -1,6 +1,7 @@
 // Stands in for Android Native's platform pieces: results, permissions, the immersive-mode, toast and TV proxies,
 // activity results, the example base class and the share gate. Nothing here reaches a device.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>A plug-in result: succeeded or failed.</summary>
@@ -89,14 +90,19 @@ public class AndroidNativeExampleBase : MonoBehaviour
 {
 }
 
-/// <summary>The Android share intent. A share is not made here.</summary>
+/// <summary>The Android share intent. A share is not made here; each share sheet opened is kept in Shares (its caption and
+/// message, and the app pattern it targets), for the host to tell the player.</summary>
 public static class AndroidSocialGate
 {
+	public static readonly List<string[]> Shares = new List<string[]>();
+
 	public static void StartShareIntent(string caption, string message, string packageNamePattern)
 	{
+		Shares.Add(new string[] { caption, message, packageNamePattern });
 	}
 
 	public static void StartShareIntent(string caption, string message, Texture2D texture, string packageNamePattern)
 	{
+		Shares.Add(new string[] { caption, message, packageNamePattern });
 	}
 }

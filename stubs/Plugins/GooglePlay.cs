@@ -226,9 +226,13 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
 		ActionScoreSubmited(new GP_LeaderboardResult(Status()));
 	}
 
-	/// <summary>There is no leaderboard screen here.</summary>
+	/// <summary>The ids of the leaderboards shown, in order (the host tells the player of each; there is no screen here).</summary>
+	public static readonly List<string> ShownLeaderBoards = new List<string>();
+
+	/// <summary>There is no leaderboard screen here: the board's id is kept in ShownLeaderBoards.</summary>
 	public void ShowLeaderBoardById(string leaderboardId)
 	{
+		ShownLeaderBoards.Add(leaderboardId);
 	}
 
 	/// <summary>There is no achievements screen here.</summary>

@@ -173,6 +173,15 @@ namespace Game.Tests
 
         // ---- 30 global inventory --------------------------------------------------------------------
 
+        // A tab of the inventory window: the page (1 abilities, 2 CEO items, 3 specialists) NGUI's tab toggle shows.
+        static void ShowInventoryPage(int page)
+        {
+            Window_Global_Inventory window = Host.Find<Window_Global_Inventory>();
+            window.m_Contents1.SetActive(page == 1);
+            window.m_Contents2.SetActive(page == 2);
+            window.m_Contents3.SetActive(page == 3);
+        }
+
         [Fact]
         public void Buying_a_CEO_item_and_a_specialist_raises_the_ability_they_name()
         {
@@ -182,6 +191,7 @@ namespace Game.Tests
             Assert.Contains("Ability_Charisma_Label: 5", Host.Screen());
 
             // CEO item 00 (c_item_ab: rank 1, 500 HIGH, charisma +5, max hearts +10).
+            ShowInventoryPage(2);
             Click("Window_Global_Inventory_CEOItem.OnSelectCategory_1_Document");
             Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO", "m_Items[0]");
             Assert.Contains("BuyValue_Label: 500", Host.Screen());
@@ -206,6 +216,7 @@ namespace Game.Tests
             Assert.Equal(0, Data.Get_HIGH_UIValue());
             Assert.Equal(20, Totals.m_wProductivity);
 
+            ShowInventoryPage(1);
             Click("Window_Global_Inventory_Ability.Tab_Enable");
             string screen = Host.Screen();
             Assert.Contains("Ability_Charisma_Label: 20", screen);
