@@ -125,7 +125,8 @@ namespace Game.Tests
             Assert.False(CompanyWindow.gameObject.activeInHierarchy);
 
             Data.m_S_Tutorial_Seq = -1;
-            Data.m_S_CurrentFocus_Region = 255;
+            Data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
+            Run("tap region " + USA);
             ClickAndSettle("Panel_MainControl.Clicked_Local_Region");
             Assert.True(Host.Find<Window_Local_Status>().gameObject.activeInHierarchy);
             ClickAndSettle("Panel_Company.Clicked_Panel_Company");

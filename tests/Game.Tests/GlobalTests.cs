@@ -180,6 +180,14 @@ namespace Game.Tests
 
         // ---- 30 global inventory --------------------------------------------------------------------
 
+        // A tab of the inventory window (1 abilities, 2 CEO items, 3 specialists): its toggle shows the page.
+        static void ShowInventoryPage(int page)
+        {
+            string[] tabs = { "OnPress_Ability_UIArea", "OnPress_Inventory_UIArea", "OnPress_Specialist_UIArea" };
+            Click("Window_Global_Inventory." + tabs[page - 1]);
+            Assert.True(((GameObject)typeof(Window_Global_Inventory).GetField("m_Contents" + page).GetValue(Host.Find<Window_Global_Inventory>())).activeSelf);
+        }
+
         [Fact]
         public void Buying_a_CEO_item_and_a_specialist_raises_the_ability_they_name()
         {
@@ -190,6 +198,7 @@ namespace Game.Tests
             Assert.Contains("Ability_Charisma_Label: 5", Host.Screen());
 
             // CEO item 00 (c_item_ab: rank 1, 500 HIGH, charisma +5, max hearts +10).
+            ShowInventoryPage(2);
             Click("Window_Global_Inventory_CEOItem.OnSelectCategory_1_Document");
             Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO", "m_Items[0]");
             Assert.Contains("BuyValue_Label: 500", Host.Screen());
@@ -203,6 +212,7 @@ namespace Game.Tests
             Assert.True(File.Exists(save));
 
             // Specialist 00 (c_expert_ab: rank 3, within reach of unlock-now for 20 diamonds; 1,000 HIGH, charisma +10).
+            ShowInventoryPage(3);
             Click("Window_Global_Inventory_Specialist.OnItem_Press_Expert", "m_Items[0]");
             Assert.Equal(eHaveStatus.LOCK, Data.m_vS_ExpertItems_Value[0]);
             Click("Window_Global_Inventory_Specialist.OnClick_ExpertItem_Unlock_Now");
@@ -214,6 +224,7 @@ namespace Game.Tests
             Assert.Equal(0, Data.Get_HIGH_UIValue());
             Assert.Equal(20, Totals.m_wProductivity);
 
+            ShowInventoryPage(1);
             Click("Window_Global_Inventory_Ability.Tab_Enable");
             string screen = Host.Screen();
             Assert.Contains("Ability_Charisma_Label: 20", screen);
@@ -232,6 +243,7 @@ namespace Game.Tests
 
             // Short of HIGH: CEO item 00 (500 HIGH) is not bought.
             OnOffManager.Apply_Value_HIGH(-400, eSpecialPayType.None);
+            ShowInventoryPage(2);
             Click("Window_Global_Inventory_CEOItem.OnSelectCategory_1_Document");
             Click("Window_Global_Inventory_CEOItem.OnItem_Press_CEO", "m_Items[0]");
             Click("Window_Global_Inventory_CEOItem.OnClick_CEOItem_Buy");

@@ -55,7 +55,7 @@ namespace Game.Tests
         public void Market_entry_is_paid_in_instalments_then_opens_the_market_with_flag_news_and_save()
         {
             World();
-            Assert.Contains("locked", Host.Click("Panel_MainControl.Clicked_Local_Region"));
+            Assert.Contains("not on screen", Host.Click("Panel_MainControl.Clicked_Local_Region"));
             Assert.False(RegionWindow.gameObject.activeInHierarchy);
 
             OpenRegion(USA);
