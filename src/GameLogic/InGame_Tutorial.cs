@@ -37,7 +37,11 @@ namespace GameLogic
 
     public void Start_Tutorial()
     {
-
+      // A finished tour (END) stays finished; a new game (-1) or a step in between is shown.
+      if( (int)eTutorialSeq.END > m_GameLogicData_LoadSave.m_S_Tutorial_Seq )
+      {
+        SetStatus_Tutorial();
+      }
     }
 
     public void OnGameInit()

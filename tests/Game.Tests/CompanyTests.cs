@@ -26,7 +26,7 @@ namespace Game.Tests
         // Into the world (a new game, or the save in DataDir); the panel unlocks with the first sale.
         void World(bool sold = true)
         {
-            LoadWorld();
+            LoadWorldAfterTour();
             // The goal box of a new game comes up once the clock runs.
             EnginePlayer.RunSeconds(1f);
             AnswerGameStartBox(0.5f);

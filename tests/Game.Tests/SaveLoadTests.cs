@@ -158,6 +158,11 @@ namespace Game.Tests
         public void Reset_game_asks_first_then_deletes_every_local_save_and_quits()
         {
             NewGame();
+            // The tour finished in the save (it locks the company panel): the next launch loads the world without it.
+            Data.m_S_Tutorial_Seq = (int)eTutorialSeq.END;
+            Host.Find<GameLogicData>().GameSaveFile(false);
+            Relaunch();
+            EnterWorld();
             GameLogicData logic = Host.Find<GameLogicData>();
             logic.GameSaveFile(false);
             logic.GameSaveFile(true);

@@ -120,13 +120,16 @@ namespace Game.Tests
 
         // ---- 34 tutorial and help ---------------------------------------------------------------------
 
-        // A game saved at the tutorial's first step: each step waits for its own event on the task board.
+        // A new game starts the tour on its first step (the task board's open button lit); each step waits for its own
+        // event on the task board.
         [Fact]
-        public void The_tutorial_advances_one_step_per_awaited_event_and_its_end_box_finishes_it()
+        public void A_new_game_starts_the_tutorial_which_advances_one_step_per_awaited_event_and_its_end_box_finishes_it()
         {
-            EnterNewGame();
-            Data.m_S_Tutorial_Seq = (int)eTutorialSeq.Open_Task_Panel;
+            LoadWorld();
+            AnswerGameStartBox();
             InGame_Tutorial tutorial = Host.Find<InGame_Tutorial>();
+            Assert.Equal((int)eTutorialSeq.Open_Task_Panel, Data.m_S_Tutorial_Seq);
+            Assert.True(tutorial.m_Task_Open.activeSelf);
 
             Click("Panel_Task.OnClick_Show_Btn");
             Assert.Equal((int)eTutorialSeq.Press_Task_Panel, Data.m_S_Tutorial_Seq);

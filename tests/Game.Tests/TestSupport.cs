@@ -15,9 +15,11 @@ namespace Game.Tests
     public abstract class GameTestBase : IDisposable
     {
         protected readonly string DataDir;
+        static int? s_RandomSeed;
 
         protected GameTestBase()
         {
+            s_RandomSeed = null;
             DataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
             Host.Boot(DataDir);
@@ -26,6 +28,7 @@ namespace Game.Tests
         /// <summary>For tests of rolled outcomes (clients, costs, wishes): one fixed seed gives the same run each time.</summary>
         protected GameTestBase(int randomSeed) : this()
         {
+            s_RandomSeed = randomSeed;
             UnityEngine.Random.InitState(randomSeed);
         }
 
@@ -63,6 +66,22 @@ namespace Game.Tests
             EnginePlayer.RunFrame();
         }
 
+        /// <summary>The world with its tour finished, as the game keeps it: a new game is saved with the tutorial at its
+        /// end (eTutorialSeq.END, what its last step saves), and a new launch (on this test's seed) loads that save, which
+        /// is then removed, so the folder holds no save yet, as in a new game. A saved game loads as it is.</summary>
+        protected static void LoadWorldAfterTour()
+        {
+            LoadWorld();
+            if (!Data.IsTutorialStatus()) return;
+            Data.m_S_Tutorial_Seq = (int)eTutorialSeq.END;
+            Host.Find<GameLogicData>().GameSaveFile(false);
+            Assert.Empty(Debug.Exceptions);
+            Host.Boot(Application.persistentDataPath);
+            if (s_RandomSeed.HasValue) UnityEngine.Random.InitState(s_RandomSeed.Value);
+            LoadWorld();
+            File.Delete(Path.Combine(Application.persistentDataPath, "WR_SaveFile_Main.dat"));
+        }
+
         /// <summary>A new game opens with the GameStart (goal) box: the player reads it and taps OK, then
         /// <paramref name="settleSeconds"/> of play pass. A loaded game shows no such box.</summary>
         protected static void AnswerGameStartBox(float settleSeconds = 0f)
@@ -75,7 +94,7 @@ namespace Game.Tests
         /// <summary>The world (a new game or the save), its GameStart box answered: nothing stops the clock.</summary>
         protected static void EnterWorld(float settleSeconds = 0f)
         {
-            LoadWorld();
+            LoadWorldAfterTour();
             AnswerGameStartBox(settleSeconds);
             Assert.False(OnOffManager.IsTimeStopMode());
         }
@@ -83,7 +102,7 @@ namespace Game.Tests
         /// <summary>The world of a new game: its GameStart box is up, and is answered.</summary>
         protected static void EnterNewGame()
         {
-            LoadWorld();
+            LoadWorldAfterTour();
             Assert.Equal(eUIMessageBox_Y.GameStart, OnOffManager.m_CurrentMessageBox_Y);
             AnswerGameStartBox();
             Assert.False(OnOffManager.IsTimeStopMode());
