@@ -4186,7 +4186,7 @@ namespace GameLogic
 			int iLocalHIGHEventCnt = 0;
 			int iLocalDiamondEventCnt = 0;
 			int i;
-			// Diamond events already on the map count toward the limit of 10.
+			// The points already on the map count toward the limit of 10 of their kind.
 			for( i=0; i<kGameLogicData_LoadSave.m_lstRegions.Count; i++ ) 
 			{
 				switch( (eGameLocalEventType)kGameLogicData_LoadSave.m_lstRegions[i].m_S_WD_WorldMap_LocalEvent  )
@@ -4201,6 +4201,72 @@ namespace GameLogic
 					iLocalDiamondEventCnt++;
 					break;
 				}
+			}
+			
+			//
+			// Radar - Money
+			//
+			// A region that already holds a point keeps it; the attempt still uses up a slot.
+			for (i=0; i<plPerSec; i++, iLocalMoneyEventCnt++) 
+			{
+				if( 10 <= iLocalMoneyEventCnt )
+				{
+					break;
+				}
+				
+				int uRegionID = GameCommonStruct.RegionIndex[ Random.Range (0, 113) ];
+				
+				// Money per 1000 of the region's GDP.
+				long lLocalMoney = GameCommonStruct.Get_WelcomeBack_Value_Money_GDP1000 (iRank) * GameCommonStruct.Get_WelcomeBack_GDP_Level ((uint)kConstData.m_Const_lstRegions[uRegionID].isSolarLightAddition);
+				double fRandomScale = GameCommonStruct.Get_WelcomeBack_Random ();
+				lLocalMoney *= (long)(lLocalMoney * fRandomScale);
+				lLocalMoney = lLocalMoney / 20;
+				
+				lLocalMoney = GameCommonStruct.Get_SimpleValue (lLocalMoney);
+				if (0 == lLocalMoney) 
+				{
+					lLocalMoney = 1;
+				}
+				
+				if (0 != kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent) 
+				{
+					continue;
+				}
+				
+				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.Money;
+				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent_Value = lLocalMoney;
+			}
+			
+			//
+			// Radar - HIGH
+			//
+			for (i=0; i<pmPerSec; i++, iLocalHIGHEventCnt++) 
+			{
+				if( 10 <= iLocalHIGHEventCnt )
+				{
+					break;
+				}
+				
+				int uRegionID = GameCommonStruct.RegionIndex[ Random.Range (0, 113) ];
+				
+				long lLocalHIGH = GameCommonStruct.Get_WelcomeBack_Value_HIGH (iRank);
+				double fRandomScale = GameCommonStruct.Get_WelcomeBack_Random ();
+				lLocalHIGH *= (long)(lLocalHIGH * fRandomScale);
+				lLocalHIGH = lLocalHIGH / 20;
+				
+				lLocalHIGH = GameCommonStruct.Get_SimpleValue (lLocalHIGH);
+				if (0 == lLocalHIGH) 
+				{
+					lLocalHIGH = 1;
+				}
+				
+				if (0 != kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent) 
+				{
+					continue;
+				}
+				
+				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.HIGH;
+				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent_Value = lLocalHIGH;
 			}
 			
 			//

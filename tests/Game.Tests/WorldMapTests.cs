@@ -150,11 +150,13 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        List<int> DiamondPoints()
+        List<int> DiamondPoints() { return Points(eGameLocalEventType.Diamond); }
+
+        List<int> Points(eGameLocalEventType kind)
         {
             List<int> ids = new List<int>();
             for (int i = 0; i < 256; i++)
-                if ((int)eGameLocalEventType.Diamond == Data.m_lstRegions[i].m_S_WD_WorldMap_LocalEvent) ids.Add(i);
+                if ((int)kind == Data.m_lstRegions[i].m_S_WD_WorldMap_LocalEvent) ids.Add(i);
             return ids;
         }
 
@@ -197,6 +199,28 @@ namespace Game.Tests
 
             Press(r);
             Assert.Equal(diamonds + value, Data.Get_Diamond_UIValue());
+            Assert.Empty(Debug.Exceptions);
+        }
+
+        // Three hours away give more than five Money and five HIGH points; each kind is held at five a spawn.
+        [Fact]
+        public void Money_and_HIGH_points_are_spawned_beside_the_diamonds_each_with_its_value()
+        {
+            EnterWorld();
+            FirstSaleDone();
+
+            OnOffManager.Spawn_WorldPoint(3 * 60 * 60);
+            foreach (eGameLocalEventType kind in new[] { eGameLocalEventType.Money, eGameLocalEventType.HIGH })
+            {
+                List<int> points = Points(kind);
+                Assert.InRange(points.Count, 1, 5);
+                GameObject point = RegionPoint(points[0]);
+                Assert.True(point.activeSelf);
+                Assert.Equal("Spot_Event_" + kind, point.GetComponent<UISprite>().spriteName);
+                long value = Data.m_lstRegions[points[0]].m_S_WD_WorldMap_LocalEvent_Value;
+                Assert.True(value > 0);
+                Assert.Equal(string.Format("{0:n0}", value), LabelText(point.transform.Find("Button").gameObject));
+            }
             Assert.Empty(Debug.Exceptions);
         }
 
