@@ -971,6 +971,7 @@ namespace GameLogic
 			// World Map Flag 초기 설정
 			//
 			UpdateWorldMap_Flag ();
+			UpdateWorldMap_GamePoint ();
 
 			//
 			// Welcome back message!
@@ -4315,6 +4316,27 @@ namespace GameLogic
 				
 				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.Diamond;
 				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent_Value = lLocalHIGH;
+			}
+			
+			
+			//
+			// Casino
+			//
+			// Each casino opens in the region its type names; a region already holding one keeps it.
+			int[] vCasinoRegion = { (int)eRegion.Hawaii, (int)eRegion.USA, (int)eRegion.China, (int)eRegion.Japan, (int)eRegion.Brazil, (int)eRegion.B_South_Africa, (int)eRegion.Australia };
+			for (i=0; i<mmPerSec; i++) 
+			{
+				int iGameType = Random.Range ((int)eGameLocalGameType.Casino_Hawaii, (int)eGameLocalGameType.Casino_Australia + 1);
+				int uRegionID = vCasinoRegion[ iGameType - (int)eGameLocalGameType.Casino_Hawaii ];
+				
+				if (0 != kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalGameType) 
+				{
+					continue;
+				}
+				
+				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalGameType = iGameType;
+				kGameLogicData_LoadSave.m_S_Event_Rotary_AccValue++;
+				Spawn_SoundEffect( eGameSoundEffectType.Event_Dispatch_Rotary );
 			}
 			
 			

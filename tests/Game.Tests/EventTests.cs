@@ -257,6 +257,34 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
+        // Job 36: the world points' spawn (GOM.Spawn_WorldPoint) opens casinos, each in the region its type names
+        // (Casino_Hawaii .. Casino_Australia); a loaded save shows them at once.
+        [Fact]
+        public void Casinos_open_in_the_region_their_type_names_and_a_loaded_save_shows_them()
+        {
+            int[] namedRegion = { 63, 255, 73, 65, 227, 143, 79 };  // Hawaii, USA, China, Japan, Brazil, South Africa, Australia
+            EnterWorld();
+            Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
+            for (int i = 0; i < 5 && 0 == Data.m_S_Event_Rotary_AccValue; i++) OnOffManager.Spawn_WorldPoint(3 * 60 * 60);
+            Assert.True(Data.m_S_Event_Rotary_AccValue > 0, "no casino opened");
+            int region = -1;
+            for (int r = 0; r < 256; r++)
+                if (0 != Data.m_lstRegions[r].m_S_WD_WorldMap_LocalGameType) region = r;
+            int casino = Data.m_lstRegions[region].m_S_WD_WorldMap_LocalGameType;
+            Assert.Equal(namedRegion[casino - (int)eGameLocalGameType.Casino_Hawaii], region);
+            string n = region.ToString("D3");
+            GameObject point = Host.Find<SpotManager>().transform.Find("Region Spot " + n + "/Game Point " + n).gameObject;
+            Assert.True(point.activeSelf);
+            Assert.Equal("Spot_Game_" + (eGameLocalGameType)casino, point.GetComponent<UISprite>().spriteName);
+
+            Host.Find<GameLogicData>().GameSaveFile(false);
+            Relaunch();
+            LoadWorld();
+            point = Host.Find<SpotManager>().transform.Find("Region Spot " + n + "/Game Point " + n).gameObject;
+            Assert.True(point.activeSelf);
+            Assert.Empty(Debug.Exceptions);
+        }
+
         // Job 36, refusals: without the stake the wheel does not turn; No leaves at no cost and without a prize; a
         // point of no casino type starts nothing.
         [Fact]
