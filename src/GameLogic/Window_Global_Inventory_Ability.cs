@@ -452,7 +452,7 @@ namespace GameLogic
 			
 
 			//--------------------
-			ushort _MAX_HEART = (ushort)data.m_wHeartGeneration_Max;
+			ushort _MAX_HEART = (ushort)data.m_nHeartGeneration;
 			
 			m_Ability_MAX_HEART_Label.GetComponent<UILabel>().text = string.Format("{0}", _MAX_HEART);
 			
@@ -473,7 +473,7 @@ namespace GameLogic
 			//--------------------
 			bufString.Length = 0;
 			
-			bufString.Append( string.Format("{0:n0} = ", data.m_wHeartGeneration_Max) );
+			bufString.Append( string.Format("{0:n0} = ", data.m_nHeartGeneration) );
 			// Max hearts are shown as a fixed base of 1000 plus the building contribution, with
 			// thousands separators. For example, heart_MAX=1250 and heart_support=250 gives "1,250
 			// = [ … : 1,000, … : 250 ]".
@@ -483,12 +483,12 @@ namespace GameLogic
 			                                ) );
 			// The cap is the 1000 base plus heart_MAX_UP. For example, heart_MAX_UP=500 shows "MAX
 			// : 1500".
-			bufString.Append("\n[808080]MAX : " + (1000 + data.m_nHeartGeneration) + "[-]");
+			bufString.Append("\n[808080]MAX : " + (1000 + data.m_wHeartGeneration_Max) + "[-]");
 			
 			m_Ability_MAX_HEART_DESC.GetComponent<UILabel>().text = bufString.ToString();
 			
 			//--------------------
-			m_Ability_MAX_HEART_VALUE_UP.GetComponent<UILabel>().text = string.Format("[ff007f]▲{0} ♥[-]", (data.m_wHeartGeneration_Max - 1000) );
+			m_Ability_MAX_HEART_VALUE_UP.GetComponent<UILabel>().text = string.Format("[ff007f]▲{0} ♥[-]", (data.m_nHeartGeneration - 1000) );
 		}
 
 		//------------------------------
@@ -540,7 +540,7 @@ namespace GameLogic
 			tempDebugInformationGathering = data.m_wHemp;
 			tempDebugLobbyingActivity = data.m_wSalesmanship;
 			tempDebugLuck = data.m_wLeadership;
-			tempDebugMaxHeart = data.m_wHeartGeneration_Max;
+			tempDebugMaxHeart = data.m_nHeartGeneration;
 			
 			
 			//----------------------------------------------------------
@@ -629,7 +629,7 @@ namespace GameLogic
 			if(tempDebugLuck != data.m_wLeadership) { is_new = true; }
 			// Any ability or max-heart total that differs from the last value seen lights the tab
 			// badge. The per-ability badges are set separately, when the tab is refreshed.
-			if(tempDebugMaxHeart != data.m_wHeartGeneration_Max) { is_new = true; }
+			if(tempDebugMaxHeart != data.m_nHeartGeneration) { is_new = true; }
 			
 			
 			

@@ -210,6 +210,9 @@ namespace Game.Tests
             string screen = Host.Screen();
             Assert.Contains("Ability_Charisma_Label: 20", screen);
             Assert.Contains("Ability_Charisma_DESC: 20 = [ Rank : 5, CEO items : 5, Specialists : 10 ]", screen);
+            // The max-heart row: the 1,010 hearts of the CEO item, 10 above the base.
+            Assert.Contains("Ability_MAX_HEART_Label: 1010\n", screen);
+            Assert.Contains("Ability_MAX_HEART_VALUE_UP: ▲10 ♥\n", screen);
             Assert.Empty(Debug.Exceptions);
         }
 
