@@ -149,6 +149,7 @@ namespace GameLogic
 			if( result.isSuccess ) {
 				OnProcessingPurchasedProduct( result.purchase );
 			} else {
+				oCash_Mng.Do_Failed();
 			}
 		}
 
@@ -157,6 +158,7 @@ namespace GameLogic
 			if( result.isSuccess ) {
 				OnProcessingConsumeProduct( result.purchase );
 			} else {
+				oCash_Mng.Do_Failed();
 			}
 		}
 		private static void OnBillingConnected( BillingResult result )

@@ -119,9 +119,11 @@ namespace Game.Tests
             OpenStore();
             Run("click X_Window_Cash_Store.OnClick_Tab3");
 
-            // The billing service answers unpaid: nothing is granted, nothing to restore.
+            // The billing service answers unpaid: the failure box, nothing is granted, nothing to restore.
             Run("click X_Window_Cash_Store.OnClick_BuyDiamond_1");
             Run("wait 1");
+            AssertMessageBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_IAP_Purchase_Fail);
+            CloseBoxThenWait();
             Assert.Equal(100, Data.Get_Diamond_UIValue());
             Assert.Equal(0, Data.m_S_BuyDiamond1_Value);
             Run("click X_Window_Cash_Store.OnClick_BuyDiamond_Restore");
