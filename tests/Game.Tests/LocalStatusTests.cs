@@ -11,10 +11,10 @@ namespace Game.Tests
         static Window_Local_Status RegionWindow { get { return Host.Find<Window_Local_Status>(); } }
         static GameLogicData_LoadSave_Part___Region Usa { get { return Data.m_lstRegions[USA]; } }
 
-        // A new game past its first harvest and sale, so focusing a region shows no "go to the dispensary first" box.
+        // A new game past its tour and its first harvest and sale, so focusing a region shows no "go to the dispensary first" box.
         void World()
         {
-            LoadWorld();
+            LoadWorldAfterTour();
             Data.m_S_WD_SELL_WEED_Cnt_Acc = 1;
             Data.m_S_WD_WEED_Harvest_Cnt_Acc = 1;
             // The goal box of a new game comes up once the clock runs.
