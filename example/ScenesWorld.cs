@@ -372,13 +372,18 @@ public static partial class Scenes
             w.MoveUnder(typeof(MyHelpTipManager), panel, "m_P_");
             w.MoveUnder(typeof(MyHelpTipManager), w.FindObject("Window_Local_Status"), "m_WL_");
             w.MoveUnder(typeof(MyHelpTipManager), wFarmLab, "m_WFL_");
+            // So do the tutorial's pointers.
+            w.MoveUnder(typeof(InGame_Tutorial), panel, "m_Task_", "m_PanelMainControl_LocalSelect");
+            w.MoveUnder(typeof(InGame_Tutorial), w.Content(typeof(Panel_MainControl), "m_Local"), "m_PanelMainControl_LocalOpen");
+            w.MoveUnder(typeof(InGame_Tutorial), w.FindObject("Window_Local_Status"), "m_Local_");
             // Parts a player sees that hold no text: the events' screens, the map's spots, the tips, the fade.
             w.Sections.Add(w.FindObject("UI_Event_Zoltar"));
             w.Sections.Add(w.FindObject("UI_Event_Rotary"));
             w.Sections.Add(spot);
             w.Sections.Add(fade);
             foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in w.ContentByField)
-                if (kv.Key.StartsWith("MyHelpTipManager.m_P_") || kv.Key.StartsWith("MyHelpTipManager.m_W")) w.Sections.Add(kv.Value);
+                if (kv.Key.StartsWith("MyHelpTipManager.m_P_") || kv.Key.StartsWith("MyHelpTipManager.m_W") || kv.Key.StartsWith("InGame_Tutorial.m_"))
+                    w.Sections.Add(kv.Value);
             // The door's waiting clients take a press.
             foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in w.ContentByField)
                 if (kv.Key.StartsWith("Window_Room_Lobby.m_Door_") && kv.Key.Contains("_Visition_")) kv.Value.AddComponent<BoxCollider>();

@@ -99,7 +99,7 @@ namespace Game.Tests
             ClickAndSettle("Window_Company_Information.OnClick_Show_Monthly_Report");
             X_Window_Monthly_Detail monthly = Host.Find<X_Window_Monthly_Detail>();
             Assert.True(monthly.gameObject.activeInHierarchy);
-            Assert.Contains("Date_Label: 2026 - 12", Host.Screen());
+            Assert.Contains(string.Format("Date_Label: {0} - {1}", Data.m_CurrentGameTime.Year, Data.m_CurrentGameTime.Month), Host.Screen());
             OnOffManager.SetOff_Current_X_Window();
             Assert.False(monthly.gameObject.activeInHierarchy);
 

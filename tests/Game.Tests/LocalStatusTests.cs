@@ -95,7 +95,8 @@ namespace Game.Tests
             Assert.Equal(Localization.instance.Get("News_MarketAdvance"), LabelText(news.m_News_Label));
             Assert.Equal("USA", LabelText(news.m_News_Region_Label));
             Assert.Equal("USA " + UI_Common_String.WHERE_THE_BRANCH, LabelText(RegionWindow.m_RegionBranchName));
-            Assert.Contains("MARKET OPEN DATE : 2026-12-13", LabelText(info.m_Legalized_Date_Label));
+            System.DateTime today = Data.m_CurrentGameTime;
+            Assert.Contains(string.Format("MARKET OPEN DATE : {0}-{1}-{2}", today.Year, today.Month, today.Day), LabelText(info.m_Legalized_Date_Label));
 
             ClickAndSettle("Window_Local_Status.OnClick_CLOSE");
             Assert.False(RegionWindow.gameObject.activeInHierarchy);
