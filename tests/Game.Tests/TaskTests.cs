@@ -27,6 +27,7 @@ namespace Game.Tests
         public void A_met_task_pays_its_reward_once_and_the_next_task_follows()
         {
             EnterNewGame();
+            FirstSaleMade();
             Assert.Equal((int)eGame_Status.Playing, (int)Data.m_S_Game_Status);
             StandOnTask(6);
             Assert.False(TaskPanel.m_Task_Get_Btn.activeSelf);
@@ -130,8 +131,13 @@ namespace Game.Tests
             InGame_Tutorial tutorial = Host.Find<InGame_Tutorial>();
             Assert.Equal((int)eTutorialSeq.Open_Task_Panel, Data.m_S_Tutorial_Seq);
             Assert.True(tutorial.m_Task_Open.activeSelf);
+            // The task board opens once the first weed is sold.
+            Assert.Contains("locked", Host.Click("Panel_Task.OnClick_Show_Btn"));
+            FirstSaleMade();
 
             Click("Panel_Task.OnClick_Show_Btn");
+            Click("ShowHideControl_Panel_Task.ShowTarget");     // the same button slides the board in
+            EnginePlayer.RunSeconds(1f);
             Assert.Equal((int)eTutorialSeq.Press_Task_Panel, Data.m_S_Tutorial_Seq);
             Assert.True(tutorial.m_Task_Task_Press.activeSelf);
             Click("Panel_Task.OnClick_Hide_Btn");          // not the awaited event
