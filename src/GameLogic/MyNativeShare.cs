@@ -115,7 +115,7 @@ namespace GameLogic
         // iOS
         void     Native_Share_iOS()
         {            
-           
+            IOSSocialManager.instance.ShareMedia(m_ShareSubject + "\n" + m_ShareText, m_ShareTexture2D);
         }
 
         // Use this for initialization

@@ -84,7 +84,7 @@ namespace GameLogic
 
         public void Do_ShowLeaderBoardsUI()
         {
-            SA_Singleton<GooglePlayManager>.instance.ShowLeaderBoardById( kLeaderBoardId_Company );
+            SA_Singleton<GooglePlayManager>.instance.ShowLeaderBoardById( kLeaderBoardId );
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace GameLogic
 
 	    void loadLeaderBoards()
 	    {
-		    GPLeaderBoard board = SA_Singleton<GooglePlayManager>.instance.GetLeaderBoard( kLeaderBoardId_Company );
+		    GPLeaderBoard board = SA_Singleton<GooglePlayManager>.instance.GetLeaderBoard( kLeaderBoardId );
 
 		    // A null score means no player score is held for this board. The boards are then
 		    // loaded from the service; otherwise the held data is used.
@@ -239,7 +239,7 @@ namespace GameLogic
 
 	    void ResetBoard() 
         {
-            SA_Singleton<GooglePlayManager>.instance.ResetLeaderBoard( kLeaderBoardId_Company );
+            SA_Singleton<GooglePlayManager>.instance.ResetLeaderBoard( kLeaderBoardId );
             UpdateBoardInfo();
         }
 
@@ -328,7 +328,7 @@ namespace GameLogic
             GooglePlayManager.ActionLeaderboardsLoaded -= OnLeaderBoardsLoaded;
             if (res.isSuccess) 
             {
-                GPLeaderBoard floppyBord = SA_Singleton<GooglePlayManager>.instance.GetLeaderBoard( kLeaderBoardId_Company );
+                GPLeaderBoard floppyBord = SA_Singleton<GooglePlayManager>.instance.GetLeaderBoard( kLeaderBoardId );
                 // After a successful load with no board held for this id, board info is not
                 // refreshed. After a failed load it still is.
                 if (floppyBord == null) 
@@ -342,7 +342,7 @@ namespace GameLogic
 
         void UpdateBoardInfo() 
         {
-            GPLeaderBoard board = SA_Singleton<GooglePlayManager>.instance.GetLeaderBoard( kLeaderBoardId_Company );
+            GPLeaderBoard board = SA_Singleton<GooglePlayManager>.instance.GetLeaderBoard( kLeaderBoardId );
         }
 
         private void OnScoreSubmited(GP_LeaderboardResult result) 

@@ -785,6 +785,10 @@ namespace GameLogic
 				// shows the date set by that call.
 				m_OnOff_Handle.OnNotify_Do_MarketAdvance(iCrtFocusRegionId);
 
+				if (m_LoadSave_Handle.IsTutorialStatus ()) {
+					m_GAMELOGIC.GetComponent<InGame_Tutorial> ().OnTutorial_Trigger (eTutorial_Trigger.Do_MarketAdvance, 0);
+				}
+
 				// Visual Tootle Country Market
 				//
 				m_Legalized_Sprite.SetActive(true);

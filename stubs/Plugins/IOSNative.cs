@@ -1,4 +1,7 @@
-// Stands in for iOS Native's result and iCloud key-value record, as the cash store names them.
+// Stands in for iOS Native's result and iCloud key-value record, as the cash store names them, and its share sheet.
+using System.Collections.Generic;
+using UnityEngine;
+
 public class ISN_Result
 {
 	bool m_IsSucceeded;
@@ -39,5 +42,17 @@ public class iCloudData
 	public bool IsEmpty
 	{
 		get { return string.IsNullOrEmpty(m_Value); }
+	}
+}
+
+/// <summary>The iOS share sheet. A share is not made here; each sheet opened is kept in Shares (its text), for the host to
+/// tell the player.</summary>
+public class IOSSocialManager : SA_Singleton<IOSSocialManager>
+{
+	public static readonly List<string> Shares = new List<string>();
+
+	public void ShareMedia(string text, Texture2D texture)
+	{
+		Shares.Add(text);
 	}
 }

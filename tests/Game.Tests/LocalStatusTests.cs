@@ -194,14 +194,15 @@ namespace Game.Tests
             Assert.Equal(5, Usa.Get_Department_MA_People_UIValue());
             Assert.Equal(money - HireCost(Usa.Get_MA_HireMoney(), 5), Data.Get_Money_UIValue());
 
-            // Lobbyists: three at level 1; the market opened with five, so a hire adds none and a fire takes all five.
+            // Lobbyists: five at level 1, as the market opened with; a fire takes all five and a hire brings five back.
             ClickAndSettle("Window_Local_Status_Branch.OnClick_BranchSubTab3");
+            Assert.Equal("5/5", LabelText(branch.m_Branch_Lobbyist_Persons_Label));
             ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_LO_Remove");
             Assert.Equal(0, Usa.Get_Department_LO_People_UIValue());
             money = Data.Get_Money_UIValue();
             ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_LO_Add");
-            Assert.Equal(3, Usa.Get_Department_LO_People_UIValue());
-            Assert.Equal(money - HireCost(Usa.Get_LO_HireMoney(), 3), Data.Get_Money_UIValue());
+            Assert.Equal(5, Usa.Get_Department_LO_People_UIValue());
+            Assert.Equal(money - HireCost(Usa.Get_LO_HireMoney(), 5), Data.Get_Money_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 

@@ -221,6 +221,7 @@ namespace Game.Tests
             Run("click Window_Company_Information.OnClick_Rank_Show");
             Assert.True(GooglePlayConnection.CheckState());
             Assert.Equal(4321, LastScore());
+            Assert.Equal("leaderboard_world_best_high", GooglePlayManager.ShownLeaderBoards[GooglePlayManager.ShownLeaderBoards.Count - 1]);
 
             // The lobby's rank button does the same.
             Run("click Window_Company.OnClick_CLOSE");
@@ -253,8 +254,10 @@ namespace Game.Tests
             EnterWorld(settleSeconds: 1f);
             OpenStore();
             Run("click X_Window_Cash_Store.OnClick_Tab4");
+            int android = AndroidSocialGate.Shares.Count, iPhone = IOSSocialManager.Shares.Count;
             for (int share = 1; share <= 3; share++)
             {
+                if (share == 2) Application.platform = RuntimePlatform.IPhonePlayer;     // the same share on an iPhone
                 Assert.True(Store.m_FREE_1_NativeShare_Btn.activeSelf);
                 Run("click X_Window_Cash_Store.OnClick_BuyFREE_1");
                 Run("wait 2");
@@ -264,6 +267,8 @@ namespace Game.Tests
                 Assert.Equal(eUIMessageBox_Y.Thank_You_For_Share, OnOffManager.m_CurrentMessageBox_Y);
                 CloseBoxThenWait();
             }
+            Assert.Equal(android + 1, AndroidSocialGate.Shares.Count);
+            Assert.Equal(iPhone + 2, IOSSocialManager.Shares.Count);
             Run("click X_Window_Cash_Store.OnClick_CLOSE");
             Run("wait 1");
             OpenStore();

@@ -149,8 +149,28 @@ namespace Game.Tests
             Click("Panel_Task.OnClick_Hide_Btn");
             Assert.Equal((int)eTutorialSeq.Select_Region, Data.m_S_Tutorial_Seq);
 
+            // On the map: the tour's region, its panel, and its market, whose opening moves the tour to the product tab; a
+            // product developed, the branch steps skipped by the opened market's workers, the window closed, the board opened.
+            Run("tap region " + InGame_Tutorial.TUTORIAL_REGION);
+            ClickAndSettle("Panel_MainControl.Clicked_Local_Region");
+            Assert.Equal((int)eTutorialSeq.Click_LocalMarketAdvance_Btn, Data.m_S_Tutorial_Seq);
+            SetHIGH(100000);
+            ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
+            Assert.Equal((int)eTutorialSeq.Click_ProductTab_Btn, Data.m_S_Tutorial_Seq);
+            Assert.True(tutorial.m_Local_Tab_Product.activeSelf);
+            Assert.False(tutorial.m_Local_Advance.activeSelf);
+            ClickAndSettle("Window_Local_Status.OnClick_Tab3");
+            Window_Local_Status_Product products = Host.Find<Window_Local_Status_Product>();
+            products.gameObject.SendMessage("OnItem_Press_Product", products.m_ItemContainer.transform.Find("Products Item 00").gameObject);
+            ClickAndSettle("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
+            Assert.Equal((int)eTutorialSeq.Click_Close_Local, Data.m_S_Tutorial_Seq);
+            ClickAndSettle("Window_Local_Status.OnClick_CLOSE");
+            Click("Panel_Task.OnClick_Show_Btn");
+            Click("ShowHideControl_Panel_Task.ShowTarget");
+
             // The last step: taking the reward ends the tutorial with its closing box.
-            Data.m_S_Tutorial_Seq = (int)eTutorialSeq.Reward_Click_Btn;
+            EnginePlayer.RunSeconds(1f);
+            Assert.Equal((int)eTutorialSeq.Reward_Click_Btn, Data.m_S_Tutorial_Seq);
             Click("Panel_Task.OnClick_Reward_Btn");
             Assert.Equal((int)eTutorialSeq.END, Data.m_S_Tutorial_Seq);
             Assert.False(Data.IsTutorialStatus());
