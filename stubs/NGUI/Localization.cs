@@ -1,11 +1,9 @@
 // Stand-in for NGUI: Localization. Reads Resources/Localization.txt (CSV: KEY,Lang_English,Lang_Japanese,Lang_Korean;
 // a cell may be quoted, "\n" in a cell is a line break) and answers Get(key) in the current language: an empty cell
 // gives the English text, an unknown key gives the key itself. The language is one value under every name the game
-// sets it by (language, currentLanguage, language_Folder); a change is sent to each active behaviour's
-// OnLocalize(Localization).
+// sets it by (language, currentLanguage, language_Folder); a change is broadcast as OnLocalize down every active root.
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using UnityEngine;
 
@@ -81,22 +79,11 @@ public class Localization
         Broadcast();
     }
 
+    // As NGUI's broadcast: the message sent down from each root, to OnLocalize(Localization) or OnLocalize().
     void Broadcast()
     {
-        foreach (MonoBehaviour mb in Object.FindObjectsOfType<MonoBehaviour>())
-        {
-            if (mb == null || !mb.enabled) continue;
-            for (System.Type t = mb.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod("OnLocalize", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic |
-                    BindingFlags.DeclaredOnly, null, new System.Type[] { typeof(Localization) }, null);
-                if (m != null)
-                {
-                    m.Invoke(mb, new object[] { this });
-                    break;
-                }
-            }
-        }
+        foreach (GameObject go in Object.FindObjectsOfType<GameObject>())
+            if (go.transform.parent == null) go.BroadcastMessage("OnLocalize", this, SendMessageOptions.DontRequireReceiver);
     }
 
     void Load()
