@@ -341,6 +341,7 @@ public static partial class Scenes
             w.MoveUnder(store, w.Content(store, "m_Content_Money"), "m_Heart");
             w.MoveUnder(store, w.Content(store, "m_Content_HIGH"), "m_HIGH", "m_GAMEMONEY");
             w.MoveUnder(store, w.Content(store, "m_Content_Diamond"), "m_Diamond", "m_RestoreItem", "m_RestoreDesc");
+            w.MoveUnder(store, w.Content(store, "m_RestoreItem"), "m_RestoreItem_");
             w.MoveUnder(store, w.Content(store, "m_Content_FREE"), "m_FREE");
             foreach (string[] info in new string[][] { new[] { "Client", "m_Client_Info_Panel" }, new[] { "Door", "m_Door_Info_Panel" },
                 new[] { "Chair", "m_Chair_Info_Panel" }, new[] { "BGM", "m_BGM_Info_Panel" }, new[] { "Weed", "m_WEED_Info_Panel" },
@@ -355,6 +356,9 @@ public static partial class Scenes
             w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Image_Panel"), "m_ViewImage_1_Seed", "m_ViewImage_6_Weed");
             w.Nest(typeof(Window_Room_Cultivation), "m_Safe", "m_Safe_Control_Panel", "m_vSlot", "m_vSlot_Control_Panel",
                 "m_vSlot_Operation_Panel", "m_vSlot_Vital_Panel", "m_vSlot_Water_Panel", "m_vSlot_TimeLeft");
+            for (int i = 0; i < 5; i++)
+                w.PutUnder(typeof(Window_Room_Cultivation), "m_vSlot_Water_Panel_" + i.ToString("00"), "m_vSlot_Watering_Btn_" + i.ToString("00"),
+                    "m_vSlot_Watering_Lock_" + i.ToString("00"), "m_vSlot_Watering_Help1_" + i.ToString("00"), "m_vSlot_Watering_Help2_" + i.ToString("00"));
             w.Nest(typeof(Window_Room_Lobby), "m_Door_2Size", "m_Door_4Size", "m_Door_6Size");
             Type branch = typeof(Window_Local_Status_Branch);
             w.MoveFields(branch, w.Content(branch, "m_SubTab_Info_Content"), "m_Branch_BG_Icon", "m_Branch_Next_L_MAX");
@@ -368,6 +372,27 @@ public static partial class Scenes
             w.MoveContentOf(w.Get<Window_Global_Inventory_Specialist>(), w.Content(gi, "m_Contents3"));
             w.Nest(typeof(UI_Event_Zoltar), "m_Result", "m_Wait", "m_Q1", "m_Q1_Money", "m_Q1_Ticket", "m_Q2", "m_Q2_Add1_Root", "m_Q2_Add2_Root");
             w.Nest(typeof(UI_Event_Rotary), "m_Tab_The_Screen");
+            w.PutUnder(typeof(UI_Event_Rotary), "m_Question", "m_YesBtn", "m_NoBtn");
+            // Prices and values sit on the button or picture they belong to.
+            foreach (Type t in new Type[] { typeof(Window_Global_Inventory_CEOItem), typeof(Window_Global_Inventory_Specialist), typeof(Window_Local_Status_Product) })
+            {
+                w.PutUnder(t, "m_Buy_Btn", "m_Buy_Label", "m_BuyType_Icon", "m_BuyValue_Label");
+                w.PutUnder(t, "m_Unlock_Now_Btn", "m_Unlock_Now_Value_Label");
+                for (int i = 1; i <= 4; i++)
+                {
+                    w.PutUnder(t, "m_EffectSprite_" + i, "m_EffectSprite_" + i + "_Value_Label", "m_EffectSprite_" + i + "_Value_Unknown_Label");
+                    w.PutUnder(t, "m_EffectSprite_" + i + "_Value_Label", "m_EffectLabel_" + i);
+                }
+            }
+            w.PutUnder(typeof(Window_Global_Inventory_CEOItem), "m_EffectSprite_MAX_HEART_UP", "m_EffectLabel_MAX_HEART_UP");
+            w.PutUnder(typeof(Window_Local_Status_Product), "m_AddProductLine_Btn", "m_AddProductLine_Label", "m_AddProductLineType_Icon", "m_AddProductLineValue_Label");
+            Type flm = typeof(Window_Global_FL_Management);
+            w.PutUnder(flm, "m_Buy", "m_Buy_Icon", "m_Buy_Label", "m_Buy_Money_Label");
+            w.PutUnder(flm, "m_FL_Workers_Value", "m_FL_Workers_Value_Label");
+            w.PutUnder(flm, "m_FL_Upgrade", "m_FL_Upgrade_Icon", "m_FL_Upgrade_Money_Label", "m_FL_Upgrade_Heart_Label", "m_FL_Upgrade_Discount");
+            w.PutUnder(flm, "m_FL_Worker_Buy", "m_FL_Worker_Buy_Icon", "m_FL_Worker_Buy_Money_Label", "m_FL_Worker_Buy_Heart_Label", "m_FL_Hire_Discount");
+            // The crafted gem's picture and name show in the result box.
+            w.MoveUnder(typeof(Y_MessageBox_GemCraftReady), w.Content(gom, "m_Y_MessageBox_Gem_Craft_Result"), "m_Y_MessageBox_CraftGem_");
             // The help tips sit on the panels and windows they point at.
             w.MoveUnder(typeof(MyHelpTipManager), panel, "m_P_");
             w.MoveUnder(typeof(MyHelpTipManager), w.FindObject("Window_Local_Status"), "m_WL_");
@@ -383,7 +408,10 @@ public static partial class Scenes
             w.Sections.Add(fade);
             foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in w.ContentByField)
                 if (kv.Key.StartsWith("MyHelpTipManager.m_P_") || kv.Key.StartsWith("MyHelpTipManager.m_W") || kv.Key.StartsWith("InGame_Tutorial.m_"))
+                {
                     w.Sections.Add(kv.Value);
+                    if (kv.Key.StartsWith("InGame_Tutorial.m_")) kv.Value.SetActive(false);     // the tour shows its pointers
+                }
             // The door's waiting clients take a press.
             foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in w.ContentByField)
                 if (kv.Key.StartsWith("Window_Room_Lobby.m_Door_") && kv.Key.Contains("_Visition_")) kv.Value.AddComponent<BoxCollider>();
@@ -448,6 +476,15 @@ public static partial class Scenes
             fadeOut.from = 1f;
             fadeOut.to = 0f;
             fadeOut.duration = 0.5f;
+            // The status panel's floating amounts fade out over two seconds once the game starts their tween.
+            foreach (string s in new string[] { "m_Money_Hud_Label", "m_Heart_Hud_Label", "m_HIGH_Hud_Label", "m_Diamond_Hud_Label" })
+            {
+                TweenAlpha hudFade = w.Content(typeof(Panel_Status), s).GetComponent<TweenAlpha>();
+                hudFade.from = 1f;
+                hudFade.to = 0f;
+                hudFade.duration = 2f;
+                hudFade.enabled = false;
+            }
             Window_Company_Setup setup = w.Get<Window_Company_Setup>();
             setup.m_bEnable_English = setup.m_bEnable_Japanese = setup.m_bEnable_Korean = true;
             BuildWorldInput(w, mainCamera, hud, spot);
