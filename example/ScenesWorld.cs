@@ -419,6 +419,8 @@ public static partial class Scenes
             foreach (string s in new string[] { "m_Q1_Money_Yes", "m_Q1_Money_No", "m_Q1_Money_UseTickMode" })
                 w.Content(typeof(UI_Event_Zoltar), s).AddComponent<BoxCollider>();
 
+            // The farm/lab information page's refresh button.
+            SceneWiring.NewContent("Refresh_Info_Btn", w.Content(typeof(Window_Global_Farm_Lab_Information), "m_Tab_Content").transform).AddComponent<BoxCollider>();
             // The farm/lab window opens on its farm page.
             w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Lab_Content").SetActive(false);
 
@@ -466,9 +468,10 @@ public static partial class Scenes
                 }
             }
             w.Wire();
-            // Inspector values the scene held: the company-name field submits to InputComanyName and shows its hint while unnamed;
-            // the setup tab offers the three languages of Localization.txt.
+            // Inspector values the scene held: the company-name field submits to InputComanyName, writes in the company window's
+            // name label and shows its hint while unnamed; the setup tab offers the three languages of Localization.txt.
             InputComanyName companyName = w.Get<InputComanyName>();
+            companyName.m_Input.label = companyName.m_TargetLabel;
             companyName.m_Input.onSubmit.Add(new EventDelegate(companyName, "OnSubmit"));
             companyName.m_strLocalizeID = "UI_MyCompanyName_NotSet";
             // The window fade screen fades out over half a second (GOM turns it off once its alpha reaches 0).

@@ -249,13 +249,13 @@ public class UIToggle : MonoBehaviour
         s_List.Remove(this);
     }
 
+    /// <summary>As NGUI, the toggle takes its starting state and tells its onChange callbacks.</summary>
     void Start()
     {
-        if (!mStarted)
-        {
-            mStarted = true;
-            mValue = startsActive;
-        }
+        if (mStarted) return;
+        mStarted = true;
+        mValue = !startsActive;
+        Set(startsActive);
     }
 
     /// <summary>A click on the toggle's object flips it.</summary>

@@ -172,6 +172,7 @@ namespace Game.Tests
             Restart();
             Assert.Equal("Green Leaf Inc", Data.m_S_CompnayName);
             Assert.Equal("Green Leaf Inc", NameInput().value);
+            Assert.Equal("Green Leaf Inc", LabelText(Host.Find<Window_Company_Information>().m_CompanyName_Label));
             Assert.True(CompanyPanel.m_Company_Label.activeSelf);
             Assert.False(CompanyPanel.m_Company_Label_Default.activeSelf);
             Assert.Empty(Debug.Exceptions);
