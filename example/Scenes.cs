@@ -68,6 +68,9 @@ public static partial class Scenes
             foreach (string panel in new string[] { "m_Panel_1Warning", "m_Panel_2Title", "m_Panel_3Credit", "m_Panel_4Story", "m_Panel_Loading",
                 "m_AGREE_MessageBox", "m_3Credit_Credit_Object", "m_3Credit_SpecialThanks_Object" })
                 w.Sections.Add(w.Content(gs, panel));
+            // The story's pictures, each faded in as the story's camera scrolls down to it.
+            foreach (string s in new string[] { "m_1_Story1_Sprite", "m_2_Story2_Sprite", "m_3_Story3_Sprite", "m_4_Gold_Rush_Sprite", "m_5_Story4_Sprite", "m_6_Story5_Sprite" })
+                w.Pictures.Add(w.Content(typeof(GameCustomStory), s));
 
             // Helper components the scene held on its content.
             // (a localizer the code only borrows to look its key up, held disabled)

@@ -412,6 +412,16 @@ public static partial class Scenes
                     w.Sections.Add(kv.Value);
                     if (kv.Key.StartsWith("InGame_Tutorial.m_")) kv.Value.SetActive(false);     // the tour shows its pointers
                 }
+            // The event worlds and their effects, held off until an event shows them; the pictures that carry content: a plant's
+            // ready-to-cut sign and Zoltar's verdict.
+            foreach (string s in new string[] { "m_Zoltar_World", "m_Zoltar_Success_Effect", "m_Rotary_World", "m_Rotary_Good_Effect", "m_Rotary_Bad_Effect" })
+            {
+                w.Content(typeof(EventWorldManager), s).SetActive(false);
+                w.Sections.Add(w.Content(typeof(EventWorldManager), s));
+            }
+            for (int i = 0; i < 5; i++) w.Pictures.Add(w.Content(typeof(Window_Room_Cultivation), "m_vSlot_Operation_Cut_" + i.ToString("00")));
+            w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Success_Label"));
+            w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Failed_Label"));
             // The door's waiting clients take a press.
             foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in w.ContentByField)
                 if (kv.Key.StartsWith("Window_Room_Lobby.m_Door_") && kv.Key.Contains("_Visition_")) kv.Value.AddComponent<BoxCollider>();
