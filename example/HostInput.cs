@@ -5,6 +5,7 @@
 //   tap point <name|id>      a press on the region's point on the map (money, HIGH, diamond); tap game <name|id>: its game point
 //   type <Component>.<field> [text]    the text typed into that UIInput, then submitted (an empty text submits empty)
 //   leave · return           the app sent to the background and brought back; the time away is the real time between them
+//                            (a `wait` while away runs no frames: it lets that real time pass)
 using System;
 using System.Globalization;
 using System.Reflection;
@@ -18,6 +19,8 @@ public static partial class Host
     static string Touches(string[] w)
     {
         string usage = "usage: tap <x> <y> | tap region|point|game <region> | drag <x1> <y1> <x2> <y2> | pinch <x> <y> <from> <to>\n";
+        string covered = Covered(null, w[0]);
+        if (covered != null) return covered;
         if (w[0] == "tap" && w.Length >= 3 && (w[1] == "region" || w[1] == "point" || w[1] == "game"))
             return TapOnMap(w[1], string.Join(" ", w, 2, w.Length - 2));
         float[] v = new float[w.Length - 1];
@@ -97,7 +100,7 @@ public static partial class Host
     }
 
     // A region's spot is tapped where the main camera shows it; its point and game point are pressed as NGUI presses them:
-    // the point's button to the UI event handler, only while the point is shown.
+    // the point's button to the UI event handler, only while the point is shown there.
     static string TapOnMap(string what, string name)
     {
         int id = RegionId(name);
@@ -106,19 +109,20 @@ public static partial class Host
         string n = id.ToString("D3");
         Transform spot = spots == null ? null : spots.transform.FindChild("Region Spot " + n);
         if (spot == null || !spot.gameObject.activeInHierarchy) return "tap: region " + name + " is not on the map\n";
+        Transform point = spot.FindChild((what == "point" ? "Region Point " : "Game Point ") + n);
+        Transform button = point == null ? null : point.FindChild("Button");
+        if (what != "region" && (button == null || !button.gameObject.activeInHierarchy)) return "tap: no " + what + " shown at " + name + "\n";
+        // Each is touched where the main camera shows it.
+        Camera camera = Find<WorldViewControl>().m_objMainCamera;
+        if (!camera.gameObject.activeInHierarchy) return "tap: the map is not on screen\n";
+        Vector3 at = camera.WorldToScreenPoint((what == "region" ? spot : button).position);
+        if (at.x < 0f || at.x >= UnityEngine.Screen.width || at.y < 0f || at.y >= UnityEngine.Screen.height)
+            return "tap: " + (what == "region" ? "region " : "the " + what + " at ") + name + " is off screen (drag the map)\n";
         if (what == "region")
         {
-            Camera camera = Find<WorldViewControl>().m_objMainCamera;
-            if (!camera.gameObject.activeInHierarchy) return "tap: the map is not on screen\n";
-            Vector3 at = camera.WorldToScreenPoint(spot.position);
-            if (at.x < 0f || at.x >= UnityEngine.Screen.width || at.y < 0f || at.y >= UnityEngine.Screen.height)
-                return "tap: region " + name + " is off screen (drag the map)\n";
             Tap(new Vector2(at.x, at.y));
             return "";
         }
-        Transform point = spot.FindChild((what == "point" ? "Region Point " : "Game Point ") + n);
-        Transform button = point == null ? null : point.FindChild("Button");
-        if (button == null || !button.gameObject.activeInHierarchy) return "tap: no " + what + " shown at " + name + "\n";
         Find<GameWorld_UIEventHandler>().gameObject.SendMessage(what == "point" ? "OnPress_RegionPointArea" : "OnPress_EventPointArea",
             button.gameObject, SendMessageOptions.DontRequireReceiver);
         return "";
@@ -139,6 +143,8 @@ public static partial class Host
         UIInput input = go.GetComponent<UIInput>();
         if (input == null) return "type: " + target + " is not a text field\n";
         if (!go.activeInHierarchy) return "type: " + target + " is not on screen\n";
+        string covered = Covered(go, "type");
+        if (covered != null) return covered;
         input.selected = true;
         input.value = text;
         input.Submit();

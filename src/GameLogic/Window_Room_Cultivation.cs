@@ -631,6 +631,7 @@ namespace GameLogic
 			// 있음.
 			else
 			{
+				m_Ventilator_Btn.SetActive(true);
 				m_Ventilator_Empty.SetActive(false);
 				m_Ventilator_Sprite.SetActive(true);
 				GameCommonStruct.SetSprite_Ventilator(ME.m_S_WD_ALLOC___Air_Circulator_ID, ref m_Ventilator_Sprite);

@@ -160,8 +160,8 @@ namespace Game.Tests
             Assert.Equal(1, Data.m_S_WD_TotalClient_VisitNum_Acc);
             Click("Y_Window_Logic.OnClick_OK");
 
-            // An empty door slot does nothing.
-            Click("Window_Room_Lobby_OnClick.OnClick_Door_Visitor_3");
+            // An empty door slot shows no one to let in.
+            Assert.Contains("not on screen", Host.Click("Window_Room_Lobby_OnClick.OnClick_Door_Visitor_3"));
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.Empty(Debug.Exceptions);
         }
@@ -276,12 +276,13 @@ namespace Game.Tests
         void OpenSafeInventory(string handler)
         {
             EnterLobby();
+            Data.m_S_WD_ALLOC___StrongBox_ID = 2;      // the fridge placed: it opens the gem safe
             OpenGrowRoomSafe(handler);
             Assert.Equal(eUIWindowType_X.Room_Inventory, OnOffManager.m_CurrentWindowType_X);
         }
 
         // Job 22: a new company holds three of gem 0; Craft asks to pay the price of gem 1, and paying turns the
-        // three into one gem 1; with fewer than three, Craft does nothing.
+        // three into one gem 1; with fewer than three, Craft is not shown.
         [Fact]
         public void Three_gems_are_crafted_into_the_next_gem_for_its_price()
         {
@@ -306,7 +307,7 @@ namespace Game.Tests
             Click("Y_Window_Logic.OnClick_OK");
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
 
-            Click("X_Window_Room_Inventory_Common_Gem_Info.OnClick_Gem_Craft");
+            Assert.Contains("not on screen", Host.Click("X_Window_Room_Inventory_Common_Gem_Info.OnClick_Gem_Craft"));
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.Equal(1, Data.m_vS_WD_JEWEL_HaveNum[1]);
             Assert.Empty(Debug.Exceptions);
@@ -371,6 +372,10 @@ namespace Game.Tests
             int haveNum = Data.m_vS_WD_SEED_HaveNum[seed];
             Window_Local_Status_Branch branch = Host.Find<Window_Local_Status_Branch>();
 
+            // The branch tab opens once the region has a product: its first one developed.
+            Click("Window_Local_Status.OnClick_Tab3");
+            Click("Window_Local_Status_Product.OnItem_Press_Product");
+            Click("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
             Click("Window_Local_Status.OnClick_Tab2");
             Click("Window_Local_Status_Branch.OnClick_BranchSubTab4");
             Assert.True(branch.m_SubTab_SeedHunter_Content.activeInHierarchy);

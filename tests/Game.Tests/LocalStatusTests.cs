@@ -39,6 +39,13 @@ namespace Game.Tests
             OpenRegion(USA);
             ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
             Assert.True(Usa.IsLocalStart());
+            if (tab == "OnClick_Tab2")
+            {
+                // The branch tab opens once the region has a product: its first one developed.
+                ClickAndSettle("Window_Local_Status.OnClick_Tab3");
+                Click("Window_Local_Status_Product.OnItem_Press_Product");
+                ClickAndSettle("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
+            }
             ClickAndSettle("Window_Local_Status." + tab);
         }
 
@@ -60,11 +67,9 @@ namespace Game.Tests
 
             OpenRegion(USA);
             Assert.Equal("USA", LabelText(RegionWindow.m_RegionBranchName));
-            ClickAndSettle("Window_Local_Status.OnClick_Tab2");
-            Assert.True(RegionWindow.m_Content_Branch.activeSelf);
-            Assert.False(RegionWindow.m_Content_Information.activeSelf);
-            ClickAndSettle("Window_Local_Status.OnClick_Tab3");
-            Assert.True(RegionWindow.m_Content_Product.activeSelf);
+            // Before the market opens its branch and product tabs are locked.
+            Assert.Contains("locked", Host.Click("Window_Local_Status.OnClick_Tab2"));
+            Assert.Contains("locked", Host.Click("Window_Local_Status.OnClick_Tab3"));
             ClickAndSettle("Window_Local_Status.OnClick_Tab1");
             Assert.True(RegionWindow.m_Content_Information.activeSelf);
             ClickAndSettle("Window_Local_Status.OnClick_HELP");
@@ -97,6 +102,9 @@ namespace Game.Tests
             Assert.Equal("USA " + UI_Common_String.WHERE_THE_BRANCH, LabelText(RegionWindow.m_RegionBranchName));
             System.DateTime today = Data.m_CurrentGameTime;
             Assert.Contains(string.Format("MARKET OPEN DATE : {0}-{1}-{2}", today.Year, today.Month, today.Day), LabelText(info.m_Legalized_Date_Label));
+            ClickAndSettle("Window_Local_Status.OnClick_Tab3");
+            Assert.True(RegionWindow.m_Content_Product.activeSelf);
+            Assert.False(RegionWindow.m_Content_Information.activeSelf);
 
             ClickAndSettle("Window_Local_Status.OnClick_CLOSE");
             Assert.False(RegionWindow.gameObject.activeInHierarchy);
@@ -152,7 +160,7 @@ namespace Game.Tests
         }
 
         // Job 27: the sub tabs switch pages; hiring adds five for money (less the discount) and a heart, up to the
-        // level's maximum, where it charges nothing; firing takes five (or what is left) for a heart.
+        // level's maximum, where its button locks; firing takes five (or what is left) for a heart.
         [Fact]
         public void Hiring_and_firing_staff_costs_money_and_hearts_within_the_branch_level_maximum()
         {
@@ -178,10 +186,10 @@ namespace Game.Tests
             Assert.Equal(hearts - 1, Data.Get_Heart_UIValue());
             Assert.Equal("10/10", LabelText(branch.m_Branch_FactoryWorker_Persons_Label));
 
-            // At the maximum (workers 10 of 10, marketers 5 of 5) a hire charges nothing.
+            // At the maximum (workers 10 of 10, marketers 5 of 5) the hire buttons are locked.
             money = Data.Get_Money_UIValue();
-            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_WO_Add");
-            ClickAndSettle("Window_Local_Status_Branch.OnItem_Click_MA_Add");
+            Assert.Contains("locked", Host.Click("Window_Local_Status_Branch.OnItem_Click_WO_Add"));
+            Assert.Contains("locked", Host.Click("Window_Local_Status_Branch.OnItem_Click_MA_Add"));
             Assert.Equal(10, Usa.Get_Department_WO_People_UIValue());
             Assert.Equal(5, Usa.Get_Department_MA_People_UIValue());
             Assert.Equal(money, Data.Get_Money_UIValue());
@@ -320,6 +328,10 @@ namespace Game.Tests
             Assert.Equal(eHaveStatus.Have, Usa.GameLogic_yRegion_LocalPlayerHaveProduct[0]);
             Assert.True(HasNewsOf(eHardCodedNews.News_Develop_Product, p0));
 
+            // Developed here, it offers no line to add; where its line is missing (developed elsewhere), one costs a tenth.
+            Assert.Contains("not on screen", Host.Click("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine"));
+            Usa.GameLogic_yRegion_LocalPlayerHaveProduct[0] = eHaveStatus.NotHave;
+            Press(products, 0);
             ClickAndSettle("Window_Local_Status_Product.OnItem_Click_DevelopeOrAddProductLine");
             Assert.Equal(money - c0.LockCost - (long)(c0.LockCost * 0.1), Data.Get_Money_UIValue());
 
@@ -339,7 +351,7 @@ namespace Game.Tests
             ClickAndSettle("Window_Local_Status_Product.OnClick_Product_Unlock_Now");
             Assert.Equal(0, Data.Get_Diamond_UIValue());
             Assert.Equal(eHaveStatus.NotHave, Data.m_vS_Product_Value[p2]);
-            ClickAndSettle("Window_Local_Status_Product.OnClick_Product_Unlock_Now");
+            Assert.Contains("not on screen", Host.Click("Window_Local_Status_Product.OnClick_Product_Unlock_Now"));
             Assert.Equal(0, Data.Get_Diamond_UIValue());
 
             Relaunch();

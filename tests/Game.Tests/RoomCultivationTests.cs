@@ -65,7 +65,7 @@ namespace Game.Tests
             Window_Room_Cultivation grow = Host.Find<Window_Room_Cultivation>();
             Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0");
             Assert.True(grow.IsShow_CultivationSlot_Control_Panel());
-            Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Seed");
+            Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Soil");
             Assert.True(RoomInventoryOpen);
 
             Run("key escape");
@@ -163,16 +163,18 @@ namespace Game.Tests
             Assert.Equal(System.Math.Min(max, water + max / 4), Data.m_vS_WD_ALLOC___Cultivation_Pot_Water[Slot0]);
             Assert.Equal(490, Data.Get_Heart_UIValue());
 
-            for (int i = 0; i < 4; i++) Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering");
+            for (int i = 0; i < 2; i++) Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering");
             Assert.Equal(max, (int)Data.m_vS_WD_ALLOC___Cultivation_Pot_Water[Slot0]);
             long hearts = Data.Get_Heart_UIValue();
-            Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering");
+            Assert.Contains("not on screen", Host.Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering"));   // a full pot hides it
             Assert.Equal(hearts, Data.Get_Heart_UIValue());
 
             // A fan worn past its life blocks all watering.
             Data.m_vS_WD_ALLOC___Cultivation_Pot_Water[Slot0] = 0;
             Data.m_S_WD_ALLOC___Air_Circulator_ID = 0;
             Data.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec = GameConstData.dul.m_Const_lstProps_Ventilator[0].ST_Volume;
+            Click("Window_Room_Cultivation_OnClick.OnClick_Entrance_Lobby");          // back in, the room shows the dry pot
+            Click("Window_Room_Lobby_OnClick.OnClick_Entrance_Cultivation");
             Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering");
             Assert.Equal(hearts, Data.Get_Heart_UIValue());
             Assert.Equal(0f, Data.m_vS_WD_ALLOC___Cultivation_Pot_Water[Slot0]);
@@ -216,15 +218,22 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // The slot panel's nutrition only opens for a living plant (before the first watering it does nothing); bought and
-        // given, it feeds the plant's life each tick. A gem from the starting stock is set in the slot the same way.
+        // The slot panel's nutrition only opens for a living plant (before the first watering it is locked); bought and
+        // given, it feeds the plant's life each tick. A gem from the starting stock is set in the slot before it grows.
         [Fact]
         public void Nutrition_goes_only_to_a_living_plant_and_feeds_it_and_a_gem_is_set_in_the_slot()
         {
             EnterGrowRoom();
+            Data.m_S_WD_ALLOC___StrongBox_ID = 2;      // the fridge placed: it keeps nutrition and gems
             FitOutSlot0();
-            Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Nutrition");
+            Assert.Contains("locked", Host.Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Nutrition"));
             Assert.False(RoomInventoryOpen);
+            // A gem goes in before the plant grows.
+            int gems = Data.m_vS_WD_JEWEL_HaveNum[0];
+            Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Gem");
+            FitFirstItem("X_Window_Room_Inventory_Common_Gem_Info", "Gem");
+            Assert.Equal(0, Data.m_vS_WD_ALLOC___Cultivation_JewelID[Slot0]);
+            Assert.Equal(gems - 1, Data.m_vS_WD_JEWEL_HaveNum[0]);
 
             Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering");
             Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Nutrition");
@@ -236,12 +245,6 @@ namespace Game.Tests
             Assert.Equal(0, Data.m_vS_WD_NUTRITIONAL_SUPPLEMENT_HaveNum[0]);
             Assert.False(RoomInventoryOpen);
 
-            int gems = Data.m_vS_WD_JEWEL_HaveNum[0];
-            Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0");
-            Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Gem");
-            FitFirstItem("X_Window_Room_Inventory_Common_Gem_Info", "Gem");
-            Assert.Equal(0, Data.m_vS_WD_ALLOC___Cultivation_JewelID[Slot0]);
-            Assert.Equal(gems - 1, Data.m_vS_WD_JEWEL_HaveNum[0]);
 
             // Each tick the supplement adds to the plant's life (up to its maximum; nothing drains it before the first cut).
             int life = Data.m_vS_WD_ALLOC___Cultivation_LifeEnergy_MAX[Slot0] - 100;

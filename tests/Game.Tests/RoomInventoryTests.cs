@@ -22,7 +22,11 @@ namespace Game.Tests
         [Fact]
         public void Each_room_button_opens_the_inventory_on_the_panel_of_its_operation()
         {
-            EnterRoom();
+            EnterNewGame();
+            Data.m_S_WD_TotalClient_VisitNum_Acc = 1;      // the client list shows once a client has come
+            Data.m_S_WD_ALLOC___StrongBox_ID = 2;           // the fridge placed: it opens the nutrition and gem safes
+            Click("Panel_MainControl.Clicked_Room");
+            EnginePlayer.RunSeconds(1f);
             X_Window_Room_Inventory_Common inventory = InventoryList;
             object[,] lobby =
             {
@@ -40,7 +44,7 @@ namespace Game.Tests
                 { "Window_Room_Cultivation_OnClick.OnClick_Safe_Nutrition", eGameRoom_Operation.Nutrition_Info, inventory.m_Nutrition_Info_Panel },
                 { "Window_Room_Cultivation_OnClick.OnClick_Safe_Gem", eGameRoom_Operation.Gem_Info, inventory.m_Gem_Info_Panel },
                 { "Window_Room_Cultivation_OnClick.OnClick_Safe_Safe", eGameRoom_Operation.Safe_Select, inventory.m_Safe_Info_Panel },
-                { "Window_Room_Cultivation_OnClick.OnClick_Ventilator", eGameRoom_Operation.Fan_Select, inventory.m_Fan_Info_Panel },
+                { "Window_Room_Cultivation_OnClick.OnClick_Ventilator_Empty", eGameRoom_Operation.Fan_Select, inventory.m_Fan_Info_Panel },
             };
             GameObject[] panels = { inventory.m_Client_Info_Panel, inventory.m_BGM_Info_Panel, inventory.m_Door_Info_Panel, inventory.m_WEED_NotExist_Info_Panel,
                 inventory.m_WEED_Info_Panel, inventory.m_Chair_Info_Panel, inventory.m_Seed_Info_Panel, inventory.m_Pot_Info_Panel, inventory.m_Soil_Info_Panel,
@@ -53,6 +57,8 @@ namespace Game.Tests
                 for (int i = 0; i < page.GetLength(0); i++)
                 {
                     string button = (string)page[i, 0];
+                    if (button.Contains("_Safe_") && !Host.Find<Window_Room_Cultivation>().m_Safe_Control_Panel.activeSelf)
+                        Click("Window_Room_Cultivation_OnClick.OnClick_Safe");      // the safe's panel first
                     Click(button);
                     Assert.True(RoomInventoryOpen, button);
                     Assert.Equal((eGameRoom_Operation)page[i, 1], Data.m_Room_Operation_Type);
@@ -130,6 +136,7 @@ namespace Game.Tests
         {
             EnterGrowRoom();
             // Seeds have their own buy: short of HIGH, the box and no seed.
+            Click("Window_Room_Cultivation_OnClick.OnClick_Safe");
             Click("Window_Room_Cultivation_OnClick.OnClick_Safe_Seed");
             PressRoomInventoryItem(0);
             int seeds = Data.m_vS_WD_SEED_HaveNum[0];
@@ -206,7 +213,7 @@ namespace Game.Tests
         public void A_fitted_fan_worn_out_is_repaired_for_hearts_and_its_price()
         {
             EnterGrowRoom();
-            Click("Window_Room_Cultivation_OnClick.OnClick_Ventilator");
+            Click("Window_Room_Cultivation_OnClick.OnClick_Ventilator_Empty");
             PressRoomInventoryItem(0);
             Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Buy");
             Click("X_Window_Room_Inventory_Common_Fan_Info.OnClick_Fan_Select");

@@ -45,6 +45,7 @@ namespace Game.Tests
         void NewGame()
         {
             Host.Start(DataDir);
+            Run("wait 6");                                      // the warning, then the title
             Run("click GameStartScene.OnClick_NewBtn");
             Run("click GameStartScene.OnClick_GoBtn");
             Run("wait 4");

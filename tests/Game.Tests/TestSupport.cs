@@ -199,11 +199,13 @@ namespace Game.Tests
             EnginePlayer.RunSeconds(1f);
         }
 
-        /// <summary>From the open room's lobby, through the grow room's entrance, one of its safes (the room inventory).</summary>
+        /// <summary>From the open room's lobby, through the grow room's entrance, the safe's panel, then one of its safes (the room
+        /// inventory).</summary>
         protected static void OpenGrowRoomSafe(string handler)
         {
             Click("Window_Room_Lobby_OnClick.OnClick_Entrance_Cultivation");
             EnginePlayer.RunSeconds(1f);
+            Click("Window_Room_Cultivation_OnClick.OnClick_Safe");
             Click("Window_Room_Cultivation_OnClick." + handler);
         }
 
@@ -221,14 +223,14 @@ namespace Game.Tests
         }
 
         /// <summary>Slot 0 (a new game gives it pot 0 and light 0) made ready to plant as a player does it: its panel,
-        /// then a seed and a soil from the starting stock.</summary>
+        /// then a soil and a seed from the starting stock (the seed button stays locked until the pot has soil).</summary>
         protected static void FitOutSlot0()
         {
             Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0");
-            Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Seed");
-            FitFirstItem("X_Window_Room_Inventory_Common_Seed_Info", "Seed");
             Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Soil");
             FitFirstItem("X_Window_Room_Inventory_Common_Soil_Info", "Soil");
+            Click("Window_Room_Cultivation_OnClick.OnClick_Slot0_Control_Seed");
+            FitFirstItem("X_Window_Room_Inventory_Common_Seed_Info", "Seed");
         }
 
         /// <summary>Waits whole seconds until slot 0's plant is ready to cut, watering whenever its pot runs dry.</summary>

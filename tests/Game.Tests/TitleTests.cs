@@ -247,10 +247,12 @@ namespace Game.Tests
             Assert.False(title.m_3Credit_SpecialThanks_Object.activeInHierarchy);
 
             Assert.Empty(Application.OpenedURLs);
-            foreach (string link in new string[] { "OnClick_HomepageBtn", "OnClick_SNS_LoveIt_Btn", "OnClick_SNS_facebook_Btn", "OnClick_SNS_twitter_Btn" })
+            // The homepage (logo) button is hidden on every platform.
+            Assert.Contains("not on screen", Host.RunCommand("click GameStartScene.OnClick_HomepageBtn"));
+            foreach (string link in new string[] { "OnClick_SNS_LoveIt_Btn", "OnClick_SNS_facebook_Btn", "OnClick_SNS_twitter_Btn" })
                 Run("click GameStartScene." + link);
-            Assert.Equal(4, Application.OpenedURLs.Count);
-            Assert.Equal(4, new System.Collections.Generic.HashSet<string>(Application.OpenedURLs).Count);
+            Assert.Equal(3, Application.OpenedURLs.Count);
+            Assert.Equal(3, new System.Collections.Generic.HashSet<string>(Application.OpenedURLs).Count);
             Assert.All(Application.OpenedURLs, url => Assert.Contains("://", url));
 
             Run("click GameStartScene.OnClick_BackBtn");
