@@ -294,7 +294,7 @@ namespace Game.Tests
             ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_Next");
             Assert.Equal("3 / 3", LabelText(detail.m_Page_Label));
             Assert.False(detail.m_NextPage_Btn.activeSelf);
-            ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_Next");
+            Assert.Contains("not on screen", Host.Click("X_Window_Product_Sales_Detail.OnClick_Next"));
             Assert.Equal("3 / 3", LabelText(detail.m_Page_Label));
             ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_Prev");
             Assert.Equal("2 / 3", LabelText(detail.m_Page_Label));

@@ -115,7 +115,7 @@ namespace Game.Tests
             EnterNewGame();
             FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
-            Click("Window_Global_Farm_Lab.OnClick_Next_Farm");
+            Assert.Contains("not on screen", Host.Click("Window_Global_Farm_Lab.OnClick_Next_Farm"));
             Assert.Equal(0, Data.m_nCurrent_FocusIndex_GlobalFarm);
             Assert.Equal(eHaveStatus.NotHave_NotSee, Data.m_vS_GlobalFarm_Value[1]);
 
@@ -194,7 +194,7 @@ namespace Game.Tests
             EnterNewGame();
             FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Inventory");
-            Click("Window_Global_Inventory_Ability.Tab_Enable");
+            ShowInventoryPage(1);
             Assert.Contains("Ability_Charisma_Label: 5", Host.Screen());
 
             // CEO item 00 (c_item_ab: rank 1, 500 HIGH, charisma +5, max hearts +10).
@@ -225,7 +225,6 @@ namespace Game.Tests
             Assert.Equal(20, Totals.m_wProductivity);
 
             ShowInventoryPage(1);
-            Click("Window_Global_Inventory_Ability.Tab_Enable");
             string screen = Host.Screen();
             Assert.Contains("Ability_Charisma_Label: 20", screen);
             Assert.Contains("Ability_Charisma_DESC: 20 = [ Rank : 5, CEO items : 5, Specialists : 10 ]", screen);

@@ -93,6 +93,7 @@ namespace Game.Tests
             EnterWorld(settleSeconds: 1f);
             Run("click Panel_Status.Clicked_Panel_Status");
             Run("wait 1");
+            Run("click X_Window_Cash_Store.OnClick_Tab2");
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_1");
             Run("key escape");
             Run("wait 1");

@@ -41,11 +41,13 @@ namespace Game.Tests
             EnterWorld(settleSeconds: 1f);
             OpenStore();
 
+            Run("click X_Window_Cash_Store.OnClick_Tab2");
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_1");
             Run("click X_Window_Cash_Store.OnClick_BuyGameMoney_1");
             AssertWallet(93, 800, 502000000, 1000);
 
             Data.AddSub_Heart(-500);        // hearts spent elsewhere
+            Run("click X_Window_Cash_Store.OnClick_Tab1");
             Run("click X_Window_Cash_Store.OnClick_BuyHeart_1");
             AssertWallet(88, 800, 502000000, 700);
             Run("click X_Window_Cash_Store.OnClick_BuyHeart_2");
@@ -83,6 +85,7 @@ namespace Game.Tests
             OpenStore();
 
             // Full hearts: neither heart pack is sold; the unlimited pack is, once.
+            Run("click X_Window_Cash_Store.OnClick_Tab1");
             Run("click X_Window_Cash_Store.OnClick_BuyHeart_1");
             Run("click X_Window_Cash_Store.OnClick_BuyHeart_2");
             AssertWallet(100, 500, 500000000, 1000);
@@ -91,6 +94,7 @@ namespace Game.Tests
             Assert.Equal(80, Data.Get_Diamond_UIValue());
 
             // 80 = 2 x 32 + 8 + 8: the last diamonds still buy; then nothing does.
+            Run("click X_Window_Cash_Store.OnClick_Tab2");
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_3");
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_3");
             Run("click X_Window_Cash_Store.OnClick_BuyHIGH_2");
@@ -106,6 +110,7 @@ namespace Game.Tests
             CloseBoxThenWait();
             Data.m_S_Heart_UNLIMITED_TIME_LEFT_Sec = 0;
             Data.AddSub_Heart(-500);
+            Run("click X_Window_Cash_Store.OnClick_Tab1");
             Run("click X_Window_Cash_Store.OnClick_BuyHeart_1");
             Assert.Contains("Not enough diamonds.", Host.Screen());
             AssertWallet(0, 12500, 500000000, 500);
@@ -269,6 +274,7 @@ namespace Game.Tests
             OpenStore();
             Assert.False(Store.m_FREE_1_NativeShare_Btn.activeSelf);
 
+            Run("click X_Window_Cash_Store.OnClick_Tab4");
             Run("click X_Window_Cash_Store.OnClick_BuyFREE_3");
             Run("click X_Window_Cash_Store.OnClick_BuyFREE_3");
             Run("click X_Window_Cash_Store.OnClick_BuyFREE_4");

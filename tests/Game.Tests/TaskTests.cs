@@ -42,11 +42,10 @@ namespace Game.Tests
             long high = Data.Get_HIGH_UIValue();
             string save = MainSaveFile;
             System.IO.File.Delete(save);
-            Click("Panel_Task.OnClick_Show_Btn");
-            Click("ShowHideControl_Panel_Task.ShowTarget");
+            Click("Panel_Task.OnClick_Show_Btn");                // the button slides the board in
             Assert.True(TaskPanel.IsShow());
             Click("Panel_Task.OnClick_Reward_Btn");
-            Click("Panel_Task.OnClick_Reward_Btn");
+            Assert.Contains("not on screen", Host.Click("Panel_Task.OnClick_Reward_Btn"));
             Assert.Equal(high + 700, Data.Get_HIGH_UIValue());
             Assert.Equal(eTask_Value.AlreadyGet, Data.m_S_Task_Value);
             Assert.True(System.IO.File.Exists(save));
@@ -67,12 +66,14 @@ namespace Game.Tests
         public void The_task_region_button_costs_500_hearts_and_an_unmet_task_pays_nothing()
         {
             EnterNewGame();
+            FirstSaleMade();
+            Click("Panel_Task.OnClick_Show_Btn");
             Assert.True(TaskPanel.m_Task_icon_Region.activeSelf);
             Assert.Equal(InGame_Tutorial.TUTORIAL_REGION, TaskPanel.Get_Task_RegionID());
             Assert.Contains("Task_RegionName_Label: Australia", Host.Screen());
 
             long money = Data.Get_Money_UIValue();
-            Click("Panel_Task.OnClick_Reward_Btn");
+            Assert.Contains("not on screen", Host.Click("Panel_Task.OnClick_Reward_Btn"));
             Assert.Equal(money, Data.Get_Money_UIValue());
             Assert.Equal(0, (int)Data.m_S_Task_CurrentIndex);
 
@@ -96,18 +97,19 @@ namespace Game.Tests
         public void After_the_last_task_nothing_more_is_paid_and_a_finished_mission_shows_the_ending()
         {
             EnterNewGame();
+            FirstSaleMade();
             StandOnTask(112);                               // the market of Russia (61), paid with 113,000 money
             OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, 61);
             EnginePlayer.RunSeconds(1.5f);
             Assert.Equal(eTask_Value.Complete, Data.m_S_Task_Value);
             long money = Data.Get_Money_UIValue();
+            Click("Panel_Task.OnClick_Show_Btn");
             Click("Panel_Task.OnClick_Reward_Btn");
             Assert.Equal(money + 113000, Data.Get_Money_UIValue());
             EnginePlayer.RunSeconds(3f);
             Assert.Equal(113, (int)Data.m_S_Task_CurrentIndex);
             Assert.Contains("Task_Content_Label: All tasks are done. Well played!", Host.Screen());
-            Data.m_S_Task_Value = eTask_Value.Complete;
-            Click("Panel_Task.OnClick_Reward_Btn");
+            Assert.Contains("not on screen", Host.Click("Panel_Task.OnClick_Reward_Btn"));
             Assert.Equal(money + 113000, Data.Get_Money_UIValue());
 
             Data.m_S_Game_Status = (byte)eGame_Status.MissionComplete;
@@ -135,13 +137,15 @@ namespace Game.Tests
             Assert.Contains("locked", Host.Click("Panel_Task.OnClick_Show_Btn"));
             FirstSaleMade();
 
-            Click("Panel_Task.OnClick_Show_Btn");
-            Click("ShowHideControl_Panel_Task.ShowTarget");     // the same button slides the board in
+            Click("Panel_Task.OnClick_Show_Btn");               // the button also slides the board in
             EnginePlayer.RunSeconds(1f);
             Assert.Equal((int)eTutorialSeq.Press_Task_Panel, Data.m_S_Tutorial_Seq);
             Assert.True(tutorial.m_Task_Task_Press.activeSelf);
             Click("Panel_Task.OnClick_Hide_Btn");          // not the awaited event
             Assert.Equal((int)eTutorialSeq.Press_Task_Panel, Data.m_S_Tutorial_Seq);
+            EnginePlayer.RunSeconds(1f);                    // the board slides away, and back in
+            Click("Panel_Task.OnClick_Show_Btn");
+            EnginePlayer.RunSeconds(1f);
             Click("Panel_Task.OnPress_BG");
             Assert.Equal((int)eTutorialSeq.Close_Task_Panel, Data.m_S_Tutorial_Seq);
             Assert.False(tutorial.m_Task_Task_Press.activeSelf);
@@ -149,8 +153,13 @@ namespace Game.Tests
             Click("Panel_Task.OnClick_Hide_Btn");
             Assert.Equal((int)eTutorialSeq.Select_Region, Data.m_S_Tutorial_Seq);
 
-            // The last step: taking the reward ends the tutorial with its closing box.
+            // The last step: the task met (the market entered, a product made there), taking the reward ends the tutorial
+            // with its closing box.
             Data.m_S_Tutorial_Seq = (int)eTutorialSeq.Reward_Click_Btn;
+            OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, InGame_Tutorial.TUTORIAL_REGION);
+            Data.m_lstRegions[InGame_Tutorial.TUTORIAL_REGION].GameLogic_yRegion_LocalPlayerHaveProduct[0] = eHaveStatus.Have;
+            EnginePlayer.RunSeconds(1.5f);
+            Click("Panel_Task.OnClick_Show_Btn");
             Click("Panel_Task.OnClick_Reward_Btn");
             Assert.Equal((int)eTutorialSeq.END, Data.m_S_Tutorial_Seq);
             Assert.False(Data.IsTutorialStatus());
@@ -183,6 +192,7 @@ namespace Game.Tests
             Assert.False(tips.m_WFL_Next_Farm.activeSelf);
             Assert.Equal(20, Data.m_vS_HelpTip_ShowCnt[next]);
 
+            ShowFarmLabTab(false);                          // a tab shows the help button
             Click("Window_Global_Farm_Lab.OnClick_HELP_FL");
             Assert.Equal(eUIMessageBox_Y.HELP_FL_FARM, OnOffManager.m_CurrentMessageBox_Y);
             Click("Y_Window_Logic.OnClick_OK");
