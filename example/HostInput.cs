@@ -1,6 +1,7 @@
 // The host's touches, typing and leaving the app: what a player's fingers and the device do, given to the game only as the
 // engine would (touches in Input over frames, a UIInput's text submitted, OnApplicationPause).
 //   tap <x> <y> · drag <x1> <y1> <x2> <y2> · pinch <x> <y> <from> <to>      screen points in pixels, (0,0) bottom left
+//                            (no touch gets past an open message box)
 //   tap region <name|id>     a tap on the map where that region's spot is
 //   tap point <name|id>      a press on the region's point on the map (money, HIGH, diamond); tap game <name|id>: its game point
 //   type <Component>.<field> [text]    the text typed into that UIInput, then submitted (an empty text submits empty)
