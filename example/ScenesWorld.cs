@@ -429,8 +429,6 @@ public static partial class Scenes
             foreach (string s in new string[] { "m_Q1_Money_Yes", "m_Q1_Money_No", "m_Q1_Money_UseTickMode" })
                 w.Content(typeof(UI_Event_Zoltar), s).AddComponent<BoxCollider>();
 
-            // The farm/lab information page's refresh button.
-            SceneWiring.NewContent("Refresh_Info_Btn", w.Content(typeof(Window_Global_Farm_Lab_Information), "m_Tab_Content").transform).AddComponent<BoxCollider>();
             // The farm/lab window opens on its farm page.
             w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Lab_Content").SetActive(false);
 

@@ -115,7 +115,7 @@ namespace Game.Tests
             EnterNewGame();
             FirstSaleMade();
             Click("Panel_MainControl.Clicked_Global_Farm_Lab");
-            Click("Window_Global_Farm_Lab.OnClick_Next_Farm");
+            Assert.Contains("not on screen", Host.Click("Window_Global_Farm_Lab.OnClick_Next_Farm"));
             Assert.Equal(0, Data.m_nCurrent_FocusIndex_GlobalFarm);
             Assert.Equal(eHaveStatus.NotHave_NotSee, Data.m_vS_GlobalFarm_Value[1]);
 
@@ -193,7 +193,7 @@ namespace Game.Tests
         {
             EnterNewGame();
             FirstSaleMade();
-            ClickAndSettle("Panel_MainControl.Clicked_Global_Inventory");
+            ClickAndSettle("Panel_MainControl.Clicked_Global_Inventory");     // it opens on the abilities page
             Assert.Contains("Ability_Charisma_Label: 5", Host.Screen());
 
             // CEO item 00 (c_item_ab: rank 1, 500 HIGH, charisma +5, max hearts +10).
