@@ -372,6 +372,8 @@ public static partial class Scenes
             w.MoveContentOf(w.Get<Window_Global_Inventory_Specialist>(), w.Content(gi, "m_Contents3"));
             w.Nest(typeof(UI_Event_Zoltar), "m_Result", "m_Wait", "m_Q1", "m_Q1_Money", "m_Q1_Ticket", "m_Q2", "m_Q2_Add1_Root", "m_Q2_Add2_Root");
             w.Nest(typeof(UI_Event_Rotary), "m_Tab_The_Screen");
+            // The task board's parts slide with the task on it (hidden while the board is).
+            w.MoveFields(typeof(Panel_Task), w.Content(typeof(Panel_Task), "m_Task"), "m_Task_icon_Completed_Mark", "m_Task_Region_AutoSelection_HeartValue_Label");
             w.PutUnder(typeof(UI_Event_Rotary), "m_Question", "m_YesBtn", "m_NoBtn");
             // Prices and values sit on the button or picture they belong to.
             foreach (Type t in new Type[] { typeof(Window_Global_Inventory_CEOItem), typeof(Window_Global_Inventory_Specialist), typeof(Window_Local_Status_Product) })

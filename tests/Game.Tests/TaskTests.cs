@@ -57,6 +57,7 @@ namespace Game.Tests
             Assert.Equal(eTask_Value.See, Data.m_S_Task_Value);
             Assert.Equal(247, TaskPanel.Get_Task_RegionID());
             Assert.Equal(high + 700, Data.Get_HIGH_UIValue());
+            Click("Panel_Task.OnClick_Show_Btn");
             Assert.Contains("Task_Reward_Value_Label: 8,000", Host.Screen());
             Assert.Empty(Debug.Exceptions);
         }
@@ -108,12 +109,15 @@ namespace Game.Tests
             Assert.Equal(money + 113000, Data.Get_Money_UIValue());
             EnginePlayer.RunSeconds(3f);
             Assert.Equal(113, (int)Data.m_S_Task_CurrentIndex);
+            Click("Panel_Task.OnClick_Show_Btn");
+            EnginePlayer.RunSeconds(1.5f);                  // the board slides in
             Assert.Contains("Task_Content_Label: All tasks are done. Well played!", Host.Screen());
             Assert.Contains("not on screen", Host.Click("Panel_Task.OnClick_Reward_Btn"));
             Assert.Equal(money + 113000, Data.Get_Money_UIValue());
+            Click("Panel_Task.OnClick_Hide_Btn");            // the ending waits for the board to close
 
             Data.m_S_Game_Status = (byte)eGame_Status.MissionComplete;
-            EnginePlayer.RunSeconds(1.5f);
+            EnginePlayer.RunSeconds(3f);
             Assert.Equal(eUIMessageBox_Y.GameEnd, OnOffManager.m_CurrentMessageBox_Y);
             Click("Y_Window_Logic.OnClick_OK");
             Assert.Equal((int)eGame_Status.KeepGoing, (int)Data.m_S_Game_Status);
