@@ -375,6 +375,10 @@ public static partial class Scenes
             // The task board's parts slide with the task on it (hidden while the board is).
             w.MoveFields(typeof(Panel_Task), w.Content(typeof(Panel_Task), "m_Task"), "m_Task_icon_Completed_Mark", "m_Task_Region_AutoSelection_HeartValue_Label");
             w.PutUnder(typeof(UI_Event_Rotary), "m_Question", "m_YesBtn", "m_NoBtn");
+            // A chosen item's picture, text, prices and buttons sit on its info panel, shown once an item is chosen.
+            w.MoveFields(typeof(Window_Local_Status_Product), w.Content(typeof(Window_Local_Status_Product), "m_ProductItem_Info_Panel"), "m_Text_Label", "m_AddProductLineValue_Label");
+            w.MoveFields(typeof(Window_Global_Inventory_CEOItem), w.Content(typeof(Window_Global_Inventory_CEOItem), "m_CEOItem_Info_Panel"), "m_BG_Icon", "m_EffectLabel_MAX_HEART_UP");
+            w.MoveFields(typeof(Window_Global_Inventory_Specialist), w.Content(typeof(Window_Global_Inventory_Specialist), "m_ExpertItem_Info_Panel"), "m_BG_Icon", "m_EffectLabel_4");
             // Prices and values sit on the button or picture they belong to.
             foreach (Type t in new Type[] { typeof(Window_Global_Inventory_CEOItem), typeof(Window_Global_Inventory_Specialist), typeof(Window_Local_Status_Product) })
             {
