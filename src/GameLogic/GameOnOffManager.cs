@@ -4044,6 +4044,43 @@ namespace GameLogic
 			}
 		}
 
+		/// <summary>
+		/// Places points of one kind on up to iPerSec regions drawn at random, until 10 of that kind
+		/// are on the map. A region that already holds a point keeps it; the attempt still uses up a
+		/// slot.
+		/// </summary>
+		void Spawn_WorldPoint_Radar (int iPerSec, int iEventCnt, eGameLocalEventType eType, System.Func<int, long> GetBaseValue)
+		{
+			for (int i=0; i<iPerSec; i++, iEventCnt++) 
+			{
+				if( 10 <= iEventCnt )
+				{
+					break;
+				}
+				
+				int uRegionID = GameCommonStruct.RegionIndex[ Random.Range (0, 113) ];
+				
+				long lValue = GetBaseValue (uRegionID);
+				double fRandomScale = GameCommonStruct.Get_WelcomeBack_Random ();
+				lValue *= (long)(lValue * fRandomScale);
+				lValue = lValue / 20;
+				
+				lValue = GameCommonStruct.Get_SimpleValue (lValue);
+				if (0 == lValue) 
+				{
+					lValue = 1;
+				}
+				
+				if (0 != kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent) 
+				{
+					continue;
+				}
+				
+				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent = (int)eType;
+				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent_Value = lValue;
+			}
+		}
+
         /// <summary>
         /// WolrdMap에 Spot Event 시급
         /// </summary>
@@ -4205,70 +4242,12 @@ namespace GameLogic
 			}
 			
 			//
-			// Radar - Money
+			// Radar - Money (per 1000 of the region's GDP), Radar - HIGH
 			//
-			// A region that already holds a point keeps it; the attempt still uses up a slot.
-			for (i=0; i<plPerSec; i++, iLocalMoneyEventCnt++) 
-			{
-				if( 10 <= iLocalMoneyEventCnt )
-				{
-					break;
-				}
-				
-				int uRegionID = GameCommonStruct.RegionIndex[ Random.Range (0, 113) ];
-				
-				// Money per 1000 of the region's GDP.
-				long lLocalMoney = GameCommonStruct.Get_WelcomeBack_Value_Money_GDP1000 (iRank) * GameCommonStruct.Get_WelcomeBack_GDP_Level ((uint)kConstData.m_Const_lstRegions[uRegionID].isSolarLightAddition);
-				double fRandomScale = GameCommonStruct.Get_WelcomeBack_Random ();
-				lLocalMoney *= (long)(lLocalMoney * fRandomScale);
-				lLocalMoney = lLocalMoney / 20;
-				
-				lLocalMoney = GameCommonStruct.Get_SimpleValue (lLocalMoney);
-				if (0 == lLocalMoney) 
-				{
-					lLocalMoney = 1;
-				}
-				
-				if (0 != kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent) 
-				{
-					continue;
-				}
-				
-				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.Money;
-				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent_Value = lLocalMoney;
-			}
-			
-			//
-			// Radar - HIGH
-			//
-			for (i=0; i<pmPerSec; i++, iLocalHIGHEventCnt++) 
-			{
-				if( 10 <= iLocalHIGHEventCnt )
-				{
-					break;
-				}
-				
-				int uRegionID = GameCommonStruct.RegionIndex[ Random.Range (0, 113) ];
-				
-				long lLocalHIGH = GameCommonStruct.Get_WelcomeBack_Value_HIGH (iRank);
-				double fRandomScale = GameCommonStruct.Get_WelcomeBack_Random ();
-				lLocalHIGH *= (long)(lLocalHIGH * fRandomScale);
-				lLocalHIGH = lLocalHIGH / 20;
-				
-				lLocalHIGH = GameCommonStruct.Get_SimpleValue (lLocalHIGH);
-				if (0 == lLocalHIGH) 
-				{
-					lLocalHIGH = 1;
-				}
-				
-				if (0 != kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent) 
-				{
-					continue;
-				}
-				
-				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent = (int)eGameLocalEventType.HIGH;
-				kGameLogicData_LoadSave.m_lstRegions[uRegionID].m_S_WD_WorldMap_LocalEvent_Value = lLocalHIGH;
-			}
+			Spawn_WorldPoint_Radar (plPerSec, iLocalMoneyEventCnt, eGameLocalEventType.Money,
+				uRegionID => GameCommonStruct.Get_WelcomeBack_Value_Money_GDP1000 (iRank) * GameCommonStruct.Get_WelcomeBack_GDP_Level ((uint)kConstData.m_Const_lstRegions[uRegionID].isSolarLightAddition));
+			Spawn_WorldPoint_Radar (pmPerSec, iLocalHIGHEventCnt, eGameLocalEventType.HIGH,
+				uRegionID => GameCommonStruct.Get_WelcomeBack_Value_HIGH (iRank));
 			
 			//
 			// Radar - DIA
