@@ -126,6 +126,7 @@ public static partial class Host
         }
         Find<GameWorld_UIEventHandler>().gameObject.SendMessage(what == "point" ? "OnPress_RegionPointArea" : "OnPress_EventPointArea",
             button.gameObject, SendMessageOptions.DontRequireReceiver);
+        EnginePlayer.RunFrame();    // the finger lifts
         return "";
     }
 

@@ -232,6 +232,7 @@ namespace GameLogic
 		{
 			GameObject kChild = new GameObject(sName);
 			kChild.transform.parent = kParent.transform;
+			kChild.transform.localPosition = Vector3.zero;
 			return kChild;
 		}
 

@@ -399,7 +399,6 @@ namespace GameLogic
         m_GAMELOGIC.GetComponent<GameOnOffManager>().Spawn_SoundEffect(eGameSoundEffectType.Cash_Register);
         m_OnOffManager.Apply_Value_To_GameLogic(cost_type,mCostValue ,eGamePrizeType.GET_Product,it_S_LastFocus_Product);
         SetFocus_Item(m_NowSelect);
-        Refresh_RecordCounting_UI();
         bGamePrize=true;
       }
       if(1<=(int)m_LoadSave.m_vS_Product_Value[it_S_LastFocus_Product])
@@ -420,6 +419,7 @@ namespace GameLogic
           }
         }
         m_LoadSave.m_lstRegions[m_LoadSave.m_S_CurrentFocus_Region].AddProductLine(iLocalIndex);
+        Refresh_RecordCounting_UI();
       }
       // Saved before the UI refresh so that the purchase is kept even if a later step fails.
       m_GAMELOGIC.GetComponent<GameLogicData>().GameSaveFile(false);

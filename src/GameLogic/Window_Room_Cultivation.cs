@@ -1140,10 +1140,10 @@ namespace GameLogic
 				m_vSlot_Plant_Weed_Sprite_Sub2[iSlotIndex].SetActive(false);
 				
 				int iCulSec = ME.m_vS_WD_ALLOC___Cultivation_CurrentTimeSec[iSlotIndex];
-				// Full growth time is the seed's life shortened by the slot's reduction. For
+				// Full growth time is the seed's grow time shortened by the slot's reduction. For
 				// example, 600 - 120 = 480, so 96 s of growth gives 0.2 and moves past the bud
 				// stage.
-				int culMaxSec = tmpCDSeed.perNeedSeed - ME.m_vS_WD_ALLOC___Cultivation_ReductionTimeSec[iSlotIndex];
+				int culMaxSec = tmpCDSeed.needSeed - ME.m_vS_WD_ALLOC___Cultivation_ReductionTimeSec[iSlotIndex];
 				float fPresent = (float)iCulSec / (float)culMaxSec;
 				
 				

@@ -327,6 +327,7 @@ namespace Game.Tests
             Assert.Equal(money - c0.LockCost, Data.Get_Money_UIValue());
             Assert.Equal(eHaveStatus.Have, Data.m_vS_Product_Value[p0]);
             Assert.Equal(eHaveStatus.Have, Usa.GameLogic_yRegion_LocalPlayerHaveProduct[0]);
+            Assert.StartsWith("1 / ", LabelText(products.m_Title_Label));
             Assert.True(HasNewsOf(eHardCodedNews.News_Develop_Product, p0));
 
             // Developed here, it offers no line to add; where its line is missing (developed elsewhere), one costs a tenth.

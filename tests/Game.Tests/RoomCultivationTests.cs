@@ -122,6 +122,11 @@ namespace Game.Tests
             EnginePlayer.RunSeconds(2f);
             Assert.Equal(remain, Data.m_vS_WD_ALLOC___Cultivation_RemainTimeSec[Slot0]);
             GrowSlot0ToHarvest();
+            // Grown, the plant shows complete, with its ready-to-cut sign.
+            EnginePlayer.RunFrame();
+            Window_Room_Cultivation grow = Host.Find<Window_Room_Cultivation>();
+            Assert.StartsWith("r_crop_com_", grow.m_vSlot_Plant_Weed_Sprite_Main[Slot0].GetComponent<UISprite>().spriteName);
+            Assert.True(grow.m_vSlot_Operation_Cut[Slot0].activeInHierarchy);
 
             hearts = Data.Get_Heart_UIValue();
             Assert.Equal(-1, Data.m_vS_WD_ALLOC___ShowcaseProduct_SeedID[0]);

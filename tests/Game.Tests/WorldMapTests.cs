@@ -228,6 +228,22 @@ namespace Game.Tests
                 Assert.True(value > 0);
                 Assert.Equal(string.Format("{0:n0}", value), LabelText(point.transform.Find("Button").gameObject));
             }
+
+            // Zoomed in, with a point's region dragged on screen, the point sits over it and is pressed; one whose region is
+            // off screen can't be.
+            Camera camera = Host.Find<WorldViewControl>().m_objMainCamera;
+            Rect screen = new Rect(0f, 0f, 1280f, 720f);
+            int near = Points(eGameLocalEventType.Money)[0];
+            Run("pinch 640 360 100 500");
+            for (int i = 0; i < 10 && !screen.Contains(camera.WorldToScreenPoint(RegionPoint(near).transform.parent.position)); i++)
+            {
+                Vector3 to = camera.WorldToScreenPoint(RegionPoint(near).transform.parent.position) - new Vector3(640f, 360f, 10f);
+                Run(string.Format("drag 640 360 {0:0} {1:0}", 640f - Mathf.Clamp(to.x, -300f, 300f), 360f - Mathf.Clamp(to.y, -300f, 300f)));
+            }
+            Run("tap point " + near);
+            foreach (int far in Points(eGameLocalEventType.HIGH))
+                if (!screen.Contains(camera.WorldToScreenPoint(RegionPoint(far).transform.parent.position)))
+                    Assert.Contains("off screen", Host.RunCommand("tap point " + far));
             Assert.Empty(Debug.Exceptions);
         }
 
