@@ -20,6 +20,7 @@ public static partial class Host
     static string Touches(string[] w)
     {
         string usage = "usage: tap <x> <y> | tap region|point|game <region> | drag <x1> <y1> <x2> <y2> | pinch <x> <y> <from> <to>\n";
+        EnginePlayer.RunStarts();     // as before a click
         string covered = Covered(null, w[0]);
         if (covered != null) return covered;
         if (w[0] == "tap" && w.Length >= 3 && (w[1] == "region" || w[1] == "point" || w[1] == "game"))
@@ -134,6 +135,7 @@ public static partial class Host
     /// <summary>`type Component.field [text]`: the text goes into the UIInput the field holds, which then submits.</summary>
     public static string Type(string target, string text)
     {
+        EnginePlayer.RunStarts();     // as before a click
         int dot = target.LastIndexOf('.');
         Type type = dot > 0 ? FindComponentType(target.Substring(0, dot)) : null;
         Component comp = type == null ? null : FindComponent(type);

@@ -315,6 +315,12 @@ public static partial class Scenes
                 w.Sections.Add(kv.Value);
             }
             w.Sections.Add(w.Content(gom, "m_Z_MessageBox_Exit"));
+            // The boxes' rate, Kakao and company-logo buttons sit on their promo panel.
+            foreach (Type t in new Type[] { typeof(Y_Window_Logic), typeof(Z_Window_Logic) })
+                w.PutUnder(t, "m_AppLike", "m_LoveIt_Rate_Btn", "m_Kakao_Btn", "m_Company_LogoBtn");
+            // The sales detail's product picture sits on its left side, the product's photo on the photo view.
+            w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Left", "m_BG_Icon");
+            w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Float", "m_Float_Sprite");
 
             // Each tab component's widgets sit on its tab page.
             w.MoveContentOf(w.Get<Window_Company_Information>(), w.Content(typeof(Window_Company), "m_Content_Information"));
@@ -488,6 +494,9 @@ public static partial class Scenes
             companyName.m_Input.label = companyName.m_TargetLabel;
             companyName.m_Input.onSubmit.Add(new EventDelegate(companyName, "OnSubmit"));
             companyName.m_strLocalizeID = "UI_MyCompanyName_NotSet";
+            // The name label is the field's own: its localizer gives the field that hint (defaultText) in the current language.
+            companyName.m_TargetLabel.transform.SetParent(companyName.m_Input.transform, false);
+            ((Custom_UILocalize)w.HelperOn(companyName.m_TargetLabel.gameObject, typeof(Custom_UILocalize))).key = companyName.m_strLocalizeID;
             // The window fade screen fades out over half a second (GOM turns it off once its alpha reaches 0).
             TweenAlpha fadeOut = fade.GetComponent<TweenAlpha>();
             fadeOut.from = 1f;

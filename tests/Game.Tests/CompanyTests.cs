@@ -93,6 +93,8 @@ namespace Game.Tests
             X_Window_Company_Detail detail = Host.Find<X_Window_Company_Detail>();
             Assert.True(detail.gameObject.activeInHierarchy);
             Assert.Contains("2_Region_UILabel: USA", Host.Screen());
+            ClickAndSettle("X_Window_Company_Detail.OnNextBtn_Click");
+            Assert.Contains("0_Number_UILabel: 11", Host.Screen());
             ClickAndSettle("X_Window_Company_Detail.OnClick_CLOSE");
             Assert.False(detail.gameObject.activeInHierarchy);
 
@@ -306,7 +308,8 @@ namespace Game.Tests
             Assert.True(CompanyWindow.gameObject.activeInHierarchy);
 
             // A double tap opens the same window straight on the product's photo.
-            list.gameObject.SendMessage("OnItem_DoubleClick_Product", list.m_ItemContainer.transform.Find("Products Item 00").gameObject);
+            Click("Window_Company_ProductAll.OnItem_Press_Product");
+            Click("Window_Company_ProductAll.OnItem_Press_Product");
             EnginePlayer.RunFrame();
             Assert.Equal(6, Data.m_S_LastFocus_Product);
             Assert.True(detail.gameObject.activeInHierarchy);
