@@ -71,6 +71,9 @@ public static partial class Scenes
             // The story's pictures, each faded in as the story's camera scrolls down to it.
             foreach (string s in new string[] { "m_1_Story1_Sprite", "m_2_Story2_Sprite", "m_3_Story3_Sprite", "m_4_Gold_Rush_Sprite", "m_5_Story4_Sprite", "m_6_Story5_Sprite" })
                 w.Pictures.Add(w.Content(typeof(GameCustomStory), s));
+            // The book's picture pages, each shown on its page.
+            foreach (string s in new string[] { "m_1_Comparing", "m_2_Annual", "m_3_Colorado_Result", "m_4_Marlboro", "m_5_Vote" })
+                w.Pictures.Add(w.Content(typeof(GameCustomLoadingMesg), s));
 
             // Helper components the scene held on its content.
             // (a localizer the code only borrows to look its key up, held disabled)

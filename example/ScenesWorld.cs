@@ -348,7 +348,12 @@ public static partial class Scenes
                 new[] { "Safe", "m_Safe_Info_Panel" }, new[] { "Fan", "m_Fan_Info_Panel" }, new[] { "Pot", "m_Pot_Info_Panel" },
                 new[] { "Soil", "m_Soil_Info_Panel" }, new[] { "Nutrition", "m_Nutrition_Info_Panel" },
                 new[] { "Light", "m_Light_Info_Panel" }, new[] { "Gem", "m_Gem_Info_Panel" } })
-                w.MoveContentOf(w.FindComponent(Type.GetType("GameLogic.X_Window_Room_Inventory_Common_" + info[0] + "_Info, Game")), w.Content(inv, info[1]));
+            {
+                // The chosen item's labels, pictures and buttons sit on the info's own panel, shown once an item is chosen.
+                Component c = w.FindComponent(Type.GetType("GameLogic.X_Window_Room_Inventory_Common_" + info[0] + "_Info, Game"));
+                w.MoveContentOf(c, SceneWiring.FieldObject(c, "m_Info_Panel"));
+                w.MoveContentOf(c, w.Content(inv, info[1]));
+            }
             Type seed = typeof(X_Window_Room_Inventory_Common_Seed_Info);
             w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Category_Panel"), "m_Category_0_Normal_Btn", "m_Category_8_Flag_Lock_Icon");
             w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Panel"), "m_Buy_Btn", "m_Selected_Seed_TypeFlavor_Label");
@@ -397,6 +402,10 @@ public static partial class Scenes
             w.PutUnder(flm, "m_FL_Workers_Value", "m_FL_Workers_Value_Label");
             w.PutUnder(flm, "m_FL_Upgrade", "m_FL_Upgrade_Icon", "m_FL_Upgrade_Money_Label", "m_FL_Upgrade_Heart_Label", "m_FL_Upgrade_Discount");
             w.PutUnder(flm, "m_FL_Worker_Buy", "m_FL_Worker_Buy_Icon", "m_FL_Worker_Buy_Money_Label", "m_FL_Worker_Buy_Heart_Label", "m_FL_Hire_Discount");
+            // A region's open date sits on its legal sign, the market entry's cost and share on the entry button.
+            Type lsi = typeof(Window_Local_Status_Information);
+            w.PutUnder(lsi, "m_Legalized_Sprite", "m_Legalized_Date_Label");
+            w.PutUnder(lsi, "m_MarketAdvance", "m_MarketAdvance_CostType_Sprite", "m_MarketAdvance_Label_Value", "m_MarketAdvance_PercentageBar", "m_MarketAdvance_Percentage_Label");
             // The crafted gem's picture and name show in the result box.
             w.MoveUnder(typeof(Y_MessageBox_GemCraftReady), w.Content(gom, "m_Y_MessageBox_Gem_Craft_Result"), "m_Y_MessageBox_CraftGem_");
             // The help tips sit on the panels and windows they point at.
@@ -425,6 +434,9 @@ public static partial class Scenes
                 w.Content(typeof(EventWorldManager), s).SetActive(false);
                 w.Sections.Add(w.Content(typeof(EventWorldManager), s));
             }
+            // Each event's effects sit in its world, hidden with it when the event ends.
+            w.PutUnder(typeof(EventWorldManager), "m_Zoltar_World", "m_Zoltar_Success_Effect");
+            w.PutUnder(typeof(EventWorldManager), "m_Rotary_World", "m_Rotary_Good_Effect", "m_Rotary_Bad_Effect");
             for (int i = 0; i < 5; i++) w.Pictures.Add(w.Content(typeof(Window_Room_Cultivation), "m_vSlot_Operation_Cut_" + i.ToString("00")));
             w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Success_Label"));
             w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Failed_Label"));
@@ -437,6 +449,11 @@ public static partial class Scenes
 
             // The farm/lab window opens on its farm page.
             w.Content(typeof(Window_Global_Farm_Lab), "m_FL_Lab_Content").SetActive(false);
+            // Its information page carries the summary's component, on the same parts, so its OnEnable refreshes the page each time
+            // the tab shows it; the window keeps the one Window_Global_Farm_Lab finds on itself (its GetComponent, for OnGameInit).
+            Window_Global_Farm_Lab_Information farmInfo = w.Get<Window_Global_Farm_Lab_Information>();
+            Component pageInfo = w.HelperOn(farmInfo.m_Tab_Content, typeof(Window_Global_Farm_Lab_Information));
+            foreach (System.Reflection.FieldInfo f in SceneWiring.InspectorFields(pageInfo.GetType())) f.SetValue(pageInfo, f.GetValue(farmInfo));
 
             // List templates: the scene's item 00 sits in its container, the clones go there too (the code finds them there).
             ListTemplate(w, typeof(Window_Company_ProductAll), "m_Product_Item_InstantObject", "m_Product_ItemTable_Offset", "Products Item 00");
@@ -493,10 +510,20 @@ public static partial class Scenes
             fadeOut.from = 1f;
             fadeOut.to = 0f;
             fadeOut.duration = 0.5f;
-            // The status panel's floating amounts fade out over two seconds once the game starts their tween.
+            // The floating amounts (the status panel's, a slot's watering and cut, a sale's, a leaving client's face) fade out over
+            // two seconds once the game starts their tween.
+            System.Collections.Generic.List<GameObject> amounts = new System.Collections.Generic.List<GameObject>();
             foreach (string s in new string[] { "m_Money_Hud_Label", "m_Heart_Hud_Label", "m_HIGH_Hud_Label", "m_Diamond_Hud_Label" })
+                amounts.Add(w.Content(typeof(Panel_Status), s));
+            for (int i = 0; i < 6; i++)
+                foreach (string s in new string[] { "m_vChair_Client_HIGH_Label_", "m_vChair_Client_ADD_HIGH_Label_", "m_vChair_Client_Exit_Face_Sprite_" })
+                    amounts.Add(w.Content(typeof(Window_Room_Lobby), s + i.ToString("00")));
+            for (int i = 0; i < 5; i++)
+                foreach (string s in new string[] { "m_vSlot_Water_Heart_Consume_Label_", "m_vSlot_Operation_Cut_Heart_Consume_Label_" })
+                    amounts.Add(w.Content(typeof(Window_Room_Cultivation), s + i.ToString("00")));
+            foreach (GameObject amount in amounts)
             {
-                TweenAlpha hudFade = w.Content(typeof(Panel_Status), s).GetComponent<TweenAlpha>();
+                TweenAlpha hudFade = amount.GetComponent<TweenAlpha>();
                 hudFade.from = 1f;
                 hudFade.to = 0f;
                 hudFade.duration = 2f;

@@ -219,6 +219,7 @@ namespace Game.Tests
             // The music switch flips its toggle, then reports the click.
             ClickAndSettle("Window_Company_Setup.OnClick_BGM", "m_objBGM_Control");
             Assert.False(Data.m_S_UseBGMSound);
+            Assert.Contains("(objBGM_Control, off)", Host.Screen());
             Assert.NotEmpty(Playing());
             Assert.DoesNotContain(Playing(), s => s);
             ClickAndSettle("Window_Company_Setup.OnClick_BGM", "m_objBGM_Control");

@@ -93,6 +93,8 @@ namespace Game.Tests
             Assert.Equal(eNewNotify.Confirm, Data.m_vS_WD_Client_NewNotify[c]);
 
             Assert.True(PlayUntil(() => 0 < Data.m_S_WD_SELL_WEED_Cnt_Acc, 120), "the seated client never bought");
+            // The sale's amount floats over the chair, then fades out.
+            Assert.Contains("vChair_Client_HIGH_Label_00: ", Host.Screen());
             EnginePlayer.RunSeconds(2f);
 
             long paid = Data.m_VS_WD_Lastest_Sell_Weed___Payment[0];
@@ -114,7 +116,7 @@ namespace Game.Tests
 
             string screen = Host.Screen();
             Assert.Contains("HIGH_Label: " + (high + paid).ToString("n0"), screen);
-            Assert.Contains("vChair_Client_HIGH_Label_00: ", screen);
+            Assert.DoesNotContain("vChair_Client_HIGH_Label_00: ", screen);
 
             Click("Window_Room_Lobby_OnClick.OnClick_Sales_Record");
             Assert.Equal(eUIWindowType_X.Recently_Sell_Info_Detail, OnOffManager.m_CurrentWindowType_X);

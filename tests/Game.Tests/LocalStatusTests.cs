@@ -91,6 +91,7 @@ namespace Game.Tests
             ClickAndSettle("Window_Local_Status_Information.OnSummary_MarketAdvance");
             Assert.Equal(100, Data.Get_HIGH_UIValue());
             Assert.True(Usa.IsLocalStart());
+            Assert.DoesNotContain("MarketAdvance_Label_Value", Host.Screen());     // the cost went with the entry button
             Assert.Equal(1, Usa.m_LocalBranchLv);
             Assert.Equal(5, Usa.Get_Department_WO_People_UIValue());
             GameObject[] flags = (GameObject[])typeof(SpotManager).GetField("m_vFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Host.Find<SpotManager>());

@@ -61,6 +61,7 @@ namespace Game.Tests
                         Click("Window_Room_Cultivation_OnClick.OnClick_Safe");      // the safe's panel first
                     Click(button);
                     Assert.True(RoomInventoryOpen, button);
+                    if (button.EndsWith("_Door")) Assert.Contains("not on screen", Host.Click("X_Window_Room_Inventory_Common_Door_Info.OnClick_Door_Unlock"));     // no door chosen yet
                     Assert.Equal((eGameRoom_Operation)page[i, 1], Data.m_Room_Operation_Type);
                     foreach (GameObject p in panels)
                         Assert.True((p == (GameObject)page[i, 2]) == p.activeSelf, button + ": " + p.name);
@@ -258,6 +259,7 @@ namespace Game.Tests
         {
             EnterRoom();
             Click("Window_Room_Lobby_OnClick.OnClick_BGM");
+            Assert.Contains("covers the screen", Host.Click("Window_Room_Lobby_OnClick.OnClick_BGM"));     // the list covers the lobby
             PressRoomInventoryItem(0);
             Assert.True(1 <= (int)Data.m_vS_WD_BGM_Value[0]);
             SetHearts(49);
