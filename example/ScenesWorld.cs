@@ -368,8 +368,16 @@ public static partial class Scenes
             w.Nest(typeof(Window_Room_Cultivation), "m_Safe", "m_Safe_Control_Panel", "m_vSlot", "m_vSlot_Control_Panel",
                 "m_vSlot_Operation_Panel", "m_vSlot_Vital_Panel", "m_vSlot_Water_Panel", "m_vSlot_TimeLeft");
             for (int i = 0; i < 5; i++)
-                w.PutUnder(typeof(Window_Room_Cultivation), "m_vSlot_Water_Panel_" + i.ToString("00"), "m_vSlot_Watering_Btn_" + i.ToString("00"),
-                    "m_vSlot_Watering_Lock_" + i.ToString("00"), "m_vSlot_Watering_Help1_" + i.ToString("00"), "m_vSlot_Watering_Help2_" + i.ToString("00"));
+            {
+                string n = i.ToString("00");
+                w.PutUnder(typeof(Window_Room_Cultivation), "m_vSlot_Water_Panel_" + n, "m_vSlot_Watering_Btn_" + n,
+                    "m_vSlot_Watering_Lock_" + n, "m_vSlot_Watering_Help1_" + n, "m_vSlot_Watering_Help2_" + n);
+                // A slot's plant and its seed's card sit on the buttons the game hides while the slot has no seed.
+                w.PutUnder(typeof(Window_Room_Cultivation), "m_vSlot_Plant_Weed_Btn_" + n, "m_vSlot_Plant_Weed_Sprite_Main_" + n,
+                    "m_vSlot_Plant_Weed_Sprite_Sub1_" + n, "m_vSlot_Plant_Weed_Sprite_Sub2_" + n);
+                w.PutUnder(typeof(Window_Room_Cultivation), "m_vSlot_Seed_Info_Btn_" + n, "m_vSlot_Seed_Info_BG_Sprite_" + n,
+                    "m_vSlot_Seed_Info_Seed_Sprite_" + n, "m_vSlot_Seed_Info_Star_Sprite_" + n);
+            }
             w.Nest(typeof(Window_Room_Lobby), "m_Door_2Size", "m_Door_4Size", "m_Door_6Size");
             Type branch = typeof(Window_Local_Status_Branch);
             w.MoveFields(branch, w.Content(branch, "m_SubTab_Info_Content"), "m_Branch_BG_Icon", "m_Branch_Next_L_MAX");
@@ -514,8 +522,8 @@ public static partial class Scenes
             fadeOut.from = 1f;
             fadeOut.to = 0f;
             fadeOut.duration = 0.5f;
-            // The floating amounts (the status panel's, a slot's watering and cut, a sale's, a leaving client's face) fade out over
-            // two seconds once the game starts their tween.
+            // The floating amounts (the status panel's, a slot's watering and cut and its cut plant, a sale's, a leaving client's
+            // face) fade out over two seconds once the game starts their tween.
             System.Collections.Generic.List<GameObject> amounts = new System.Collections.Generic.List<GameObject>();
             foreach (string s in new string[] { "m_Money_Hud_Label", "m_Heart_Hud_Label", "m_HIGH_Hud_Label", "m_Diamond_Hud_Label" })
                 amounts.Add(w.Content(typeof(Panel_Status), s));
@@ -523,7 +531,8 @@ public static partial class Scenes
                 foreach (string s in new string[] { "m_vChair_Client_HIGH_Label_", "m_vChair_Client_ADD_HIGH_Label_", "m_vChair_Client_Exit_Face_Sprite_" })
                     amounts.Add(w.Content(typeof(Window_Room_Lobby), s + i.ToString("00")));
             for (int i = 0; i < 5; i++)
-                foreach (string s in new string[] { "m_vSlot_Water_Heart_Consume_Label_", "m_vSlot_Operation_Cut_Heart_Consume_Label_" })
+                foreach (string s in new string[] { "m_vSlot_Water_Heart_Consume_Label_", "m_vSlot_Operation_Cut_Heart_Consume_Label_",
+                    "m_vSlot_Operation_Cut_Weed_" })
                     amounts.Add(w.Content(typeof(Window_Room_Cultivation), s + i.ToString("00")));
             foreach (GameObject amount in amounts)
             {

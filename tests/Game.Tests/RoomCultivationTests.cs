@@ -138,6 +138,8 @@ namespace Game.Tests
             Assert.Equal(1, Data.m_S_WD_WEED_Harvest_Cnt_Acc);
             Assert.Equal(-1, Data.m_vS_WD_ALLOC___Cultivation_SeedID[Slot0]);
             Assert.False(Data.IsCultivation_Slot(Slot0));
+            EnginePlayer.RunSeconds(1f);
+            Assert.False(grow.m_vSlot_Plant_Weed_Sprite_Main[Slot0].activeInHierarchy);
             Assert.Equal(0, Data.m_vS_WD_ALLOC___Cultivation_PotID[Slot0]);
             Assert.Equal(0, Data.m_vS_WD_ALLOC___Cultivation_LightID[Slot0]);
             Assert.Empty(Debug.Exceptions);
