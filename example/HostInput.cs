@@ -118,7 +118,7 @@ public static partial class Host
         Camera camera = Find<WorldViewControl>().m_objMainCamera;
         if (!camera.gameObject.activeInHierarchy) return "tap: the map is not on screen\n";
         Vector3 at = camera.WorldToScreenPoint((what == "region" ? spot : button).position);
-        if (at.x < 0f || at.x >= UnityEngine.Screen.width || at.y < 0f || at.y >= UnityEngine.Screen.height)
+        if (!OnScreen(at))
             return "tap: " + (what == "region" ? "region " : "the " + what + " at ") + name + " is off screen (drag the map)\n";
         if (what == "region")
         {
@@ -129,6 +129,12 @@ public static partial class Host
             button.gameObject, SendMessageOptions.DontRequireReceiver);
         EnginePlayer.RunFrame();    // the finger lifts
         return "";
+    }
+
+    /// <summary>Whether a point the camera gives (WorldToScreenPoint) falls on the screen.</summary>
+    static bool OnScreen(Vector3 at)
+    {
+        return at.x >= 0f && at.x < UnityEngine.Screen.width && at.y >= 0f && at.y < UnityEngine.Screen.height;
     }
 
     // ---- typing ----------------------------------------------------------------------------------------
