@@ -1211,7 +1211,8 @@ namespace GameLogic
             Open_NativeShare();
             // 저장 필요 없음
             bool test = true;
-            if ( m_Loader.Check_NativeShare( test ) ) {
+            m_Loader.Check_NativeShare( test );
+            if ( m_Loader.Check_NativeShare( false ) ) {
                 m_FREE_1_NativeShare_Btn.SetActive( true );
             } else {
                 m_FREE_1_NativeShare_Btn.SetActive( false );

@@ -274,6 +274,7 @@ namespace Game.Tests
             }
             Assert.Equal(android + 1, AndroidSocialGate.Shares.Count);
             Assert.Equal(iPhone + 2, IOSSocialManager.Shares.Count);
+            Assert.Contains("not on screen", Host.Click("X_Window_Cash_Store.OnClick_BuyFREE_1"));
             Run("click X_Window_Cash_Store.OnClick_CLOSE");
             Run("wait 1");
             OpenStore();
