@@ -319,8 +319,9 @@ public static partial class Scenes
             foreach (Type t in new Type[] { typeof(Y_Window_Logic), typeof(Z_Window_Logic) })
                 w.PutUnder(t, "m_AppLike", "m_LoveIt_Rate_Btn", "m_Kakao_Btn", "m_Company_LogoBtn");
             // The sales detail's product picture sits on its left side, the product's photo on the photo view.
-            w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Left", "m_BG_Icon");
-            w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Float", "m_Float_Sprite");
+            w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Left", "m_BG_Icon", "m_LeftText_Label", "m_Left_NotHave");
+            w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Right", "m_Contents_Label", "m_Page_Label", "m_NextPage_Btn", "m_PrevPage_Btn");
+            w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Float", "m_Float_Sprite", "m_Float_NotHave");
 
             // Each tab component's widgets sit on its tab page.
             w.MoveContentOf(w.Get<Window_Company_Information>(), w.Content(typeof(Window_Company), "m_Content_Information"));
@@ -359,7 +360,11 @@ public static partial class Scenes
                 Component c = w.FindComponent(Type.GetType("GameLogic.X_Window_Room_Inventory_Common_" + info[0] + "_Info, Game"));
                 w.MoveContentOf(c, SceneWiring.FieldObject(c, "m_Info_Panel"));
                 w.MoveContentOf(c, w.Content(inv, info[1]));
+                w.PutUnder(c.GetType(), "m_UnlockNow_Btn", "m_UnlockNow_Value_Label");
             }
+            w.PutUnder(typeof(X_Window_Room_Inventory_Common_Gem_Info), "m_CraftBtn", "m_CraftGem_Prev_Sprite", "m_CraftGem_Next_Sprite");
+            // The seed categories show with the seed panel only.
+            w.Content(inv, "m_Seed_Info_Category_Panel").SetActive(false);
             Type seed = typeof(X_Window_Room_Inventory_Common_Seed_Info);
             w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Category_Panel"), "m_Category_0_Normal_Btn", "m_Category_8_Flag_Lock_Icon");
             w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Panel"), "m_Buy_Btn", "m_Selected_Seed_TypeFlavor_Label");
@@ -385,6 +390,7 @@ public static partial class Scenes
             w.MoveFields(branch, w.Content(branch, "m_SubTab_L_Content"), "m_Branch_LO_Icon", "m_Branch_Enemy_MarketShare_Label");
             w.MoveFields(branch, w.Content(branch, "m_SubTab_SeedHunter_Content"), "m_SubTab_SeedHunter_AlreadyGet", "m_Seed_Hunter_Unlocked_Seed_Type_Name_Label");
             w.Nest(branch, "m_Seed_Hunter_Locked_Seed", "m_Seed_Hunter_Unlocked_Seed");
+            w.PutUnder(branch, "m_Seed_Hunter_Locked_Seed_Key_Open_Btn", "m_Seed_Hunter_Unlock_Cost_Heart_Value_Label");
             Type gi = typeof(Window_Global_Inventory);
             w.MoveContentOf(w.Get<Window_Global_Inventory_Ability>(), w.Content(gi, "m_Contents1"));
             w.MoveContentOf(w.Get<Window_Global_Inventory_CEOItem>(), w.Content(gi, "m_Contents2"));
@@ -452,6 +458,11 @@ public static partial class Scenes
             w.PutUnder(typeof(EventWorldManager), "m_Zoltar_World", "m_Zoltar_Success_Effect");
             w.PutUnder(typeof(EventWorldManager), "m_Rotary_World", "m_Rotary_Good_Effect", "m_Rotary_Bad_Effect");
             for (int i = 0; i < 5; i++) w.Pictures.Add(w.Content(typeof(Window_Room_Cultivation), "m_vSlot_Operation_Cut_" + i.ToString("00")));
+            // The bars the game fills by their size: a slot's water, life and nutrition, a client's friendship.
+            for (int i = 0; i < 5; i++)
+                foreach (string s in new string[] { "m_vSlot_Water_PercentageBar_", "m_vSlot_Vital_Vital_PercentageBar_", "m_vSlot_Vital_Nutrition_PercentageBar_" })
+                    w.SizeBars.Add(w.Content(typeof(Window_Room_Cultivation), s + i.ToString("00")));
+            w.SizeBars.Add(w.Content(typeof(X_Window_Room_Inventory_Common_Client_Info), "m_Info_FriendShip_Bar"));
             w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Success_Label"));
             w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Failed_Label"));
             // The door's waiting clients take a press.

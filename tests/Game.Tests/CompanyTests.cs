@@ -303,6 +303,10 @@ namespace Game.Tests
             ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_Prev");
             Assert.Equal("2 / 3", LabelText(detail.m_Page_Label));
             Assert.True(detail.m_PrevPage_Btn.activeSelf);
+            // The photo covers the pages: their buttons wait until it is closed.
+            ClickAndSettle("X_Window_Product_Sales_Detail.OnPress_Open_Product_Detail_Photo");
+            Assert.Contains("not on screen", Host.Click("X_Window_Product_Sales_Detail.OnClick_Prev"));
+            ClickAndSettle("X_Window_Product_Sales_Detail.OnPress_Close_Product_Detail_Photo");
 
             ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_CLOSE");
             Assert.False(detail.gameObject.activeInHierarchy);

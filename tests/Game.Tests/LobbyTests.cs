@@ -310,6 +310,7 @@ namespace Game.Tests
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
 
             Assert.Contains("not on screen", Host.Click("X_Window_Room_Inventory_Common_Gem_Info.OnClick_Gem_Craft"));
+            Assert.DoesNotContain("CraftGem_", Host.Screen());
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.Equal(1, Data.m_vS_WD_JEWEL_HaveNum[1]);
             Assert.Empty(Debug.Exceptions);
@@ -383,6 +384,7 @@ namespace Game.Tests
             Assert.True(branch.m_SubTab_SeedHunter_Content.activeInHierarchy);
             Assert.False(branch.m_Seed_Hunter_Locked_Seed_Key_Open_Btn.activeInHierarchy);
             Assert.True(branch.m_Seed_Hunter_NEED_Condition.activeInHierarchy);
+            Assert.DoesNotContain("Unlock_Cost_Heart", Host.Screen());
 
             // Years of trade later: everybody smokes, and only our products.
             region.GameLogic_lfRegion_LocalSmokingRate = 100.0;

@@ -166,6 +166,7 @@ namespace Game.Tests
             int max = Data.m_vS_WD_ALLOC___Cultivation_Pot_WaterSize_MAX[Slot0];
             float water = Data.m_vS_WD_ALLOC___Cultivation_Pot_Water[Slot0];
             Assert.Equal(max / 4, (int)water);
+            Assert.Contains("Water_PercentageBar_00: 25%", Host.Screen());     // the bar fills by its size
             Click("Window_Room_Cultivation_OnClick.OnClick_Slot_0_Watering");
             Assert.Equal(System.Math.Min(max, water + max / 4), Data.m_vS_WD_ALLOC___Cultivation_Pot_Water[Slot0]);
             Assert.Equal(490, Data.Get_Heart_UIValue());

@@ -63,6 +63,7 @@ namespace Game.Tests
                     Assert.True(RoomInventoryOpen, button);
                     if (button.EndsWith("_Door")) Assert.Contains("not on screen", Host.Click("X_Window_Room_Inventory_Common_Door_Info.OnClick_Door_Unlock"));     // no door chosen yet
                     Assert.Equal((eGameRoom_Operation)page[i, 1], Data.m_Room_Operation_Type);
+                    Assert.Equal(button.EndsWith("_Seed"), inventory.m_Seed_Info_Category_Panel.activeInHierarchy);
                     foreach (GameObject p in panels)
                         Assert.True((p == (GameObject)page[i, 2]) == p.activeSelf, button + ": " + p.name);
                     string title = inventory.m_TitleBar_Title_Label.GetComponent<UILabel>().text;
@@ -195,6 +196,7 @@ namespace Game.Tests
             Assert.Equal(eHaveStatus.NotHave, Data.m_vS_WD_STRONGBOX_Value[2]);
             Assert.Equal(safe2.LockCost - 1, Data.Get_Diamond_UIValue());
             Assert.True(BuyButtonLive(safe.m_Buy_Btn));
+            Assert.DoesNotContain("UnlockNow_Value_Label", Host.Screen());     // gone with its button
 
             Click("X_Window_Room_Inventory_Common_Safe_Info.OnClick_Safe_Buy");
             AssertMessageBox(eUIMessageBox_Y.OK, eUIMessageBox_Y_TypeValue.OK_Insufficient_Diamond);
