@@ -318,7 +318,7 @@ public static partial class Scenes
             // The boxes' rate, Kakao and company-logo buttons sit on their promo panel.
             foreach (Type t in new Type[] { typeof(Y_Window_Logic), typeof(Z_Window_Logic) })
                 w.PutUnder(t, "m_AppLike", "m_LoveIt_Rate_Btn", "m_Kakao_Btn", "m_Company_LogoBtn");
-            // The sales detail's product picture sits on its left side, the product's photo on the photo view.
+            // The sales detail's picture and text sit on its left side, its contents and pages on the right, the product's photo on the photo view.
             w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Left", "m_BG_Icon", "m_LeftText_Label", "m_Left_NotHave");
             w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Right", "m_Contents_Label", "m_Page_Label", "m_NextPage_Btn", "m_PrevPage_Btn");
             w.PutUnder(typeof(X_Window_Product_Sales_Detail), "m_Float", "m_Float_Sprite", "m_Float_NotHave");
@@ -458,13 +458,13 @@ public static partial class Scenes
             w.PutUnder(typeof(EventWorldManager), "m_Zoltar_World", "m_Zoltar_Success_Effect");
             w.PutUnder(typeof(EventWorldManager), "m_Rotary_World", "m_Rotary_Good_Effect", "m_Rotary_Bad_Effect");
             for (int i = 0; i < 5; i++) w.Pictures.Add(w.Content(typeof(Window_Room_Cultivation), "m_vSlot_Operation_Cut_" + i.ToString("00")));
+            w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Success_Label"));
+            w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Failed_Label"));
             // The bars the game fills by their size: a slot's water, life and nutrition, a client's friendship.
             for (int i = 0; i < 5; i++)
                 foreach (string s in new string[] { "m_vSlot_Water_PercentageBar_", "m_vSlot_Vital_Vital_PercentageBar_", "m_vSlot_Vital_Nutrition_PercentageBar_" })
                     w.SizeBars.Add(w.Content(typeof(Window_Room_Cultivation), s + i.ToString("00")));
             w.SizeBars.Add(w.Content(typeof(X_Window_Room_Inventory_Common_Client_Info), "m_Info_FriendShip_Bar"));
-            w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Success_Label"));
-            w.Pictures.Add(w.Content(typeof(UI_Event_Zoltar), "m_Result_Failed_Label"));
             // The door's waiting clients take a press.
             foreach (System.Collections.Generic.KeyValuePair<string, GameObject> kv in w.ContentByField)
                 if (kv.Key.StartsWith("Window_Room_Lobby.m_Door_") && kv.Key.Contains("_Visition_")) kv.Value.AddComponent<BoxCollider>();
