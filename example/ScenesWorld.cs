@@ -363,6 +363,7 @@ public static partial class Scenes
                 w.PutUnder(c.GetType(), "m_UnlockNow_Btn", "m_UnlockNow_Value_Label");
             }
             w.PutUnder(typeof(X_Window_Room_Inventory_Common_Gem_Info), "m_CraftBtn", "m_CraftGem_Prev_Sprite", "m_CraftGem_Next_Sprite");
+            w.PutUnder(typeof(X_Window_Room_Inventory_Common_Gem_Info), "m_Buy_Btn", "m_Buy_CostType_Sprite", "m_Buy_CostValue_Label");
             // The seed categories show with the seed panel only.
             w.Content(inv, "m_Seed_Info_Category_Panel").SetActive(false);
             Type seed = typeof(X_Window_Room_Inventory_Common_Seed_Info);
@@ -370,6 +371,7 @@ public static partial class Scenes
             w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Panel"), "m_Buy_Btn", "m_Selected_Seed_TypeFlavor_Label");
             w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Ex_Panel"), "m_View_Back_Btn", "m_Buff12_Value_Label");
             w.MoveFields(seed, w.Content(inv, "m_Seed_Info_Image_Panel"), "m_ViewImage_1_Seed", "m_ViewImage_6_Weed");
+            w.PutUnder(seed, "m_Upgrade_Btn", "m_Upgrade_Probability_Value_Label", "m_Upgrade_CostType_Sprite", "m_Upgrade_CostValue_Label");
             w.Nest(typeof(Window_Room_Cultivation), "m_Safe", "m_Safe_Control_Panel", "m_vSlot", "m_vSlot_Control_Panel",
                 "m_vSlot_Operation_Panel", "m_vSlot_Vital_Panel", "m_vSlot_Water_Panel", "m_vSlot_TimeLeft");
             for (int i = 0; i < 5; i++)
@@ -402,6 +404,7 @@ public static partial class Scenes
             w.PutUnder(typeof(UI_Event_Rotary), "m_Question", "m_YesBtn", "m_NoBtn");
             // A chosen item's picture, text, prices and buttons sit on its info panel, shown once an item is chosen.
             w.MoveFields(typeof(Window_Local_Status_Product), w.Content(typeof(Window_Local_Status_Product), "m_ProductItem_Info_Panel"), "m_Text_Label", "m_AddProductLineValue_Label");
+            w.MoveFields(typeof(Window_Company_ProductAll), w.Content(typeof(Window_Company_ProductAll), "m_ProductItem_Info_Panel"), "m_Text_Label", "m_Detail_Lock_Sprite");
             w.MoveFields(typeof(Window_Global_Inventory_CEOItem), w.Content(typeof(Window_Global_Inventory_CEOItem), "m_CEOItem_Info_Panel"), "m_BG_Icon", "m_EffectLabel_MAX_HEART_UP");
             w.MoveFields(typeof(Window_Global_Inventory_Specialist), w.Content(typeof(Window_Global_Inventory_Specialist), "m_ExpertItem_Info_Panel"), "m_BG_Icon", "m_EffectLabel_4");
             // Prices and values sit on the button or picture they belong to.

@@ -272,10 +272,9 @@ namespace Game.Tests
             ClickAndSettle("Window_Company.OnClick_Tab2");
             Window_Company_ProductAll list = Host.Find<Window_Company_ProductAll>();
 
-            // Without a focused product the detail button opens nothing.
-            ClickAndSettle("Window_Company_ProductAll.OnItem_Click_ShowProductDetail");
+            // Without a focused product its info panel, and the detail button on it, is not shown.
+            Assert.Contains("not on screen", Host.Click("Window_Company_ProductAll.OnItem_Click_ShowProductDetail"));
             X_Window_Product_Sales_Detail detail = Host.Find<X_Window_Product_Sales_Detail>();
-            Assert.False(detail.gameObject.activeInHierarchy);
 
             // Category 7 (the 7th from the first) holds products 6, 26, ... 226: product 226 is its 12th item.
             for (int i = 0; i < 6; i++) ClickAndSettle("Window_Company_ProductAll.OnSelectCategoryChange");
@@ -311,12 +310,16 @@ namespace Game.Tests
             ClickAndSettle("X_Window_Product_Sales_Detail.OnClick_CLOSE");
             Assert.False(detail.gameObject.activeInHierarchy);
             Assert.True(CompanyWindow.gameObject.activeInHierarchy);
+            // Another category hides the chosen product's info.
+            ClickAndSettle("Window_Company_ProductAll.OnSelectCategoryChange");
+            Assert.DoesNotContain(Localization.instance.Get("Product_226"), Host.Screen());
+            Assert.Contains("not on screen", Host.Click("Window_Company_ProductAll.OnItem_Click_ShowProductDetail"));
 
             // A double tap opens the same window straight on the product's photo.
             Click("Window_Company_ProductAll.OnItem_Press_Product");
             Click("Window_Company_ProductAll.OnItem_Press_Product");
             EnginePlayer.RunFrame();
-            Assert.Equal(6, Data.m_S_LastFocus_Product);
+            Assert.Equal(7, Data.m_S_LastFocus_Product);
             Assert.True(detail.gameObject.activeInHierarchy);
             Assert.True(detail.m_Float.activeSelf);
             Assert.Empty(Debug.Exceptions);

@@ -130,6 +130,7 @@ namespace Game.Tests
             Data.m_S_Rank = 2;
             PressSeed0();
             Assert.False(seedInfo.m_Upgrade_Btn.activeInHierarchy);
+            Assert.DoesNotContain("Upgrade_CostValue_Label", Host.Screen());     // the odds and price go with the button
             Data.m_S_Rank = 3;
             PressSeed0();
             Assert.True(seedInfo.m_Upgrade_Btn.activeInHierarchy);

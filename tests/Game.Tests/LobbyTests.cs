@@ -313,6 +313,9 @@ namespace Game.Tests
             Assert.DoesNotContain("CraftGem_", Host.Screen());
             Assert.False(OnOffManager.IsVisible_Y_MessageBox());
             Assert.Equal(1, Data.m_vS_WD_JEWEL_HaveNum[1]);
+            // Only gems 0, 7, 14, ... are sold: gem 2 shows neither a Buy button nor its price.
+            PressRoomInventoryItem(2);
+            Assert.DoesNotContain("Buy_CostValue_Label", Host.Screen());
             Assert.Empty(Debug.Exceptions);
         }
 
