@@ -275,6 +275,7 @@ namespace Game.Tests
             // Without a focused product its info panel, and the detail button on it, is not shown.
             Assert.Contains("not on screen", Host.Click("Window_Company_ProductAll.OnItem_Click_ShowProductDetail"));
             X_Window_Product_Sales_Detail detail = Host.Find<X_Window_Product_Sales_Detail>();
+            Assert.False(detail.gameObject.activeInHierarchy);
 
             // Category 7 (the 7th from the first) holds products 6, 26, ... 226: product 226 is its 12th item.
             for (int i = 0; i < 6; i++) ClickAndSettle("Window_Company_ProductAll.OnSelectCategoryChange");
