@@ -361,6 +361,11 @@ public static partial class Scenes
                 w.MoveContentOf(c, SceneWiring.FieldObject(c, "m_Info_Panel"));
                 w.MoveContentOf(c, w.Content(inv, info[1]));
                 w.PutUnder(c.GetType(), "m_UnlockNow_Btn", "m_UnlockNow_Value_Label");
+                // The simple and the detailed bonus view, each with its button, under the holder the game switches.
+                w.MoveFields(c.GetType(), SceneWiring.FieldObject(c, "m_BuffInfo_Simple_BG"), "m_BuffInfo_Simple_ShowDetail_Btn", "m_BuffInfo_Simple_Label");
+                w.MoveFields(c.GetType(), SceneWiring.FieldObject(c, "m_BuffInfo_Detail_BG"), "m_BuffInfo_Detail_ShowSimple_Btn", "m_BuffInfo_Detail_12_Label");
+                w.MoveFields(c.GetType(), SceneWiring.FieldObject(c, "m_Info1_Simpe_BG"), "m_Info1_Simpe_OpenDatail", "m_Info1_Simpe_FlavorType_Sprite");
+                w.MoveFields(c.GetType(), SceneWiring.FieldObject(c, "m_Info2_Detail_BG"), "m_Info2_Detail_CloseDetail", "m_Info2_Detail_Buff12_Label");
             }
             w.PutUnder(typeof(X_Window_Room_Inventory_Common_Gem_Info), "m_CraftBtn", "m_CraftGem_Prev_Sprite", "m_CraftGem_Next_Sprite");
             w.PutUnder(typeof(X_Window_Room_Inventory_Common_Gem_Info), "m_Buy_Btn", "m_Buy_CostType_Sprite", "m_Buy_CostValue_Label");

@@ -294,6 +294,11 @@ namespace Game.Tests
             long price = GameConstData.dul.m_Const_lstProps_Jewel[1].UpgradeCost;
             Assert.True(0 < price);
             long high = Data.Get_HIGH_UIValue();
+            // One bonus view at a time: the detailed one shows once its button is pressed, in place of the simple one.
+            Assert.DoesNotContain("BuffInfo_Detail_", Host.Screen());
+            Click("X_Window_Room_Inventory_Common_Gem_Info.OnClick_Gem_Detail_Info_Open");
+            Assert.Contains("BuffInfo_Detail_1_Label", Host.Screen());
+            Assert.DoesNotContain("BuffInfo_Simple_", Host.Screen());
 
             Click("X_Window_Room_Inventory_Common_Gem_Info.OnClick_Gem_Craft");
             Assert.Equal(eUIMessageBox_Y.Gem_Craft_Ready, OnOffManager.m_CurrentMessageBox_Y);
