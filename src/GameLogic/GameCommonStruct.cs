@@ -3691,7 +3691,7 @@ namespace GameLogic
             }
             
             // Above 35 with at most one clone, the value becomes 100 without setting bIllegal.
-            if( 35.0f < fProduct)
+            if( 35.0f < fProduct && 75.0f >= fProduct)
             {
                 if( 1 >= ui_CloneProductCount )
                 {
@@ -4128,7 +4128,7 @@ namespace GameLogic
             }
             
             // Above 45 with at most one clone, the value becomes 100 without setting bIllegal.
-            if( 45.0f < (float)fProduct)
+            if( 45.0f < (float)fProduct && 85.0f >= (float)fProduct)
             {
                 if( 1 >= ui_CloneProductCount )
                 {
