@@ -12,7 +12,7 @@ namespace GameLogic
     public class GameConstData : MonoBehaviour
     {
         /// <summary>
-        /// Shared by all instances and never reset, unlike _GCD, which is cleared on quit.
+        /// Shared by all instances; cleared on quit and when an instance is destroyed.
         /// </summary>
         private static bool _first_awake = false;
 
@@ -40,6 +40,12 @@ namespace GameLogic
             // Clears the cached instance so the accessor does not return a destroyed component
             // after quit.
             _GCD = null;
+            _first_awake = false;
+        }
+
+        void OnDestroy()
+        {
+            _first_awake = false;
         }
         
         StringBuilder sb = new StringBuilder();
@@ -91,8 +97,8 @@ namespace GameLogic
             // remove it, even when the tables are skipped.
             if (_first_awake)
                 return;
-            // The flag is static and never reset, so the tables are filled only by the first
-            // instance to wake; later instances keep empty lists.
+            // The flag is static and reset on destroy or quit, so the tables are filled by the
+            // first instance to wake after that.
             _first_awake = true;
 
             // constant data managed {
