@@ -84,7 +84,7 @@ namespace GameLogic
 				
 				// The byte and ushort casts wrap silently in the default unchecked context, e.g.
 				// 300 as byte becomes 44 and 70000 as ushort becomes 4464. ToSingle parses with
-				// the current culture's decimal separator.
+				// the invariant culture's decimal separator.
 				Set_Info( ref tmp_string1list[0],
 						  ref a_List,	
 						     System.Convert.ToInt32( tmp_string1list[ 1] ),
@@ -93,7 +93,7 @@ namespace GameLogic
 						     ( byte )System.Convert.ToInt32( tmp_string1list[ 4] ),
 							 ( eGameCostType )System.Convert.ToInt32( tmp_string1list[ 5] ),
 							 System.Convert.ToInt64( tmp_string1list[ 6] ),
-							 System.Convert.ToSingle( tmp_string1list[ 7] ),
+							 System.Convert.ToSingle( tmp_string1list[ 7], System.Globalization.CultureInfo.InvariantCulture ),
 						     ( ushort ) System.Convert.ToInt32( tmp_string1list[ 8] ),
 						     ( ushort ) System.Convert.ToInt32( tmp_string1list[ 9] ),
 						     ( ushort ) System.Convert.ToInt32( tmp_string1list[10] ),
