@@ -116,9 +116,9 @@ namespace GameLogic
 							 System.Convert.ToInt64( tmp_string1list[ 4] ),
 						     ( eGameCostType )System.Convert.ToInt32( tmp_string1list[ 5] ),
 						     System.Convert.ToInt64( tmp_string1list[ 6] ),
-						     System.Convert.ToSingle( tmp_string1list[ 7] ),
+						     System.Convert.ToSingle( tmp_string1list[ 7], System.Globalization.CultureInfo.InvariantCulture ),
 						     ( ushort ) System.Convert.ToInt32( tmp_string1list[ 8] ),
-						     System.Convert.ToSingle( tmp_string1list[ 9] ),
+						     System.Convert.ToSingle( tmp_string1list[ 9], System.Globalization.CultureInfo.InvariantCulture ),
 						     System.Convert.ToInt32( tmp_string1list[ 10] ),
 							 System.Convert.ToInt32( tmp_string1list[ 11] )
 						   );

@@ -1,3 +1,4 @@
+using System.Globalization;
 using GameLogic;
 using Xunit;
 
@@ -35,6 +36,25 @@ namespace Game.Tests
             // Rank thresholds rise, so each rank can be reached after the one before it.
             for (int i = 1; i < data.m_Const_lstRank.Count; ++i)
                 Assert.True(data.m_Const_lstRank[i].Bonus_BaseUnlock_Room_Total > data.m_Const_lstRank[i - 1].Bonus_BaseUnlock_Room_Total);
+        }
+
+        // A device whose locale writes decimals with a comma still reads the shipped tables' dotted decimals.
+        [Fact]
+        public void Awake_reads_the_tables_decimals_alike_under_a_comma_locale()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            comma.NumberFormat.NumberDecimalSeparator = ",";
+            comma.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo.CurrentCulture = comma;
+            try
+            {
+                Assert.Equal(1.1f, GameConstData.dul.m_Const_lstProducts[1].Weight);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
