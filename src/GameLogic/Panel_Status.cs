@@ -109,6 +109,7 @@ public  void  SetUIValue_Money( long a )
 	#region COLOR
 	// A negative money balance turns the label red, and zero or more shows it white. The channels
 	// are set to 255 instead of 1, but the equality check below still compares them as they are.
+	Money_NowColor.a = 1.0f;
 	if( 0 > a )
 	{
 		Money_NowColor.r = 255.0f;
