@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace GameLogic
@@ -316,9 +317,8 @@ namespace GameLogic
 
 			for (int i = 1; i < num; i++) 
 			{
-				// Float columns go through Convert.ToSingle, which uses the current culture. The
-				// file's decimal separator has to match that culture, or "1.5" either fails to
-				// parse or reads as a different number.
+				// Float columns go through Convert.ToSingle with the invariant culture, so the
+				// file's decimal separator is '.' whatever the device's culture is.
 				string[] array2 = array[i].Replace("\n", string.Empty).Split(',');
 
 				this.Set_Info
@@ -336,18 +336,18 @@ namespace GameLogic
 					(byte)Convert.ToInt32(array2[8]),
 					(byte)Convert.ToInt32(array2[9]),
 
-					Convert.ToSingle(array2[10]),
-					Convert.ToSingle(array2[11]),
-					Convert.ToSingle(array2[12]),
-					Convert.ToSingle(array2[13]),
+					Convert.ToSingle(array2[10], CultureInfo.InvariantCulture),
+					Convert.ToSingle(array2[11], CultureInfo.InvariantCulture),
+					Convert.ToSingle(array2[12], CultureInfo.InvariantCulture),
+					Convert.ToSingle(array2[13], CultureInfo.InvariantCulture),
 
 					Convert.ToInt64(array2[14]),
 					Convert.ToInt64(array2[15]),
-					Convert.ToSingle(array2[16]),
+					Convert.ToSingle(array2[16], CultureInfo.InvariantCulture),
 					Convert.ToInt64(array2[17]),
 					Convert.ToInt64(array2[18]),
 					Convert.ToInt64(array2[19]),
-					Convert.ToSingle(array2[20])
+					Convert.ToSingle(array2[20], CultureInfo.InvariantCulture)
 				);
 			}
 		}
