@@ -319,8 +319,8 @@ namespace GameLogic
 
             // 다른 세션들 공통 로직
             m_Tab_Information_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
-            m_Tab_Branch_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
-            m_Tab_Product_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_HIGHLIGHT;
+            m_Tab_Branch_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
+            m_Tab_Product_Highlight.GetComponent<UIWidget>().color = GameCommonStruct.COLOR_TAB_NORMAL;
         }
 
 		// 로딩이 끝나고 전투 시작 직전에 호출..
