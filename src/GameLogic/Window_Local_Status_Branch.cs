@@ -1244,8 +1244,10 @@ namespace GameLogic
                 return;
             }
 
-            // Hearts are deducted and the effect is spawned before the region lookup and the
-            // m_isSeedout test. Those early returns therefore come after the charge.
+            // Hearts are deducted and the effect is spawned before the region lookup. A seed that
+            // is already taken returns before the charge.
+            if( 0 != GameData.m_lstRegions[GameData.m_S_CurrentFocus_Region].m_isSeedout ) return;
+
             GameOnOff.Apply_Value_Heart( -500 );
 
             // The custom effect system is turned on here. SetSubTabIndex turns it off when leaving

@@ -417,6 +417,10 @@ namespace Game.Tests
             Assert.Equal(haveNum + 1, Data.m_vS_WD_SEED_HaveNum[seed]);
             Assert.Equal(1, region.m_isSeedout);
             Assert.True(File.Exists(save), "the new seed was not saved");
+            // A second press while the seed is still being revealed costs nothing more.
+            OnOffManager.Apply_Value_Heart(500);
+            Click("Window_Local_Status_Branch.OnClick_SeedOpen");
+            Assert.Equal(500, Data.Get_Heart_UIValue());
             EnginePlayer.RunSeconds(1.5f);
             Assert.True(branch.m_Seed_Hunter_New_Seed_Found.activeInHierarchy);
             Assert.False(branch.m_Seed_Hunter_Locked_Seed_Key_Open_Btn.activeInHierarchy);
