@@ -1386,7 +1386,7 @@ namespace GameLogic
 					m_vSlot_Control_Soil_Lock[iSlotIndex].SetActive(false);
 				}
 				
-				if (bIsNoSoil_Error)
+				if (bIsNoSoil_Error || bIsNoPot_Error)
 				{
 					m_vSlot_Control_Seed_Btn[iSlotIndex].GetComponent<BoxCollider>().enabled = false;
 					m_vSlot_Control_Seed_Lock[iSlotIndex].SetActive(true);
