@@ -264,7 +264,6 @@ namespace GameLogic
 				int	local = someRegionConst.GetLocalProductIndex( focus_Product );
 				
 				if( -1 == local )
-				if( StaticDataSingleton.m_Debug )
 				{ // Global But Local not setup ... 
 					continue;
 				}
