@@ -169,14 +169,19 @@ namespace GameLogic
 		
 
 		/// <summary>
-		/// This always returns to the first page. With his_MaxPageNumber set to 0, the next button
-		/// stays hidden.
+		/// This always returns to the first page. his_MaxPageNumber is counted up to the last
+		/// non-empty record, so the next button shows only when a second page exists.
 		/// </summary>
 		private void Refresh_UI()
 		{
 			his_PageNumber = 0;
-			his_MaxPageNumber = 0;
-			his_MaxSellDataIndex = 0;			
+			his_MaxSellDataIndex = 0;
+			for( int i = 0; i < 100; i++ )
+			{
+				if( 0 <= m_data.m_vS_WD_Lastest_Sell_Weed___SeedID[i] && 0 <= m_data.m_vS_WD_Lastest_Sell_Weed___ClientID[i] )
+					his_MaxSellDataIndex = i + 1;
+			}
+			his_MaxPageNumber = ( his_MaxSellDataIndex + MAX_SELL_LIST_ITEM - 1 ) / MAX_SELL_LIST_ITEM;
 			m_PrevBtn_Button.SetActive( false );
 			
 			if( his_MaxPageNumber > 1 )
