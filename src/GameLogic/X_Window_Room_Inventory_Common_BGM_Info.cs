@@ -192,7 +192,7 @@ namespace GameLogic
 			}
 			
 			
-			// This block runs after the Music_Select check and overrides it. While music is
+			// This block runs after the Music_Select check. While music is
 			// playing, Select is hidden and Stop is shown in any operation mode.
 			if( c_CustomSoundManager.IsPlaying_BGM() == true )
 			{
@@ -201,7 +201,7 @@ namespace GameLogic
 			}
 			else
 			{
-				m_Select_Btn.SetActive( true );
+				m_Select_Btn.SetActive( c_GameLogicData_LoadSave.m_Room_Operation_Type == eGameRoom_Operation.Music_Select && 0 < (int)c_GameLogicData_LoadSave.m_vS_WD_BGM_Value[ Selected_BGM_Num ] );
 						   m_Stop_Btn.SetActive( false );
 			}
 
