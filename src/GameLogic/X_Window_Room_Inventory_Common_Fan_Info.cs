@@ -374,9 +374,9 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 		//	구매 비용을 줄인다.
 		//	남은 시간이 많을수록 가격은 저렴해진다. (최대 1/5)
 		int				MaxDurability_Value				= GameConstData.dul.m_Const_lstProps_Ventilator[FocusItemIndexX].ST_Volume;
-		// Same percent as in Refresh_RepairBtn, but there is no clamp here. A fan used past its
-		// durability gets a negative percent, which pushes the factor above 1 and the charge above
-		// the buy price, while the panel displays the plain buy price.
+		// Same percent as in Refresh_RepairBtn. A fan used past its durability gets a negative
+		// percent, so the discount formula is applied only while life remains and the plain buy
+		// price is charged otherwise, as the panel displays.
 		float			HaveDurability_PercentageValue	= ((float)(MaxDurability_Value - c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[FocusItemIndexX]) / (float)MaxDurability_Value) * 100.0f;		// HaveDurability Percentage
 
 		// Initialize
@@ -388,7 +388,8 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 		{
 			// Must use the same formula as Refresh_RepairBtn so the charge matches the displayed
 			// price.
-			Repair_Diamond						= (long)((float)Repair_Diamond * 0.8f + ((float)Repair_Diamond  * 0.2f * (1.0f - (HaveDurability_PercentageValue / 100.0f))) );
+			if ((int)c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[FocusItemIndexX] < (int)MaxDurability_Value)
+				Repair_Diamond						= (long)((float)Repair_Diamond * 0.8f + ((float)Repair_Diamond  * 0.2f * (1.0f - (HaveDurability_PercentageValue / 100.0f))) );
 
 			if ( Repair_Diamond > c_GameLogicData.Get_Diamond_UIValue() )
 			{
@@ -405,7 +406,8 @@ public class X_Window_Room_Inventory_Common_Fan_Info : MonoBehaviour
 		}
 		else
 		{
-			Repair_HIGH							= (long)((float)Repair_HIGH * 0.8f + ((float)Repair_HIGH    * 0.2f * (1.0f - (HaveDurability_PercentageValue / 100.0f))) );
+			if ((int)c_GameLogicData.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[FocusItemIndexX] < (int)MaxDurability_Value)
+				Repair_HIGH							= (long)((float)Repair_HIGH * 0.8f + ((float)Repair_HIGH    * 0.2f * (1.0f - (HaveDurability_PercentageValue / 100.0f))) );
 
 			if ( Repair_HIGH > c_GameLogicData.Get_HIGH_UIValue() )
 			{

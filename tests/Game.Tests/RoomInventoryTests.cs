@@ -232,6 +232,8 @@ namespace Game.Tests
             Data.m_S_WD_ALLOC___Air_Circulator_OperationTImeSec = life;
             Data.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[0] = life;
             Assert.True(grow.IsBroken_Fan());
+            // Left running as long again before it is repaired: the price stays the buy price.
+            Data.m_vS_WD_AIR_CIRCULATOR_OperationTImeSec[0] = 2 * life;
 
             Click("Window_Room_Cultivation_OnClick.OnClick_Ventilator");
             PressRoomInventoryItem(0);
