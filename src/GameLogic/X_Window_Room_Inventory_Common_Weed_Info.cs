@@ -97,6 +97,8 @@ namespace GameLogic
         /// </summary>
         public void Refresh_For_CashStore()
         {
+            if(0 > m_FocusItemSlot)
+                return;
             SetFocus_Item(m_FocusItemSlot);
         }
 
