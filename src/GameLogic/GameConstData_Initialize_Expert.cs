@@ -77,7 +77,7 @@ namespace GameLogic
 						     ( byte )System.Convert.ToInt32( tmp_string1list[ 3] ),
 						     ( eGameCostType )System.Convert.ToInt32( tmp_string1list[ 4] ),
 						     System.Convert.ToInt64( tmp_string1list[ 5] ),
-						     System.Convert.ToSingle( tmp_string1list[ 6] ),
+						     System.Convert.ToSingle( tmp_string1list[ 6], System.Globalization.CultureInfo.InvariantCulture ),
 						     ( ushort ) System.Convert.ToInt32( tmp_string1list[ 7] ),
 						     ( ushort ) System.Convert.ToInt32( tmp_string1list[ 8] ),
 						     ( ushort ) System.Convert.ToInt32( tmp_string1list[ 9] ),

@@ -202,16 +202,16 @@ namespace GameLogic
 
                     Convert.ToInt64(array3[7]),
                     Convert.ToInt64(array3[8]),
-                    Convert.ToSingle(array3[9]),
+                    Convert.ToSingle(array3[9], CultureInfo.InvariantCulture),
                     (byte)Convert.ToInt32(array3[10]),
 
-                    Convert.ToSingle(array3[11]),
+                    Convert.ToSingle(array3[11], CultureInfo.InvariantCulture),
                     (byte)Convert.ToInt32(array3[12]),
                     Convert.ToInt32(array3[13]),
                     Convert.ToInt32(array3[14]),
 
-                    Convert.ToSingle(array3[15]),
-                    Convert.ToSingle(array3[16]),
+                    Convert.ToSingle(array3[15], CultureInfo.InvariantCulture),
+                    Convert.ToSingle(array3[16], CultureInfo.InvariantCulture),
                     Convert.ToInt32(array3[17]),
                     Convert.ToInt32(array3[18]),
 
@@ -659,21 +659,21 @@ namespace GameLogic
 					(uint)Convert.ToInt32(array3[20]), Convert.ToInt64(array3[21]), Convert.ToInt64(array3[22]), Convert.ToInt64(array3[23]),
 
 					(eGameLocalType_Region)Convert.ToInt32(array3[24]),
-					Convert.ToSingle(array3[25]), Convert.ToSingle(array3[26]),
+					Convert.ToSingle(array3[25], CultureInfo.InvariantCulture), Convert.ToSingle(array3[26], CultureInfo.InvariantCulture),
 					(uint)Convert.ToInt32(array3[27]),
 
-					Convert.ToSingle(array3[28]),
-					Convert.ToSingle(array3[29]),
-					(byte)Convert.ToSingle(array3[30]), Convert.ToInt64(array3[31]), (byte)Convert.ToSingle(array3[32]), Convert.ToInt64(array3[33]),
+					Convert.ToSingle(array3[28], CultureInfo.InvariantCulture),
+					Convert.ToSingle(array3[29], CultureInfo.InvariantCulture),
+					(byte)Convert.ToSingle(array3[30], CultureInfo.InvariantCulture), Convert.ToInt64(array3[31]), (byte)Convert.ToSingle(array3[32], CultureInfo.InvariantCulture), Convert.ToInt64(array3[33]),
 
-                    Convert.ToSingle(array3[34]), 
-					Convert.ToSingle(array3[35]), 
-					Convert.ToSingle(array3[36]),
-					Convert.ToSingle(array3[37]),
+                    Convert.ToSingle(array3[34], CultureInfo.InvariantCulture), 
+					Convert.ToSingle(array3[35], CultureInfo.InvariantCulture), 
+					Convert.ToSingle(array3[36], CultureInfo.InvariantCulture),
+					Convert.ToSingle(array3[37], CultureInfo.InvariantCulture),
 
-					Convert.ToDouble(array3[38]),
+					Convert.ToDouble(array3[38], CultureInfo.InvariantCulture),
 					(uint)Convert.ToInt32(array3[39]),
-					Convert.ToDouble(array3[40]),
+					Convert.ToDouble(array3[40], CultureInfo.InvariantCulture),
 					Convert.ToInt32(array3[41]),
 					(byte)Convert.ToInt32(array3[42]),
 					(byte)Convert.ToInt32(array3[43]),
@@ -917,12 +917,12 @@ namespace GameLogic
 					(ushort)Convert.ToInt32(array3[17]), Convert.ToInt32(array3[18]), Convert.ToInt64(array3[19]), Convert.ToInt64(array3[20]),
 
 					// attribute - effect / grade
-					(ushort)Convert.ToInt32(array3[21]), (ushort)Convert.ToInt32(array3[22]), Convert.ToSingle(array3[23]),
+					(ushort)Convert.ToInt32(array3[21]), (ushort)Convert.ToInt32(array3[22]), Convert.ToSingle(array3[23], CultureInfo.InvariantCulture),
 
 					// attribute - Component preference
-					(ushort)Convert.ToInt32(array3[24]), Convert.ToSingle(array3[25]), Convert.ToSingle(array3[26]), Convert.ToSingle(array3[27]), Convert.ToSingle(array3[28]), Convert.ToSingle(array3[29]),
-					Convert.ToSingle(array3[30]), Convert.ToSingle(array3[31]), Convert.ToSingle(array3[32]), Convert.ToSingle(array3[33]), Convert.ToSingle(array3[34]), Convert.ToSingle(array3[35]),
-					Convert.ToSingle(array3[36]), Convert.ToSingle(array3[37]), Convert.ToSingle(array3[38]), Convert.ToSingle(array3[39]), Convert.ToSingle(array3[40]), Convert.ToSingle(array3[41]),
+					(ushort)Convert.ToInt32(array3[24]), Convert.ToSingle(array3[25], CultureInfo.InvariantCulture), Convert.ToSingle(array3[26], CultureInfo.InvariantCulture), Convert.ToSingle(array3[27], CultureInfo.InvariantCulture), Convert.ToSingle(array3[28], CultureInfo.InvariantCulture), Convert.ToSingle(array3[29], CultureInfo.InvariantCulture),
+					Convert.ToSingle(array3[30], CultureInfo.InvariantCulture), Convert.ToSingle(array3[31], CultureInfo.InvariantCulture), Convert.ToSingle(array3[32], CultureInfo.InvariantCulture), Convert.ToSingle(array3[33], CultureInfo.InvariantCulture), Convert.ToSingle(array3[34], CultureInfo.InvariantCulture), Convert.ToSingle(array3[35], CultureInfo.InvariantCulture),
+					Convert.ToSingle(array3[36], CultureInfo.InvariantCulture), Convert.ToSingle(array3[37], CultureInfo.InvariantCulture), Convert.ToSingle(array3[38], CultureInfo.InvariantCulture), Convert.ToSingle(array3[39], CultureInfo.InvariantCulture), Convert.ToSingle(array3[40], CultureInfo.InvariantCulture), Convert.ToSingle(array3[41], CultureInfo.InvariantCulture),
 
 					// attribute - Flavor
 					(eGameClientPreference_Flavor)Convert.ToInt32(array3[42]),
