@@ -497,7 +497,7 @@ namespace GameLogic
 						
 						if( eCurrentLocalGame == eGameLocalGameType.Casino_B_South_Africa )
 						{
-							lPrizeVal *= (int)2;
+							lPrizeVal *= 2;
 						}
 						
 					}
@@ -524,7 +524,7 @@ namespace GameLogic
 						
 						if( eCurrentLocalGame == eGameLocalGameType.Casino_Japan )
 						{
-							lPrizeVal *= (int)20;
+							lPrizeVal *= 20;
 						}
 					}
 					else

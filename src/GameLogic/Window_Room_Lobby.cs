@@ -311,11 +311,11 @@ namespace GameLogic
             float aVal = 0.0f;
             if (60 >= m_LoadSave.m_S_WD_CurrentTimeSec)
             {
-                aVal = (float)(m_LoadSave.m_S_WD_CurrentTimeSec) / (float)(60);
+                aVal = (float)(m_LoadSave.m_S_WD_CurrentTimeSec) / 60f;
             }
             else
             {
-                aVal = 1.0f - (float)(m_LoadSave.m_S_WD_CurrentTimeSec - 60) / (float)(60);
+                aVal = 1.0f - (float)(m_LoadSave.m_S_WD_CurrentTimeSec - 60) / 60f;
             }
 
             // ========================================

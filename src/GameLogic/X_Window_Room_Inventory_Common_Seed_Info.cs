@@ -358,12 +358,12 @@ namespace GameLogic
                 int curGrade = 0;
                 switch (c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[(int)seedID])
                 {
-                    case eHaveStatus.Have: curGrade = (int)0; break;
-                    case eHaveStatus.Have_Star1: curGrade = (int)1; break;
-                    case eHaveStatus.Have_Star2: curGrade = (int)2; break;
-                    case eHaveStatus.Have_Star3: curGrade = (int)3; break;
-                    case eHaveStatus.Have_Star4: curGrade = (int)4; break;
-                    case eHaveStatus.Have_Star5: curGrade = (int)5; break;
+                    case eHaveStatus.Have: curGrade = 0; break;
+                    case eHaveStatus.Have_Star1: curGrade = 1; break;
+                    case eHaveStatus.Have_Star2: curGrade = 2; break;
+                    case eHaveStatus.Have_Star3: curGrade = 3; break;
+                    case eHaveStatus.Have_Star4: curGrade = 4; break;
+                    case eHaveStatus.Have_Star5: curGrade = 5; break;
                 }
 
                 //new grade
@@ -380,12 +380,12 @@ namespace GameLogic
                 eHaveStatus newStatus = eHaveStatus.Have;
                 switch (newGrade)
                 {
-                    case (int)0: newStatus = eHaveStatus.Have; break;
-                    case (int)1: newStatus = eHaveStatus.Have_Star1; break;
-                    case (int)2: newStatus = eHaveStatus.Have_Star2; break;
-                    case (int)3: newStatus = eHaveStatus.Have_Star3; break;
-                    case (int)4: newStatus = eHaveStatus.Have_Star4; break;
-                    case (int)5: newStatus = eHaveStatus.Have_Star5; break;
+                    case 0: newStatus = eHaveStatus.Have; break;
+                    case 1: newStatus = eHaveStatus.Have_Star1; break;
+                    case 2: newStatus = eHaveStatus.Have_Star2; break;
+                    case 3: newStatus = eHaveStatus.Have_Star3; break;
+                    case 4: newStatus = eHaveStatus.Have_Star4; break;
+                    case 5: newStatus = eHaveStatus.Have_Star5; break;
                 }
                 c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[(int)seedID] = newStatus;
 
@@ -1324,12 +1324,12 @@ namespace GameLogic
             // changing anything.
             switch (c_GameLogicData_LoadSave.m_vS_WD_SEED_Value[ItemData_CurrentItemIndex])
             {
-                case eHaveStatus.Have: grade = (int)0; break;
-                case eHaveStatus.Have_Star1: grade = (int)1; break;
-                case eHaveStatus.Have_Star2: grade = (int)2; break;
-                case eHaveStatus.Have_Star3: grade = (int)3; break;
-                case eHaveStatus.Have_Star4: grade = (int)4; break;
-                case eHaveStatus.Have_Star5: grade = (int)5; break;
+                case eHaveStatus.Have: grade = 0; break;
+                case eHaveStatus.Have_Star1: grade = 1; break;
+                case eHaveStatus.Have_Star2: grade = 2; break;
+                case eHaveStatus.Have_Star3: grade = 3; break;
+                case eHaveStatus.Have_Star4: grade = 4; break;
+                case eHaveStatus.Have_Star5: grade = 5; break;
                 default: return;
             }
 
@@ -1337,8 +1337,8 @@ namespace GameLogic
             if (0 > slotIndex) return;
 
             //OverWrite X Slot: 판단이 힘드니 일단 배양 시간이 Over일 때만 Overwrite로 판단한다. (2.1.4)
-            if ((int)0 >= c_GameLogicData_LoadSave.m_vS_WD_ALLOC___Cultivation_CurrentTimeSec[slotIndex] &&
-                (int)0 <= c_GameLogicData_LoadSave.m_vS_WD_ALLOC___Cultivation_SeedID[slotIndex])
+            if (0 >= c_GameLogicData_LoadSave.m_vS_WD_ALLOC___Cultivation_CurrentTimeSec[slotIndex] &&
+                0 <= c_GameLogicData_LoadSave.m_vS_WD_ALLOC___Cultivation_SeedID[slotIndex])
             {
                 //stock 돌려주기
                 int ori_index = c_GameLogicData_LoadSave.m_vS_WD_ALLOC___Cultivation_SeedID[slotIndex];

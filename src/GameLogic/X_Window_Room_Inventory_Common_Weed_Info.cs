@@ -73,7 +73,7 @@ namespace GameLogic
         /// The focused visible slot. It is -1 when nothing is focused, which happens after a
         /// discard.
         /// </summary>
-        int m_FocusItemSlot = (int)0;
+        int m_FocusItemSlot = 0;
         Color m_ExpirationColor = new Color(1f, 1f, 1f, 1f);
         /// <summary>
         /// When true, the simple info view is chosen over the detail view.
@@ -82,8 +82,8 @@ namespace GameLogic
         /// <summary>
         /// These hold the showcase index mapped from the focused slot, or -1 when none is set.
         /// </summary>
-        int m_PrevFocusIndex = (int)-1;
-        int m_FocusShowcaseIndex = (int)-1;
+        int m_PrevFocusIndex = -1;
+        int m_FocusShowcaseIndex = -1;
 
 
 
@@ -374,7 +374,7 @@ namespace GameLogic
             bool bNew = false;
             // The showcase has twenty entries. Filled ones are packed into consecutive slots from
             // 0, skipping empty ones, and each slot records its showcase index for later lookups.
-            for(int i = (int)0; 20 > i; i++)
+            for(int i = 0; 20 > i; i++)
             {
                 int seedID = m_LoadSave.m_vS_WD_ALLOC___ShowcaseProduct_SeedID[i];
                 if(0 > seedID)
@@ -466,7 +466,7 @@ namespace GameLogic
             m_LoadSave.Remove_WD_Showcase_Product(slot);
             // The focus is cleared before the refresh, so the rebuilt list selects nothing and the
             // info panel stays closed.
-            m_FocusItemSlot = (int)-1;
+            m_FocusItemSlot = -1;
             
             Refresh_UI();
             
