@@ -25,7 +25,7 @@ namespace GameLogic
 		public static string[] m_vRegions			= new string[kMaxFlag];
 		public static string[] m_vStr_Regions		= new string[kMaxFlag];
 		public static string[] m_Names				= new string[kMaxFlag];
-		public static string[] ࢦ					= new string[kMaxFlag];
+		public static string[] m_vCompanyDetail_Flags	= new string[kMaxFlag];
 
 		public static int[] m_TempRegionIDs			= new int[256];
 

@@ -365,7 +365,7 @@ namespace GameLogic
 
 
 
-                int flagresource_inrow_total = RegionDataSingleton.GetFlagInfo_From_RegionID( ref RegionDataSingleton.ࢦ, listindex );
+                int flagresource_inrow_total = RegionDataSingleton.GetFlagInfo_From_RegionID( ref RegionDataSingleton.m_vCompanyDetail_Flags, listindex );
                 // The rank number shown is 1-based.
                 m_Item_Number[icon_index].GetComponent<UILabel>().text = string.Format( "{0}", (Point+1) );
 
@@ -376,15 +376,15 @@ namespace GameLogic
                     return;
                 }
 
-                m_Item_Flag[icon_index].GetComponent<UISprite>().spriteName = RegionDataSingleton.ࢦ[ 0 ];                
+                m_Item_Flag[icon_index].GetComponent<UISprite>().spriteName = RegionDataSingleton.m_vCompanyDetail_Flags[ 0 ];                
                 // When more than one flag entry is found, the localize key gets the "_B" suffix.
                 if ( flagresource_inrow_total > 1 )
                 {
-                    m_Item_Region[icon_index].GetComponent<Custom_UILocalize>().key = string.Format("{0}_B",RegionDataSingleton.ࢦ[ 0 ]);
+                    m_Item_Region[icon_index].GetComponent<Custom_UILocalize>().key = string.Format("{0}_B",RegionDataSingleton.m_vCompanyDetail_Flags[ 0 ]);
                 }
                 else
                 {
-                    m_Item_Region[icon_index].GetComponent<Custom_UILocalize>().key = RegionDataSingleton.ࢦ[ 0 ];
+                    m_Item_Region[icon_index].GetComponent<Custom_UILocalize>().key = RegionDataSingleton.m_vCompanyDetail_Flags[ 0 ];
                 }
                 m_Item_Region[icon_index].GetComponent<Custom_UILocalize>().GetLocalizeString( ref m_TempString );
                 m_Item_Region[icon_index].GetComponent<UILabel>().text = m_TempString;
