@@ -1,6 +1,6 @@
 // The two scenes of the game built in code (the host's part; Unity's scene files are not written): level 0, the title,
 // and level 1, the world. Which components sit together, which objects start inactive and which fields need a hand link
-// follow /work/shared/analysis/scene_map.md, checked against src/.
+// follow the game's code in src/.
 using System;
 using GameLogic;
 using UnityEngine;

@@ -11,7 +11,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> s_SceneObjects = new List<GameObject>();
 
         /// <summary>
-        /// Hook for scene content (issue 8): called when GetComponent finds no component of the asked type; a non-null
+        /// Hook for scene content: called when GetComponent finds no component of the asked type; a non-null
         /// result is returned to the caller instead of null. Null (the default) gives Unity's answer.
         /// </summary>
         public static Func<GameObject, Type, Component> MissingComponentHandler;
@@ -22,7 +22,7 @@ namespace UnityEngine
         internal bool m_IsAsset;
         string m_Tag = "Untagged";
 
-        /// <summary>Free mark for the host (e.g. "scene content" objects of issue 8); the engine does not read it.</summary>
+        /// <summary>Free mark for the host (e.g. "scene content"); the engine does not read it.</summary>
         public object hostTag;
 
         public GameObject() : this("New Game Object") { }

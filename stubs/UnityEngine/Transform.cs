@@ -11,7 +11,7 @@ namespace UnityEngine
     public class Transform : Component, IEnumerable
     {
         /// <summary>
-        /// Hook for scene content (issue 8): called when Find/FindChild finds no child of that name (one path step at a
+        /// Hook for scene content: called when Find/FindChild finds no child of that name (one path step at a
         /// time); a non-null result is used as the found child. Null (the default) gives Unity's answer.
         /// </summary>
         public static Func<Transform, string, Transform> MissingChildHandler;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The company window (jobs 23-25): the HUD's company panel opens it; its tabs are the information
+    /// <summary>The company window: the HUD's company panel opens it; its tabs are the information
     /// page (reports, goal, rank, the company name), the product list and the setup page.</summary>
     public class CompanyTests : GameTestBase
     {
@@ -47,7 +47,7 @@ namespace Game.Tests
             Assert.True(CompanyWindow.gameObject.activeInHierarchy);
         }
 
-        // Job 23: the panel stays locked until the first sale; then it opens the window on the information tab, the tabs
+        // The panel stays locked until the first sale; then it opens the window on the information tab, the tabs
         // switch pages, the reports open over it, the goal box comes up, and CLOSE brings the map back. (The rank button's
         // leaderboard: StoreTests.The_rank_buttons_sign_in_and_submit_the_HIGH_earned_only_with_a_connection.)
         [Fact]
@@ -148,7 +148,7 @@ namespace Game.Tests
             EnginePlayer.RunFrame();
         }
 
-        // Job 23, the name: the field submits to OnInput_CompanyName, the data keeps the name, the HUD switches from the
+        // The name: the field submits to OnInput_CompanyName, the data keeps the name, the HUD switches from the
         // "unnamed" label to the name label, and a restart reads the name back into the field.
         [Fact]
         public void A_submitted_company_name_is_kept_shown_and_read_back_after_a_restart()
@@ -207,7 +207,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 24: the setup tab switches the music off and on, the scroll option, the language (saved and restored at
+        // The setup tab switches the music off and on, the scroll option, the language (saved and restored at
         // the next start) and opens the studio's pages.
         [Fact]
         public void Setup_switches_music_scroll_and_language_keeps_them_after_a_restart_and_opens_the_web_pages()
@@ -262,7 +262,7 @@ namespace Game.Tests
             return playing;
         }
 
-        // Job 25: the category button steps through the categories; pressing an item focuses its product; the detail
+        // The category button steps through the categories; pressing an item focuses its product; the detail
         // window lists the regions that sell it, three a page, with next and previous; CLOSE returns to the list.
         [Fact]
         public void The_product_list_steps_categories_focuses_an_item_and_pages_through_its_sales_detail()

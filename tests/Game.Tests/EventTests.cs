@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The event world (jobs 20, 35, 36; issue 6) in the world scene: a seed upgrade runs a Zoltar wish from the
+    /// <summary>The event world in the world scene: a seed upgrade runs a Zoltar wish from the
     /// room's seed safe, a casino point on the map runs the prize wheel. While an event runs the game's world, panels
     /// and windows are hidden and the clock stands; at its end they come back as they were.</summary>
     public class EventTests : GameTestBase
@@ -50,7 +50,7 @@ namespace Game.Tests
             return seedInfo;
         }
 
-        // Jobs 20 and 35, issue 6: Upgrade starts a Zoltar wish over the room (hidden with the panels, the clock
+        // Upgrade starts a Zoltar wish over the room (hidden with the panels, the clock
         // stopped); each wish costs the seed's HIGH price; a failed wish counts against the seed and a later one
         // is likelier; the wish that comes true raises the seed a star and shows the result once the room is back.
         [Fact]
@@ -119,7 +119,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 35, the ways out of a wish: below rank 3 seeds offer no upgrade; short of HIGH no wish starts; No at the first question leaves at no cost
+        // The ways out of a wish: below rank 3 seeds offer no upgrade; short of HIGH no wish starts; No at the first question leaves at no cost
         // and counts no failure; a Zoltar ticket needs a ticket, and then skips the boosts.
         [Fact]
         public void A_wish_needs_the_price_can_be_declined_for_free_and_a_ticket_skips_the_boosts()
@@ -200,7 +200,7 @@ namespace Game.Tests
             Run("tap game " + point.name.Substring(point.name.Length - 3));
         }
 
-        // Job 36, issue 6: the casino point starts the wheel over the hidden map and panels with the clock stopped;
+        // The casino point starts the wheel over the hidden map and panels with the clock stopped;
         // Yes pays the stake, the tap at full speed stops the wheel, the prize of the slot it stops on is paid on the
         // last tap, and the map and panels come back.
         [Fact]
@@ -258,7 +258,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 36: the world points' spawn (GOM.Spawn_WorldPoint) opens casinos, each in the region its type names
+        // The world points' spawn (GOM.Spawn_WorldPoint) opens casinos, each in the region its type names
         // (Casino_Hawaii .. Casino_Australia); a loaded save shows them at once.
         [Fact]
         public void Casinos_open_in_the_region_their_type_names_and_a_loaded_save_shows_them()
@@ -286,7 +286,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 36, refusals: without the stake the wheel does not turn; No leaves at no cost and without a prize; a
+        // Refusals: without the stake the wheel does not turn; No leaves at no cost and without a prize; a
         // point of no casino type starts nothing.
         [Fact]
         public void The_wheel_needs_the_stake_and_No_leaves_for_free()

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Lifecycle and presentation (jobs 42-47): welcome-back, windows and the back key, the HUD, music. A new
+    /// <summary>Lifecycle and presentation: welcome-back, windows and the back key, the HUD, music. A new
     /// game starts with 100 diamonds, 500 HIGH, 500,000,000 money and 1,000 of 1,000 hearts (100 a regeneration step).</summary>
     public class LifecycleTests : GameTestBase
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The lobby of the room (jobs 19, 21, 22): clients come to the door, are seated, try a sample from the
+    /// <summary>The lobby of the room: clients come to the door, are seated, try a sample from the
     /// showcase and buy; the sales record, the client list and its kick; friendship gifts; the Seed Hunter of a
     /// region; gem craft. Everything runs in the world scene from the player's buttons.</summary>
     public class LobbyTests : GameTestBase
@@ -68,7 +68,7 @@ namespace Game.Tests
             return Data.m_vS_WD_ALLOC___ENTRANCE_DOOR_ClientID[slot];
         }
 
-        // Job 19: a client knocks, the player lets them in; they try a gram as a sample, then buy with a tip;
+        // A client knocks, the player lets them in; they try a gram as a sample, then buy with a tip;
         // the HIGH goes to the company, the counters and the friendship rise and the sales record shows the sale.
         [Fact]
         public void A_client_let_in_from_the_door_samples_then_buys_and_the_sale_is_recorded()
@@ -127,7 +127,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 19, the door and the chairs: nobody is let in without a free chair (the box says so and the client
+        // The door and the chairs: nobody is let in without a free chair (the box says so and the client
         // waits), and the sales record opens only once something was sold. (A chair place above the rank stays
         // locked: RoomInventoryTests' chair test.)
         [Fact]
@@ -168,7 +168,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 19, friendship: a known client whose friendship is full gives the gift of their level when let in;
+        // Friendship: a known client whose friendship is full gives the gift of their level when let in;
         // OK takes it, raises the level, empties the friendship and saves.
         [Fact]
         public void A_known_client_with_full_friendship_brings_the_gift_of_their_level()
@@ -210,7 +210,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 19, the client list: it opens on the latest client; Kick sends a seated client away with a tenth of
+        // The client list: it opens on the latest client; Kick sends a seated client away with a tenth of
         // their friendship (at least one point), counts the kick and keeps them away three visit intervals.
         [Fact]
         public void The_client_list_kicks_a_seated_client_out_for_a_tenth_of_their_friendship()
@@ -238,7 +238,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 19, the UFO: five ranks past its still locked client's unlock rank the UFO lands at the minute's check;
+        // The UFO: five ranks past its still locked client's unlock rank the UFO lands at the minute's check;
         // tapping it introduces that client in the new-client box.
         [Fact]
         public void The_UFO_lands_at_the_minute_check_and_tapping_it_introduces_its_client()
@@ -256,7 +256,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 19, shelf life: a product past its shelf life is tried but never bought, and the lobby tells the
+        // Shelf life: a product past its shelf life is tried but never bought, and the lobby tells the
         // player that the showcase holds only expired products.
         [Fact]
         public void An_expired_product_is_never_sold_and_the_player_is_told()
@@ -283,7 +283,7 @@ namespace Game.Tests
             Assert.Equal(eUIWindowType_X.Room_Inventory, OnOffManager.m_CurrentWindowType_X);
         }
 
-        // Job 22: a new company holds three of gem 0; Craft asks to pay the price of gem 1, and paying turns the
+        // A new company holds three of gem 0; Craft asks to pay the price of gem 1, and paying turns the
         // three into one gem 1; with fewer than three, Craft is not shown.
         [Fact]
         public void Three_gems_are_crafted_into_the_next_gem_for_its_price()
@@ -324,7 +324,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 22, the other ways to pay: short of HIGH, Pay does nothing; Ad-free is for VIP only; an ad gives the gem
+        // The other ways to pay: short of HIGH, Pay does nothing; Ad-free is for VIP only; an ad gives the gem
         // only when one was ready and watched to the end, and then costs nothing.
         [Fact]
         public void Gem_craft_by_ad_needs_a_watched_ad_and_pay_needs_the_HIGH()
@@ -358,7 +358,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 21: the Seed Hunter of a region opens only where the company holds the whole market (smoking rate and
+        // The Seed Hunter of a region opens only where the company holds the whole market (smoking rate and
         // share at 99.9 % or more); the key costs 500 hearts and gives the region's seed once, saved at once, shown a
         // second later; short of hearts the key is refused.
         [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The region window (jobs 26-28): market entry paid in HIGH, the branch (staff and upgrades) and the
+    /// <summary>The region window: market entry paid in HIGH, the branch (staff and upgrades) and the
     /// region's products. The player focuses a region on the map first; USA (255) is the starting region.</summary>
     public class LocalStatusTests : GameTestBase
     {
@@ -55,7 +55,7 @@ namespace Game.Tests
             OnOffManager.SetOff_Current_Y_MessageBox();
         }
 
-        // Job 26: the region button opens the window of the focused region only; its tabs and help work; market entry
+        // The region button opens the window of the focused region only; its tabs and help work; market entry
         // takes what HIGH the player has as an instalment (saved), and once the rest is paid the market opens: branch,
         // staff, the map flag, the news, and all of it is there after a restart.
         [Fact]
@@ -160,7 +160,7 @@ namespace Game.Tests
             return total - (discount > total ? total : discount);
         }
 
-        // Job 27: the sub tabs switch pages; hiring adds five for money (less the discount) and a heart, up to the
+        // The sub tabs switch pages; hiring adds five for money (less the discount) and a heart, up to the
         // level's maximum, where its button locks; firing takes five (or what is left) for a heart.
         [Fact]
         public void Hiring_and_firing_staff_costs_money_and_hearts_within_the_branch_level_maximum()
@@ -244,7 +244,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 27, upgrade: the HIGH is paid before the roll; a failed roll keeps the level, counts the failure (3 points
+        // Upgrade: the HIGH is paid before the roll; a failed roll keeps the level, counts the failure (3 points
         // more next time) and is saved; enough failures make the roll certain, and level 2 raises the staff maximum.
         // Without the HIGH the upgrade shows the box and charges nothing.
         [Fact]
@@ -301,7 +301,7 @@ namespace Game.Tests
             EnginePlayer.RunFrame();
         }
 
-        // Job 28: developing a region's product pays its price and opens its production line (saved); another line costs
+        // Developing a region's product pays its price and opens its production line (saved); another line costs
         // a tenth. A locked product is unlocked at once for diamonds. Short of money or diamonds, nothing is paid.
         [Fact]
         public void Local_products_are_developed_for_their_price_lines_added_for_a_tenth_and_locked_ones_unlocked_for_diamonds()

@@ -5,13 +5,13 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The grow room (jobs 16, 17): the room's doors and back key, fitting out a slot, watering, growing and
+    /// <summary>The grow room: the room's doors and back key, fitting out a slot, watering, growing and
     /// cutting, nutrition, gems and the slots' ranks.</summary>
     public class RoomCultivationTests : GameTestBase
     {
         const int Slot0 = 0;
 
-        // Job 16: the room's button opens the lobby; the doors to the grow room and back save the game and switch the
+        // The room's button opens the lobby; the doors to the grow room and back save the game and switch the
         // page (Window_Room.Update then updates the page shown); the world door and the close button shut the room.
         [Fact]
         public void The_room_opens_on_the_lobby_its_doors_switch_pages_with_a_save_and_the_exits_close_it()
@@ -55,7 +55,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 16, the back key: it closes only the topmost thing — the inventory, then an open slot panel, then the grow
+        // The back key: it closes only the topmost thing — the inventory, then an open slot panel, then the grow
         // room goes back to the lobby, and only in the lobby does it close the room.
         [Fact]
         public void The_back_key_closes_the_inventory_then_the_slot_panel_then_the_grow_room_then_the_room()
@@ -86,7 +86,7 @@ namespace Game.Tests
             Assert.Empty(Debug.Exceptions);
         }
 
-        // Job 17: fit out slot 0 (a seed and a soil from the starting stock beside its pot and light), water it (5 hearts, the first watering plants
+        // Fit out slot 0 (a seed and a soil from the starting stock beside its pot and light), water it (5 hearts, the first watering plants
         // the seed), let it grow — it grows only while its pot holds water — and cut it into the showcase (50 hearts for a
         // Normal seed); the slot keeps its pot and light and is free for the next seed.
         [Fact]

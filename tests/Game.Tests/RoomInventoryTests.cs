@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Job 18, the room's inventory and prop shop (X_Window_Room_Inventory + _Common and its *_Info panels).</summary>
+    /// <summary>The room's inventory and prop shop (X_Window_Room_Inventory + _Common and its *_Info panels).</summary>
     public class RoomInventoryTests : GameTestBase
     {
         static X_Window_Room_Inventory_Common InventoryList { get { return Host.Find<X_Window_Room_Inventory_Common>(); } }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Money and outside services (jobs 37-41): the cash store, in-app purchases, ads, the leaderboard and
+    /// <summary>Money and outside services: the cash store, in-app purchases, ads, the leaderboard and
     /// the social rewards, driven through the world scene's buttons. A new game starts with 100 diamonds, 500 HIGH,
     /// 500,000,000 money and 1,000 of 1,000 hearts.</summary>
     public class StoreTests : GameTestBase
