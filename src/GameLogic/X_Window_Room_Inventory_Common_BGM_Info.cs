@@ -72,7 +72,7 @@ namespace GameLogic
 			
 			// Clears the highlight on all 58 list slots before highlighting the focused one, so
 			// only one slot is ever shown as active.
-			for( int i = 0; i < 58; i++ )
+			for( int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; i++ )
 			{
 				c_Room_Inventory_Common.SetItemColor_UnActivated( i );
 			}

@@ -66,7 +66,7 @@ namespace GameLogic
 		{
 			m_Info_Panel.SetActive( true );
 			
-			for( int i = 0; i < 58; i++ )
+			for( int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; i++ )
 			{
 				c_Room_Inventory_Common.SetItemColor_UnActivated( i );
 			}

@@ -107,7 +107,7 @@ namespace GameLogic
 
             // Clears the highlight on the first 58 list entries, then highlights only the focused
             // one.
-            for (int i = 0; i < 58; i++)
+            for (int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; i++)
             {
                 m_pWindowRoomInventoryCommon.SetItemColor_UnActivated(i);
             }

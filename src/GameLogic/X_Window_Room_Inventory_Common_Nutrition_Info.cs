@@ -113,7 +113,7 @@ namespace GameLogic
             m_Info_Panel.SetActive(true);
 
             // Color
-            for (int i = 0; i < 58; i++)
+            for (int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; i++)
             {
                 m_parent_Inventory_Common.SetItemColor_UnActivated(i);
             }

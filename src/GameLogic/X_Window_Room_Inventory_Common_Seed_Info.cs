@@ -393,7 +393,7 @@ namespace GameLogic
                 int foundContainerIndex = -1;
                 // The seed may not be in the current category list. In that case the grid and the
                 // focus are left alone, and only the save data changes.
-                for (int i = 0; i < 58; ++i)
+                for (int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; ++i)
                 {
                     if (seedID == c_X_Window_Room_Inventory_Common.m_vItemIndexX[i])
                     {
@@ -460,7 +460,7 @@ namespace GameLogic
         public void SetFocus_Item(int index)
         {
             m_Info_Panel.SetActive(true);
-            for (int i = 0; i < 58; ++i)
+            for (int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; ++i)
             {
                 c_X_Window_Room_Inventory_Common.SetItemColor_UnActivated(i);
             }
@@ -928,7 +928,7 @@ namespace GameLogic
 
             // Every slot is hidden and its seed ID cleared first, so slots left over from a larger
             // category never keep stale seeds.
-            for (int i = 0; i < 58; ++i)
+            for (int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; ++i)
             {
                 c_X_Window_Room_Inventory_Common.Item_Hide(i);     //init
                 c_X_Window_Room_Inventory_Common.m_vItemIndexX[i] = -1;
@@ -1055,7 +1055,7 @@ namespace GameLogic
             {
                 // No break here, so with a duplicate seed ID the last matching slot wins. Seed IDs
                 // are unique per slot, so only one slot matches.
-                for (int i = 0; i < 58; ++i)
+                for (int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; ++i)
                 {
                     if (lastest_index_at_same_category == c_X_Window_Room_Inventory_Common.m_vItemIndexX[i])
                     {
@@ -1183,7 +1183,7 @@ namespace GameLogic
             m_GAMELOGIC.GetComponent<GameOnOffManager>().OnNotify_Do_Buy_Room_Seed(ItemData_CurrentItemIndex);
 
             //remove not have seed sign            
-            for (int i = 0; i < 58; ++i)
+            for (int i = 0; i < (int)eGameRoomPropsMaxNum.MaximumNum; ++i)
             {
                 if (ItemData_CurrentItemIndex == c_X_Window_Room_Inventory_Common.m_vItemIndexX[i])
                 {

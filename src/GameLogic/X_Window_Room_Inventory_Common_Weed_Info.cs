@@ -120,7 +120,7 @@ namespace GameLogic
         public void SetFocus_Item(int itemSlot)
         {
             m_Info_Panel.SetActive(true);
-            for(int i = 0; 58 > i; i++)
+            for(int i = 0; (int)eGameRoomPropsMaxNum.MaximumNum > i; i++)
             {
                 m_InventoryCommon.SetItemColor_UnActivated(i);
             }
@@ -353,7 +353,7 @@ namespace GameLogic
             // Fifty-eight is the slot count shared with the common inventory. Every slot is hidden
             // and unmapped first, so slots left from a longer earlier list never stay visible or
             // keep a stale index.
-            for(int i = 0; 58 > i; i++)
+            for(int i = 0; (int)eGameRoomPropsMaxNum.MaximumNum > i; i++)
             {
                 m_InventoryCommon.Item_Hide(i);
 
