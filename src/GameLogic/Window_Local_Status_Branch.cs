@@ -645,11 +645,11 @@ namespace GameLogic
 
             GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
-            int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
+            int nRegionFlagState = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
                 nGameDataFocusIndex );
 
-            if( 0 == nRegionFlagArrayIndex ) return;
+            if( 0 == nRegionFlagState ) return;
 
             long money = GameData.Get_Money_UIValue();
             long high = GameData.Get_HIGH_UIValue();
@@ -834,11 +834,11 @@ namespace GameLogic
 
             GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
-            int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
+            int nRegionFlagState = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
                 nGameDataFocusIndex );
 
-            if( 0 == nRegionFlagArrayIndex ) return;
+            if( 0 == nRegionFlagState ) return;
 
             long money = GameData.Get_Money_UIValue();
             long heart = GameData.Get_Heart_UIValue();
@@ -1101,11 +1101,11 @@ namespace GameLogic
 
             GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
-            int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
+            int nRegionFlagState = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
                 nGameDataFocusIndex );
 
-            if( 0 == nRegionFlagArrayIndex ) return;
+            if( 0 == nRegionFlagState ) return;
 
             long money = GameData.Get_Money_UIValue();
             long heart = GameData.Get_Heart_UIValue();
@@ -1259,11 +1259,11 @@ namespace GameLogic
             int nGameDataFocusIndex = GameData.m_S_CurrentFocus_Region;
             GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
-            int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
+            int nRegionFlagState = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
                 nGameDataFocusIndex );
 
-            if( 0 == nRegionFlagArrayIndex ) return;
+            if( 0 == nRegionFlagState ) return;
 
             if( 0 != gCurrentRegion.m_isSeedout )
                 return;
@@ -1473,11 +1473,11 @@ namespace GameLogic
 
             GameConstData_Region gConstRegion = GameConstData.dul.m_Const_lstRegions[GameData.m_S_CurrentFocus_Region];
             GameLogicData_LoadSave_Part___Region gCurrentRegion = GameData.m_lstRegions[nGameDataFocusIndex];
-            int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
+            int nRegionFlagState = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
                 nGameDataFocusIndex );
 
-            if( 0 == nRegionFlagArrayIndex ) return;
+            if( 0 == nRegionFlagState ) return;
 
             float mySale = (float)gCurrentRegion.GameLogic_lfRegion_LocalSmokingRate;
             float myMarketShare = gCurrentRegion.GetMyCompany_MarketShare();
@@ -1577,13 +1577,13 @@ namespace GameLogic
             // share, so every label reflects the current head counts.
             gCurrentRegion.Calculate_RegionStatistics();
 
-            int nRegionFlagArrayIndex = RegionDataSingleton.GetFlagInfo_From_RegionID(
+            int nRegionFlagState = RegionDataSingleton.GetFlagInfo_From_RegionID(
                 ref RegionDataSingleton.m_vRegions,
                 nGameDataFocusIndex );
 
             // A flag index of 0 returned by the lookup stops the refresh too. The same guard
             // appears in each sub view refresh.
-            if( 0 == nRegionFlagArrayIndex ) return;
+            if( 0 == nRegionFlagState ) return;
 
             m_HELP_Btn.SetActive( false );
 
