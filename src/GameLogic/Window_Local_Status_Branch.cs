@@ -1265,9 +1265,6 @@ namespace GameLogic
 
             if( 0 == nRegionFlagState ) return;
 
-            if( 0 != gCurrentRegion.m_isSeedout )
-                return;
-
             int newSeedID = gConstRegion.m_Seed_Index;
             int newSeedStar = gConstRegion.m_Seed_Star;
             eHaveStatus newSeedHaveStatus = eHaveStatus.Have;
