@@ -159,9 +159,9 @@ namespace GameLogic
     }
 
     /// <summary>
-    /// Clears every completion and reward marker, then redraws the current task. It also forces the
-    /// state to See, so calling it on a completed task drops it back to unchecked until the next
-    /// CheckUpdate.
+    /// Clears every completion and reward marker, then redraws the current task. A task not yet
+    /// seen becomes See; a completed or taken state, as a loaded game holds it, is kept for the
+    /// next CheckUpdate.
     /// </summary>
     public void Refresh_CurrentTask_UI()
     {
@@ -184,7 +184,10 @@ namespace GameLogic
           m_Panel_Task.SetVisible_ShowButton_NewTask_Icon( true );
         }
 
-        m_GameLogicData_LoadSave.m_S_Task_Value = eTask_Value.See;
+        if( m_GameLogicData_LoadSave.m_S_Task_Value == eTask_Value.NotSee )
+        {
+          m_GameLogicData_LoadSave.m_S_Task_Value = eTask_Value.See;
+        }
         GameConstData_Task l_TaskDefine = GameConstData.dul.m_Const_lstTasks[ m_GameLogicData_LoadSave.m_S_Task_CurrentIndex ];
         switch( l_TaskDefine.Condition_Type )
         {

@@ -49,6 +49,9 @@ namespace Game.Tests
             Assert.Equal(high + 700, Data.Get_HIGH_UIValue());
             Assert.Equal(eTask_Value.AlreadyGet, Data.m_S_Task_Value);
             Assert.True(System.IO.File.Exists(save));
+            string taken = System.IO.Path.Combine(DataDir, "taken");
+            System.IO.Directory.CreateDirectory(taken);
+            System.IO.File.Copy(save, System.IO.Path.Combine(taken, "WR_SaveFile_Main.dat"));
 
             // The board slides away; the next hourly check moves on to task 7 (Colombia, 247; 8,000 money).
             EnginePlayer.RunSeconds(3f);
@@ -59,6 +62,13 @@ namespace Game.Tests
             Assert.Equal(high + 700, Data.Get_HIGH_UIValue());
             Click("Panel_Task.OnClick_Show_Btn");
             Assert.Contains("Task_Reward_Value_Label: 8,000", Host.Screen());
+
+            // Saved with the reward taken but before the next check: a new launch moves on to task 7, paying nothing.
+            Relaunch(taken);
+            EnterWorld();
+            EnginePlayer.RunSeconds(1.5f);
+            Assert.Equal(7, (int)Data.m_S_Task_CurrentIndex);
+            Assert.Equal(high + 700, Data.Get_HIGH_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
