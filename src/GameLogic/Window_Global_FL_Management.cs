@@ -1352,11 +1352,11 @@ namespace GameLogic
             long curHeartValue = 0;
             if (eGame_FL_Type.Farm == _eGame_FL_Type)
             {
-                curHeartValue = GameConstData.dul.m_Const_GlobalFarm[current_Focus_Index].sSecurity_Growth_Rate[lv_Index - 1];
+                curHeartValue = GameConstData.dul.m_Const_GlobalFarm[current_Focus_Index].sSecurity_Growth_Rate[(int)current_Structure_Level - 1];
             }
             else if (eGame_FL_Type.Lab == _eGame_FL_Type)
             {
-                curHeartValue = GameConstData.dul.m_Const_GlobalLab[current_Focus_Index].ssecurity_Growth_Rate[lv_Index - 1];
+                curHeartValue = GameConstData.dul.m_Const_GlobalLab[current_Focus_Index].ssecurity_Growth_Rate[(int)current_Structure_Level - 1];
             }
             long PlayerHeartInfo = m_DATA.Get_Heart_UIValue();
             // The heart cost is checked before any currency is spent, so a heart shortfall never

@@ -66,6 +66,14 @@ namespace Game.Tests
             Assert.Equal(money - 32000, Data.Get_Money_UIValue());
             Assert.Equal(heart - 20, Data.Get_Heart_UIValue());
             Assert.Contains("FL_Workers_Value_Label: 5/5", Host.Screen());
+
+            // From level 4 the upgrade takes the hearts its label shows: 10 (heart step 3), not the 15 of step 4.
+            Data.m_vS_GlobalFarm_Value[0] = (eHaveStatus)4;
+            ShowFarmLabTab(false);
+            Assert.Contains("FL_Upgrade_Heart_Label: 10", Host.Screen());
+            Click("Window_Global_Farm_Lab.OnClick_Upgrade_Farm");
+            Assert.Equal(5, (int)Data.m_vS_GlobalFarm_Value[0]);
+            Assert.Equal(heart - 30, Data.Get_Heart_UIValue());
             Assert.Empty(Debug.Exceptions);
         }
 
