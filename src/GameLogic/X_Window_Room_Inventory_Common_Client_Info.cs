@@ -243,6 +243,7 @@ public class X_Window_Room_Inventory_Common_Client_Info : MonoBehaviour
 		ms_LocalizeKey = string.Format("Client_Disease_{0:D2}", (int)l_Client.m_eUsePurposeType);
 		m_Info_Desc_Label.GetComponent<Custom_UILocalize>().key = ms_LocalizeKey;
 		m_Info_Desc_Label.GetComponent<Custom_UILocalize>().GetLocalizeString(ref ms_LocalizeKey);
+		m_strBuilder.Append(ms_LocalizeKey);
 		m_Info_Desc_Label.GetComponent<UILabel>().text = m_strBuilder.ToString();
 	}
 	 

@@ -227,6 +227,8 @@ namespace Game.Tests
             X_Window_Room_Inventory_Common_Client_Info info = Host.Find<X_Window_Room_Inventory_Common_Client_Info>();
             Assert.True(info.m_Info_Kick.activeInHierarchy);
             Assert.Contains("Info_FriendShip_Value_Label: 57/", Host.Screen());
+            string disease = string.Format("Client_Disease_{0:D2}", (int)GameConstData.dul.m_Const_lstClients[c].m_eUsePurposeType);
+            Assert.EndsWith("\n" + Localization.instance.Get(disease), info.m_Info_Desc_Label.GetComponent<UILabel>().text);
 
             Click("X_Window_Room_Inventory_Common_Client_Info.OnClick_Client_Kick");
             Assert.Equal(-1, Data.m_vS_WD_ALLOC___SIT_CHAIR_ClientID[0]);
