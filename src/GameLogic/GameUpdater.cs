@@ -324,10 +324,10 @@ namespace GameLogic
                         bNeedUpdate_CurrentFocus_Region = true;
                     }
                 }
-
-                // 뉴스 체크
-                m_pNewsManager.Check_Per_Hour(m_iDayCnt_0to23);
             }
+
+            // 뉴스 체크
+            m_pNewsManager.Check_Per_Hour(m_iDayCnt_0to23);
 
             if (bNeedUpdate_CurrentFocus_Region == true)
             {

@@ -136,6 +136,36 @@ namespace Game.Tests
             Assert.True(Queued(eHardCodedNews.News_LSR_61, USA));
         }
 
+        // The clock runs the news check once an hour for all of that hour's regions: an open market its workers can't
+        // supply gets one 10 % chance a day of its shortage notice, however many regions share the hour. Here the 23
+        // regions of USA's hour, each with a product line and no workers, over three days.
+        [Fact]
+        public void The_hourly_news_check_gives_each_short_market_one_chance_of_its_notice()
+        {
+            EnterWorld();
+            UnityEngine.Random.InitState(7);
+            int hour = GameConstData.dul.m_Const_lstRegions[USA].GameTimeCnt % 24;
+            int[] regions = new int[256];
+            int count = RegionDataSingleton.GetRegionID_From_GameTimeCnt(ref regions, hour);
+            Assert.Equal(23, count);
+            for (int i = 0; i < count; i++)
+            {
+                GameLogicData_LoadSave_Part___Region region = Data.m_lstRegions[regions[i]];
+                OnOffManager.Apply_Value_To_GameLogic(eGameCostType.None, 0L, eGamePrizeType.GET_Market, regions[i]);
+                region.AddProductLine(0);
+                region.AddSub_Department_WO_People(-region.Get_Department_WO_People_UIValue());
+            }
+            EnginePlayer.RunSeconds(hour + 0.5f + 48f);
+            int notices = 0;
+            for (int i = 0; i < count; i++)
+            {
+                Assert.True(Data.m_lstRegions[regions[i]].IsFactoryLackOfProduct());
+                if (Queued(eHardCodedNews.News_MESG_NeedMoreFactory, regions[i])) notices++;
+            }
+            Assert.InRange(notices, 1, count / 2);
+            Assert.Empty(Debug.Exceptions);
+        }
+
         // InGame_NewsManager.Check_Per_Hour, run by the clock at each region's hour: a started region reaching a
         // new whole percent of smoking rate that has a headline gets it, once; Check_Per_7Days does the same for the
         // world and marks the game cleared when both world rates pass 99 %.
