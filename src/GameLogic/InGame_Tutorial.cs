@@ -105,14 +105,14 @@ namespace GameLogic
       {
         m_PanelMainControl_LocalSelect.SetActive( false );      
         m_PanelMainControl_LocalOpen.SetActive( false );      
-        m_GameLogicData_LoadSave.m_Tutorial_Map_Lock = true;
+        m_GameLogicData_LoadSave.m_Tutorial_Map_Lock = false;
       }
       else
       {
         m_PanelMainControl_LocalSelect.SetActive( true );      
         m_PanelMainControl_LocalOpen.SetActive( true );      
 
-        m_GameLogicData_LoadSave.m_Tutorial_Map_Lock = false;
+        m_GameLogicData_LoadSave.m_Tutorial_Map_Lock = true;
       }
 
       m_Panel_MainControl.GetComponent< Panel_MainControl >().Check_Lock();
