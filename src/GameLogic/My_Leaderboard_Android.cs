@@ -222,9 +222,9 @@ namespace GameLogic
 	    {
 		    GPLeaderBoard board = SA_Singleton<GooglePlayManager>.instance.GetLeaderBoard( kLeaderBoardId );
 
-		    // A null score means no player score is held for this board. The boards are then
+		    // A null board or score means nothing is held for this board yet. The boards are then
 		    // loaded from the service; otherwise the held data is used.
-		    GPScore current = board.GetCurrentPlayerScore( GPBoardTimeSpan.ALL_TIME, GPCollectionType.FRIENDS );
+		    GPScore current = ( board == null ) ? null : board.GetCurrentPlayerScore( GPBoardTimeSpan.ALL_TIME, GPCollectionType.FRIENDS );
 		    if ( current == null ) 
 		    {
 			    // One-shot handler: OnLeaderBoardsLoaded removes it on its first result.
